@@ -1,0 +1,20 @@
+using System.CodeDom.Compiler;
+using System.Configuration;
+using System.Diagnostics.CodeAnalysis;
+
+namespace CSharpDllDemo_UAN.Properties
+{
+    [GeneratedCode("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "12.0.0.0")]
+    internal sealed class Settings : ApplicationSettingsBase
+    {
+        private static Settings defaultInstance = (Settings)SettingsBase.Synchronized(new Settings());
+
+        public static Settings Default
+        {
+            get
+            {
+                return defaultInstance;
+            }
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace Union
+{
+    using System.Data.SqlClient;
+    using System.Windows.Forms;
+    using Union.Properties;
+}

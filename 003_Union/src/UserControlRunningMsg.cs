@@ -1,0 +1,5 @@
+namespace Union
+{
+    using System.Data.SqlClient;
+    using System.Windows.Forms;
+}

@@ -1,0 +1,6 @@
+namespace Union
+{
+    using System.Data.SqlClient;
+    using System.IO.Ports;
+    using System.Windows.Forms;
+}

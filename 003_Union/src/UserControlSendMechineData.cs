@@ -1,0 +1,8 @@
+namespace Union
+{
+    using System.Data.SqlClient;
+    using System.IO.Ports;
+    using System.Runtime.CompilerServices;
+    using System.Windows.Forms;
+    using Union.Properties;
+}

@@ -1,0 +1,24 @@
+using System.ComponentModel;
+
+namespace ZalneVio.Entitys.NetworkEntity
+{
+    /// <summary>
+    /// 客户信用额度预警方式
+    /// </summary>
+    [Description("客户信用额度预警")]
+    public enum CustomerCreditLimitWarningType : int
+    {
+        /// <summary>
+        /// None skips the check, TipAndAllow only warns, and TipAndNotAllow warns and blocks the
+        /// operation.
+        /// </summary>
+        [Description("不控制")]
+        None = 0,
+
+        [Description("提示,允许继续操作")]
+        TipAndAllow = 1,
+
+        [Description("提示，不允许继续操作")]
+        TipAndNotAllow = 2,
+    }
+}

@@ -1,0 +1,23 @@
+using System;
+
+namespace ZalneVio.Entitys.NetworkEntity
+{
+    /// <summary>
+    /// 批号属性接口
+    /// </summary>
+    public interface IBatchNo
+    {
+        /// <summary>
+        /// 批号
+        /// </summary>
+        string BatchNo { get; set; }
+        /// <summary>
+        /// 生产日期
+        /// </summary>
+        DateTime? ProductionDate { get; set; }
+        /// <summary>
+        /// 有效期
+        /// </summary>
+        DateTime? DueDate { get; set; }
+    }
+}

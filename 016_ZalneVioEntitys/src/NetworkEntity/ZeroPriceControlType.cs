@@ -1,0 +1,28 @@
+using System.ComponentModel;
+
+namespace ZalneVio.Entitys.NetworkEntity
+{
+    /// <summary>
+    /// 零售价控制方式
+    /// </summary>
+    public enum ZeroPriceControlType : int
+    {
+        /// <summary>
+        /// 不控制
+        /// </summary>
+        [Description("不控制")]
+        None = 0,
+
+        /// <summary>
+        /// 提示,允许继续操作
+        /// </summary>
+        [Description("提示,允许继续操作")]
+        TipAndAllow = 1,
+
+        /// <summary>
+        /// 提示，不允许继续操作
+        /// </summary>
+        [Description("提示，不允许继续操作")]
+        TipAndNotAllow = 2
+    }
+}

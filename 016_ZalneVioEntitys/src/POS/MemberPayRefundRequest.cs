@@ -1,0 +1,10 @@
+namespace ZalneVio.Entitys.POS
+{
+    /// <summary>
+    /// Refunds a whole member balance payment, named by its id.
+    /// </summary>
+    public class MemberPayRefundRequest
+    {
+        public long MemberPayId { get; set; }
+    }
+}

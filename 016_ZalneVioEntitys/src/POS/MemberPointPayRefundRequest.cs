@@ -1,0 +1,10 @@
+namespace ZalneVio.Entitys.POS
+{
+    /// <summary>
+    /// Refunds a whole member points payment, named by its id.
+    /// </summary>
+    public class MemberPointPayRefundRequest
+    {
+        public long MemberPayId { get; set; }
+    }
+}

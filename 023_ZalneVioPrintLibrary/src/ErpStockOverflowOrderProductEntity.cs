@@ -1,0 +1,69 @@
+using ZalneVio.CommonData;
+
+namespace ZalneVio.PrintLibrary
+{
+    /// <summary>
+    /// Product row for the stock-overflow document; the defaults are sample values for template
+    /// design and are overwritten when a real bill is filled.
+    /// </summary>
+    public class ErpStockOverflowOrderProductEntity
+    {
+        public ErpStockOverflowOrderProductEntity()
+        {
+        }
+
+        /// <summary>
+        /// 商品名称
+        /// </summary>
+        [PrintProperty("商品名称")]
+        public string ProductName { get; set; } = "顶级鱼子酱";
+
+        /// <summary>
+        /// 商品单位
+        /// </summary>
+        [PrintProperty("商品单位")]
+        public string StandardName { get; set; } = "克";
+
+        /// <summary>
+        /// 商品条码
+        /// </summary>
+        [PrintProperty("商品条码")]
+        public string ProductBarCode { get; set; } = "6912345678901234";
+
+        /// <summary>
+        /// 商品数量
+        /// </summary>
+        [PrintProperty("商品数量")]
+        public string ProductCount { get; set; } = "99.99";
+
+        /// <summary>
+        /// 商品单价
+        /// </summary>
+        [PrintProperty("商品单价")]
+        public string Price { get; set; } = "99.99";
+
+
+        /// <summary>
+        /// 商品金额
+        /// </summary>
+        [PrintProperty("商品金额")]
+        public string Total { get; set; } = "99.99";
+
+        /// <summary>
+        /// 副单位
+        /// </summary>
+        [PrintProperty("副单位")]
+        public string SubUnitName { get; set; } = "箱";
+
+        /// <summary>
+        /// 副单位数量
+        /// </summary>
+        [PrintProperty("副单位数量")]
+        public string SubUnitQty { get; set; } = "99.99";
+
+
+    }
+
+
+
+}

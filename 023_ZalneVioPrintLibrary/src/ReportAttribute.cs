@@ -1,0 +1,12 @@
+using System;
+
+namespace ZalneVio.PrintLibrary
+{
+    /// <summary>
+    /// 报表
+    /// </summary>
+    public class ReportAttribute : Attribute
+    {
+    }
+
+}

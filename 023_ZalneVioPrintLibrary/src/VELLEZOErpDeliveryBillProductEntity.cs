@@ -1,0 +1,53 @@
+using ZalneVio.CommonData;
+
+namespace ZalneVio.PrintLibrary
+{
+    /// <summary>
+    /// Product row for this delivery bill layout; it has no price or amount fields, and every
+    /// default is a sample value for template design.
+    /// </summary>
+    public class VELLEZOErpDeliveryBillProductEntity
+    {
+        public VELLEZOErpDeliveryBillProductEntity()
+        {
+        }
+
+        /// <summary>
+        /// 商品条码
+        /// </summary>
+        [PrintProperty("商品条码")]
+        public string ProductBarCode { get; set; } = "954684587";
+
+        /// <summary>
+        /// 商品名称
+        /// </summary>
+        [PrintProperty("商品名称")]
+        public string ProductName { get; set; } = "顶级鱼子酱";
+
+        /// <summary>
+        /// 商品单位
+        /// </summary>
+        [PrintProperty("商品单位")]
+        public string StandardName { get; set; } = "克";
+
+        /// <summary>
+        /// 商品数量
+        /// </summary>
+        [PrintProperty("商品数量")]
+        public string ProductCount { get; set; } = "99.99";
+
+        /// <summary>
+        /// 副单位
+        /// </summary>
+        [PrintProperty("副单位")]
+        public string SubUnitName { get; set; } = "箱";
+
+        /// <summary>
+        /// 副单位数量
+        /// </summary>
+        [PrintProperty("副单位数量")]
+        public string SubUnitQty { get; set; } = "99.99";
+
+
+    }
+}

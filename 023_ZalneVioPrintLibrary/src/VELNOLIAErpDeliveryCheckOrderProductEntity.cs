@@ -1,0 +1,68 @@
+using ZalneVio.CommonEntitys;
+using ZalneVio.Entitys.ErpEdi;
+using ZalneVio.Services.ErpService;
+using ZalneVio.Services.IService;
+using ZalneVio.Services.Service;
+using Newtonsoft.Json;
+
+namespace ZalneVio.PrintLibrary
+{
+    /// <summary>
+    /// 商品信息
+    /// </summary>
+    public class VELNOLIAErpDeliveryCheckOrderProductEntity
+    {
+        
+        /// <summary>
+        /// 商品序列号：值
+        /// </summary>
+        [PrintProperty("商品序列号：值")]
+        public string ProductSerialNumberTitle => $"商品序列号：{ProductSerialNumber}";
+    
+        /// <summary>
+        /// 商品名称
+        /// </summary>
+        [PrintProperty("商品名称")]
+        public string ProductName { get; set; } = "顶级鱼子酱";
+         /// <summary>
+        /// 商品单位
+        /// </summary>
+        [PrintProperty("商品单位")]
+        public string StandardName { get; set; } = "克";
+        /// <summary>
+        /// 配送数量
+        /// </summary>
+        [PrintProperty("配送数量")]
+        public string ErpDeliveryQty { get; set; } = "99.99";
+
+        /// <summary>
+        /// 验收数量
+        /// </summary>
+        [PrintProperty("验收数量")]
+        public string ErpCheckedQty { get; set; } = "99.99";
+
+        
+        /// <summary>
+        /// 商品序列号
+        /// </summary>
+        [PrintProperty("商品序列号")]
+        public string ProductSerialNumber { get; set; } = "SN2100201687624";
+        /// <summary>
+        /// 副单位
+        /// </summary>
+        [PrintProperty("副单位")]
+        public string SubUnitName { get; set; } = "箱";
+        /// <summary>
+        /// 配送副单位数量
+        /// </summary>
+        [PrintProperty("配送副单位数量")]
+        public string SubUnitQty { get; set; } = "99.99";
+          /// <summary>
+        /// 验收副单位数量
+        /// </summary>
+        [PrintProperty("验收副单位数量")]
+        public string CheckedSubUnitQty { get; set; } = "99.99";
+   
+       
+    }
+}
