@@ -7,7 +7,6 @@ namespace Union
     using System.Runtime.CompilerServices;
     using System.Security.Cryptography;
     using System.Windows.Forms;
-    using Union.Properties;
 
     public class UserControlManageMechineInformation : UserControl
     {

@@ -2,7 +2,6 @@ namespace Union
 {
     using System.Data.SqlClient;
     using System.Windows.Forms;
-    using Union.Properties;
 
     public class UserControlManageOption : UserControl
     {

@@ -2,5 +2,4 @@ namespace Union
 {
     using System.Data.SqlClient;
     using System.Windows.Forms;
-    using Union.Properties;
 }

@@ -4,5 +4,4 @@ namespace Union
     using System.IO.Ports;
     using System.Runtime.CompilerServices;
     using System.Windows.Forms;
-    using Union.Properties;
 }

@@ -1,0 +1,9 @@
+namespace Union
+{
+    /// <summary>
+    /// The description part of a PLU master record (CMTObjectPluMaster.cMTObjectDiscription).
+    /// </summary>
+    public class CMTObjectDiscription
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Union
+{
+    /// <summary>
+    /// The product date part of a PLU master record (CMTObjectPluMaster.cMTObjectDate).
+    /// </summary>
+    public class CMTObjectProductDate
+    {
+    }
+}
