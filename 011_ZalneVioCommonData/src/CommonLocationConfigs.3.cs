@@ -1,4 +1,3 @@
-using ZalneVio.CommonEntitys.ClientEntity;
 using ZalneVio.CommonLibrary;
 using ZalneVio.Entitys.ClientEntity;
 using ZalneVio.Resources;

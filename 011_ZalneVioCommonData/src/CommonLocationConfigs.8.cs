@@ -375,5 +375,21 @@ namespace ZalneVio.CommonData
         /// </summary>
         public static List<LocationConfigEntity> LocationConfigs { get; set; }
             = new List<LocationConfigEntity>();
+
+        /// <summary>
+        /// 按配置名称取当前配置；属性名即配置Key
+        /// </summary>
+        public static class CommonLocationConfigInfo
+        {
+            /// <summary>
+            /// 称重重量大单位字符串
+            /// </summary>
+            public static LocationStringConfig WeightBigUnitString => GetConfigData<LocationStringConfig>(nameof(WeightBigUnitString));
+
+            /// <summary>
+            /// 称重重量单位字符串
+            /// </summary>
+            public static LocationStringConfig WeightUnitString => GetConfigData<LocationStringConfig>(nameof(WeightUnitString));
+        }
     }
 }

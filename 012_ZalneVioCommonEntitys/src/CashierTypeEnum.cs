@@ -37,7 +37,11 @@ namespace ZalneVio.CommonEntitys
         /// 商品模式1
         /// </summary>
         [Description("商品模式(黑)")]
-        ProductBlack = 5
+        ProductBlack = 5,
+
+        // Other names callers use for the same modes.
+        CalmebexSale = NoneBlack,
+        StockCenter = ProductBlack,
 
     }
 }

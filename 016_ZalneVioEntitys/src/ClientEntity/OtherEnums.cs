@@ -52,6 +52,14 @@ namespace ZalneVio.Entitys.ClientEntity
         Grid = 5,
         Type = 6,
         String = 7,
+
+        // Other names the configs and their readers use for the same kinds (by the DataJson each stores).
+        字体样式 = Font, Location = Font, MainForm = Font,
+        选中设置 = Select, SelectField = Select,
+        SelectLocation = Point, SelectSize = Size, SelectCount = Count,
+        表格样式 = Grid, DataGrid = Grid, DataGridColumn = Grid, DataGridViewColumn = Grid, SaleDataGridViewLocation = Grid, SelectGrid = Grid,
+        类型设置 = Type, SelectType = Type,
+        字符设置 = String,
     }
 
     //上传到服务器的日志枚举
