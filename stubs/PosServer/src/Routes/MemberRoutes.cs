@@ -1,0 +1,104 @@
+// Part of PosServer, a stand-in for the cashier client's back end and payment providers (see Program.cs).
+using System;
+using System.Linq;
+using Newtonsoft.Json.Linq;
+
+namespace ZalneVio.Stubs.PosServer.Routes
+{
+    /// <summary>
+    /// Members (MemberPersonEntity rows with their MemberUser card and balances) and the card
+    /// payment the cashier takes from them. The member plugin's issue adds its other routes here.
+    /// </summary>
+    public static class MemberRoutes
+    {
+        private const string Member = "/api/services/app/Member/";
+
+        public static void Register(RouteTable routes)
+        {
+            routes.Api(Member + "GetMemberInfo", GetMemberInfo);
+            routes.Api(Member + "MemberPay", MemberPay);
+        }
+
+        /// <summary>
+        /// The tenant's member whose card (MemberUser) has the given Id, or null.
+        /// </summary>
+        public static JObject FindMember(DataStore store, long tenantId, long memberUserId)
+        {
+            return store.OfTenant("members", tenantId).FirstOrDefault(m => ((JObject)m["MemberUser"]).Long("Id") == memberUserId);
+        }
+
+        /// <summary>
+        /// Keyword (card number, phone or card Id) -> MemberPersonEntity, or null when no member
+        /// of the tenant matches.
+        /// </summary>
+        private static object GetMemberInfo(ApiRequest r)
+        {
+            var session = r.RequireSession();
+            var keyword = (r.Q("Keyword") ?? string.Empty).Trim();
+            if (keyword.Length == 0)
+            {
+                return null;
+            }
+            var member = r.Store.OfTenant("members", session.Long("TenantId")).FirstOrDefault(m =>
+            {
+                var card = (JObject)m["MemberUser"];
+                return card.Str("CardNumber") == keyword || m.Str("PersonPhone") == keyword || card.Long("Id").ToString() == keyword;
+            });
+            return member == null ? null : DataStore.Public(member);
+        }
+
+        /// <summary>
+        /// MemberPayRequest {MemberUserId, Amount, PayBatchId} -> MemberPayResponse {MemberPayId}.
+        /// The amount is taken from the card's money first, then from its given money; a card
+        /// that is disabled, or holds less than the amount, is refused.
+        /// </summary>
+        private static object MemberPay(ApiRequest r)
+        {
+            var session = r.RequireSession();
+            var body = r.JsonObject;
+            var amount = body.Dec("Amount");
+            if (amount <= 0)
+            {
+                throw new ApiException(0, "支付金额必须大于0");
+            }
+            var member = FindMember(r.Store, session.Long("TenantId"), body.Long("MemberUserId"));
+            if (member == null)
+            {
+                throw new ApiException(0, "会员不存在：" + body.Long("MemberUserId"));
+            }
+            if (!member.Bool("IsActive"))
+            {
+                throw new ApiException(0, "会员卡已停用");
+            }
+            var card = (JObject)member["MemberUser"];
+            var leftMoney = card.Dec("LeftMoney");
+            var leftGiven = card.Dec("LeftGivenMoney");
+            if (leftMoney + leftGiven < amount)
+            {
+                throw new ApiException(0, string.Format("会员卡余额不足，余额{0:0.00}，需支付{1:0.00}", leftMoney + leftGiven, amount));
+            }
+            var fromMoney = Math.Min(leftMoney, amount);
+            card["LeftMoney"] = leftMoney - fromMoney;
+            card["LeftGivenMoney"] = leftGiven - (amount - fromMoney);
+            card["PayTimes"] = card.Long("PayTimes") + 1;
+            card["PayTotal"] = card.Dec("PayTotal") + amount;
+            card["LastPayTime"] = JsonUtil.DateText(DateTime.Now);
+            var pay = new JObject
+            {
+                ["Id"] = r.Store.NextId("memberPays"),
+                ["TenantId"] = session.Long("TenantId"),
+                ["StoreId"] = session.Long("StoreId"),
+                ["MemberUserId"] = card.Long("Id"),
+                ["PayBatchId"] = body.Str("PayBatchId"),
+                ["Amount"] = amount,
+                ["FromMoney"] = fromMoney,
+                ["FromGivenMoney"] = amount - fromMoney,
+                ["CreationTime"] = JsonUtil.DateText(DateTime.Now),
+                ["CreatorUserId"] = session.Long("UserId")
+            };
+            r.Store.Table("memberPays").Add(pay);
+            r.Store.Dirty = true;
+            return new JObject { ["MemberPayId"] = pay.Long("Id") };
+        }
+    }
+}
