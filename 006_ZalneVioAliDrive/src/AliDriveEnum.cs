@@ -10,11 +10,11 @@ namespace ZalneVio.AliDrive
         /// <summary>
         /// 初始化小指令
         /// </summary>
-        Ini = 0,
+        Initialize = 0,
         /// <summary>
         /// 开启小服务
         /// </summary>
-        StartService,
+        CashierStatus,
     }
 
     /// <summary>

@@ -107,13 +107,13 @@ namespace ZalneVio.AliDrive
         /// 执行小指令
         /// </summary>
         /// <param name="input"></param>
-        public void AbcpExecute(BaseAbcpInput input, AbcpServiceTypeEnum type = AbcpServiceTypeEnum.StartService)
+        public void AbcpExecute(BaseAbcpInput input, AbcpServiceTypeEnum type = AbcpServiceTypeEnum.CashierStatus)
         {
             try
             {
                 // StartService is ignored until a finished Ini has reported a connected device;
                 // Ini itself is never blocked.
-                if (type == AbcpServiceTypeEnum.StartService && !IniSuccess)
+                if (type == AbcpServiceTypeEnum.CashierStatus && !IniSuccess)
                 {
                     return;
                 }
@@ -123,7 +123,7 @@ namespace ZalneVio.AliDrive
                 var json_param = input.json_param.TryToJson(false, "", false);
                 switch (type)
                 {
-                    case AbcpServiceTypeEnum.Ini:
+                    case AbcpServiceTypeEnum.Initialize:
                         {
                             var iniInput = input as IniAbcpInput;
                             if (iniInput != null)
@@ -159,7 +159,7 @@ namespace ZalneVio.AliDrive
                             }
                         }
                         break;
-                    case AbcpServiceTypeEnum.StartService:
+                    case AbcpServiceTypeEnum.CashierStatus:
                         {
                             var serInput = input as StartServiceInput;
                             if (serInput != null)

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using ZalneVio.AliDrive;
 using ZalneVio.Entitys.ClientEntity;
 using ZalneVio.Entitys.NetworkEntity;
-using ZalneVio.Entitys.PurchaseAIHelp.LorveviaErp;
-using ZalneVio.Entitys.Response;
 
 namespace ZalneVio.CommonData
 {

@@ -1,7 +1,7 @@
 using ZalneVio.CommonEntitys;
 using System;
 
-namespace ZalneVio.Entitys
+namespace ZalneVio.Entitys.NetworkEntity
 {
     /// <summary>
     /// 返回分页的请求

@@ -1,7 +1,7 @@
 using ZalneVio.Entitys.ClientEntity;
 using System;
 
-namespace ZalneVio.Entitys
+namespace ZalneVio.Entitys.NetworkEntity
 {
     /// <summary>
     /// 批号详情

@@ -2,8 +2,9 @@ using System.Collections.Generic;
 
 using System.ComponentModel.DataAnnotations.Schema;
 using System;
+using ZalneVio.Entitys.NetworkEntity;
 
-namespace ZalneVio.Entitys
+namespace ZalneVio.Entitys.NetworkEntity
 {
     /// <summary>
     /// Purchase order view with its lines and payments; StorageState is 1 when fully received, 0

@@ -2,7 +2,7 @@ using ZalneVio.Entitys.ClientEntity;
 using System;
 using System.Collections.Generic;
 
-namespace ZalneVio.Entitys
+namespace ZalneVio.Entitys.NetworkEntity
 {
     /// <summary>
     /// 创建调拨发货单的输入

@@ -1,7 +1,8 @@
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
+using ZalneVio.Entitys.NetworkEntity;
 
-namespace ZalneVio.Entitys
+namespace ZalneVio.Entitys.NetworkEntity
 {
     /// <summary>
     /// Transfer shipment view with its source and target shop and warehouse; AcceptanceState shows

@@ -1,4 +1,6 @@
-namespace ZalneVio.Entitys
+using ZalneVio.Entitys.NetworkEntity;
+
+namespace ZalneVio.Entitys.NetworkEntity
 {
     /// <summary>
     /// 报损单

@@ -1,5 +1,6 @@
 using ZalneVio.CommonLibrary;
 using System;
+using System.Collections.Generic;
 
 namespace ZalneVio.InterfaceCore.NetworkService
 {
@@ -26,6 +27,43 @@ namespace ZalneVio.InterfaceCore.NetworkService
     }
 
     /// <summary>
+    /// 服务器主机设置
+    /// </summary>
+    public static class ServerHostSetting
+    {
+        /// <summary>
+        /// 环境变量名称，值为本机服务器地址，例如 http://127.0.0.1:5080
+        /// </summary>
+        public const string VariableName = "ZALNEVIO_SERVER";
+
+        /// <summary>
+        /// 按设置替换请求地址中的主机
+        /// </summary>
+        /// <param name="urls">特性中写的请求地址，多个时以逗号分隔</param>
+        /// <returns>未设置时原样返回；设置后每个地址的协议、主机和端口换成设置的地址，路径保留</returns>
+        public static string Resolve(string urls)
+        {
+            var server = Environment.GetEnvironmentVariable(VariableName);
+            if (string.IsNullOrWhiteSpace(server) || string.IsNullOrEmpty(urls))
+                return urls;
+
+            server = server.Trim().TrimEnd('/');
+            var resolved = new List<string>();
+            foreach (var url in urls.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                // "https://gzp.echase.cn/api/chasepay/echasePay" becomes
+                // "http://127.0.0.1:5080/api/chasepay/echasePay"; a bare host keeps no path.
+                var path = Uri.TryCreate(url.Trim(), UriKind.Absolute, out Uri uri) ? uri.PathAndQuery : "/";
+                var item = server + (path == "/" ? "" : path);
+                // Several hosts that all map to this one server are kept once, so no probing runs.
+                if (!resolved.Contains(item))
+                    resolved.Add(item);
+            }
+            return string.Join(",", resolved);
+        }
+    }
+
+    /// <summary>
     /// 网络请求贯穿特性
     /// </summary>
     public class NetworkRequestAttribute : Attribute
@@ -34,10 +72,18 @@ namespace ZalneVio.InterfaceCore.NetworkService
         /// 操作地址
         /// </summary>
         public string PathAPI { get; set; }
+        private string _pathUrls = "https://posapi.example";
+
         /// <summary>
         /// 请求地址
         /// </summary>
-        public string PathUrls { get; set; } = "https://posapi.example";
+        public string PathUrls
+        {
+            // Read through ServerHostSetting, so the ZALNEVIO_SERVER setting (when set) replaces
+            // the host written in the attribute; the path part of the written address is kept.
+            get { return ServerHostSetting.Resolve(_pathUrls); }
+            set { _pathUrls = value; }
+        }
 
         /// <summary>
         /// 网络请求贯穿特性

@@ -337,7 +337,7 @@ namespace ZalneVio.InterfaceCore.NetworkService
         /// 获取门店设置
         /// </summary>
         [NetworkRequest("/api/services/app/BaseInfo/GetStoreSettingByOBNENIA")]
-        GetStoreSettingByOBNENIA = 65,
+        GetStoreSettingByGJP = 65,
         /// <summary>
         /// 获取erp设置
         /// </summary>

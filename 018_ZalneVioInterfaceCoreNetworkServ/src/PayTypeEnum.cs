@@ -1,9 +1,4 @@
 using ZalneVio.InterfaceCore.NetworkService;
-using ZalneVio.InterfaceCore.NetworkService.PayProvider.ChasePay;
-using ZalneVio.InterfaceCore.NetworkService.PayProvider.FuiouPay;
-using ZalneVio.InterfaceCore.NetworkService.PayProvider.TotalPay;
-using ZalneVio.InterfaceCore.NetworkService.PayProvider.ZhejRurCmelPay;
-using ZalneVio.Utility;
 
 namespace ZalneVio.InterfaceCore.NetworkService
 {

@@ -50,7 +50,7 @@ namespace ZalneVio.IOSerialDevice
         /// <returns></returns>
         public override T WriteDatas<T>(params object[] args)
         {
-            // args[0] must be a POSDeviveOperationTypeEnum; PayMoney also needs amount and timeout
+            // args[0] must be a POSDeviveOperationTypeEnum; POSConsume also needs amount and timeout
             // in args[1] and args[2].
             try
             {
@@ -60,12 +60,12 @@ namespace ZalneVio.IOSerialDevice
                         // InitDeviceCheckState returns a bool, so T must be bool here or the cast
                         // throws.
                         return (T)InitDeviceCheckState();
-                    case POSDeviveOperationTypeEnum.PayMoney:
+                    case POSDeviveOperationTypeEnum.POSConsume:
                         return (T)SetPayMoney(args);
-                    case POSDeviveOperationTypeEnum.CheckPay:
+                    case POSDeviveOperationTypeEnum.ReadeCardNumber:
                         // CheckPayDetail returns a string, so T must be string here.
                         return (T)CheckPayDetail();
-                    case POSDeviveOperationTypeEnum.Cancel:
+                    case POSDeviveOperationTypeEnum.CancelRecive:
                         RefundPayInfo();
                         break;
                     default:

@@ -6,8 +6,8 @@ namespace ZalneVio.IOSerialDevice
     public enum POSDeviveOperationTypeEnum
     {
         Init,
-        PayMoney,
-        CheckPay,
-        Cancel
+        POSConsume,
+        ReadeCardNumber,
+        CancelRecive
     }
 }

@@ -37,9 +37,9 @@ namespace ZalneVio.IOSerialDevice
                 var postOperationType = (POSDeviveOperationTypeEnum)args[0];
                 switch (postOperationType)
                 {
-                    case POSDeviveOperationTypeEnum.PayMoney:
+                    case POSDeviveOperationTypeEnum.POSConsume:
                         return (T)SetPayMoney(args);
-                    case POSDeviveOperationTypeEnum.CheckPay:
+                    case POSDeviveOperationTypeEnum.ReadeCardNumber:
                         var reMsg = (T)CheckPayDetail();
                         // An empty result ends the transaction, so the serial number and the last
                         // reply are cleared. T must be non-null here or ToString throws.
@@ -50,7 +50,7 @@ namespace ZalneVio.IOSerialDevice
                             _oldCheckPayResult = null;
                         }
                         return reMsg;
-                    case POSDeviveOperationTypeEnum.Cancel:
+                    case POSDeviveOperationTypeEnum.CancelRecive:
                         RefundPayInfo();
                         break;
                     default:

@@ -1,4 +1,3 @@
-using ZalneVio.CommonLibrary;
 using System.ComponentModel;
 
 namespace ZalneVio.Entitys.ClientEntity

@@ -1,4 +1,3 @@
-using ZalneVio.CommonLibrary;
 using System;
 
 namespace ZalneVio.Entitys.ClientEntity

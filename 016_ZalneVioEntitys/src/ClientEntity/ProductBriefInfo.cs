@@ -2,6 +2,7 @@ using Dapper.Contrib.Extensions;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
+using TableAttribute = Dapper.Contrib.Extensions.TableAttribute;
 
 namespace ZalneVio.Entitys.ClientEntity
 {

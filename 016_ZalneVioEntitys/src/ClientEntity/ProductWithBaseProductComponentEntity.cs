@@ -8,7 +8,7 @@ namespace ZalneVio.Entitys.ClientEntity
     /// </summary>
     [Serializable]
     [Table("ProductWithBaseProductComponent")]
-    public class ProductWithBaseProductComponentEntity : BaseEntity
+    public partial class ProductWithBaseProductComponentEntity : BaseEntity
     {
         /// <summary>
         /// 子商品

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using Dapper.Contrib.Extensions;
 using System.ComponentModel.DataAnnotations.Schema;
-using ZalneVio.CommonLibrary.Common;
-using ZalneVio.CommonLibrary.Common.ExtensionMethodLibrary;
 using TableAttribute = Dapper.Contrib.Extensions.TableAttribute;
 
 namespace ZalneVio.Entitys.ClientEntity

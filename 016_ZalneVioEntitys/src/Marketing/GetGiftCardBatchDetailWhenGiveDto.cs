@@ -1,6 +1,6 @@
 using System;
 
-namespace ZalneVio.Entitys.Marketing
+namespace ZalneVio.Entitys.NetworkEntity
 {
     /// <summary>
     /// Gift card row shown when a card is handed out; Status and SellStatus carry codes and the

@@ -2,8 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations.Schema;
+using ZalneVio.Entitys.NetworkEntity;
 
-namespace ZalneVio.Entitys.Marketing
+namespace ZalneVio.Entitys.NetworkEntity
 {
     /// <summary>
     /// Full detail of a gift card and where it may be used. The Allow lists are filled separately

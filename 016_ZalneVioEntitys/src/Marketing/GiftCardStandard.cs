@@ -1,7 +1,7 @@
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 
-namespace ZalneVio.Entitys.Marketing
+namespace ZalneVio.Entitys.NetworkEntity
 {
     /// <summary>
     /// 券编码商品规格表

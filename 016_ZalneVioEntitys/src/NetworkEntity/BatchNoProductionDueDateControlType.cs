@@ -29,6 +29,18 @@ namespace ZalneVio.Entitys.NetworkEntity
         /// 提示保质期到期不允许继续操作
         /// </summary>
         [Description("提示保质期到期,不允许继续操作")]
-        DutTipAndNotAllow =3,        
+        DutTipAndNotAllow =3,
+
+        /// <summary>
+        /// 保质期到期允许继续, the same mode as DutTipAndAllow
+        /// </summary>
+        [Description("提示保质期到期,允许继续操作")]
+        Allow = DutTipAndAllow,
+
+        /// <summary>
+        /// 保质期到期不允许继续, the same mode as DutTipAndNotAllow
+        /// </summary>
+        [Description("提示保质期到期,不允许继续操作")]
+        Warning = DutTipAndNotAllow,
     }
 }

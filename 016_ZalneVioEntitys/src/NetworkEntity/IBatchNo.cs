@@ -5,7 +5,7 @@ namespace ZalneVio.Entitys.NetworkEntity
     /// <summary>
     /// 批号属性接口
     /// </summary>
-    public interface IBatchNo
+    public partial interface IBatchNo
     {
         /// <summary>
         /// 批号

@@ -20,5 +20,17 @@ namespace ZalneVio.Entitys.NetworkEntity
 
         [Description("提示，不允许继续操作")]
         TipAndNotAllow = 2,
+
+        /// <summary>
+        /// 提示,允许继续操作 (the name the ERP checks use for TipAndAllow)
+        /// </summary>
+        [Description("提示,允许继续操作")]
+        Prompt = TipAndAllow,
+
+        /// <summary>
+        /// 提示，不允许继续操作 (the name the ERP checks use for TipAndNotAllow)
+        /// </summary>
+        [Description("提示，不允许继续操作")]
+        NoAllow = TipAndNotAllow,
     }
 }

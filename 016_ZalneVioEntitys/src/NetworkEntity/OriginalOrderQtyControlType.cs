@@ -29,6 +29,30 @@ namespace ZalneVio.Entitys.NetworkEntity
         /// 提示，不允许大于
         /// </summary>
         [Description("提示，不允许大于")]
-        TipAndNotAllowGreater =3
+        TipAndNotAllowGreater =3,
+
+        /// <summary>
+        /// 数量小于原单, the same mode as TipAndNotAllowLess
+        /// </summary>
+        [Description("提示，不允许小于")]
+        Small = TipAndNotAllowLess,
+
+        /// <summary>
+        /// 数量大于原单, the same mode as TipAndNotAllowGreater
+        /// </summary>
+        [Description("提示，不允许大于")]
+        Big = TipAndNotAllowGreater,
+
+        /// <summary>
+        /// 小于时提示, the same mode as TipAndNotAllowLess
+        /// </summary>
+        [Description("提示，不允许小于")]
+        小于时提示 = TipAndNotAllowLess,
+
+        /// <summary>
+        /// 大于时提示, the same mode as TipAndNotAllowGreater
+        /// </summary>
+        [Description("提示，不允许大于")]
+        大于时提示 = TipAndNotAllowGreater,
     }
 }

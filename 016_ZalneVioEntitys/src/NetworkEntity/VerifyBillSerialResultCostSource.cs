@@ -54,5 +54,11 @@ namespace ZalneVio.Entitys.NetworkEntity
         /// </summary>
         [Description("手写录入")]
         Manual = 7,
+
+        /// <summary>
+        /// 没有取到成本单价的商品, the same as None
+        /// </summary>
+        [Description("无成本单价")]
+        NonGoods = None,
     }
 }

@@ -1,4 +1,4 @@
-namespace ZalneVio.Entitys.POS
+namespace ZalneVio.Entitys.NetworkEntity
 {
     /// <summary>
     /// Buys a counted-use card through a project package. Total is the price paid and BuyQty is the

@@ -2,7 +2,7 @@ using ZalneVio.Entitys.ClientEntity;
 using System;
 using System.Collections.Generic;
 
-namespace ZalneVio.Entitys.POS
+namespace ZalneVio.Entitys.NetworkEntity
 {
     /// <summary>
     /// Data for registering a new member. Gender is 1 for female and 2 for male. Birthday is a

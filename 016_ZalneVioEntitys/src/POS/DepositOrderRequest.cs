@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace ZalneVio.Entitys.POS
+namespace ZalneVio.Entitys.NetworkEntity
 {
     /// <summary>
     /// 寄存单

@@ -1,6 +1,7 @@
 using System;
+using ZalneVio.Entitys.NetworkEntity;
 
-namespace ZalneVio.Entitys.POS
+namespace ZalneVio.Entitys.NetworkEntity
 {
     /// <summary>
     /// 寄存单详情

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace ZalneVio.Entitys.POS
+namespace ZalneVio.Entitys.NetworkEntity
 {
     /// <summary>
     /// 获取不足产品请求

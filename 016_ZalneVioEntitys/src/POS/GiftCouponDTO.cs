@@ -1,4 +1,4 @@
-namespace ZalneVio.Entitys.POS
+namespace ZalneVio.Entitys.NetworkEntity
 {
     /// <summary>
     /// Pairs a project with one coupon that it gives away.

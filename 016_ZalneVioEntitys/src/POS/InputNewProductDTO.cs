@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace ZalneVio.Entitys.POS
+namespace ZalneVio.Entitys.NetworkEntity
 {
     /// <summary>
     /// Data for creating a new base product from the till. The main standard's prices sit on this

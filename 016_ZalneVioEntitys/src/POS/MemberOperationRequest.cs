@@ -1,6 +1,6 @@
 using System;
 
-namespace ZalneVio.Entitys.POS
+namespace ZalneVio.Entitys.NetworkEntity
 {
     /// <summary>
     /// General member operation request, covering top-up, points, level, password and profile

@@ -1,6 +1,6 @@
 using ZalneVio.CommonEntitys;
 
-namespace ZalneVio.Entitys.POS
+namespace ZalneVio.Entitys.NetworkEntity
 {
     /// <summary>
     /// 获取多少天内支付的会员支付记录请求类

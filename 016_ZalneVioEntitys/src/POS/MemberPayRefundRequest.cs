@@ -1,4 +1,4 @@
-namespace ZalneVio.Entitys.POS
+namespace ZalneVio.Entitys.NetworkEntity
 {
     /// <summary>
     /// Refunds a whole member balance payment, named by its id.

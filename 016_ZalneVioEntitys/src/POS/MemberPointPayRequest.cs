@@ -1,4 +1,4 @@
-namespace ZalneVio.Entitys.POS
+namespace ZalneVio.Entitys.NetworkEntity
 {
     /// <summary>
     /// Pays with member points. Point is the number of points spent, not a money amount.

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace ZalneVio.Entitys.POS
+namespace ZalneVio.Entitys.NetworkEntity
 {
     /// <summary>
     /// 通过会员和批次查询支付方式

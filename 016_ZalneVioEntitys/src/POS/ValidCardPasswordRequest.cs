@@ -1,4 +1,4 @@
-namespace ZalneVio.Entitys.POS
+namespace ZalneVio.Entitys.NetworkEntity
 {
     /// <summary>
     /// 验证卡密码请求类

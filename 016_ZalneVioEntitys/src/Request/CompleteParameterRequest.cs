@@ -1,4 +1,4 @@
-namespace ZalneVio.Entitys.Request
+namespace ZalneVio.Entitys.NetworkEntity
 {
     /// <summary>
     /// 完成订单请求类

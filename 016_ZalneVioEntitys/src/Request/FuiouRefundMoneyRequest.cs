@@ -1,4 +1,4 @@
-namespace ZalneVio.Entitys.Request
+namespace ZalneVio.Entitys.NetworkEntity
 {
     /// <summary>
     /// 富友退款请求

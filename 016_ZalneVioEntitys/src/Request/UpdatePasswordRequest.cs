@@ -1,4 +1,4 @@
-namespace ZalneVio.Entitys.Request
+namespace ZalneVio.Entitys.NetworkEntity
 {
     /// <summary>
     /// 修改密码请求类

@@ -1,6 +1,6 @@
 using System;
 
-namespace ZalneVio.Entitys.Request
+namespace ZalneVio.Entitys.NetworkEntity
 {
     /// <summary>
     /// Checks a serial number against one product in one shop. Both ProductGUID and ProductId

@@ -1,6 +1,6 @@
 using ZalneVio.Entitys.ClientEntity;
 
-namespace ZalneVio.Entitys.Request
+namespace ZalneVio.Entitys.NetworkEntity
 {
     /// <summary>
     /// Calls a courier for a platform order. DeliverFee and Tip are sent as separate amounts.

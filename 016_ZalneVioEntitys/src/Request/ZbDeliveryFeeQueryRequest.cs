@@ -1,7 +1,7 @@
 using ZalneVio.Entitys.ClientEntity;
 using System.Collections.Generic;
 
-namespace ZalneVio.Entitys.Request
+namespace ZalneVio.Entitys.NetworkEntity
 {
     /// <summary>
     /// Asks for delivery fees for several orders on one platform at the same time.

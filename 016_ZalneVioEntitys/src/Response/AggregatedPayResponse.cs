@@ -1,4 +1,6 @@
-namespace ZalneVio.Entitys.Response
+using ZalneVio.Entitys.NetworkEntity;
+
+namespace ZalneVio.Entitys.NetworkEntity
 {
     /// <summary>
     /// Reply from aggregated payment. Data is an untyped object, and the caller must read its shape

@@ -1,7 +1,7 @@
 using ZalneVio.Entitys.ClientEntity;
 using System.Collections.Generic;
 
-namespace ZalneVio.Entitys.Response
+namespace ZalneVio.Entitys.NetworkEntity
 {
     /// <summary>
     /// 获取销售单数据返回类

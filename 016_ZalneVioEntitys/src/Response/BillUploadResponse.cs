@@ -1,4 +1,4 @@
-namespace ZalneVio.Entitys.Response
+namespace ZalneVio.Entitys.NetworkEntity
 {
     /// <summary>
     /// Result of uploading one bill. Point and LeftPoint are null when no cloud points apply, and

@@ -1,4 +1,4 @@
-namespace ZalneVio.Entitys.Response
+namespace ZalneVio.Entitys.NetworkEntity
 {
     /// <summary>
     /// 交接班折扣信息

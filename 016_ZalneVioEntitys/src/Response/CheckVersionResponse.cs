@@ -1,4 +1,4 @@
-namespace ZalneVio.Entitys.Response
+namespace ZalneVio.Entitys.NetworkEntity
 {
     /// <summary>
     /// Client update check. FilePath and Md5 matter only when NeedUpdate is true. Md5 is used to

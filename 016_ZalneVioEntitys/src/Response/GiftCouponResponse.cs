@@ -1,6 +1,6 @@
 using System;
 
-namespace ZalneVio.Entitys.Response
+namespace ZalneVio.Entitys.NetworkEntity
 {
     /// <summary>
     /// A coupon name and number shown after a gift.

@@ -1,4 +1,6 @@
-namespace ZalneVio.Entitys.PurchaseAIHelp.EvtanixERP
+using ZalneVio.Entitys.NetworkEntity;
+
+namespace ZalneVio.Entitys.NetworkEntity
 {
     /// <summary>
     /// 自动编码商品输入

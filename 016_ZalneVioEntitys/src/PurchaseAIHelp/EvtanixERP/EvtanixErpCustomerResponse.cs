@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace ZalneVio.Entitys.PurchaseAIHelp.EvtanixERP
+namespace ZalneVio.Entitys.NetworkEntity
 {
     /// <summary>
     /// Paged reply wrapper from the Evtanix ERP; T limits the rows to types that derive from

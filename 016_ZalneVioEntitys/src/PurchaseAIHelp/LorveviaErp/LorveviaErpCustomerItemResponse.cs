@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace ZalneVio.Entitys.PurchaseAIHelp.LorveviaErp
+namespace ZalneVio.Entitys.NetworkEntity
 {
     /// <summary>
     /// Paged reply wrapper from the Lorvevia ERP; T must derive from LorveviaErpBasicResponse.

@@ -1,4 +1,4 @@
-namespace ZalneVio.Entitys.PurchaseAIHelp.LorveviaErp
+namespace ZalneVio.Entitys.NetworkEntity
 {
     /// <summary>
     /// Base company fields shared by records returned from the Lorvevia ERP.

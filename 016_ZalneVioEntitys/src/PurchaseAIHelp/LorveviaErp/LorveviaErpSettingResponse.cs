@@ -1,4 +1,4 @@
-namespace ZalneVio.Entitys.PurchaseAIHelp.LorveviaErp
+namespace ZalneVio.Entitys.NetworkEntity
 {
     /// <summary>
     /// 设置预设默认参数

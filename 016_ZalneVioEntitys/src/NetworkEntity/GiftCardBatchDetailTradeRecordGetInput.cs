@@ -1,0 +1,30 @@
+using System;
+
+namespace ZalneVio.Entitys.NetworkEntity
+{
+    /// <summary>
+    /// 礼品卡交易明细查询输入参数
+    /// </summary>
+    public class GiftCardBatchDetailTradeRecordGetInput : LimitedResultRequest
+    {
+        /// <summary>
+        /// 会员Id
+        /// </summary>
+        public long MemberUserId { get; set; }
+
+        /// <summary>
+        /// 开始日期
+        /// </summary>
+        public DateTime BeginDate { get; set; }
+
+        /// <summary>
+        /// 结束日期
+        /// </summary>
+        public DateTime EndDate { get; set; }
+
+        /// <summary>
+        /// 卡号
+        /// </summary>
+        public string CardNo { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace ZalneVio.Entitys.NetworkEntity
+{
+    /// <summary>
+    /// Lorvevia销售单请求
+    /// </summary>
+    public class LorveviaSaleBillRequest
+    {
+    }
+}
