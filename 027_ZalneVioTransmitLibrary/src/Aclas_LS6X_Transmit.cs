@@ -119,16 +119,16 @@ namespace ZalneVio.TransmitLibrary
                 string artItemCode = "87";
                 switch (CommonBasicData.ServerConfig.TransmitBarType)
                 {
-                    case BarCodeTypeEnum.WeightAndMoney:
+                    case BarCodeTypeEnum.WeightMoney:
                         artItemCode = CommonBasicData.ServerConfig.TransmitIdentification == 1 ? "80" : "87";
                         break;
-                    case BarCodeTypeEnum.AmountWeight:
+                    case BarCodeTypeEnum.MoneyWeight:
                         artItemCode = CommonBasicData.ServerConfig.TransmitIdentification == 1 ? "60" : "94";
                         break;
-                    case BarCodeTypeEnum.NoMoneyWeight:
+                    case BarCodeTypeEnum.Weight:
                         artItemCode = CommonBasicData.ServerConfig.TransmitIdentification == 1 ? "22" : "02";
                         break;
-                    case BarCodeTypeEnum.NoMoneyAmount:
+                    case BarCodeTypeEnum.Money:
                         artItemCode = CommonBasicData.ServerConfig.TransmitIdentification == 1 ? "27" : "07";
                         break;
                 }
@@ -142,7 +142,7 @@ namespace ZalneVio.TransmitLibrary
                     weight = "1";
                     switch (CommonBasicData.ServerConfig.TransmitBarType)
                     {
-                        case BarCodeTypeEnum.WeightAndMoney:
+                        case BarCodeTypeEnum.WeightMoney:
                             artItemCode = "82";
                             if (CommonBasicData.ServerConfig.TransmitIdentification == 2)
                             {
@@ -150,7 +150,7 @@ namespace ZalneVio.TransmitLibrary
                             }
 
                             break;
-                        case BarCodeTypeEnum.AmountWeight:
+                        case BarCodeTypeEnum.MoneyWeight:
                             artItemCode = "62";
                             if (CommonBasicData.ServerConfig.TransmitIdentification == 2)
                             {
@@ -158,7 +158,7 @@ namespace ZalneVio.TransmitLibrary
                             }
 
                             break;
-                        case BarCodeTypeEnum.NoMoneyAmount:
+                        case BarCodeTypeEnum.Money:
                             artItemCode = "09";
                             break;
                     }
@@ -258,7 +258,7 @@ namespace ZalneVio.TransmitLibrary
 
         protected override bool ExecuteTransmit(List<TransmitEntity> standards, List<TransmitConfigEntity> transmitConfig)
         {
-            if (CommonBasicData.ServerConfig.TransmitBarType == BarCodeTypeEnum.NoMoneyWeightByPos)
+            if (CommonBasicData.ServerConfig.TransmitBarType == BarCodeTypeEnum.MoneyWeight20)
             {
                 throw new Exception($"{this}不支持20位条码传秤");
             }

@@ -121,9 +121,9 @@ namespace ZalneVio.TransmitLibrary
                 // identification (setting 1). Any other layout keeps "02".
                 switch (CommonBasicData.ServerConfig.TransmitBarType)
                 {
-                    case BarCodeTypeEnum.WeightAndMoney:
+                    case BarCodeTypeEnum.WeightMoney:
                         throw new Exception("当前设备不支持重量金额码，请前往后台修改");
-                    case BarCodeTypeEnum.AmountWeight:
+                    case BarCodeTypeEnum.MoneyWeight:
                         if (CommonBasicData.ServerConfig.TransmitIdentification != 1)
                         {
                             throw new Exception("当前设备不支持金额重量码（2位标识位），请前往后台修改");
@@ -134,10 +134,10 @@ namespace ZalneVio.TransmitLibrary
                         }
 
                         break;
-                    case BarCodeTypeEnum.NoMoneyWeight:
+                    case BarCodeTypeEnum.Weight:
                         artItemCode = barCodeIdentification == 1 ? "22" : "02";
                         break;
-                    case BarCodeTypeEnum.NoMoneyAmount:
+                    case BarCodeTypeEnum.Money:
                         artItemCode = barCodeIdentification == 1 ? "27" : "07";
                         break;
                 }
@@ -206,7 +206,7 @@ namespace ZalneVio.TransmitLibrary
         protected override bool ExecuteTransmit(List<TransmitEntity> standards, List<TransmitConfigEntity> transmitConfig)
         {
             // Twenty-digit POS barcodes are rejected before any file is written or sent.
-            if (CommonBasicData.ServerConfig.TransmitBarType == BarCodeTypeEnum.NoMoneyWeightByPos)
+            if (CommonBasicData.ServerConfig.TransmitBarType == BarCodeTypeEnum.MoneyWeight20)
             {
                 throw new Exception($"{this}不支持20位条码传秤");
             }

@@ -73,7 +73,7 @@ namespace ZalneVio.TransmitLibrary
             var standardIds = tStandards.Select(s => s.StandardId).ToList();
 
             //查询出待传秤商品，加入到传输文档中去
-            var psModels = IocService.DBOperaion<IBaseDataBLL, List<ProductDetailEntity>>(DatabaseOperationEnum.GetModel_Common, new object[] { standardIds });
+            var psModels = IocService.DBOperaion<IBaseDataBLL, List<ProductDetailEntity>>(DatabaseOperationEnum.GetProductDetailByStandardIds, new object[] { standardIds });
 
             #endregion
 
@@ -152,7 +152,7 @@ namespace ZalneVio.TransmitLibrary
 
                 dahua.ProductName = product.Name + "(" + standard.StandardName + ")";    //名称
 
-                dahua.Model = product.PricingMode == (int)ProductPricingMode.UnitByWeigth ? "1" : "0";  //类别
+                dahua.Model = product.PricingMode == (int)ProductPricingModeEnum.Weight ? "1" : "0";  //类别
 
                 dahua.TermOfValidity = product.ShelfLife.ToString().PadLeft(3, '0');    //保质期
 

@@ -46,7 +46,7 @@ namespace ZalneVio.TransmitLibrary
 
             var standardIds = tStandards.Select(s => s.StandardId).ToList();
 
-            var psModels = IocService.DBOperaion<IBaseDataBLL, List<ProductDetailEntity>>(DatabaseOperationEnum.GetModel_Common, new object[] { standardIds });
+            var psModels = IocService.DBOperaion<IBaseDataBLL, List<ProductDetailEntity>>(DatabaseOperationEnum.GetProductDetailByStandardIds, new object[] { standardIds });
 
             #endregion
 
@@ -114,7 +114,7 @@ namespace ZalneVio.TransmitLibrary
 
                 string name = product.Name + "(" + standard.StandardName + ")";
 
-                string model1 = product.PricingMode == (int)ProductPricingMode.UnitByWeigth ? "1" : "0";  //类别
+                string model1 = product.PricingMode == (int)ProductPricingModeEnum.Weight ? "1" : "0";  //类别
 
                 int shelfLife = product.ShelfLife;
 

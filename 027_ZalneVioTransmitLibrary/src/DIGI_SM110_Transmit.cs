@@ -54,7 +54,7 @@ namespace ZalneVio.TransmitLibrary
             var standardIds = tStandards.Select(s => s.StandardId).ToList();
 
             //查询出待传秤商品，加入到传输文档中去
-            var psModels = IocService.DBOperaion<IBaseDataBLL, List<ProductDetailEntity>>(DatabaseOperationEnum.GetModel_Common, new object[] { standardIds });
+            var psModels = IocService.DBOperaion<IBaseDataBLL, List<ProductDetailEntity>>(DatabaseOperationEnum.GetProductDetailByStandardIds, new object[] { standardIds });
             
             #endregion
 
@@ -130,25 +130,25 @@ namespace ZalneVio.TransmitLibrary
                 // value keeps EAN with 5.
                 switch (CommonBasicData.ServerConfig.TransmitBarType)
                 {
-                    case BarCodeTypeEnum.PD:
+                    case BarCodeTypeEnum.WeightMoney:
                         barType = "ITF";
                         barNum = "25";
                         break;
-                    case BarCodeTypeEnum.DSHJ:
+                    case BarCodeTypeEnum.MoneyWeight:
                         barType = "ITF";
                         barNum = "5";
                         break;
-                    case BarCodeTypeEnum.UPC:
+                    case BarCodeTypeEnum.Weight:
                         barType = "EAN";
                         barNum = "5";
                         break;
-                    case BarCodeTypeEnum.EAN:
+                    case BarCodeTypeEnum.Money:
                         barType = "EAN";
                         barNum = "25";
                         break;
                 }
 
-                string pricingMode = product.PricingMode == (int)ProductPricingMode.UnitByCount ? "0" : "1";   //类别 称重：1 计数：0
+                string pricingMode = product.PricingMode == (int)ProductPricingModeEnum.Univalent ? "0" : "1";   //类别 称重：1 计数：0
 
                 string shelfLife = product.ShelfLife.ToString();                                               //保质期
 
@@ -213,8 +213,8 @@ namespace ZalneVio.TransmitLibrary
         /// <returns></returns>
         protected override bool ExecuteTransmit(List<TransmitEntity> standards, List<TransmitConfigEntity> transmitConfig)
         {
-            // UPCE barcodes are rejected before anything is exported.
-            if (CommonBasicData.ServerConfig.TransmitBarType == BarCodeTypeEnum.UPCE)
+            // 20-digit barcodes are rejected before anything is exported.
+            if (CommonBasicData.ServerConfig.TransmitBarType == BarCodeTypeEnum.MoneyWeight20)
             {
                 throw new Exception(string.Format("{0}不支持20位条码传秤", this));
             }

@@ -47,7 +47,7 @@ namespace ZalneVio.TransmitLibrary
             var standardIds = tStandards.Select(s => s.StandardId).ToList();
 
             //查询出待传秤商品，加入到传输文档中去
-            var psModels = IocService.DBOperaion<IBaseDataBLL, List<ProductDetailEntity>>(DatabaseOperationEnum.GetModel_Common, new object[] { standardIds });
+            var psModels = IocService.DBOperaion<IBaseDataBLL, List<ProductDetailEntity>>(DatabaseOperationEnum.GetProductDetailByStandardIds, new object[] { standardIds });
 
             #endregion
 
@@ -118,7 +118,7 @@ namespace ZalneVio.TransmitLibrary
                 string name = product.Name + "(" + standard.StandardName + ")";    //名称
 
                 // Count-priced products get 1 and every other pricing mode gets 2.
-                string model1 = product.PricingMode == (int)ProductPricingMode.UnitByCount ? "1" : "2";  //类别
+                string model1 = product.PricingMode == (int)ProductPricingModeEnum.Univalent ? "1" : "2";  //类别
 
                 string shelfLife = product.ShelfLife.ToString();//保质期
 

@@ -75,7 +75,7 @@ namespace ZalneVio.TransmitLibrary
         {
             if (tStandards == null || tStandards.Count <= 0) { return false; }
             List<long> stantardIds = tStandards.Select(s => { return s.StandardId; }).ToList();
-            List<ProductDetailEntity> transmitData = IocService.DBOperaion<IBaseDataBLL, List<ProductDetailEntity>>(DatabaseOperationEnum.获取传输数据, new object[] { stantardIds });
+            List<ProductDetailEntity> transmitData = IocService.DBOperaion<IBaseDataBLL, List<ProductDetailEntity>>(DatabaseOperationEnum.GetProductDetailByStandardIds, new object[] { stantardIds });
             #region 导出文件
             if (isExport)
             {

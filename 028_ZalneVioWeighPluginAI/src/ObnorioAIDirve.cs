@@ -12,7 +12,6 @@ using System.Linq;
 using System.Net.NetworkInformation;
 using System.Threading;
 using System.Threading.Tasks;
-using WeighPluginAI.Yutoo;
 
 namespace ZalneVio.WeighPluginAI
 {
@@ -129,7 +128,7 @@ namespace ZalneVio.WeighPluginAI
 
         public override bool IsActive()
         {
-            GetDeviceInfoReply reply = Send<ObnorioRequestEntity, GetDeviceInfoReply>(new EmptyRequest { RequestType = ObnorioRequestTypeEnum.GetDeviceInfo });
+            GetDeviceInfoReply reply = Send<ObnorioRequestEntity, GetDeviceInfoReply>(new EmptyRequest { RequestType = ObnorioRequestTypeEnum.GetDeviceInfoRequest });
             if (reply == null)
             {
                 return false;
@@ -156,8 +155,8 @@ namespace ZalneVio.WeighPluginAI
             if ((parm as ObnorioRequestEntity) is ObnorioRequestEntity obnorioRequest
                 && obnorioRequest.RequestType != ObnorioRequestTypeEnum.Init
                 && obnorioRequest.RequestType != ObnorioRequestTypeEnum.GetCameraImage
-                && obnorioRequest.RequestType != ObnorioRequestTypeEnum.GetCameraList
-                && obnorioRequest.RequestType != ObnorioRequestTypeEnum.Activate
+                && obnorioRequest.RequestType != ObnorioRequestTypeEnum.GetCameraListRequest
+                && obnorioRequest.RequestType != ObnorioRequestTypeEnum.ActivateRequest
                 && !_initSuccess)
             {
                 LogLibrary.DebugLoggerWrite($"{this} 未初始化成功，{parm.TryToJson(false)}");
@@ -168,7 +167,7 @@ namespace ZalneVio.WeighPluginAI
                 DebugLogEntity debugLog = new DebugLogEntity
                 {
                     CreateDatetime = CommonBasicData.AppDateTime.ToString("yyyy-MM-dd HH:mm:ss"),
-                    LogType = DebugLogTypeEnum.AI,
+                    LogType = DebugLogTypeEnum.AIDrive,
                     OtherContent = parm.TryToJson(false)
                 };
                 OnAIDriveDebugLogNotification(debugLog);
@@ -187,7 +186,7 @@ namespace ZalneVio.WeighPluginAI
                             case ObnorioRequestTypeEnum.UnInit:
                                 response = _grpc.UnInit(request as EmptyRequest);
                                 break;
-                            case ObnorioRequestTypeEnum.Activate:
+                            case ObnorioRequestTypeEnum.ActivateRequest:
                                 response = _grpc.Activate(request as ActivateRequest);
                                 break;
                             case ObnorioRequestTypeEnum.PluSync:
@@ -196,10 +195,10 @@ namespace ZalneVio.WeighPluginAI
                             case ObnorioRequestTypeEnum.AiMatching:
                                 response = _grpc.AiMatching(request as AiMatchingRequest);
                                 break;
-                            case ObnorioRequestTypeEnum.AiMark:
+                            case ObnorioRequestTypeEnum.AiMarkedPlu:
                                 response = _grpc.AiMark(request as AiMarkRequest);
                                 break;
-                            case ObnorioRequestTypeEnum.GetDeviceInfo:
+                            case ObnorioRequestTypeEnum.GetDeviceInfoRequest:
                                 response = _grpc.GetDeviceInfo(request as EmptyRequest);
                                 break;
                             case ObnorioRequestTypeEnum.StudyModeMatching:
@@ -208,10 +207,10 @@ namespace ZalneVio.WeighPluginAI
                             case ObnorioRequestTypeEnum.StudyModeMark:
                                 response = _grpc.StudyModeMark(request as StudyModeMarkRequest);
                                 break;
-                            case ObnorioRequestTypeEnum.GetStudyData:
+                            case ObnorioRequestTypeEnum.GetStudyDataRequest:
                                 response = _grpc.GetStudyData(request as EmptyRequest);
                                 break;
-                            case ObnorioRequestTypeEnum.SetStudyData:
+                            case ObnorioRequestTypeEnum.SetStudyDataRequest:
                                 response = _grpc.SetStudyData(request as SetStudyDataRequest);
                                 break;
                             case ObnorioRequestTypeEnum.DeletePluData:
@@ -220,19 +219,19 @@ namespace ZalneVio.WeighPluginAI
                             case ObnorioRequestTypeEnum.RemovePluStudyData:
                                 response = _grpc.RemovePluStudyData(request as RemovePluStudyDataRequest);
                                 break;
-                            case ObnorioRequestTypeEnum.GetCameraList:
+                            case ObnorioRequestTypeEnum.GetCameraListRequest:
                                 response = _grpc.GetCameraList(request as EmptyRequest);
                                 break;
-                            case ObnorioRequestTypeEnum.GetCameraArea:
+                            case ObnorioRequestTypeEnum.GetCameraAreaRequest:
                                 response = _grpc.GetCameraArea(request as EmptyRequest);
                                 break;
-                            case ObnorioRequestTypeEnum.SetCameraArea:
+                            case ObnorioRequestTypeEnum.SetCameraAreaRequest:
                                 response = _grpc.SetCameraArea(request as SetCameraAreaRequest);
                                 break;
                             case ObnorioRequestTypeEnum.GetCameraImage:
                                 response = _grpc.GetCameraImage(request as EmptyRequest);
                                 break;
-                            case ObnorioRequestTypeEnum.GetCameraStream:
+                            case ObnorioRequestTypeEnum.GetCameraStreamRequest:
                                 break;
                         }
                         if (response != null)
@@ -245,7 +244,7 @@ namespace ZalneVio.WeighPluginAI
                     {
                         var requestType = r.RequestType;
                         if (requestType != ObnorioRequestTypeEnum.StudyModeMatching
-                            && requestType != ObnorioRequestTypeEnum.GetStudyData
+                            && requestType != ObnorioRequestTypeEnum.GetStudyDataRequest
                             && requestType != ObnorioRequestTypeEnum.GetCameraImage)
                         {
                             debugLog.Content = data.TryToJson(false);

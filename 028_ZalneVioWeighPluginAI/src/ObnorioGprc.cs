@@ -7,7 +7,7 @@ using pbc = global::Google.Protobuf.Collections;
 using pbr = global::Google.Protobuf.Reflection;
 
 namespace ZalneVio.WeighPluginAI {
-  public sealed class AiMatchingRequest : global::QuaviVia.WeighLibrary.ObnorioGprc.ObnorioRequestEntity, global::Google.Protobuf.IMessage<AiMatchingRequest>, global::System.IEquatable<AiMatchingRequest>, global::Google.Protobuf.IDeepCloneable<AiMatchingRequest>, global::Google.Protobuf.IBufferMessage {
+  public sealed class AiMatchingRequest : global::ZalneVio.WeighPluginAI.ObnorioRequestEntity, global::Google.Protobuf.IMessage<AiMatchingRequest>, global::System.IEquatable<AiMatchingRequest>, global::Google.Protobuf.IDeepCloneable<AiMatchingRequest>, global::Google.Protobuf.IBufferMessage {
     private global::Google.Protobuf.UnknownFieldSet _unknownFields;
 
 
@@ -268,7 +268,7 @@ namespace ZalneVio.WeighPluginAI {
     }
   }
 
-  public sealed class AiMatchingReply : global::QuaviVia.WeighLibrary.ObnorioGprc.ObnorioResponseEntity, pb::IMessage<AiMatchingReply>, global::System.IEquatable<AiMatchingReply>, pb::IDeepCloneable<AiMatchingReply>, pb::IBufferMessage {
+  public sealed class AiMatchingReply : global::ZalneVio.WeighPluginAI.ObnorioResponseEntity, pb::IMessage<AiMatchingReply>, global::System.IEquatable<AiMatchingReply>, pb::IDeepCloneable<AiMatchingReply>, pb::IBufferMessage {
     private pb::UnknownFieldSet _unknownFields;
     private readonly pbc::RepeatedField<global::ZalneVio.WeighPluginAI.PluInfo> pluList_ = new pbc::RepeatedField<global::ZalneVio.WeighPluginAI.PluInfo>();
 
