@@ -379,7 +379,7 @@ namespace ZalneVio.Controls
         }
 
         /// <summary>
-        /// Item1 shows the box when called. Item2 is Result as given. Only QuestionToMethod can
+        /// Item1 shows the box when called. Item2 is Result as given. Only Question can
         /// change the outcome: it returns default(T) when the user declines. A type not listed
         /// shows nothing and returns Result.
         /// </summary>
@@ -402,7 +402,7 @@ namespace ZalneVio.Controls
                         MessageBoxEx.ShowErrorMassage(tipContent.MessageTitle, tipContent.OtherMessage);
                         break;
                     //提示框且DialogResult=OK时执行方法
-                    case MessageTypeEnum.QuestionToMethod:
+                    case MessageTypeEnum.Question:
                         if (MessageBoxEx.ShowQuestion(tipContent.MessageTitle, tipContent.OtherMessage))
                         {
                             return tipContent.Result;

@@ -541,7 +541,7 @@ namespace ZalneVio.Controls
         /// </summary>
         /// <param name="padding">设置上下左右固定边界</param>
         /// <param name="childAutoSize">是否自动设置子控件尺寸</param>
-        public void ControlAutoLayoutASC(Padding padding, bool childAutoSize)
+        public void ControlAutoLayoutASC(Padding padding, bool childAutoSize = false)
         {
             if (Controls.Count <= 0)
             {

@@ -19,6 +19,17 @@ namespace ZalneVio.Controls
         /// <summary>
         /// 横纵向
         /// </summary>
-        HorizontalVertical
+        HorizontalVertical,
+
+        // Other names the controls use for the same layouts.
+        Level = Horizontal, LeftRight = Horizontal, From_Left = Horizontal, HorizontalPaging = Horizontal,
+        Transverse = Horizontal, Row = Horizontal,
+        VerticalPaging = Vertical, V = Vertical, VerticalScroll = Vertical, ScrollY = Vertical, ScrollBar = Vertical,
+        List = Vertical, Column = Vertical, From_Top = Vertical, Single = Vertical, Left = Vertical, NoPaging = Vertical,
+        Default = Vertical,
+        Both = HorizontalVertical, LevelAndVertical = HorizontalVertical, Grid = HorizontalVertical, Table = HorizontalVertical,
+        Matrix = HorizontalVertical, All = HorizontalVertical, PagingTypeAll = HorizontalVertical, Auto = HorizontalVertical,
+        Fixed = HorizontalVertical, Standard = HorizontalVertical, Button = HorizontalVertical, PageButton = HorizontalVertical,
+        ArabicNumerals = HorizontalVertical, View = HorizontalVertical, None = HorizontalVertical
     }
 }

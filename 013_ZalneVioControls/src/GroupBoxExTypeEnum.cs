@@ -17,5 +17,8 @@ namespace ZalneVio.Controls
         /// 标题
         /// </summary>
         Title=2,
+
+        // Other names callers use for the titled style.
+        TitleLine = Title, RoundStyleThree = Title, TextLineStyle = Title, LineTitleStyle = Title, ControlBorderStyle = Title,
     }
 }

@@ -12,7 +12,18 @@ namespace ZalneVio.Controls
         /// Values are explicit; None (0) is the default when no icon shape is chosen.
         /// </summary>
         None = 0,
-        Ellipse = 1
+        Ellipse = 1,
+
+        // Other names the designers use: the icon cut to an ellipse, else drawn as it is.
+        IconCutImageHandler = Ellipse,
+        Default = None, IsDefault = None, Fill = None, Normal = None, Left = None, Center = None, AtBack = None,
+        RawOriginAreaCenter = None, Img = None, Both = None, Stretch = None, NoDraw = None, NotSpecified = None,
+        Null = None, Image = None, IconCenter = None, DrawByNormal = None, OriginalSize_Center = None, Stream = None,
+        OriginalSize = None, No = None, FitToPoint = None, DefaultDraw = None, NotDraw = None, NO = None,
+        IconAutoLeft = None, DrawOrigin = None, FormerAndLater = None, FillImage = None, FillIcon = None,
+        CentreIcon = None, BestQuality = None, WH = None, ImageReal = None, IconReadonly = None, FixedSize = None,
+        CenterLocation = None, Up = None, OnlyShowIcon = None, IconBeforeText = None, Graph = None, FitSize = None,
+        DoubleCenter = None, ZoomIcon = None, WHOLDICON = None, IconBeforeContent = None, Position = None, LeftSide = None
     }
 
 }

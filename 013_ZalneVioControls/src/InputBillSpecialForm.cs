@@ -253,8 +253,8 @@ namespace ZalneVio.Controls
         private void InitializeComponent()
         {
             ComponentResourceManager resources = new ComponentResourceManager(typeof(InputBillSpecialForm));
-            this.btnSpecialTotal = new ZalneVio.CommonEntitys.CommonPanel();
-            this.btnFinalTotal = new ZalneVio.CommonEntitys.CommonPanel();
+            this.btnSpecialTotal = new ZalneVio.Controls.CommonPanel();
+            this.btnFinalTotal = new ZalneVio.Controls.CommonPanel();
             this.cirDown.SuspendLayout();
             this.cirContent.SuspendLayout();
             this.SuspendLayout();
@@ -313,7 +313,7 @@ namespace ZalneVio.Controls
             this.btnSpecialTotal.ForeColor = System.Drawing.Color.White;
             this.btnSpecialTotal.GTextPoint = new System.Drawing.Point(4, 7);
             this.btnSpecialTotal.Icon = null;
-            this.btnSpecialTotal.IconDrawType = ZalneVio.CommonEntitys.IconDrawTypeEnum.None;
+            this.btnSpecialTotal.IconDrawType = ZalneVio.Controls.IconDrawTypeEnum.None;
             this.btnSpecialTotal.IconPoint = new System.Drawing.Point(0, 0);
             this.btnSpecialTotal.Location = new System.Drawing.Point(89, 92);
             this.btnSpecialTotal.MouseEnterBackColorChange = true;
@@ -340,7 +340,7 @@ namespace ZalneVio.Controls
             this.btnFinalTotal.ForeColor = System.Drawing.Color.White;
             this.btnFinalTotal.GTextPoint = new System.Drawing.Point(4, 7);
             this.btnFinalTotal.Icon = null;
-            this.btnFinalTotal.IconDrawType = ZalneVio.CommonEntitys.IconDrawTypeEnum.None;
+            this.btnFinalTotal.IconDrawType = ZalneVio.Controls.IconDrawTypeEnum.None;
             this.btnFinalTotal.IconPoint = new System.Drawing.Point(0, 0);
             this.btnFinalTotal.Location = new System.Drawing.Point(223, 92);
             this.btnFinalTotal.MouseEnterBackColorChange = true;

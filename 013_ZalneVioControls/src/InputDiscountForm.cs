@@ -379,9 +379,9 @@ namespace ZalneVio.Controls
         #region 自动生成的代码
         private void InitializeComponent()
         {
-            this.btnDiscountPrice = new ZalneVio.CommonEntitys.CommonPanel();
-            this.btnDiscount = new ZalneVio.CommonEntitys.CommonPanel();
-            this.btnDiscountTotal = new ZalneVio.CommonEntitys.CommonPanel();
+            this.btnDiscountPrice = new ZalneVio.Controls.CommonPanel();
+            this.btnDiscount = new ZalneVio.Controls.CommonPanel();
+            this.btnDiscountTotal = new ZalneVio.Controls.CommonPanel();
             this.cirDown.SuspendLayout();
             this.cirContent.SuspendLayout();
             this.SuspendLayout();
@@ -444,7 +444,7 @@ namespace ZalneVio.Controls
             this.btnDiscountPrice.ForeColor = System.Drawing.Color.White;
             this.btnDiscountPrice.GTextPoint = new System.Drawing.Point(4, 7);
             this.btnDiscountPrice.Icon = null;
-            this.btnDiscountPrice.IconDrawType = ZalneVio.CommonEntitys.IconDrawTypeEnum.None;
+            this.btnDiscountPrice.IconDrawType = ZalneVio.Controls.IconDrawTypeEnum.None;
             this.btnDiscountPrice.IconPoint = new System.Drawing.Point(0, 0);
             this.btnDiscountPrice.Location = new System.Drawing.Point(152, 93);
             this.btnDiscountPrice.MouseEnterBackColorChange = true;
@@ -472,7 +472,7 @@ namespace ZalneVio.Controls
             this.btnDiscount.ForeColor = System.Drawing.Color.White;
             this.btnDiscount.GTextPoint = new System.Drawing.Point(19, 7);
             this.btnDiscount.Icon = null;
-            this.btnDiscount.IconDrawType = ZalneVio.CommonEntitys.IconDrawTypeEnum.None;
+            this.btnDiscount.IconDrawType = ZalneVio.Controls.IconDrawTypeEnum.None;
             this.btnDiscount.IconPoint = new System.Drawing.Point(0, 0);
             this.btnDiscount.Location = new System.Drawing.Point(24, 93);
             this.btnDiscount.MouseEnterBackColorChange = true;
@@ -500,7 +500,7 @@ namespace ZalneVio.Controls
             this.btnDiscountTotal.ForeColor = System.Drawing.Color.White;
             this.btnDiscountTotal.GTextPoint = new System.Drawing.Point(4, 7);
             this.btnDiscountTotal.Icon = null;
-            this.btnDiscountTotal.IconDrawType = ZalneVio.CommonEntitys.IconDrawTypeEnum.None;
+            this.btnDiscountTotal.IconDrawType = ZalneVio.Controls.IconDrawTypeEnum.None;
             this.btnDiscountTotal.IconPoint = new System.Drawing.Point(0, 0);
             this.btnDiscountTotal.Location = new System.Drawing.Point(280, 93);
             this.btnDiscountTotal.MouseEnterBackColorChange = true;

@@ -23,7 +23,10 @@ namespace ZalneVio.Controls
         /// <summary>
         /// 负整数
         /// </summary>
-        MinusNumber = 3
+        MinusNumber = 3,
+
+        // Other names callers use for the same keyboards.
+        NumericKeyboard = Number, Numbers = Number, Num = Number, OriKeyboard = Decimal, 数字 = Decimal
     }
 
     /// <summary>

@@ -1,4 +1,3 @@
-using AForge.Controls;
 using ZalneVio.CardReaderDevice;
 using ZalneVio.CommonData;
 using ZalneVio.CommonEntitys;
@@ -635,15 +634,15 @@ namespace ZalneVio.Controls
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MemberPay4StoredForm));
-            this.btnCardReader = new ZalneVio.CommonPanel();
-            this.txtMember = new ZalneVio.InputSearchEnterTextBox();
-            this.lblMemberName = new ZalneVio.ShowOrdinaryTextLabel();
-            this.lblMemberType = new ZalneVio.ShowOrdinaryTextLabel();
-            this.lblMemberIntegral = new ZalneVio.ShowOrdinaryTextLabel();
-            this.lblStorage = new ZalneVio.ShowOrdinaryTextLabel();
-            this.txtPayMoney = new ZalneVio.InputTitleNumberTextBox();
-            this.lblLeftCredit = new ZalneVio.ShowOrdinaryTextLabel();
-            this.btnSelectPay = new ZalneVio.CommonPanel();
+            this.btnCardReader = new ZalneVio.Controls.CommonPanel();
+            this.txtMember = new ZalneVio.Controls.InputSearchEnterTextBox();
+            this.lblMemberName = new ZalneVio.Controls.ShowOrdinaryTextLabel();
+            this.lblMemberType = new ZalneVio.Controls.ShowOrdinaryTextLabel();
+            this.lblMemberIntegral = new ZalneVio.Controls.ShowOrdinaryTextLabel();
+            this.lblStorage = new ZalneVio.Controls.ShowOrdinaryTextLabel();
+            this.txtPayMoney = new ZalneVio.Controls.InputTitleNumberTextBox();
+            this.lblLeftCredit = new ZalneVio.Controls.ShowOrdinaryTextLabel();
+            this.btnSelectPay = new ZalneVio.Controls.CommonPanel();
             this.cirDown.SuspendLayout();
             this.cirContent.SuspendLayout();
             this.SuspendLayout();
@@ -720,7 +719,7 @@ namespace ZalneVio.Controls
             this.btnCardReader.ForeColor = System.Drawing.Color.White;
             this.btnCardReader.GTextPoint = new System.Drawing.Point(6, 7);
             this.btnCardReader.Icon = null;
-            this.btnCardReader.IconDrawType = ZalneVio.IconDrawTypeEnum.None;
+            this.btnCardReader.IconDrawType = ZalneVio.Controls.IconDrawTypeEnum.None;
             this.btnCardReader.IconPoint = new System.Drawing.Point(0, 0);
             this.btnCardReader.Location = new System.Drawing.Point(382, 22);
             this.btnCardReader.MouseEnterBackColorChange = true;
@@ -747,7 +746,7 @@ namespace ZalneVio.Controls
             this.txtMember.BorderWidth = 0;
             this.txtMember.GTextPoint = new System.Drawing.Point(37, 11);
             this.txtMember.Icon = null;
-            this.txtMember.IconDrawType = ZalneVio.IconDrawTypeEnum.None;
+            this.txtMember.IconDrawType = ZalneVio.Controls.IconDrawTypeEnum.None;
             this.txtMember.IconPoint = new System.Drawing.Point(0, 0);
             this.txtMember.Location = new System.Drawing.Point(28, 22);
             this.txtMember.MouseEnterBackColorChange = false;
@@ -777,7 +776,7 @@ namespace ZalneVio.Controls
             this.lblMemberName.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(51)))), ((int)(((byte)(51)))));
             this.lblMemberName.GTextPoint = new System.Drawing.Point(90, 0);
             this.lblMemberName.Icon = null;
-            this.lblMemberName.IconDrawType = ZalneVio.IconDrawTypeEnum.None;
+            this.lblMemberName.IconDrawType = ZalneVio.Controls.IconDrawTypeEnum.None;
             this.lblMemberName.IconPoint = new System.Drawing.Point(0, 0);
             this.lblMemberName.Location = new System.Drawing.Point(28, 84);
             this.lblMemberName.MouseEnterBackColorChange = false;
@@ -810,7 +809,7 @@ namespace ZalneVio.Controls
             this.lblMemberType.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(51)))), ((int)(((byte)(51)))));
             this.lblMemberType.GTextPoint = new System.Drawing.Point(90, 0);
             this.lblMemberType.Icon = null;
-            this.lblMemberType.IconDrawType = ZalneVio.IconDrawTypeEnum.None;
+            this.lblMemberType.IconDrawType = ZalneVio.Controls.IconDrawTypeEnum.None;
             this.lblMemberType.IconPoint = new System.Drawing.Point(0, 0);
             this.lblMemberType.Location = new System.Drawing.Point(257, 84);
             this.lblMemberType.MouseEnterBackColorChange = false;
@@ -843,7 +842,7 @@ namespace ZalneVio.Controls
             this.lblMemberIntegral.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(51)))), ((int)(((byte)(51)))));
             this.lblMemberIntegral.GTextPoint = new System.Drawing.Point(90, 0);
             this.lblMemberIntegral.Icon = null;
-            this.lblMemberIntegral.IconDrawType = ZalneVio.IconDrawTypeEnum.None;
+            this.lblMemberIntegral.IconDrawType = ZalneVio.Controls.IconDrawTypeEnum.None;
             this.lblMemberIntegral.IconPoint = new System.Drawing.Point(0, 0);
             this.lblMemberIntegral.Location = new System.Drawing.Point(257, 117);
             this.lblMemberIntegral.MouseEnterBackColorChange = false;
@@ -876,7 +875,7 @@ namespace ZalneVio.Controls
             this.lblStorage.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(51)))), ((int)(((byte)(51)))));
             this.lblStorage.GTextPoint = new System.Drawing.Point(90, 0);
             this.lblStorage.Icon = null;
-            this.lblStorage.IconDrawType = ZalneVio.IconDrawTypeEnum.None;
+            this.lblStorage.IconDrawType = ZalneVio.Controls.IconDrawTypeEnum.None;
             this.lblStorage.IconPoint = new System.Drawing.Point(0, 0);
             this.lblStorage.Location = new System.Drawing.Point(28, 117);
             this.lblStorage.MouseEnterBackColorChange = false;
@@ -909,9 +908,9 @@ namespace ZalneVio.Controls
             this.txtPayMoney.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(77)))), ((int)(((byte)(77)))), ((int)(((byte)(77)))));
             this.txtPayMoney.GTextPoint = new System.Drawing.Point(1, 8);
             this.txtPayMoney.Icon = null;
-            this.txtPayMoney.IconDrawType = ZalneVio.IconDrawTypeEnum.None;
+            this.txtPayMoney.IconDrawType = ZalneVio.Controls.IconDrawTypeEnum.None;
             this.txtPayMoney.IconPoint = new System.Drawing.Point(0, 0);
-            this.txtPayMoney.KeyboardType = ZalneVio.KeyboardTypeEnum.Decimal;
+            this.txtPayMoney.KeyboardType = ZalneVio.Controls.KeyboardTypeEnum.Decimal;
             this.txtPayMoney.Location = new System.Drawing.Point(28, 182);
             this.txtPayMoney.MouseEnterBackColorChange = false;
             this.txtPayMoney.MouseEnterCursorChnange = false;
@@ -941,7 +940,7 @@ namespace ZalneVio.Controls
             this.lblLeftCredit.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(51)))), ((int)(((byte)(51)))));
             this.lblLeftCredit.GTextPoint = new System.Drawing.Point(125, 0);
             this.lblLeftCredit.Icon = null;
-            this.lblLeftCredit.IconDrawType = ZalneVio.IconDrawTypeEnum.None;
+            this.lblLeftCredit.IconDrawType = ZalneVio.Controls.IconDrawTypeEnum.None;
             this.lblLeftCredit.IconPoint = new System.Drawing.Point(0, 0);
             this.lblLeftCredit.Location = new System.Drawing.Point(28, 149);
             this.lblLeftCredit.MouseEnterBackColorChange = false;
@@ -974,7 +973,7 @@ namespace ZalneVio.Controls
             this.btnSelectPay.ForeColor = System.Drawing.Color.White;
             this.btnSelectPay.GTextPoint = new System.Drawing.Point(20, 11);
             this.btnSelectPay.Icon = null;
-            this.btnSelectPay.IconDrawType = ZalneVio.IconDrawTypeEnum.None;
+            this.btnSelectPay.IconDrawType = ZalneVio.Controls.IconDrawTypeEnum.None;
             this.btnSelectPay.IconPoint = new System.Drawing.Point(0, 0);
             this.btnSelectPay.Location = new System.Drawing.Point(96, 15);
             this.btnSelectPay.MouseEnterBackColorChange = true;

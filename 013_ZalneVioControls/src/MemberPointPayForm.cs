@@ -318,7 +318,7 @@ namespace ZalneVio.Controls
             {
                 var model = MemberPerson;
                 // The phone number is shown masked, not the raw search text.
-                txtMember.TextBoxText = CommonProcess.HideKeyInfoString(model.PersonPhone, telPhone: true);
+                txtMember.TextBoxText = CommonProcess.HideKeyInfoString(model.PersonPhone, true);
                 lblMemberName.TextContent = model.PersonName;
                 lblMemberType.TextContent = model.MemberUser.MemberCardType.Name + "-" + model.MemberUser.MemberCardTypeLevel.LevelName;
                 // Points are shown as whole numbers, truncated.

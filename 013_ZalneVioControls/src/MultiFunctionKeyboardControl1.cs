@@ -547,7 +547,7 @@ namespace ZalneVio.Controls
             RefreshLayout_Row_4();
             // This runs after the rows are positioned. It stacks them vertically through the
             // inherited layout helper.
-            ControlVerticalAutoLayout(new Padding(0, 5, 2, 3), topmost: false, foreach_asc: true, setControlWidthByMaxControlWidth: true);
+            ControlVerticalAutoLayout(new Padding(0, 5, 2, 3), false, asc: true, calXPoint: true);
         }
 
         /// <summary>

@@ -3,6 +3,7 @@ using ZalneVio.CommonLibrary;
 using ZalneVio.Entitys.ClientEntity;
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace ZalneVio.Controls

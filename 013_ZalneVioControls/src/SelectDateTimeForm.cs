@@ -102,7 +102,7 @@ namespace ZalneVio.Controls
         }
         private async void SelectDateForm_Shown(object sender, EventArgs e)
         {
-            this.Region = new Region(ExtensionLibrary.RoundPath(new Rectangle(Point.Empty, this.Size), this.Padding, Radius, RoundPathStyle));
+            this.Region = new Region(ExtensionLibrary.RoundPath(new Rectangle(Point.Empty, this.Size), this.Padding, panelBackColor.Radius, panelBackColor.RoundPathStyle));
             double opacity = 0;
             while (opacity <= 1)
             {

@@ -4,7 +4,6 @@ using ZalneVio.CommonEntitys;
 using ZalneVio.CommonLibrary;
 using ZalneVio.Entitys.BasicEntity;
 using ZalneVio.Entitys.ClientEntity;
-using ZalneVio.Entitys.ViewModels;
 using System;
 using System.Linq;
 using System.Drawing;
@@ -195,7 +194,7 @@ namespace ZalneVio.Controls
                 }
 
                 this.lblBirthday.TextContent = memberPersonEntity.Birthday.ToString("yyyy-MM-dd");
-                this.lblMemberCard.TextContent = CommonProcess.HideKeyInfoString(this.MemberPerson.MemberUser.CardNumber);
+                this.lblMemberCard.TextContent = CommonProcess.HideKeyInfoString(this.MemberPerson.MemberUser.CardNumber, false);
                 this.lblPhone.TextContent = CommonProcess.HideKeyInfoString(this.MemberPerson.PersonPhone, true);
 
 

@@ -76,7 +76,7 @@ namespace ZalneVio.Controls
             // The designer starts the form at Opacity 0, so this fade is what makes it visible. It
             // runs 11 steps, 0 to about 1; ten additions of 0.1 land just under 1, so that step
             // still runs. It stops if the form was closed mid-fade.
-            this.Region = new Region(ExtensionLibrary.RoundPath(new Rectangle(Point.Empty, this.Size), this.Padding, Radius, RoundPathStyle));
+            this.Region = new Region(ExtensionLibrary.RoundPath(new Rectangle(Point.Empty, this.Size), this.Padding, panelBackColor.Radius, panelBackColor.RoundPathStyle));
             double opacity = 0;
             while (opacity <= 1)
             {

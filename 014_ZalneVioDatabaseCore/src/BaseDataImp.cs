@@ -16,7 +16,7 @@ using System.Linq;
 namespace ZalneVio.DatabaseCore
 {
     [BusinessInterface(typeof(IBaseDataBLL))]
-    [DatabaseRegisterObject(
+    [DatabaseRegisterObject(new Type[] {
         typeof(ProductBrandEntity),
         typeof(ProductCategoryEntity),
         typeof(ProductEntity),
@@ -66,7 +66,7 @@ namespace ZalneVio.DatabaseCore
         typeof(TasteGroupEntity),
         typeof(TasteEntity),
         typeof(ProductTasteGroupEntity),
-        typeof(ProductStandardWeightEntity))]
+        typeof(ProductStandardWeightEntity) })]
     public class BaseDataImp : DatabaseBase<UserInfoEntity>, IBaseDataBLL
     {
         #region init

@@ -16,7 +16,7 @@ namespace ZalneVio.DatabaseCore
     /// 单据相关数据库连接
     /// </summary>
     [BusinessInterface(typeof(IBillBLL))]
-    [DatabaseRegisterObject(typeof(BillOrderDetailEntity),
+    [DatabaseRegisterObject(new Type[] { typeof(BillOrderDetailEntity),
                             typeof(BillPayDetailEntity),
                             typeof(BillProjectPayLogEntity),
                             typeof(BillMemberCardPayLogEntity),
@@ -30,7 +30,7 @@ namespace ZalneVio.DatabaseCore
                             typeof(BillUnfinishedEntity),
                             typeof(BillOrderDetail4TasteEntity),
                             typeof(BillOrderDetail4PackageEntity)
-                            )]
+                            })]
     public class BillImp : DatabaseBase<BillMasterEntity>, IBillBLL
     {
         #region 构造函数

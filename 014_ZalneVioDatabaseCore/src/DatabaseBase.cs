@@ -4,7 +4,6 @@ using ZalneVio.CommonData;
 using ZalneVio.CommonEntitys;
 using ZalneVio.CommonLibrary;
 using ZalneVio.Entitys.ClientEntity;
-using ZalneVio.Entitys.DatabaseEntity;
 using ZalneVio.InterfaceCore;
 using ZalneVio.InterfaceCore.DatabaseService;
 using System;
@@ -59,7 +58,7 @@ namespace ZalneVio.DatabaseCore
                         // Each registered entity type gets its own DatabaseBase<tp> built with the
                         // same initTable flag, so its table is created or migrated alongside this
                         // one. A type listed twice makes Add throw.
-                        _registerObject.Add(tp, Activator.CreateInstance(gType.MakeGenericType(tp), initTable));
+                        _registerObject.Add(tp, Activator.CreateInstance(gType.MakeGenericType(tp), new object[] { initTable }));
                     }
                 }
             }

@@ -12,7 +12,7 @@ namespace ZalneVio.DatabaseCore
     /// 描述：本地系统数据表业务实现
     /// </summary>
     [BusinessInterface(typeof(ILocalSystemDataBLL))]
-    [DatabaseRegisterObject(typeof(LocationConfigEntity), typeof(QuickUpdateQtyInfoEntity))]
+    [DatabaseRegisterObject(new Type[] { typeof(LocationConfigEntity), typeof(QuickUpdateQtyInfoEntity) })]
     public class LocalSystemDataImp : DatabaseBase<LocalSystemDataEntity>,  ILocalSystemDataBLL
     {
         #region 业务定履实现

@@ -1,7 +1,6 @@
 using Dapper;
 using ZalneVio.CommonEntitys;
 using ZalneVio.CommonEntitys.EnumType;
-using ZalneVio.CommonLibrary.Utility;
 using ZalneVio.Entitys.ClientEntity;
 using ZalneVio.InterfaceCore.DatabaseService;
 using System;
@@ -16,7 +15,7 @@ namespace ZalneVio.DatabaseCore
     /// 统计报表
     /// </summary>
     [BusinessInterface(typeof(IReportBLL))]
-    [DatabaseRegisterObject(typeof(SalesLeaderboardEntity), typeof(CashierStatisticsEntity))]
+    [DatabaseRegisterObject(new Type[] { typeof(SalesLeaderboardEntity), typeof(CashierStatisticsEntity) })]
     public class ReportImp : DatabaseBase<SalesDailyEntity>, IReportBLL
     {
         public ReportImp(bool initTable) : base(initTable) { }

@@ -4,12 +4,9 @@ using Dapper;
 using System.Data.SQLite;
 
 using ZalneVio.CommonEntitys;
-using ZalneVio.CommonLibrary.Utility;
-using ZalneVio.CommonEntitys.Message;
 using ZalneVio.Entitys.ClientEntity;
 
 using ZalneVio.InterfaceCore;
-using ZalneVio.InterfaceCore.MessageService;
 using ZalneVio.InterfaceCore.DatabaseService;
 
 namespace ZalneVio.DatabaseCore

@@ -15,9 +15,9 @@ namespace ZalneVio.DatabaseCore
     /// registered below.
     /// </summary>
     [BusinessInterface(typeof(IUserInfoBLL))]
-    [DatabaseRegisterObject(typeof(Entitys.ClientEntity.ClientShiftEntity),
+    [DatabaseRegisterObject(new Type[] { typeof(Entitys.ClientEntity.ClientShiftEntity),
         typeof(Entitys.ClientEntity.ChangeShiftBillEntity),
-        typeof(Entitys.ClientEntity.ChangeShiftPaymentwayEntity))]
+        typeof(Entitys.ClientEntity.ChangeShiftPaymentwayEntity) })]
     public class UserInfoImp : DatabaseBase<UserInfoEntity>, IUserInfoBLL
     {
         IDatabaseBase<ClientShiftEntity> _changeShift;
