@@ -54,7 +54,7 @@ namespace DorlaVan.TakeoutPlugin
             {
                 // Blocks until the server records the status; a failure is only logged, so the
                 // local update still goes ahead.
-                IocService.NetworkRequestAsync<ITakeoutAPI>(NetworkRequestEnum.RecordTakeoutOrderStatus,
+                IocService.NetworkRequestAsync<ITakeoutAPI>(NetworkRequestEnum.UpdateOrderPushState,
                     tData.OrderID, mqData.MsgType).Wait();
             }
             catch (Exception ex)
@@ -99,7 +99,7 @@ namespace DorlaVan.TakeoutPlugin
                         platformType = pType
                     };
                     // Blocks on the server call; an exception is logged and null is returned.
-                    tData = IocService.NetworkRequestAsync<ITakeoutAPI, TakeoutDataEntity>(NetworkRequestEnum.GetTakeoutOrderInfo, request).Result;
+                    tData = IocService.NetworkRequestAsync<ITakeoutAPI, TakeoutDataEntity>(NetworkRequestEnum.GetOrderAllDetail, request).Result;
                     if (tData == null)
                     {
                         LogLibrary.DebugLoggerWrite("获取服务器外卖订单接口数据为空", $"订单类型：{pType}，订单编号：{orderId}");

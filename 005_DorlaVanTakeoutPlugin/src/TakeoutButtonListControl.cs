@@ -190,7 +190,7 @@ namespace DorlaVan.TakeoutPlugin
                             break;
                         default: break;
                     }
-                    NetworkRequest(NetworkRequestEnum.外卖_拒绝退货, request3);
+                    NetworkRequest(NetworkRequestEnum.DisAgreeRefund, request3);
                     break;
                 case TakeoutButtonEnum.ConsentRefundOrder:
                     var request4 = new ConsentRefundOrderParameterRequest();
@@ -216,7 +216,7 @@ namespace DorlaVan.TakeoutPlugin
                         LoadingWaitForm.ShowLoadingForm(() =>
                         {
                             orderState = IocService.NetworkRequestAsync<ITakeoutAPI, MeiTuanDistributionOrderStateEntity>(
-                                NetworkRequestEnum.外卖_取消美团众包配送订单, CommonBasicData.PosBindInfo.StoreId.ToString(), data.OrderID).Result;
+                                NetworkRequestEnum.CancelDistributionOrder, CommonBasicData.PosBindInfo.StoreId.ToString(), data.OrderID).Result;
                         });
                         if (orderState == null)
                             return;
@@ -226,7 +226,7 @@ namespace DorlaVan.TakeoutPlugin
                     }
                     // The agree-refund response is not read, so the displayed state comes only
                     // from the next line.
-                    NetworkRequest(NetworkRequestEnum.外卖_同意退货, request4);
+                    NetworkRequest(NetworkRequestEnum.AgreeRefund, request4);
                     // For JD Daojia the status is set locally to the refund-applied state so the
                     // buttons refresh without a server round trip.
                     if (request.platformType == InsidePlatformTypeEnum.京东到家)
@@ -260,7 +260,7 @@ namespace DorlaVan.TakeoutPlugin
                             break;
                         default: break;
                     }
-                    NetworkRequest(NetworkRequestEnum.外卖_订单退款, request2);
+                    NetworkRequest(NetworkRequestEnum.CancelOrder, request2);
                     // For JD Daojia the order is marked refunded locally after the request is
                     // sent. The response is not checked.
                     if (request.platformType == InsidePlatformTypeEnum.京东到家) 
@@ -277,7 +277,7 @@ namespace DorlaVan.TakeoutPlugin
                         LoadingWaitForm.ShowLoadingForm(() =>
                         {
                             orderState = IocService.NetworkRequestAsync<ITakeoutAPI, MeiTuanDistributionOrderStateEntity>(
-                                NetworkRequestEnum.外卖_取消美团众包配送订单, CommonBasicData.PosBindInfo.StoreId.ToString(), data.OrderID).Result;
+                                NetworkRequestEnum.CancelDistributionOrder, CommonBasicData.PosBindInfo.StoreId.ToString(), data.OrderID).Result;
                         });
                         if (orderState == null)
                             return;
@@ -299,7 +299,7 @@ namespace DorlaVan.TakeoutPlugin
 
                         request5.DeliveryCode = form5.ExtractCode;
                     }
-                    var result5 = NetworkRequest(NetworkRequestEnum.外卖_完成, request5);
+                    var result5 = NetworkRequest(NetworkRequestEnum.OutStorageAllOrder, request5);
                     if (result5 != null)
                     {
                         // The status is taken from the server response. A null response leaves the
@@ -370,7 +370,7 @@ namespace DorlaVan.TakeoutPlugin
                                         ZbDeliverFeeResponse deliveryInfo = null;
                                         LoadingWaitForm.ShowLoadingForm(() =>
                                         {
-                                            deliveryInfo = IocService.NetworkRequestAsync<ITakeoutAPI, ZbDeliverFeeResponse>(NetworkRequestEnum.外卖_众包查询时段配送费, new ZbDeliveryFeeQueryRequest()
+                                            deliveryInfo = IocService.NetworkRequestAsync<ITakeoutAPI, ZbDeliverFeeResponse>(NetworkRequestEnum.ZbDeliveryFeeQuery, new ZbDeliveryFeeQueryRequest()
                                             {
                                                 OrderIds = new List<string>() { TakeoutData.OrderID },
                                                 Platform = TakeoutData.Platform
@@ -388,7 +388,7 @@ namespace DorlaVan.TakeoutPlugin
                                             ZbDeliverCallResponse cellResult = null;
                                             LoadingWaitForm.ShowLoadingForm(() =>
                                             {
-                                                cellResult = IocService.NetworkRequestAsync<ITakeoutAPI, ZbDeliverCallResponse>(NetworkRequestEnum.外卖_众包时段配送费呼叫, new ZbDeliverCallRequest()
+                                                cellResult = IocService.NetworkRequestAsync<ITakeoutAPI, ZbDeliverCallResponse>(NetworkRequestEnum.DeliverZbCall, new ZbDeliverCallRequest()
                                                 {
                                                     OrderId = TakeoutData.OrderID,
                                                     Platform = TakeoutData.Platform,
@@ -515,7 +515,7 @@ namespace DorlaVan.TakeoutPlugin
                         LoadingWaitForm.ShowLoadingForm(() =>
                         {
                             orderState = IocService.NetworkRequestAsync<ITakeoutAPI, MeiTuanDistributionOrderStateEntity>(
-                                NetworkRequestEnum.外卖_发起美团众包配送订单, CommonBasicData.PosBindInfo.StoreId.ToString(), data.Platform, data.OrderID).Result;
+                                NetworkRequestEnum.CreateDistributionOrder, CommonBasicData.PosBindInfo.StoreId.ToString(), data.Platform, data.OrderID).Result;
                         });
                         if (orderState == null)
                         {
@@ -524,7 +524,7 @@ namespace DorlaVan.TakeoutPlugin
                         TakeoutData.MeituanDistributionState = orderState.MeituanDistributionState;
                         RefreshButtonsState?.Invoke(TakeoutData, e);
                     }
-                    var result6 = NetworkRequest(NetworkRequestEnum.外卖_配送, request6);
+                    var result6 = NetworkRequest(NetworkRequestEnum.DeliveryOrder, request6);
                     if (result6 != null)
                     {
                         TakeoutData.TradStatusCode = result6.TradeStatus;
@@ -547,7 +547,7 @@ namespace DorlaVan.TakeoutPlugin
                     }
                     break;
                 case TakeoutButtonEnum.Agree:
-                    NetworkRequest(NetworkRequestEnum.外卖_接单, request);
+                    NetworkRequest(NetworkRequestEnum.DistributionConfirm, request);
                     break;
             }
         }

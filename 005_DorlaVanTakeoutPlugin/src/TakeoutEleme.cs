@@ -49,7 +49,7 @@ namespace DorlaVan.TakeoutPlugin
                     if (CommonBasicData.ServerConfig.AutoReceiving)
                     {
                         //执行自动接单
-                        var x = IocService.NetworkRequestAsync<ITakeoutAPI, TakeoutDataResponse>(NetworkRequestEnum.电商订单自动接单, new BaseParameterRequest() { platformType = tData.Platform, orderID = tData.OrderID }).Result;
+                        var x = IocService.NetworkRequestAsync<ITakeoutAPI, TakeoutDataResponse>(NetworkRequestEnum.DistributionConfirm, new BaseParameterRequest() { platformType = tData.Platform, orderID = tData.OrderID }).Result;
                         // The status returned by the accept call replaces the message type, so the
                         // returned entity already carries the accepted state.
                         tData.TradStatusCode = x.TradeStatus;
@@ -78,7 +78,7 @@ namespace DorlaVan.TakeoutPlugin
                         case "31":
                         case "32":
                             //退单被拒绝 (撤销退单 || 无效退单)
-                            tData = IocService.NetworkRequestAsync<ITakeoutAPI, TakeoutDataEntity>(NetworkRequestEnum.查询电商订单详情, new BaseParameterRequest()
+                            tData = IocService.NetworkRequestAsync<ITakeoutAPI, TakeoutDataEntity>(NetworkRequestEnum.GetOrderAllDetail, new BaseParameterRequest()
                             {
                                 orderID = tData.OrderID,
                                 platformType = tData.Platform
@@ -94,7 +94,7 @@ namespace DorlaVan.TakeoutPlugin
                     break;
                 case PlatformOrderMsgTypeEnum.WaiMaiOrderCanceled:
                     //取消电商订单，直接查询订单信息
-                    tData = IocService.NetworkRequestAsync<ITakeoutAPI, TakeoutDataEntity>(NetworkRequestEnum.查询电商订单详情, new BaseParameterRequest()
+                    tData = IocService.NetworkRequestAsync<ITakeoutAPI, TakeoutDataEntity>(NetworkRequestEnum.GetOrderAllDetail, new BaseParameterRequest()
                     {
                         orderID = tData.OrderID,
                         platformType = tData.Platform
@@ -121,7 +121,7 @@ namespace DorlaVan.TakeoutPlugin
                         //饿了么运力不足（71），地址为‘隐私保护’时间隔一秒重新获取订单详情，最多 3 次，仍失败则提示联系饿了么处理
                         for (int i = 0; i < 3; i++)
                         {
-                            tData = IocService.NetworkRequestAsync<ITakeoutAPI, TakeoutDataEntity>(NetworkRequestEnum.查询电商订单详情, new BaseParameterRequest()
+                            tData = IocService.NetworkRequestAsync<ITakeoutAPI, TakeoutDataEntity>(NetworkRequestEnum.GetOrderAllDetail, new BaseParameterRequest()
                             {
                                 orderID = tData.OrderID,
                                 platformType = tData.Platform

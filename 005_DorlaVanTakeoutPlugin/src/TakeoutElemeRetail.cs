@@ -59,7 +59,7 @@ namespace DorlaVan.TakeoutPlugin
                     if (CommonBasicData.ServerConfig.AutoReceiving)
                     {
                         //执行自动接单
-                        var x = IocService.NetworkRequestAsync<ITakeoutAPI, TakeoutDataResponse>(NetworkRequestEnum.电商订单自动接单, new BaseParameterRequest() { platformType = tData.Platform, orderID = tData.OrderID }).Result;
+                        var x = IocService.NetworkRequestAsync<ITakeoutAPI, TakeoutDataResponse>(NetworkRequestEnum.DistributionConfirm, new BaseParameterRequest() { platformType = tData.Platform, orderID = tData.OrderID }).Result;
                         tData.TradStatusCode = x.TradeStatus;
                         ExtensionLibrary.PlayAudio(PlayAudioTypeEnum.外卖新订单接单饿了么零售播报, CommonBasicData.ServerConfig.AutoReceivingTipCount);
                     }
@@ -99,7 +99,7 @@ namespace DorlaVan.TakeoutPlugin
                         case "50":
                         case "70":
                             //查询订单详情，UI改变订单状态
-                            tData = IocService.NetworkRequestAsync<ITakeoutAPI, TakeoutDataEntity>(NetworkRequestEnum.查询电商订单详情, new BaseParameterRequest()
+                            tData = IocService.NetworkRequestAsync<ITakeoutAPI, TakeoutDataEntity>(NetworkRequestEnum.GetOrderAllDetail, new BaseParameterRequest()
                             {
                                 orderID = tData.OrderID,
                                 platformType = tData.Platform

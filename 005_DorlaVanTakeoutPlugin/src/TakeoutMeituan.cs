@@ -54,7 +54,7 @@ namespace DorlaVan.TakeoutPlugin
                         BaseParameterRequest para = new BaseParameterRequest() { platformType = tData.Platform, orderID = tData.OrderID };
                         // The accept response's status overwrites the message type on the returned
                         // entity.
-                        var x = IocService.NetworkRequestAsync<ITakeoutAPI, TakeoutDataResponse>(NetworkRequestEnum.电商订单自动接单, para).Result;
+                        var x = IocService.NetworkRequestAsync<ITakeoutAPI, TakeoutDataResponse>(NetworkRequestEnum.DistributionConfirm, para).Result;
                         tData.TradStatusCode = x.TradeStatus;
                         ExtensionLibrary.PlayAudio(PlayAudioTypeEnum.外卖新订单接单微信播报, CommonBasicData.ServerConfig.AutoReceivingTipCount);
                     }
@@ -91,7 +91,7 @@ namespace DorlaVan.TakeoutPlugin
                         case "114":
                         case "117":
                             //退单被拒绝 (撤销退单 || 无效退单)
-                            tData = IocService.NetworkRequestAsync<ITakeoutAPI, TakeoutDataEntity>(NetworkRequestEnum.查询电商订单详情, new BaseParameterRequest()
+                            tData = IocService.NetworkRequestAsync<ITakeoutAPI, TakeoutDataEntity>(NetworkRequestEnum.GetOrderAllDetail, new BaseParameterRequest()
                             {
                                 orderID = tData.OrderID,
                                 platformType = tData.Platform

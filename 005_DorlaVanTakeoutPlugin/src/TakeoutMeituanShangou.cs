@@ -54,7 +54,7 @@ namespace DorlaVan.TakeoutPlugin
                         BaseParameterRequest para = new BaseParameterRequest() { platformType = tData.Platform, orderID = tData.OrderID };
                         // The status returned by the accept call becomes the new message type of
                         // the returned entity.
-                        var x = IocService.NetworkRequestAsync<ITakeoutAPI, TakeoutDataResponse>(NetworkRequestEnum.电商订单自动接单, para).Result;
+                        var x = IocService.NetworkRequestAsync<ITakeoutAPI, TakeoutDataResponse>(NetworkRequestEnum.DistributionConfirm, para).Result;
                         tData.TradStatusCode = x.TradeStatus;
                         ExtensionLibrary.PlayAudio(PlayAudioTypeEnum.外卖新订单接单微信播报, CommonBasicData.ServerConfig.AutoReceivingTipCount);
                     }
@@ -101,7 +101,7 @@ namespace DorlaVan.TakeoutPlugin
                             };
                             // The server copy replaces tData, so the RefundId read above is not
                             // kept.
-                            tData = IocService.NetworkRequestAsync<ITakeoutAPI, TakeoutDataEntity>(NetworkRequestEnum.查询电商订单详情, para).Result;
+                            tData = IocService.NetworkRequestAsync<ITakeoutAPI, TakeoutDataEntity>(NetworkRequestEnum.GetOrderAllDetail, para).Result;
                             break;
                         case "115":
                             //退单已完结

@@ -75,7 +75,7 @@ namespace DorlaVan.TakeoutPlugin
                     };
                     // On refusal the order is reloaded and replaces tData so the screen shows the
                     // server state.
-                    tData = IocService.NetworkRequestAsync<ITakeoutAPI, TakeoutDataEntity>(NetworkRequestEnum.查询电商订单详情, _para).Result;
+                    tData = IocService.NetworkRequestAsync<ITakeoutAPI, TakeoutDataEntity>(NetworkRequestEnum.GetOrderAllDetail, _para).Result;
                     break;
                 case PlatformOrderMsgTypeEnum.WaiMailibraryOrderComplete:
                     tData.IsCompleted = true;

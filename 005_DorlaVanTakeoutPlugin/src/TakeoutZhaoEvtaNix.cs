@@ -29,7 +29,7 @@ namespace DorlaVan.TakeoutPlugin
                     BaseParameterRequest para = new BaseParameterRequest() { platformType = tData.Platform, orderID = tData.OrderID };
                     // Every order on this platform is accepted regardless of the AutoReceiving
                     // setting.
-                    var response = IocService.NetworkRequestAsync<ITakeoutAPI, TakeoutDataResponse>(NetworkRequestEnum.电商订单自动接单, para).Result;
+                    var response = IocService.NetworkRequestAsync<ITakeoutAPI, TakeoutDataResponse>(NetworkRequestEnum.DistributionConfirm, para).Result;
                     // The accept status becomes the message type before printing, so receipts show
                     // the accepted state.
                     tData.TradStatusCode = response.TradeStatus;

@@ -272,7 +272,7 @@ namespace ZalneVio.BillPlugin
                     // with lines keeps the BillState it already had.
                     BillMasterEntity upBill = LoadingWaitForm.ShowLoadingForm<BillMasterEntity>(delegate
                     {
-                        BillMasterEntity result = IocService.NetworkRequestAsync<IBillAPI, BillMasterEntity>(NetworkRequestEnum.QueryData, DetailBill.BillNumber).Result;
+                        BillMasterEntity result = IocService.NetworkRequestAsync<IBillAPI, BillMasterEntity>(NetworkRequestEnum.GetBill, DetailBill.BillNumber).Result;
                         return new Tuple<Func<BillMasterEntity>, BillMasterEntity>(null, result);
                     });
 

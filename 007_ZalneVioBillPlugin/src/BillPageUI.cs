@@ -348,7 +348,7 @@ namespace ZalneVio.BillPlugin
                     int take = dataGrid.PageCount;
 
                     // Result blocks until the server response arrives.
-                    BillDatasResponse getBillsResponse = IocService.NetworkRequestAsync<IBillAPI, BillDatasResponse>(NetworkRequestEnum.QueryBill, queryKey, startTime, endTime, skip, take, 0).Result;
+                    BillDatasResponse getBillsResponse = IocService.NetworkRequestAsync<IBillAPI, BillDatasResponse>(NetworkRequestEnum.GetBills, queryKey, startTime, endTime, skip, take, 0).Result;
                     this.dataGrid.DataCountTotal = getBillsResponse.TotalCount;
                     // A missing Sum is replaced with an empty entity so the totals row can be
                     // filled without a null check.

@@ -242,7 +242,7 @@ namespace ZalneVio.BusinessControls
                     result = IocService.NetworkRequestAsync<IMemberAPI, CalmebexFaceRecogOutput<FaceRecogCollectDataEntity>>(NetworkRequestEnum.FaceRecogUpdate, input).Result;
                     return;
                 }
-                result = IocService.NetworkRequestAsync<IMemberAPI, CalmebexFaceRecogOutput<FaceRecogCollectDataEntity>>(NetworkRequestEnum.FaceRecogCreate, input).Result;
+                result = IocService.NetworkRequestAsync<IMemberAPI, CalmebexFaceRecogOutput<FaceRecogCollectDataEntity>>(NetworkRequestEnum.FaceRecogCollect, input).Result;
             }, null);
             // A message from the service is only shown. The result still counts as success and is
             // returned.

@@ -85,7 +85,7 @@ namespace ZalneVio.BusinessControls
                 // ShowLoadingForm returns. Any grid work that depends on the fetched data has to
                 // stay below this call, not inside the callback.
                 var items = IocService.NetworkRequestAsync<IMemberAPI
-                    , PagedResultDto<FaceRecogCollectDataEntity>> ( NetworkRequestEnum.GetFaceRecogLog , geti ).Result;
+                    , PagedResultDto<FaceRecogCollectDataEntity>> ( NetworkRequestEnum.GetFaceRecogCollectList , geti ).Result;
                 // The total count comes from the server and drives paging, independent of how many
                 // items this page returned.
                 dataGrid.DataCountTotal = items.TotalCount;
@@ -245,7 +245,7 @@ namespace ZalneVio.BusinessControls
                         FaceRecogCollectDataEntity rData = dataGrid.CurrentRow.Tag as FaceRecogCollectDataEntity;
                         LoadingWaitForm.ShowLoadingForm ( ( ) =>
                         {
-                            result = IocService.NetworkRequestAsync<IMemberAPI , CalmebexFaceRecogOutput<bool>> ( NetworkRequestEnum.DeleteFaceRecogLog , rData.Id ).Result;
+                            result = IocService.NetworkRequestAsync<IMemberAPI , CalmebexFaceRecogOutput<bool>> ( NetworkRequestEnum.FaceRecogDelete , rData.Id ).Result;
                         } , null );
                         // A non-empty Msg is shown whether or not the delete succeeded. It is
                         // checked before Result, so the user sees it first.

@@ -465,11 +465,11 @@ namespace ZalneVio.CashierPlugin
                 NewProductResponse responseData = null;
                 if (_isUpdate) //如果是编辑
                 {
-                    responseData = IocService.NetworkRequestAsync<IServerBaseDataAPI, NewProductResponse>(NetworkRequestEnum.updateProductV3, productDto).Result;
+                    responseData = IocService.NetworkRequestAsync<IServerBaseDataAPI, NewProductResponse>(NetworkRequestEnum.UpdateBaseProduct, productDto).Result;
                 }
                 else
                 {
-                    responseData = IocService.NetworkRequestAsync<IServerBaseDataAPI, NewProductResponse>(NetworkRequestEnum.addProductV3, productDto).Result;
+                    responseData = IocService.NetworkRequestAsync<IServerBaseDataAPI, NewProductResponse>(NetworkRequestEnum.CreateBaseProduct, productDto).Result;
                 }
 
                 if (responseData != null)

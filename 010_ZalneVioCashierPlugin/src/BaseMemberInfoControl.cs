@@ -216,7 +216,7 @@ namespace ZalneVio.CashierPlugin
                         // 查找会员订单台账明细中的准备商品
                         long personId = CommonBasicData.MemberPerson.MemberUser.Id;
                         // Blocks on the network result inside the loading form's action.
-                        List<long> standardList = IocService.NetworkRequestAsync<IMemberAPI, List<long>>(NetworkRequestEnum.GetOftenBuy, personId).Result;
+                        List<long> standardList = IocService.NetworkRequestAsync<IMemberAPI, List<long>>(NetworkRequestEnum.MemberOftenBuy, personId).Result;
                         // An empty result clears the existing list in place instead of replacing
                         // it.
                         if (standardList.Count <= 0) { this.MemberStandards.Clear(); return; }

@@ -368,7 +368,7 @@ namespace ZalneVio.CashierPlugin
                         // recalled order is rung up without a member.
                         LoadingWaitForm.ShowLoadingForm(() =>
                        {
-                           var memberInfo = IocService.NetworkRequestAsync<IMemberAPI, MemberPersonEntity>(NetworkRequestEnum.GetMemberPersonInfo, new object[] { bill.MemberUserId.ToString() }).Result;
+                           var memberInfo = IocService.NetworkRequestAsync<IMemberAPI, MemberPersonEntity>(NetworkRequestEnum.GetMemberInfo, new object[] { bill.MemberUserId.ToString() }).Result;
                            if (memberInfo == null)
                            {
                                LogLibrary.DebugLoggerWrite("取出挂单时未获取到会员信息", $"没有查询到名为{bill.MemberPersonName}({bill.MemberUserId})的会员信息，请确认是否停用或退卡");

@@ -70,7 +70,7 @@ namespace ZalneVio.CashierPlugin
                     });
                     // The server sends back the serial numbers that failed the check. Each one is
                     // mapped back to its cart line by the product GUID stored with the request.
-                    List<string> list = LoadingWaitForm.ShowLoadingForm<List<string>>(() => new Tuple<Func<List<string>>, List<string>>(null, IocService.NetworkRequestAsync<ISerialNumberAPI, List<string>>(NetworkRequestEnum.序列号批量回去序列号可用, new object[]
+                    List<string> list = LoadingWaitForm.ShowLoadingForm<List<string>>(() => new Tuple<Func<List<string>>, List<string>>(null, IocService.NetworkRequestAsync<ISerialNumberAPI, List<string>>(NetworkRequestEnum.ValidateInSequenceNumber, new object[]
                     {
                         vParameters
                     }).Result), null);
@@ -180,7 +180,7 @@ namespace ZalneVio.CashierPlugin
                             Products = checkProducts
                         };
                         LogLibrary.DebugLoggerWrite("用户 " + CommonBasicData.UserInfo.Name + " 结账时，执行库存校验操作。");
-                        checkReturnProductStandardIds = IocService.NetworkRequestAsync<IServerBaseDataAPI, List<long>>(NetworkRequestEnum.库存_计算限制销售规格, new object[]
+                        checkReturnProductStandardIds = IocService.NetworkRequestAsync<IServerBaseDataAPI, List<long>>(NetworkRequestEnum.CheckStocks, new object[]
                         {
                             noEnough
                         }).Result;
@@ -263,7 +263,7 @@ namespace ZalneVio.CashierPlugin
                     {
                         // If the member lookup fails, the error is logged and the restore
                         // continues, keeping whatever member data was already held.
-                        CommonBasicData.MemberPerson = IocService.NetworkRequestAsync<IMemberAPI, MemberPersonEntity>(NetworkRequestEnum.单据获取会员详细, new object[]
+                        CommonBasicData.MemberPerson = IocService.NetworkRequestAsync<IMemberAPI, MemberPersonEntity>(NetworkRequestEnum.GetMemberInfo, new object[]
                         {
                             tempBill.MemberUserId.ToString()
                         }).Result;

@@ -155,7 +155,7 @@ namespace ZalneVio.CashierPlugin
                              // it returns.
                              if (parameters.giftCouponParameters.Count > 0)
                              {
-                                 var response = IocService.NetworkRequestAsync<ICouponAPI, List<GiftCouponResponse>>(NetworkRequestEnum.GetGiftCoupon, parameters.giftCouponParameters).Result;
+                                 var response = IocService.NetworkRequestAsync<ICouponAPI, List<GiftCouponResponse>>(NetworkRequestEnum.ProjectGiftCoupons, parameters.giftCouponParameters).Result;
                                  billMaster.GiftCoupons.AddRange(response);
 
                                  LogLibrary.DebugLoggerWrite("满足优惠券赠送条件，赠送优惠券如下", response.TryToJson());
@@ -338,7 +338,7 @@ namespace ZalneVio.CashierPlugin
                          {
                              // The notice always reports PayResult 1. If it fails, the failure is
                              // logged and the saved bill is kept.
-                             IocService.NetworkRequestAsync<IMemberAPI>(NetworkRequestEnum.JTMemberConsumerNotification, jtbdtInput).Wait();
+                             IocService.NetworkRequestAsync<IMemberAPI>(NetworkRequestEnum.ConsumerNotification, jtbdtInput).Wait();
                          }
                          catch (Exception ex)
                          {

@@ -368,7 +368,7 @@ namespace ZalneVio.CashierPlugin
                     // Any failure from .Result comes wrapped in an AggregateException, which is
                     // why the handlers unwrap the inner exception.
                     faceRecogDatas = IocService.NetworkRequestAsync<IMemberAPI, CalmebexFaceRecogOutput<List<FaceRecogCollectDataEntity>>>(
-                        NetworkRequestEnum.FaceRecognition,
+                        NetworkRequestEnum.GetFaceRecogList,
                         FaceRecogTypeEnum.Recognition,
                         ((Bitmap)img).BitemapToBase64()).Result;
                 }

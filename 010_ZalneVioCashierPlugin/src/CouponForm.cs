@@ -158,7 +158,7 @@ namespace ZalneVio.CashierPlugin
             {
                 // A failed lookup leaves _couponData null, which also clears any coupon chosen
                 // earlier.
-                _couponData = IocService.NetworkRequestAsync<ICouponAPI, CouponMasterEntity>(NetworkRequestEnum.GetCouponByCouponNo, txtSearch.TextBoxText).Result;
+                _couponData = IocService.NetworkRequestAsync<ICouponAPI, CouponMasterEntity>(NetworkRequestEnum.GetCouponMaster, txtSearch.TextBoxText).Result;
             });
 
             if (_couponData == null)
@@ -195,7 +195,7 @@ namespace ZalneVio.CashierPlugin
 
             LoadingWaitForm.ShowLoadingForm(() =>
             {
-                couponDatas = IocService.NetworkRequestAsync<ICouponAPI, List<CouponMasterEntity>>(NetworkRequestEnum.QueryMemberUserCoupon, CommonBasicData.MemberPerson.MemberUser.Id.ToString()).Result;
+                couponDatas = IocService.NetworkRequestAsync<ICouponAPI, List<CouponMasterEntity>>(NetworkRequestEnum.GetMemberCouponMaster, CommonBasicData.MemberPerson.MemberUser.Id.ToString()).Result;
             });
 
             if (couponDatas == null || couponDatas.Count <= 0)
@@ -287,7 +287,7 @@ namespace ZalneVio.CashierPlugin
             bool result = false;
             LoadingWaitForm.ShowLoadingForm(() =>
             {
-                result = IocService.NetworkRequestAsync<ICouponAPI, bool>(NetworkRequestEnum.UpdateCouponByCouponNo, coupon.CouponNo).Result;
+                result = IocService.NetworkRequestAsync<ICouponAPI, bool>(NetworkRequestEnum.UseCoupon, coupon.CouponNo).Result;
             });
 
             return result;

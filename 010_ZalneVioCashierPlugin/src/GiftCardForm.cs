@@ -192,7 +192,7 @@ namespace ZalneVio.CashierPlugin
                     QueryAttachments = true,
                     JustUsable = true
                 };
-                List<GiftCardBatchDetailResponse> giftCardDatas = IocService.NetworkRequestAsync<IGiftCardAPI, List<GiftCardBatchDetailResponse>>(NetworkRequestEnum.GiftCardBatchDetailGetAll, input).Result;
+                List<GiftCardBatchDetailResponse> giftCardDatas = IocService.NetworkRequestAsync<IGiftCardAPI, List<GiftCardBatchDetailResponse>>(NetworkRequestEnum.GetGiftCardBatchDetails, input).Result;
                 // The query asks for an exact card number, and only the first match is used.
                 _giftCardData = giftCardDatas?.FirstOrDefault();
             });
@@ -257,7 +257,7 @@ namespace ZalneVio.CashierPlugin
                     QueryAttachments = true,
                     JustUsable = true
                 };
-                giftCardDatas = IocService.NetworkRequestAsync<IGiftCardAPI, List<GiftCardBatchDetailResponse>>(NetworkRequestEnum.GiftCardBatchDetailGetAll, input).Result;
+                giftCardDatas = IocService.NetworkRequestAsync<IGiftCardAPI, List<GiftCardBatchDetailResponse>>(NetworkRequestEnum.GetGiftCardBatchDetails, input).Result;
             });
             // Both a null and an empty list count as no usable card.
             if (giftCardDatas == null || giftCardDatas.Count <= 0)

@@ -126,7 +126,7 @@ namespace ZalneVio.CashierPlugin
             // the loading form.
             LoadingWaitForm.ShowLoadingForm(() =>
             {
-                OrderResult = IocService.NetworkRequestAsync<IMemberAPI, JTMemberIntegralOrderResDto>(NetworkRequestEnum.JTQueryMemberIntegralOrder, inputDto).Result;
+                OrderResult = IocService.NetworkRequestAsync<IMemberAPI, JTMemberIntegralOrderResDto>(NetworkRequestEnum.JTMemberIntegralOrder, inputDto).Result;
             });
             // A null result keeps the dialog open, so the cashier can retry.
             if (OrderResult == null) return;

@@ -226,7 +226,7 @@ namespace ZalneVio.CashierPlugin
                 {
                     LoadingWaitForm.ShowLoadingForm(() =>
                     {
-                        CommonBasicData.MemberPerson = IocService.NetworkRequestAsync<IMemberAPI, MemberPersonEntity>(NetworkRequestEnum.MemberGetCardPersonData, CommonBasicData.MemberPerson.MemberUser.CardNumber).Result;
+                        CommonBasicData.MemberPerson = IocService.NetworkRequestAsync<IMemberAPI, MemberPersonEntity>(NetworkRequestEnum.GetMemberInfo, CommonBasicData.MemberPerson.MemberUser.CardNumber).Result;
                     });
                 }
             }

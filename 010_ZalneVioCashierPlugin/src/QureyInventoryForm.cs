@@ -98,7 +98,7 @@ namespace ZalneVio.CashierPlugin
                     SkipCount = e.StartIndex,
                     MaxResultCount = e.Count
                 };
-                RepertoryQueryItemResponse result = IocService.NetworkRequestAsync<IErpAPI, RepertoryQueryItemResponse>(NetworkRequestEnum.ProductStockRequest, req).Result;
+                RepertoryQueryItemResponse result = IocService.NetworkRequestAsync<IErpAPI, RepertoryQueryItemResponse>(NetworkRequestEnum.GetProductStockPageList, req).Result;
                 // The server's total drives the clamp in SetGridDatas on later page turns.
                 this.dataGrid.DataCountTotal = result.TotalCount;
                 results = result.Items;

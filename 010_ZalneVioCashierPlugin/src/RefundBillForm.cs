@@ -724,7 +724,7 @@ namespace ZalneVio.CashierPlugin
             {
                 billList = LoadingWaitForm.ShowLoadingForm(new LoadingWaitResult<List<BillMasterEntity>>(() =>
                 {
-                    var response = IocService.NetworkRequestAsync<IBillAPI, BillDatasResponse>(NetworkRequestEnum.BillMasterSearch, keyworks, sDate, eDate, sIdx, pageCount, 0).Result;
+                    var response = IocService.NetworkRequestAsync<IBillAPI, BillDatasResponse>(NetworkRequestEnum.GetBills, keyworks, sDate, eDate, sIdx, pageCount, 0).Result;
                     // Online results keep BillType 1 or 3 only, without counter card or one-card
                     // payment.
                     return new Tuple<Func<List<BillMasterEntity>>, List<BillMasterEntity>>(null, response.Items.FindAll(b => ( b.BillType == 1 || b.BillType == 3 ) && !b.IsCounterCard && b.BillTypeDetail != BillTypeDetailEnum.CounterCard && !b.IsOneCardPay));
@@ -783,7 +783,7 @@ namespace ZalneVio.CashierPlugin
                 // 选择联网查询
                 if (switchNetworkState.IsSwitch || !string.IsNullOrWhiteSpace(RefundBill.TaxTray))
                 {
-                    var taxState = IocService.NetworkRequestAsync<IBillAPI, int>(NetworkRequestEnum.BillMasterTaxStateSearch, RefundBill.BillNumber).Result;
+                    var taxState = IocService.NetworkRequestAsync<IBillAPI, int>(NetworkRequestEnum.GetInvoiceState, RefundBill.BillNumber).Result;
                     // 发票状态验证
                     if (new List<int>() { 1, 2 }.Any(s => s == taxState))
                     {
@@ -976,7 +976,7 @@ namespace ZalneVio.CashierPlugin
                 // 查询已在库的序列号
                 var existNumbers = LoadingWaitForm.ShowLoadingForm(new LoadingWaitResult<List<string>>(() =>
                 {
-                    var result = IocService.NetworkRequestAsync<ISerialNumberAPI, List<string>>(NetworkRequestEnum.SerialNumberValidateIn, vParameters).Result;
+                    var result = IocService.NetworkRequestAsync<ISerialNumberAPI, List<string>>(NetworkRequestEnum.ValidateInSequenceNumber, vParameters).Result;
                     return new Tuple<Func<List<string>>, List<string>>(null, result);
                 }));
 

@@ -88,7 +88,7 @@ namespace ZalneVio.CashierPlugin
                     BusinessManId = CommonData.CommonBasicData.UserInfo.Id,
                     ClientShiftKey = CommonData.CommonBasicData.ShiftData.ShiftKey,
                 };
-                result = IocService.NetworkRequestAsync<IGiftCardAPI, bool?>(NetworkRequestEnum.IGiftCard_ReturnCard, entity).Result;
+                result = IocService.NetworkRequestAsync<IGiftCardAPI, bool?>(NetworkRequestEnum.RefunGiftCard, entity).Result;
             });
             if (result != true)
             {
@@ -168,7 +168,7 @@ namespace ZalneVio.CashierPlugin
             _giftCardDetail = null;
             LoadingWaitForm.ShowLoadingForm(() =>
             {
-                _giftCardDetail = IocService.NetworkRequestAsync<IGiftCardAPI, GiftCardGetBatchDetailWhenReturnOutput>(NetworkRequestEnum.IGiftCaard_GetBatchDetailWhenReturn, txtSearch.TextBoxText).Result;
+                _giftCardDetail = IocService.NetworkRequestAsync<IGiftCardAPI, GiftCardGetBatchDetailWhenReturnOutput>(NetworkRequestEnum.GetGiftCardBatchDetailWhenReturn, txtSearch.TextBoxText).Result;
             });
             if (_giftCardDetail == null)
             {

@@ -123,7 +123,7 @@ namespace ZalneVio.CashierPlugin
                     {
                         foreach (IGrouping<long, BillGiftCardPayLogEntity> g in pays)
                         {
-                            giftCardState = IocService.NetworkRequestAsync<IGiftCardAPI, int>(NetworkRequestEnum.GiftCardPayBillIsEffective, g.Key).Result;
+                            giftCardState = IocService.NetworkRequestAsync<IGiftCardAPI, int>(NetworkRequestEnum.GetGiftCardBatchDetailStatusByPayTrade, g.Key).Result;
                             if (giftCardState == 5)
                             {
                                 result = false;
@@ -415,7 +415,7 @@ namespace ZalneVio.CashierPlugin
             string result = string.Empty;
             try
             {
-                bool? response = IocService.NetworkRequestAsync<ICouponAPI,bool?>(NetworkRequestEnum.CouponRefund, pay.CouponPayLog.CouponNo).Result;
+                bool? response = IocService.NetworkRequestAsync<ICouponAPI,bool?>(NetworkRequestEnum.RevokeCoupon, pay.CouponPayLog.CouponNo).Result;
                 // A null response and false are both failures. The message shows "空值" for null and
                 // "False" otherwise.
                 if (!response.HasValue || response.Value == false)

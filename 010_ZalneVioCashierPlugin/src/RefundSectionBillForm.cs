@@ -446,7 +446,7 @@ namespace ZalneVio.CashierPlugin
                 // started by RefundPay.
                 List<SectionRefundMemberMoneyResponse> moneys
                     = IocService.NetworkRequestAsync<IMemberAPI, List<SectionRefundMemberMoneyResponse>>(
-                        NetworkRequestEnum.PartialRefundMemberMoney, rs).Result;
+                        NetworkRequestEnum.SectionRefundMemberMoeny, rs).Result;
 
                 // Each new PayId is written back to the row whose old id matches OriginalPayId. An
                 // item with no matching row throws, and its message is returned as the failure
@@ -507,7 +507,7 @@ namespace ZalneVio.CashierPlugin
                 // scan-code payment always exists here, because this row was copied from that
                 // list.
                 AggregatePayResponse res
-                    = IocService.NetworkRequestAsync<IAggregatePayAPI, AggregatePayResponse>(NetworkRequestEnum.Refund,
+                    = IocService.NetworkRequestAsync<IAggregatePayAPI, AggregatePayResponse>(NetworkRequestEnum.AggregatePayRefund,
                         pay, total).Result;
 
                 // A null response counts as a failure and gets its own message.

@@ -36,6 +36,12 @@ namespace ZalneVio.CommonEntitys
         /// 整单减免
         /// </summary>
         [Description("整单减免")]
-        ReduceForBill = 1005
+        ReduceForBill = 1005,
+
+        // Other names for HandleDiscount (a price or rate typed by hand on a line), as the cashier (010) uses them.
+        [Description("手动折扣")]
+        Manual = HandleDiscount,
+        [Description("手动折扣")]
+        ProductDiscount = HandleDiscount
     }
 }

@@ -36,6 +36,30 @@ namespace ZalneVio.CommonEntitys
         /// <summary>
         /// Token失效
         /// </summary>
-        TokenFailure = 7
+        TokenFailure = 7,
+
+        // Other names, as the startup window (026) uses them.
+        ApiUri = DownloadUpdateFile,
+        ServerResult = SeverError,
+        /// <summary>
+        /// 异常内容
+        /// </summary>
+        Content = 8,
+
+        // Other names, as the network core (022), services (025), controls (013) and ERP plugin (017) use them:
+        // the key a thrower sets and the key a catcher reads are the same value.
+        CheckNetErrored = CheckNetworkState,
+        RequestFailure = CheckNetworkState,
+        Exception = Exceptions,
+        RequestInnerException = Exceptions,
+        ServerError = SeverError,
+        ServerResponse = SeverError,
+        ErrorResponse = SeverError,
+        RequestError = SeverError,
+        RequestAction = NetworkRequest,
+        CommandOrPath = NetworkRequest,
+        RequestParameter = RequestArgs,
+        Code = TokenFailure,
+        Network = TokenFailure
     }
 }

@@ -16,6 +16,20 @@ namespace ZalneVio.CommonEntitys
         /// 餐饮
         /// </summary>
         [Description("餐饮")]
-        Catering = 1
+        Catering = 1,
+        /// <summary>
+        /// 生鲜
+        /// </summary>
+        [Description("生鲜")]
+        FreshIndustry = 2,
+        /// <summary>
+        /// 电子
+        /// </summary>
+        [Description("电子")]
+        Electronics = 3,
+
+        // Other names for Catering, as the startup window (026) uses them.
+        FoodAndBeverage = Catering,
+        RestType = Catering
     }
 }

@@ -20,6 +20,21 @@ namespace ZalneVio.CommonEntitys
         /// <summary>
         /// 询问
         /// </summary>
-        Question = 3
+        Question = 3,
+
+        // Other name for Message (a tip with an OK button), as LoginForm (026) uses it.
+        OK = Message,
+
+        // Other names, as the member (020) and more (021) plugins use them.
+        Ok = Message,
+        OKOnly = Message,
+        OnlyOK = Message,
+        ShowTip = Message,
+        正确 = Message,
+        ERROR = Error,
+        ErrorMessage = Error,
+        ShowError = Error,
+        失败 = Error,
+        WarningConfirm = Question
     }
 }

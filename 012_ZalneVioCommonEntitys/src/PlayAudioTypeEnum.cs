@@ -149,6 +149,65 @@ namespace ZalneVio.CommonEntitys
         /// 消费成功
         /// </summary>
         [PlayAudioType("消费成功")]
-        ConsumptionSuccess
+        ConsumptionSuccess,
+        /// <summary>
+        /// 会员支付失败
+        /// </summary>
+        [PlayAudioType("会员支付失败")]
+        MemberPayFail,
+        /// <summary>
+        /// 外卖顾客申请退单（不分平台）
+        /// </summary>
+        [PlayAudioType("有外卖用户申请退单，请及时处理")]
+        外卖顾客申请退单提醒语音播报,
+
+        // Other names, as the takeout plugin (005), cashier (010) and controls (013) use them. Each repeats
+        // the attribute of the member it stands for, since the text is looked up by the printed name.
+        [PlayAudioType("您的美团外卖已接单")]
+        外卖新订单接单微信播报 = MeituanAutoReceivingTip,
+        [PlayAudioType("您有新的美团外卖订单，请及时处理")]
+        外卖新订单提醒语音播报 = MeituanNewOrderTip,
+        [PlayAudioType("有用户取消了美团外卖订单")]
+        外卖顾客取消订单提醒语音播报 = MeituanTakeoutMsg4Cancel,
+        [PlayAudioType("您的饿了么订单已接单")]
+        外卖新订单接单饿了么播报 = ElemeAutoReceivingTip,
+        [PlayAudioType("您有新的饿了么外卖订单，请及时处理")]
+        外卖新订单提醒饿了么语音播报 = ElemeNewOrderTip,
+        [PlayAudioType("有饿了么外卖用户申请退单，请及时处理")]
+        外卖顾客申请退单饿了么播报 = ElemeTakeoutMsg4Refund,
+        [PlayAudioType("有用户取消了饿了么外卖订单")]
+        外卖顾客取消订单饿了么播报 = ElemeTakeoutMsg4InvalidOrder,
+        [PlayAudioType("您的饿了么零售订单已接单")]
+        外卖新订单接单饿了么零售播报 = ElemeRetailAutoReceivingTip,
+        [PlayAudioType("您有新的饿了么零售订单，请及时处理")]
+        外卖新订单提醒饿了么零售语音播报 = ElemeeRetailNewOrderTip,
+        [PlayAudioType("有饿了么零售用户申请退单，请及时处理")]
+        外卖顾客申请退单饿了么零售播报 = ElemeRetailTakeoutMsg4UserCancel,
+        [PlayAudioType("有用户取消了饿了么零售订单")]
+        外卖顾客取消订单饿了么零售播报 = ElemeRetailCancel,
+        [PlayAudioType("您的招财猫订单已接单")]
+        外卖招财猫新订单接单语音播报 = QctMsg4NewOrder,
+        [PlayAudioType("有用户取消了招财猫订单")]
+        外卖招财猫取消订单语音播报 = QctMsg4Cancel,
+        [PlayAudioType("您有新的加急订单接单了，请立即开始拣货并配送")]
+        外卖小商城立即送达新订单提醒语音播报 = PlayExpeditedTip,
+        [PlayAudioType("您有新的预约配送订单接单了，请查看预约配送日期")]
+        外卖小商城预约配送新订单提醒语音播报 = PlayTargetDateTip,
+        [PlayAudioType("您有新的微商城订单，请及时处理")]
+        外卖小商城速达新订单提醒语音播报 = WeiXinMiniProgramMallMsg4NewOrder,
+        [PlayAudioType("请刷卡")]
+        CommonData = PleaseSwipeYourCard,
+        [PlayAudioType("请正对屏幕")]
+        BoshipuFaceRecog = AimAtTheScreen,
+        [PlayAudioType("刷卡失败请重刷")]
+        BoshipuScanAfterCorrection = AnewSwipeYourCard,
+        [PlayAudioType("消费成功")]
+        ZentariaDeductionSuccess = ConsumptionSuccess,
+        [PlayAudioType("消费成功")]
+        SalesFinishAndEnjoyMemberInfo = ConsumptionSuccess,
+        [PlayAudioType("余额不足")]
+        ZentariaInsufficientBalance = NotSufficientFunds,
+        [PlayAudioType("余额不足")]
+        ZeroStored = NotSufficientFunds
     }
 }

@@ -16,6 +16,13 @@ namespace ZalneVio.CommonEntitys
         /// <summary>
         /// 现金方式销账
         /// </summary>
-        Cash = 2
+        Cash = 2,
+        /// <summary>
+        /// 查看实收
+        /// </summary>
+        Pay = 3,
+
+        // Other name for None, as the cashier page (010) uses it for an unfinished bill.
+        Normal = None
     }
 }

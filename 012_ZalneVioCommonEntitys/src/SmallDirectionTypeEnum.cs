@@ -20,6 +20,10 @@ namespace ZalneVio.CommonEntitys
         /// <summary>
         /// 小箭头朝左
         /// </summary>
-        Left
+        Left,
+
+        // Other names, as the ERP plugin (017) uses them.
+        Top = Up,
+        Under = Down
     }
 }

@@ -289,5 +289,184 @@ namespace ZalneVio.CommonEntitys
         /// 强制退出应用
         /// </summary>
         ForceToExitApp,
+        /// <summary>
+        /// 设置顶部栏退货/练习模式标记
+        /// </summary>
+        设置退换货标记,
+        /// <summary>
+        /// 切换功能页面之后
+        /// </summary>
+        AfterChangePlugin,
+        /// <summary>
+        /// 切换收银模式前检查收银页面是否可切换
+        /// </summary>
+        PosCounterBitByBit,
+        /// <summary>
+        /// 设置默认样式
+        /// </summary>
+        SetDefaultStyle,
+        /// <summary>
+        /// 下载第三方软件
+        /// </summary>
+        DownloadOfficeSoftware,
+        /// <summary>
+        /// 切换批发或零售模式
+        /// </summary>
+        切换批发或零售模式,
+        /// <summary>
+        /// 执行当前批发/零售模式
+        /// </summary>
+        执行当前模式,
+        /// <summary>
+        /// 前端提示Token异常
+        /// </summary>
+        前端提示Token异常,
+        /// <summary>
+        /// 外卖服务系统重新连接
+        /// </summary>
+        GPOS外卖服务系统重新连接,
+        /// <summary>
+        /// 更新商品库存图标
+        /// </summary>
+        CUSTOMCONTROL_UpdateStockIcon,
+        /// <summary>
+        /// 重启ButtonServer
+        /// </summary>
+        ReStartButtonServer,
+        /// <summary>
+        /// 更新快捷键
+        /// </summary>
+        UpdateKeyboardShortcut,
+        /// <summary>
+        /// 更新禁用按键
+        /// </summary>
+        UpdateDisabledKeys,
+
+        // Other names for the members above, as the startup window (026) uses them.
+        CheckSoftwareVersion = CheckVersion,
+        CheckSoftwareTime = CheckServerDateTime,
+        获取服务器时间 = CheckServerDateTime,
+        ChangeAppTheme = AppThemeChanged,
+        ConvertToOpenMode = AppCashierTypeChanged,
+        UpdatePluginButtonLocation = RefreshMainControlLayout,
+        RefreshControlValue = SetTopBarPrintState,
+        PaintController = SetTopBarPrintButtonText,
+        PaintTaxReceiptController = SetPrintTaxReceiptInfoButtonText,
+        OrderingPageFunction = CheckCashPage,
+        MemberFunction = CheckMemberPage,
+        RetailFunction = CheckErpPage,
+        设置是否显示批发按钮 = EnabledWholesalePriceButtonVisble,
+        设置查库存按钮展示 = EnabledQureyInventoryButtonVisble,
+        PosCounterClose = ZalneVioExit,
+        ExitForChangeShifts = NextShiftChange,
+        MainFormExit = ExitApp,
+        ShowDoubleUI = InitDoubleUI,
+        BillAbcpGetObject = AbcpFinishNotice,
+        展示查询库存窗体 = CashierQureyInventory,
+
+        // Other names for the members above, as the plugins, controls and services register or call them.
+        AppRestart = ExitApp,
+        CloseApp = ExitApp,
+        ReturnToLogin = ExitApp,
+        CashierClearShoppingCartProduct = ClearShoppingCartProduct,
+        CashierForceToExitApp = ForceToExitApp,
+        DoubleUIShoppingCardWidthRefresh = RefreshDoubleUIShoppingCardWidth,
+        DoubleUIReSetSecondUIWidth = RefreshDoubleUIShoppingCardWidth,
+        ExecForGivePayGiftCard = MemberGivePayGiftCard,
+        MainWindow_NetGetGifCardClick = MemberGivePayGiftCard,
+        ExecForPayGiftCard = MemberPayGiftCard,
+        MainWindow_NetBuyGifCardClick = MemberPayGiftCard,
+        ExecForMemberCreate = MemberCreate,
+        MemberManagement__InstanceManagerThemeCardListDataBinding = MemberCreate,
+        ExecForMemberSelectList = MemberSelect,
+        SearchMemberForm = MemberSelect,
+        SearchMemberInfo = MemberSelect,
+        QueryMemberAssets = MemberSelect,
+        QueryMemberUserInfoOnCache = MemberSelect,
+        TraceMemberMethod = MemberSelect,
+        ExecForMemberStored = MemberStored,
+        CashierStore = MemberStored,
+        Recharge = MemberStored,
+        RefreshMemberInfo = MemberRefresh,
+        ExecForMemberSelect = MemberRefresh,
+        GetDoubleADImgSize = GetDoubleADImageSize,
+        GetCurrentViceScreenImageSize = GetDoubleADImageSize,
+        GetKeyboardPoint = GetMultiKeyboardPoint,
+        GetMainProductAreaLocation = GetMultiKeyboardPoint,
+        InitDoubleData = InitDoubleUI,
+        DoubleUIPluginRefreshConfig = InitDoubleUI,
+        DoubleUiConfigChanged = InitDoubleUI,
+        InitWeightDirve = InitWeightDevice,
+        ReScalesMonitor = InitWeightDevice,
+        RefreshWeighConfig = InitWeightDevice,
+        NextShift = NextShiftChange,
+        PriceRefresh = DoubleUIPriceRefresh,
+        RefreshPosTwoDiscountInfo = DoubleUIPriceRefresh,
+        ZalneVioInfoTips_PayInformation = DoubleUIPriceRefresh,
+        ProductDataChanged = DoubleUIProductChanged,
+        RefreshPosTwoProductInfo = DoubleUIProductChanged,
+        RefreshShowProductList = DoubleUIProductChanged,
+        InitProductsToDouble = RefreshDoubleUIProductDatas,
+        RefreshCashierControlStyle = RefreshControlStyle,
+        RefreshSecondaryDisplayControlStyle = RefreshDoubleUIControlStyle,
+        RefreshCashierShoppingCartType = SetShoppingCartSortType,
+        ProductList_PostSortChange = SetShoppingCartSortType,
+        ProductList_ForceRefreshProductSort = SetDoubleUIShoppingCartSortType,
+        RefreshCategoryShowLayout = RefreshCategoryShowDatas,
+        SetProductCategory = RefreshCategoryShowDatas,
+        RefreshDynamicButtonLayout = RefreshDynamicButtonListCountLayout,
+        刷新动态显示按钮 = RefreshDynamicButtonListCountLayout,
+        刷新商品分类按钮 = RefreshCategoryButtonListCountLayout,
+        刷新键入区域 = RefreshLetterKeyboardListCountLayout,
+        RefreshProductStandardListCountLayout = ProductModelStandardListCount,
+        刷新键入区域商品规格控件 = ProductModelStandardListCount,
+        RefreshProductListLayout = RefreshCasherControlLayout,
+        ProductAreaSizeChange = RefreshCasherControlLayout,
+        刷新控制按钮 = RefreshCasherControlLayout,
+        ProductRedisplay = RefreshProductListCountLayout,
+        LoadProductList = RefreshProductListCountLayout,
+        RefreshProductListStandardLayout = RefreshCasherStandardListControl,
+        RefreshQuickScanPayMoneyConfig = RefreshQuickScanPayMoney,
+        QuickScanPayMoneyChanged = RefreshQuickScanPayMoney,
+        RefreshShoppingCartLayout = InitShoppingCartControlLayout,
+        RefreshShowShoppingCartLayout = RefreshShoppingCartControlLayout,
+        重新渲染购物车商品 = RefreshShoppingCartControlLayout,
+        AIDriveTcpConnect = AIDirveStateChanged,
+        AIResultHandle = AIDirveGetRequestResult,
+        QueryAIDriveIsActive = RefreshWeighAIControlLayout,
+        GetIsExistsAIWeighDevice = RefreshWeighAIControlLayout,
+        AuthenticationConfirmServerAPIResult = 前端提示Token异常,
+        BillAmountUpdate = CheckCashPage,
+        ExecForSettlement = CheckCashPage,
+        MainWindow__MembershipPageTableClick = CheckMemberPage,
+        DeleteBillMaster = BillRefund,
+        CashierPageSetRefundStyle = 设置退换货标记,
+        顾客单据界面设置显示退货界面 = 设置退换货标记,
+        DownAIWeighPluginInstallFile = DownloadOfficeSoftware,
+        DownObnorio5AIPlugin = DownloadOfficeSoftware,
+        DownWeighManufactorPlugin = DownloadOfficeSoftware,
+        SetViewFaceCodeVersion = DownloadOfficeSoftware,
+        KeyboardSetPrint = SetTopBarPrintState,
+        MainWindow__PrinterSettingClick = SetTopBarPrintState,
+        设置打印全局开启状态 = SetTopBarPrintButtonText,
+        设置打印商品税收信息状态 = SetPrintTaxReceiptInfoButtonText,
+        KeyboardSizeChange = RefreshMultiKeyboardSize,
+        重新加载会员控件 = RefreshMemberControlSize,
+        LoadNavigationButton = AppThemeChanged,
+        ThemeChange = AppCashierTypeChanged,
+        RefreshCashierUI = SwitchCashierModel,
+        ShowMainForm = SwitchCashierModel,
+        ServerConfigDataChanged = RefreshFullBaseData,
+        SetCollectFaceImage = SetSecondaryFaceImage,
+        副屏显示初始化或刷新客户脸部四方块 = FaceSecondaryShow,
+        StatisticsTakeoutSended = RefreshTakeoutData,
+        外卖饿了么配送异常接单 = DeliveringOperation,
+        SwitchScreenSy = ResetAbcpShowState,
+        折扣计算 = PromotionalRecalculation,
+        启用批发价按钮重新加载 = EnabledWholesalePriceButtonVisble,
+        是否启用批发客户验证管理员权限 = 切换批发或零售模式,
+        重新渲染商品搜索界面 = 执行当前模式,
+        检查更新_手动 = CheckVersion,
+        UpdataKeyboardShortcut = UpdateKeyboardShortcut,
     }
 }

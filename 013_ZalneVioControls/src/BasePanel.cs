@@ -601,7 +601,7 @@ namespace ZalneVio.Controls
                 MaxResultCount = productIds.Count,
             };
             // This blocks on .Result, so the calling thread waits for the network request.
-            var response = IocService.NetworkRequestAsync<InterfaceCore.NetworkService.IErpAPI, Entitys.NetworkEntity.RepertoryQueryItemResponse>(InterfaceCore.NetworkService.NetworkRequestEnum.GetProductsStock, request).Result.Items;
+            var response = IocService.NetworkRequestAsync<InterfaceCore.NetworkService.IErpAPI, Entitys.NetworkEntity.RepertoryQueryItemResponse>(InterfaceCore.NetworkService.NetworkRequestEnum.GetProductStockPageList, request).Result.Items;
             if (CommonBasicData.AppConfig.GetStockInputLog)
             {
                 string stockMsg = "";

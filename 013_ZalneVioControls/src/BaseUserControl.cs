@@ -434,7 +434,7 @@ namespace ZalneVio.Controls
 
             // .Result blocks the calling thread until the stock request completes. A failure
             // surfaces as an AggregateException.
-            var items = IocService.NetworkRequestAsync<IErpAPI, RepertoryQueryItemResponse>(NetworkRequestEnum.QueryStock, request).Result.Items;
+            var items = IocService.NetworkRequestAsync<IErpAPI, RepertoryQueryItemResponse>(NetworkRequestEnum.GetProductStockPageList, request).Result.Items;
 
             if (CommonBasicData.AppConfig.GetStockInputLog)
             {

@@ -106,7 +106,7 @@ namespace ZalneVio.Controls
                         CardPassword = txtCheckValue.Content.Trim(),
                     };
                     return new Tuple<Func<bool>, bool>(null,
-                        IocService.NetworkRequestAsync<IMemberAPI, bool>(NetworkRequestEnum.验证会员卡密码, validCardPassword).Result);
+                        IocService.NetworkRequestAsync<IMemberAPI, bool>(NetworkRequestEnum.ValidCardPassword, validCardPassword).Result);
                 }
             });
             if (result == false)
@@ -159,7 +159,7 @@ namespace ZalneVio.Controls
             _code = LoadingWaitForm.ShowLoadingForm(() =>
             {
                 return new Tuple<Func<string>, string>(null,
-                    IocService.NetworkRequestAsync<IMemberAPI, string>(NetworkRequestEnum.获取会员校验码, MemberPerson.MemberUser.Id, MemberPerson.PersonPhone).Result);
+                    IocService.NetworkRequestAsync<IMemberAPI, string>(NetworkRequestEnum.GetCaptcha, MemberPerson.MemberUser.Id, MemberPerson.PersonPhone).Result);
             });
             //1.1如果获取成功 则启动页面进度走动
             if (!string.IsNullOrEmpty(_code))

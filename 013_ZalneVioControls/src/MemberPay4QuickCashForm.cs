@@ -222,7 +222,7 @@ namespace ZalneVio.Controls
             LoadingWaitForm.ShowLoadingForm(() =>
             {
                 response = IocService.NetworkRequestAsync<IMemberAPI, SelectMemberPayResponse>(
-                    NetworkRequestEnum.QureySelectMemberPayByPayBatchId, input).Result;
+                    NetworkRequestEnum.SelectMemberPayInfo, input).Result;
             });
             if (response == null)
             {
@@ -353,7 +353,7 @@ namespace ZalneVio.Controls
                 LoadingWaitForm.ShowLoadingForm(() =>
                 {
                     memberPerson = IocService.NetworkRequestAsync<IMemberAPI, MemberPersonEntity>(
-                        NetworkRequestEnum.QueryMemberPersonByCardData, txtMember.TextBoxText).Result;
+                        NetworkRequestEnum.GetMemberInfo, txtMember.TextBoxText).Result;
                 });
             }
             else
@@ -438,12 +438,12 @@ namespace ZalneVio.Controls
                     // means the reply carries separate card and credit amounts.
                     _payInfo.PayType = 1;
                     result = IocService.NetworkRequestAsync<IMemberAPI, MemberCreditPayResponse>(
-                        NetworkRequestEnum.MemberCreditConsum, _payInfo).Result;
+                        NetworkRequestEnum.MemberCreditAndCardPay, _payInfo).Result;
                 }
                 else
                 {
                     result = IocService.NetworkRequestAsync<IMemberAPI, MemberPayResponse>(
-                        NetworkRequestEnum.MemberConsum, _payInfo).Result;
+                        NetworkRequestEnum.MemberPay, _payInfo).Result;
                 }
             });
             return result;

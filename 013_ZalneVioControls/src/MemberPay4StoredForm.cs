@@ -332,7 +332,7 @@ namespace ZalneVio.Controls
             SelectMemberPayResponse response = null;
             LoadingWaitForm.ShowLoadingForm(() =>
             {
-                response = IocService.NetworkRequestAsync<IMemberAPI, SelectMemberPayResponse>(NetworkRequestEnum.MemberPaySelect, request).Result;
+                response = IocService.NetworkRequestAsync<IMemberAPI, SelectMemberPayResponse>(NetworkRequestEnum.SelectMemberPayInfo, request).Result;
             });
             // An empty query result is only logged; the dialog stays open.
             if (response == null)
@@ -429,7 +429,7 @@ namespace ZalneVio.Controls
                 
                 LoadingWaitForm.ShowLoadingForm(() =>
                 {
-                    mPerson = IocService.NetworkRequestAsync<IMemberAPI, MemberPersonEntity>(NetworkRequestEnum.GetMemberPersonEntity, txtMember.TextBoxText).Result;
+                    mPerson = IocService.NetworkRequestAsync<IMemberAPI, MemberPersonEntity>(NetworkRequestEnum.GetMemberInfo, txtMember.TextBoxText).Result;
                 });
             }
             else
@@ -526,7 +526,7 @@ namespace ZalneVio.Controls
                     // return below.
                     return;
                 }
-                returnInfo = IocService.NetworkRequestAsync<IMemberAPI, MemberPayResponse>(NetworkRequestEnum.MemberPayLaunch, _payInfo)
+                returnInfo = IocService.NetworkRequestAsync<IMemberAPI, MemberPayResponse>(NetworkRequestEnum.MemberPay, _payInfo)
                     .Result;
             });
             return returnInfo;

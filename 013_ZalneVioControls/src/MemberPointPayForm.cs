@@ -287,7 +287,7 @@ namespace ZalneVio.Controls
             SelectMemberPayResponse response = null;
             LoadingWaitForm.ShowLoadingForm(() =>
             {
-                var task = IocService.NetworkRequestAsync<IMemberAPI, SelectMemberPayResponse>(NetworkRequestEnum.SelectMemberPay, request);
+                var task = IocService.NetworkRequestAsync<IMemberAPI, SelectMemberPayResponse>(NetworkRequestEnum.SelectMemberPayInfo, request);
                 response = task.Result;
             });
             if (response == null)
@@ -429,7 +429,7 @@ namespace ZalneVio.Controls
             {
                 LoadingWaitForm.ShowLoadingForm(() =>
                 {
-                    var task = IocService.NetworkRequestAsync<IMemberAPI, MemberPersonEntity>(NetworkRequestEnum.GetMemberInfoByCardId, new[] { txtMember.TextBoxText });
+                    var task = IocService.NetworkRequestAsync<IMemberAPI, MemberPersonEntity>(NetworkRequestEnum.GetMemberInfo, new[] { txtMember.TextBoxText });
                     mPerson = task.Result;
                 });
             }

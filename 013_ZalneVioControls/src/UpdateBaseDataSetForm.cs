@@ -135,7 +135,7 @@ namespace ZalneVio.Controls
                 bindTime = posInfo.BindTime.Value.ToString("yyyy-MM-dd HH:mm:ss");
             }
 
-            var tmpResult = IocService.NetworkRequestAsync<ISystemAPI, bool>(NetworkRequestEnum.GetChecktServerIsMasterDataSetCreat, new object[] { para, bindTime }).Result;
+            var tmpResult = IocService.NetworkRequestAsync<ISystemAPI, bool>(NetworkRequestEnum.ServerResetTime, new object[] { para, bindTime }).Result;
             // True means the server's master data was recreated. The program is told to exit, and
             // false is still returned to the caller.
             if (tmpResult)

@@ -525,7 +525,7 @@ namespace ZalneVio.Controls
                     // The blocking .Result runs on a worker thread so the UI stays responsive. The
                     // query uses the BillNumber of the latest attempt, which VeltaTro may have
                     // regenerated.
-                    return IocService.NetworkRequestAsync<IAggregatePayAPI, AggregatePayResponse>(NetworkRequestEnum.AggregatePayQueryUrl, BillNumber, _oldPayNumber).Result;
+                    return IocService.NetworkRequestAsync<IAggregatePayAPI, AggregatePayResponse>(NetworkRequestEnum.AggregatePayQuery, BillNumber, _oldPayNumber).Result;
                 });
                 var dataObj = response.Data?.ToString().JsonToEntity<Dictionary<string, object>>();
 
@@ -935,7 +935,7 @@ namespace ZalneVio.Controls
                 AggregatePayResponse response = await Task.Run(() =>
                 {
                     // The blocking .Result runs on a worker thread so the UI stays responsive.
-                    return IocService.NetworkRequestAsync<IAggregatePayAPI, AggregatePayResponse>(NetworkRequestEnum.AggregatePayPayUrl,
+                    return IocService.NetworkRequestAsync<IAggregatePayAPI, AggregatePayResponse>(NetworkRequestEnum.AggregatePay,
                         _oldPayNumber, BillNumber, PayMoney, stagesNumber, new object[] { ProductListJson }, _memberStoredPay).Result;
                 });
 

@@ -300,7 +300,7 @@ namespace ZalneVio.DoubleViewPlugin
                         var urls = new List<string>();
                         try
                         {
-                            urls = IocService.NetworkRequestAsync<ISystemAPI, List<string>>(NetworkRequestEnum.RequestSubScreenImages).Result;
+                            urls = IocService.NetworkRequestAsync<ISystemAPI, List<string>>(NetworkRequestEnum.GetBasePosterList).Result;
                         }
                         catch (Exception ex)
                         {

@@ -294,7 +294,7 @@ namespace ZalneVio.ErpPlugin
                     case ErpBillTypeEnum.采购入库单:
                         {
                             showPrice = CommonBasicData.UserInfo.IsVisibleCostPrice;
-                            PagedResultDto<BuyOrderBillDto> orderResult = IocService.NetworkRequestAsync<IErpAPI, PagedResultDto<BuyOrderBillDto>>(NetworkRequestEnum.GetErp_AdjvouocherbuyOrderBillBrowse, input).Result;
+                            PagedResultDto<BuyOrderBillDto> orderResult = IocService.NetworkRequestAsync<IErpAPI, PagedResultDto<BuyOrderBillDto>>(NetworkRequestEnum.BuyOrderBrowse, input).Result;
 
                             dataGridBillList.DataCountTotal = orderResult.TotalCount;
                             orderList.AddRange(orderResult.Items);
@@ -303,7 +303,7 @@ namespace ZalneVio.ErpPlugin
                     case ErpBillTypeEnum.销售出库单:
                         {
                             showPrice = CommonBasicData.UserInfo.IsVisibleWholePrice;
-                            PagedResultDto<SaleOrderBillDto> orderResult = IocService.NetworkRequestAsync<IErpAPI, PagedResultDto<SaleOrderBillDto>>(NetworkRequestEnum.GetErp_AdjvouocherSaleOrderBillBrowse, input).Result;
+                            PagedResultDto<SaleOrderBillDto> orderResult = IocService.NetworkRequestAsync<IErpAPI, PagedResultDto<SaleOrderBillDto>>(NetworkRequestEnum.SaleOrderBrowse, input).Result;
 
                             dataGridBillList.DataCountTotal = orderResult.TotalCount;
                             orderList.AddRange(orderResult.Items);
@@ -359,7 +359,7 @@ namespace ZalneVio.ErpPlugin
                 case ErpBillTypeEnum.采购入库单:
                     {
                         showPrice = CommonBasicData.UserInfo.IsVisibleCostPrice;
-                        List<BuyOrderBillSerialDto> orderItems = IocService.NetworkRequestAsync<IErpAPI, List<BuyOrderBillSerialDto>>(NetworkRequestEnum.GetErp_AdjvouocherbuyOrderDetail, billId).Result;
+                        List<BuyOrderBillSerialDto> orderItems = IocService.NetworkRequestAsync<IErpAPI, List<BuyOrderBillSerialDto>>(NetworkRequestEnum.BuyOrderBrowseDetail, billId).Result;
 
                         // Order lines are not paged. The total is simply the number of items
                         // returned.
@@ -371,7 +371,7 @@ namespace ZalneVio.ErpPlugin
                     {
                         showPrice = CommonBasicData.UserInfo.IsVisibleWholePrice;
                         // Only sales order lines are filtered by this form's warehouse.
-                        List<SaleOrderBillSerialDto> orderItems = IocService.NetworkRequestAsync<IErpAPI, List<SaleOrderBillSerialDto>>(NetworkRequestEnum.GetErp_AdjvouocherSaleOrderDetail, billId,WhsId).Result;
+                        List<SaleOrderBillSerialDto> orderItems = IocService.NetworkRequestAsync<IErpAPI, List<SaleOrderBillSerialDto>>(NetworkRequestEnum.SaleOrderBrowseDetail, billId,WhsId).Result;
 
                         dataGridProductList.DataCountTotal = orderItems.Count;
                         products.AddRange(orderItems);

@@ -215,7 +215,7 @@ namespace ZalneVio.ErpPlugin
                 };
                 // .Result blocks inside the loading form until the price list arrives; only one
                 // product id is requested, so only the first entry is read.
-                var result = IocService.NetworkRequestAsync<IErpAPI, List<VELNOLIAProductPriceItem>>(NetworkRequestEnum.ErpGetProductPriceList, request).Result;
+                var result = IocService.NetworkRequestAsync<IErpAPI, List<VELNOLIAProductPriceItem>>(NetworkRequestEnum.GetProductPriceItem, request).Result;
                 if (result != null && result.Count > 0)
                 {
                     var price = result[0].StandardPriceItems.Find(s => s.StandardId == productDetail.ProductStandardId);
@@ -342,7 +342,7 @@ namespace ZalneVio.ErpPlugin
                     {
                         // Page 0 with size Int32.MaxValue asks for every serial number of the
                         // product in one call.
-                        var result = IocService.NetworkRequestAsync<ISerialNumberAPI, SerialNumberItemsResponse>(NetworkRequestEnum.SerialNumberItems, CommonBasicData.PosBindInfo.StoreId, productDetail.ProductId, string.Empty,
+                        var result = IocService.NetworkRequestAsync<ISerialNumberAPI, SerialNumberItemsResponse>(NetworkRequestEnum.GetProductSequenceNumberList, CommonBasicData.PosBindInfo.StoreId, productDetail.ProductId, string.Empty,
                             0, Int32.MaxValue).Result;
                         return Tuple.Create<Func<SerialNumberItemsResponse>, SerialNumberItemsResponse>(null, result);
                     }
@@ -659,7 +659,7 @@ namespace ZalneVio.ErpPlugin
                             WhsId = CommonBasicData.XZGERPSetting.WhsId,
                             ProductIds = productIds
                         };
-                        priceItems = IocService.NetworkRequestAsync<IErpAPI, List<VELNOLIAProductPriceItem>>(NetworkRequestEnum.ErpGetProductPriceList, request).Result;
+                        priceItems = IocService.NetworkRequestAsync<IErpAPI, List<VELNOLIAProductPriceItem>>(NetworkRequestEnum.GetProductPriceItem, request).Result;
                     }, null);
                     //遍历商品，更新价格信息
                     for (int i = 0; i < this.panelShoppingCart.Datas.Count; i++)
@@ -790,7 +790,7 @@ namespace ZalneVio.ErpPlugin
                     });
                 }
             }
-            var inventoryList = IocService.NetworkRequestAsync<IErpAPI, List<VELNOLIAErpInventoryResponse>>(NetworkRequestEnum.CheckInventory, request).Result;
+            var inventoryList = IocService.NetworkRequestAsync<IErpAPI, List<VELNOLIAErpInventoryResponse>>(NetworkRequestEnum.GetProductInventory, request).Result;
             // Every product in the response highlights its cart row and fails the check; a null or
             // empty response passes.
             if (inventoryList != null && inventoryList.Count > 0)
@@ -982,7 +982,7 @@ namespace ZalneVio.ErpPlugin
                 if (_oldBillData == null)
                 {
                     //请求新代码
-                    var code = IocService.NetworkRequestAsync<IErpAPI, ErpBillCodeResponse>(NetworkRequestEnum.GetErpBillCode,
+                    var code = IocService.NetworkRequestAsync<IErpAPI, ErpBillCodeResponse>(NetworkRequestEnum.CreateBillCode,
                         CommonBasicData.PosBindInfo.StoreId, ErpBillTypeEnum.Send_OutSide, CommonBasicData.AppDateTime.Date).Result;
                     post.BillCode = code.Code;
                     //新增单据默认信息
@@ -993,7 +993,7 @@ namespace ZalneVio.ErpPlugin
                     post.Handler = CommonBasicData.UserInfo.Id;
                     post.Remark = "WinPos门店配送单";
                     //上传服务器
-                    result = IocService.NetworkRequestAsync<IErpAPI, object>(NetworkRequestEnum.AddSendOrder, post).Result;
+                    result = IocService.NetworkRequestAsync<IErpAPI, object>(NetworkRequestEnum.DeliveryBillOrder, post).Result;
                 }
                 else
                 {
@@ -1008,7 +1008,7 @@ namespace ZalneVio.ErpPlugin
                     post.Remark = _oldBillData.Remark;
                     post.Comment = _oldBillData.Comment;
                     //上传服务器
-                    result = IocService.NetworkRequestAsync<IErpAPI, object>(NetworkRequestEnum.EditSendOrder, post).Result;
+                    result = IocService.NetworkRequestAsync<IErpAPI, object>(NetworkRequestEnum.DeliveryBillOrderUpdate, post).Result;
                     //记录日志
                     LogLibrary.DebugLoggerWrite($"用户 {CommonBasicData.UserInfo.Name} 编辑配送单 {post.BillCode}");
                 }
@@ -1091,7 +1091,7 @@ namespace ZalneVio.ErpPlugin
             {
                 // The bill is re-fetched by id; data must be a DeliveryBillDto, and a null
                 // response leaves the screen unchanged.
-                this._oldBillData = IocService.NetworkRequestAsync<IErpAPI, DeliveryBillDto>(NetworkRequestEnum.GetSendOrderById, (data as DeliveryBillDto).BillId).Result;
+                this._oldBillData = IocService.NetworkRequestAsync<IErpAPI, DeliveryBillDto>(NetworkRequestEnum.DeliveryBillOrderListQuery, (data as DeliveryBillDto).BillId).Result;
             }, null);
             if (this._oldBillData == null)
             {

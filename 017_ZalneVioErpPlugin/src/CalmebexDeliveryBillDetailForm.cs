@@ -291,7 +291,7 @@ namespace ZalneVio.ErpPlugin
                     Comment = detail.Comment,
                 };
                 //发送请求
-                var token = IocService.NetworkRequestAsync<IErpAPI, object>(NetworkRequestEnum.TransferOrderCreate, request).Result;
+                var token = IocService.NetworkRequestAsync<IErpAPI, object>(NetworkRequestEnum.TransfersBillOrder, request).Result;
                 LogLibrary.DebugLoggerWrite("用户 " + CommonBasicData.UserInfo.Name + " 直接记账同价调拨单单 " + request.BillCode);
 
                 // A null response counts as a failure, so nothing is printed and the form stays

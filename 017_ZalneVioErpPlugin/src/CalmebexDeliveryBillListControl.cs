@@ -165,7 +165,7 @@ namespace ZalneVio.ErpPlugin
             List<DeliveryBillDto> results = new List<DeliveryBillDto>();
             LoadingWaitForm.ShowLoadingForm(() =>
             {
-                var result = IocService.NetworkRequestAsync<IErpAPI, PagedResultDto<DeliveryBillDto>>(NetworkRequestEnum.POS_ERP_DELIVERY_LIST, parameters).Result;
+                var result = IocService.NetworkRequestAsync<IErpAPI, PagedResultDto<DeliveryBillDto>>(NetworkRequestEnum.DeliveryBillOrderList, parameters).Result;
                 // DataCountTotal must be set before PageTotal is read below, or the pager shows
                 // stale page counts.
                 this.dataGrid.DataCountTotal = result.TotalCount; //计算页码用
@@ -210,7 +210,7 @@ namespace ZalneVio.ErpPlugin
 
             // This always opens CalmebexDeliveryBillDetailForm with the delivery detail request,
             // whatever type arguments the caller passed.
-            var result = base.ShowBillDetail<CalmebexDeliveryBillDetailForm, DeliveryBillDto>(NetworkRequestEnum.POS_ERP_DELIVERY_DETAIL, oldId);
+            var result = base.ShowBillDetail<CalmebexDeliveryBillDetailForm, DeliveryBillDto>(NetworkRequestEnum.DeliveryBillOrderListQuery, oldId);
 
             if (result == DialogResult.OK)
             {
@@ -219,7 +219,7 @@ namespace ZalneVio.ErpPlugin
                 // returns null, the row keeps its old values.
                 LoadingWaitForm.ShowLoadingForm(() =>
                 {
-                    newDto = IocService.NetworkRequestAsync<IErpAPI, DeliveryBillDto>(NetworkRequestEnum.POS_ERP_DELIVERY_DETAIL, oldId).Result;
+                    newDto = IocService.NetworkRequestAsync<IErpAPI, DeliveryBillDto>(NetworkRequestEnum.DeliveryBillOrderListQuery, oldId).Result;
                 });
                 if (newDto != null)
                 {
@@ -245,7 +245,7 @@ namespace ZalneVio.ErpPlugin
             }
                 // The operation argument is replaced by the delivery delete request, and the id
                 // comes from the selected row's Tag.
-                base.DeleteBill(NetworkRequestEnum.POS_ERP_DELIVERY_DELETE, (this.dataGrid.CurrentRow.Tag as DeliveryBillDto).BillId);
+                base.DeleteBill(NetworkRequestEnum.DeliveryBillOrderListDelete, (this.dataGrid.CurrentRow.Tag as DeliveryBillDto).BillId);
         }
         #endregion
 

@@ -171,7 +171,7 @@ namespace ZalneVio.ErpPlugin
             VELNOLIADeliveryCheckOrderResponse row = dataGrid.CurrentRow.Tag as VELNOLIADeliveryCheckOrderResponse;
             VELNOLIADeliveryCheckOrderDataResponse deliveryCheckOrderData = LoadingWaitForm.ShowLoadingForm(() =>
             {
-                VELNOLIADeliveryCheckOrderDataResponse Result = IocService.NetworkRequestAsync<IErpAPI, VELNOLIADeliveryCheckOrderDataResponse>(NetworkRequestEnum.VELNOLIA_DeliveryCheckOrderDataGet, row.BillId).Result;
+                VELNOLIADeliveryCheckOrderDataResponse Result = IocService.NetworkRequestAsync<IErpAPI, VELNOLIADeliveryCheckOrderDataResponse>(NetworkRequestEnum.DeliveryCheckBillDetail, row.BillId).Result;
                 return new Tuple<Func<VELNOLIADeliveryCheckOrderDataResponse>, VELNOLIADeliveryCheckOrderDataResponse>(null, Result);
             });
             // A bill without at least one serial line is rejected before the accept form opens.
@@ -326,7 +326,7 @@ namespace ZalneVio.ErpPlugin
             List<VELNOLIADeliveryCheckOrderResponse> results = new List<VELNOLIADeliveryCheckOrderResponse>();
             LoadingWaitForm.ShowLoadingForm(() =>
             {
-                var taskResult = IocService.NetworkRequestAsync<IErpAPI, VELNOLIADeliveryCheckOrderListResponse>(NetworkRequestEnum.VELNOLIA_DeliveryCheckOrderQuery, parameters).Result;
+                var taskResult = IocService.NetworkRequestAsync<IErpAPI, VELNOLIADeliveryCheckOrderListResponse>(NetworkRequestEnum.DeliveryCheckBillList, parameters).Result;
                 // DataCountTotal must be set before SetNumberPage reads PageTotal below.
                 dataGrid.DataCountTotal = taskResult.TotalCount;
                 results = taskResult.Items;

@@ -368,7 +368,7 @@ namespace ZalneVio.ErpPlugin
                 {
                     //服务器获取单号
                     ErpBillCodeResponse tempCodeEntity = IocService.NetworkRequestAsync<IErpAPI, ErpBillCodeResponse>(
-                        NetworkRequestEnum.GetErpBillCode,
+                        NetworkRequestEnum.CreateBillCode,
                         CommonBasicData.PosBindInfo.StoreId, ErpBillTypeEnum.RequestOrder, CommonBasicData.AppDateTime.Date).Result;
                     // Only the date part of AppDateTime is used, for both the code request and
                     // BillDate.
@@ -380,7 +380,7 @@ namespace ZalneVio.ErpPlugin
                     request.Remark = "WinPos门店要货单";
                     // Result blocks this thread until the request finishes; the whole block runs
                     // inside the loading form.
-                    result = IocService.NetworkRequestAsync<IErpAPI, Object>(NetworkRequestEnum.DemandGoodsOrderSchedule, request).Result;
+                    result = IocService.NetworkRequestAsync<IErpAPI, Object>(NetworkRequestEnum.DemandGoodsBillOrder, request).Result;
                 }
                 else
                 {
@@ -392,7 +392,7 @@ namespace ZalneVio.ErpPlugin
                     request.Handler = this._demandGoodsData.Handler;
                     request.Remark = this._demandGoodsData.Remark;
                     request.Comment = this._demandGoodsData.Comment;
-                    result = IocService.NetworkRequestAsync<IErpAPI, Object>(NetworkRequestEnum.DemandGoodsOrderEdit, request).Result;
+                    result = IocService.NetworkRequestAsync<IErpAPI, Object>(NetworkRequestEnum.DemandGoodsBillOrderUpdate, request).Result;
 
                     LogLibrary.DebugLoggerWrite($"用户 {CommonBasicData.UserInfo.Name} 编辑要货单 {request.BillCode}");
                 }
@@ -457,7 +457,7 @@ namespace ZalneVio.ErpPlugin
         {
             LoadingWaitForm.ShowLoadingForm(() =>
             {
-                this._demandGoodsData = IocService.NetworkRequestAsync<IErpAPI, DemandGoodsOrderResponse>(NetworkRequestEnum.DemandGoodsOrderQuery, (data as DemandGoodsOrderResponse).Id).Result;
+                this._demandGoodsData = IocService.NetworkRequestAsync<IErpAPI, DemandGoodsOrderResponse>(NetworkRequestEnum.DemandGoodsBillOrderListQuery, (data as DemandGoodsOrderResponse).Id).Result;
             });
             // If the query returns null, the cart is not filled and GoBackModelName is left as it
             // was.

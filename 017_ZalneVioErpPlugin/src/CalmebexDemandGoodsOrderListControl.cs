@@ -114,7 +114,7 @@ namespace ZalneVio.ErpPlugin
 
             LoadingWaitForm.ShowLoadingForm(() =>
             {
-                var resultTask = IocService.NetworkRequestAsync<IErpAPI, DemandGoodsOrderListResponse>(NetworkRequestEnum.DemandGoodsOrderListEnumKey, parameters);
+                var resultTask = IocService.NetworkRequestAsync<IErpAPI, DemandGoodsOrderListResponse>(NetworkRequestEnum.DemandGoodsBillOrderList, parameters);
                 DemandGoodsOrderListResponse response = resultTask.Result;
 
                 dataGrid.DataCountTotal = response.TotalCount;
@@ -170,7 +170,7 @@ namespace ZalneVio.ErpPlugin
         /// </summary>
         protected override DialogResult ShowBillDetail<TForm, T>(NetworkRequestEnum operation, long billId)
         {
-            return base.ShowBillDetail<CalmebexDemandGoodsOrderListDetailForm, DemandGoodsOrderResponse>(NetworkRequestEnum.DemandGoodsOrderDetailEnumKey, (this.dataGrid.CurrentRow.Tag as DemandGoodsOrderResponse).Id);
+            return base.ShowBillDetail<CalmebexDemandGoodsOrderListDetailForm, DemandGoodsOrderResponse>(NetworkRequestEnum.DemandGoodsBillOrderListQuery, (this.dataGrid.CurrentRow.Tag as DemandGoodsOrderResponse).Id);
         }
 
         protected override void DeleteBill(NetworkRequestEnum operation, long billId)
@@ -180,7 +180,7 @@ namespace ZalneVio.ErpPlugin
                 MessageBoxEx.ShowWarning(Theme.GetResToString("permission_tip_string"), "要货单删除(CalmebexDemandGoodsOrderList)");
                 return;
             }
-            base.DeleteBill(NetworkRequestEnum.DemandGoodsOrderDeleteEnumKey, (this.dataGrid.CurrentRow.Tag as DemandGoodsOrderResponse).Id);
+            base.DeleteBill(NetworkRequestEnum.DemandGoodsBillOrderListDelete, (this.dataGrid.CurrentRow.Tag as DemandGoodsOrderResponse).Id);
         }
 
         protected override void Dispose(bool disposing)

@@ -187,7 +187,7 @@ namespace ZalneVio.ErpPlugin
                     ShopId = CommonBasicData.PosBindInfo.StoreId,
                     ProductIds = new List<long> { productDetail.ProductId }
                 };
-                var priceInfos = IocService.NetworkRequestAsync<IErpAPI, List<VELNOLIAProductPriceItem>>(NetworkRequestEnum.GetProductPriceList, request).Result;
+                var priceInfos = IocService.NetworkRequestAsync<IErpAPI, List<VELNOLIAProductPriceItem>>(NetworkRequestEnum.GetProductPriceItem, request).Result;
                 if (priceInfos != null && priceInfos.Count > 0)
                 {
                     var standardPrice = priceInfos[0].StandardPriceItems.Find(s => s.StandardId == productDetail.ProductStandardId);
@@ -850,14 +850,14 @@ namespace ZalneVio.ErpPlugin
                 if (_procurementBill == null)
                 {
                     //新开单
-                    var billCode = IocService.NetworkRequestAsync<IErpAPI, ErpBillCodeResponse>(NetworkRequestEnum.ErpBillCode, CommonBasicData.PosBindInfo.StoreId, ErpBillTypeEnum.BuyBill, CommonBasicData.AppDateTime.Date).Result;
+                    var billCode = IocService.NetworkRequestAsync<IErpAPI, ErpBillCodeResponse>(NetworkRequestEnum.CreateBillCode, CommonBasicData.PosBindInfo.StoreId, ErpBillTypeEnum.BuyBill, CommonBasicData.AppDateTime.Date).Result;
                     billInfo.BillCode = billCode.Code;
                     billInfo.BillDate = CommonBasicData.AppDateTime.Date;
                     billInfo.ShopId = CommonBasicData.PosBindInfo.StoreId.ToString();
                     billInfo.WhsId = CommonBasicData.XZGERPSetting.WhsId;
                     billInfo.Handler = CommonBasicData.UserInfo.Id;
                     billInfo.Remark = "WinPos门店采购入库单";
-                    resultMode = IocService.NetworkRequestAsync<IErpAPI, object>(NetworkRequestEnum.CreateProcurementOrder, billInfo).Result;
+                    resultMode = IocService.NetworkRequestAsync<IErpAPI, object>(NetworkRequestEnum.ProcurementBillOrder, billInfo).Result;
                 }
                 else
                 {
@@ -870,7 +870,7 @@ namespace ZalneVio.ErpPlugin
                     billInfo.Handler = _procurementBill.Handler;
                     billInfo.Remark = _procurementBill.Remark;
                     billInfo.Comment = _procurementBill.Comment;
-                    resultMode = IocService.NetworkRequestAsync<IErpAPI, object>(NetworkRequestEnum.EditProcurementOrder, billInfo).Result;
+                    resultMode = IocService.NetworkRequestAsync<IErpAPI, object>(NetworkRequestEnum.ProcurementBillOrderListUpdate, billInfo).Result;
                     LogLibrary.DebugLoggerWrite($"用户 {CommonBasicData.UserInfo.Name} 编辑采购入库单 {billInfo.BillCode}");
                 }
                 // A null reply makes the loading call return false, so the cart, supplier and
@@ -941,7 +941,7 @@ namespace ZalneVio.ErpPlugin
             // unchanged.
             LoadingWaitForm.ShowLoadingForm(() =>
             {
-                this._procurementBill = IocService.NetworkRequestAsync<IErpAPI, ProcurementBillOrderResponse>(NetworkRequestEnum.GetProcurementBillById, (data as ProcurementBillOrderResponse).Id).Result;
+                this._procurementBill = IocService.NetworkRequestAsync<IErpAPI, ProcurementBillOrderResponse>(NetworkRequestEnum.ProcurementBillOrderListQuery, (data as ProcurementBillOrderResponse).Id).Result;
             });
             if (this._procurementBill == null)
             {

@@ -200,7 +200,7 @@ namespace ZalneVio.ErpPlugin
             // The generic arguments, operation and billId are not used. The detail form, request
             // and Id are fixed here, and the current row's Tag must be a
             // ProcurementBillOrderResponse, or the as-cast yields null.
-            return base.ShowBillDetail<CalmebexProcurementOrderListDetailForm, ProcurementBillOrderResponse>(NetworkRequestEnum.ProcurementBillOrderDetail, (dataGrid.CurrentRow.Tag as ProcurementBillOrderResponse).Id);
+            return base.ShowBillDetail<CalmebexProcurementOrderListDetailForm, ProcurementBillOrderResponse>(NetworkRequestEnum.ProcurementBillOrderListQuery, (dataGrid.CurrentRow.Tag as ProcurementBillOrderResponse).Id);
         }
 
         /// <summary>
@@ -219,7 +219,7 @@ namespace ZalneVio.ErpPlugin
             }
             // The passed operation and billId are replaced by the purchase receipt delete request
             // and the Id from the current row's Tag.
-            base.DeleteBill(NetworkRequestEnum.ProcurementBillOrderDelete, (dataGrid.CurrentRow.Tag as ProcurementBillOrderResponse).Id);
+            base.DeleteBill(NetworkRequestEnum.ProcurementBillOrderListDelete, (dataGrid.CurrentRow.Tag as ProcurementBillOrderResponse).Id);
         }
     }
 }

@@ -188,7 +188,7 @@ namespace ZalneVio.ErpPlugin
                     ProductIds = new List<long>() { productDetail.ProductId },
                 };
                 var priceResult = IocService.NetworkRequestAsync<IErpAPI, List<VELNOLIAProductPriceItem>>(
-                    NetworkRequestEnum.GetProductPriceList4VELNOLIA, getPriceRequest).Result;
+                    NetworkRequestEnum.GetProductPriceItem, getPriceRequest).Result;
                 if (priceResult != null && priceResult.Count > 0)
                 {
                     // Only one product id was requested, so the first result holds its prices, and
@@ -307,7 +307,7 @@ namespace ZalneVio.ErpPlugin
                     try
                     {
                         var serialNumbersResponse = IocService.NetworkRequestAsync<ISerialNumberAPI, SerialNumberItemsResponse>(
-                        NetworkRequestEnum.QueryAllBatchNo, CommonBasicData.PosBindInfo.StoreId, productDetail.ProductId, string.Empty, 0, int.MaxValue).Result;
+                        NetworkRequestEnum.GetProductSequenceNumberList, CommonBasicData.PosBindInfo.StoreId, productDetail.ProductId, string.Empty, 0, int.MaxValue).Result;
                         return new Tuple<Func<SerialNumberItemsResponse>, SerialNumberItemsResponse>(null, serialNumbersResponse);
                     }
                     catch (Exception ex)
@@ -526,7 +526,7 @@ namespace ZalneVio.ErpPlugin
                 }
             }
             var notEnoughItems = IocService.NetworkRequestAsync<IErpAPI, List<VELNOLIAErpInventoryResponse>>(
-                NetworkRequestEnum.QueryInventory, request).Result;
+                NetworkRequestEnum.GetProductInventory, request).Result;
             if (notEnoughItems != null && notEnoughItems.Count > 0)
             {
                 foreach (var notEnoughItem in notEnoughItems)
@@ -689,7 +689,7 @@ namespace ZalneVio.ErpPlugin
                     BillType = billType,
                     Serials = validateSerials,
                 };
-                result = this.VerifyBillRequest<VerifyBeforeSavePostOutput, VerifyBeforeSavePostInput>(NetworkRequestEnum.VerifyBeforSavePost, input);
+                result = this.VerifyBillRequest<VerifyBeforeSavePostOutput, VerifyBeforeSavePostInput>(NetworkRequestEnum.VerifyBeforeSavePost, input);
                 if (result != null)
                 {
                     var verifyAfter = this.VerifyBillHandle(billType, result, InsertCostPrice);
@@ -738,7 +738,7 @@ namespace ZalneVio.ErpPlugin
                 if (this._refundBill == null)
                 {
                     var billCodeResult = IocService.NetworkRequestAsync<IErpAPI, ErpBillCodeResponse>(
-                        NetworkRequestEnum.GetBillCode, CommonBasicData.PosBindInfo.StoreId, ErpBillTypeEnum.REFUND_ORDER, CommonBasicData.AppDateTime.Date).Result;
+                        NetworkRequestEnum.CreateBillCode, CommonBasicData.PosBindInfo.StoreId, ErpBillTypeEnum.REFUND_ORDER, CommonBasicData.AppDateTime.Date).Result;
                     order.BillCode = billCodeResult.Code;
                     order.BillDate = CommonBasicData.AppDateTime.Date;
                     order.ShopId = CommonBasicData.PosBindInfo.StoreId.ToString();
@@ -747,7 +747,7 @@ namespace ZalneVio.ErpPlugin
                     order.Remark = "WinPos门店采购退货单";
 
                     result = IocService.NetworkRequestAsync<IErpAPI, Object>(
-                        NetworkRequestEnum.AddRefundBill, order).Result;
+                        NetworkRequestEnum.RefundBillOrder, order).Result;
                 }
                 else
                 {
@@ -760,7 +760,7 @@ namespace ZalneVio.ErpPlugin
                     order.Remark = this._refundBill.Remark;
                     order.Comment = this._refundBill.Comment;
                     result = IocService.NetworkRequestAsync<IErpAPI, Object>(
-                        NetworkRequestEnum.ModifyRefundBill, order).Result;
+                        NetworkRequestEnum.RefundBillOrderListUpdate, order).Result;
                     LogLibrary.DebugLoggerWrite("用户 " + CommonBasicData.UserInfo.Name + " 编辑采购退货单 " + order.BillCode);
                 }
 
@@ -834,7 +834,7 @@ namespace ZalneVio.ErpPlugin
             LoadingWaitForm.ShowLoadingForm(() =>
             {
                 _refundBill = IocService.NetworkRequestAsync<IErpAPI, RefundBillOrderResponse>(
-                        NetworkRequestEnum.GetRefundBillById, (data as RefundBillOrderResponse).Id).Result;
+                        NetworkRequestEnum.RefundBillOrderListQuery, (data as RefundBillOrderResponse).Id).Result;
             }, null);
             // If the bill cannot be loaded, the screen is left unchanged.
             if (_refundBill == null) return;
@@ -1022,7 +1022,7 @@ namespace ZalneVio.ErpPlugin
             var payWays = LoadingWaitForm.ShowLoadingForm(() =>
             {
                 var payWs = IocService.NetworkRequestAsync<IErpAPI, List<VELNOLIAErpPaymentWayResponse>>(
-                    NetworkRequestEnum.GetVELNOLIAPaymentWayList, ErpBillTypeEnum.REFUND_ORDER).Result;
+                    NetworkRequestEnum.GetErpPaymentWayList, ErpBillTypeEnum.REFUND_ORDER).Result;
                 return new Tuple<Func<List<VELNOLIAErpPaymentWayResponse>>, List<VELNOLIAErpPaymentWayResponse>>(null, payWs);
             });
             if (payWays == null || payWays.Count <= 0)

@@ -199,7 +199,7 @@ namespace ZalneVio.ErpPlugin
             // The generic arguments, operation and billId are not used. The detail form, request
             // and Id are fixed here, and the current row's Tag must be a RefundBillOrderResponse,
             // or the as-cast yields null.
-            return base.ShowBillDetail<CalmebexRefundOrderListDetailForm, RefundBillOrderResponse>(NetworkRequestEnum.RefundBillOrderDetail, (dataGrid.CurrentRow.Tag as RefundBillOrderResponse).Id);
+            return base.ShowBillDetail<CalmebexRefundOrderListDetailForm, RefundBillOrderResponse>(NetworkRequestEnum.RefundBillOrderListQuery, (dataGrid.CurrentRow.Tag as RefundBillOrderResponse).Id);
         }
 
         /// <summary>
@@ -218,7 +218,7 @@ namespace ZalneVio.ErpPlugin
             }
             // The passed operation and billId are replaced by the purchase return delete request
             // and the Id from the current row's Tag.
-            base.DeleteBill(NetworkRequestEnum.RefundBillOrderDelete, (dataGrid.CurrentRow.Tag as RefundBillOrderResponse).Id);
+            base.DeleteBill(NetworkRequestEnum.RefundBillOrderListDelete, (dataGrid.CurrentRow.Tag as RefundBillOrderResponse).Id);
         }
     }
 }

@@ -158,7 +158,7 @@ namespace ZalneVio.ErpPlugin
                         ShopId = CommonData.CommonBasicData.PosBindInfo.StoreId,
                         ProductIds = new List<long> { productDetail.ProductId }
                     };
-                    var list = Services.IocService.NetworkRequestAsync<InterfaceCore.NetworkService.IErpAPI, List<Entitys.NetworkEntity.VELNOLIAProductPriceItem>>(InterfaceCore.NetworkService.NetworkRequestEnum.MaterialProductGetProductPriceList, request).Result;
+                    var list = Services.IocService.NetworkRequestAsync<InterfaceCore.NetworkService.IErpAPI, List<Entitys.NetworkEntity.VELNOLIAProductPriceItem>>(InterfaceCore.NetworkService.NetworkRequestEnum.GetProductPriceItem, request).Result;
                     if (list != null && list.Count > 0)
                     {
                         var standardPriceItemsInfo = list[0].StandardPriceItems.Find(s => s.StandardId == productDetail.ProductStandardId);
@@ -410,7 +410,7 @@ namespace ZalneVio.ErpPlugin
             ZalneVio.Controls.LoadingWaitForm.ShowLoadingForm(new Controls.LoadingWaitForm.LoadingWaitVoid(() =>
             {
                 //请求仓库
-                var result = Services.IocService.NetworkRequestAsync<InterfaceCore.NetworkService.IErpAPI, List<Entitys.NetworkEntity.VELNOLIAWarehouseListResponse>>(InterfaceCore.NetworkService.NetworkRequestEnum.WhsList, CommonData.CommonBasicData.PosBindInfo.StoreId).Result;
+                var result = Services.IocService.NetworkRequestAsync<InterfaceCore.NetworkService.IErpAPI, List<Entitys.NetworkEntity.VELNOLIAWarehouseListResponse>>(InterfaceCore.NetworkService.NetworkRequestEnum.GetWhsListByStoreId, CommonData.CommonBasicData.PosBindInfo.StoreId).Result;
                 // A warehouse is chosen automatically only when the store has exactly one.
                 if (result.Count == 1)
                 {
@@ -748,7 +748,7 @@ namespace ZalneVio.ErpPlugin
                     BillType = billType,
                     Serials = serials
                 };
-                result = VerifyBillRequest<Entitys.NetworkEntity.VerifyBeforeSavePostOutput, Entitys.NetworkEntity.VerifyBeforeSavePostInput>(InterfaceCore.NetworkService.NetworkRequestEnum.ERPSaveBeforeValidation, input);
+                result = VerifyBillRequest<Entitys.NetworkEntity.VerifyBeforeSavePostOutput, Entitys.NetworkEntity.VerifyBeforeSavePostInput>(InterfaceCore.NetworkService.NetworkRequestEnum.VerifyBeforeSavePost, input);
                 if (result != null)
                 {
                     var continueFlag = VerifyBillHandle(billType, result,
@@ -805,7 +805,7 @@ namespace ZalneVio.ErpPlugin
                     {
                         #region 新开单
                         //请求单据编号
-                        var codeResult = Services.IocService.NetworkRequestAsync<InterfaceCore.NetworkService.IErpAPI, Entitys.NetworkEntity.ErpBillCodeResponse>(InterfaceCore.NetworkService.NetworkRequestEnum.ErpGetBillCode, CommonData.CommonBasicData.PosBindInfo.StoreId, Entitys.ClientEntity.ErpBillTypeEnum.SaleBackBill, CommonData.CommonBasicData.AppDateTime.Date).Result;
+                        var codeResult = Services.IocService.NetworkRequestAsync<InterfaceCore.NetworkService.IErpAPI, Entitys.NetworkEntity.ErpBillCodeResponse>(InterfaceCore.NetworkService.NetworkRequestEnum.CreateBillCode, CommonData.CommonBasicData.PosBindInfo.StoreId, Entitys.ClientEntity.ErpBillTypeEnum.SaleBackBill, CommonData.CommonBasicData.AppDateTime.Date).Result;
                         //单据编号
                         procurementBill.BillCode = codeResult.Code;
                         //单据日期
@@ -820,7 +820,7 @@ namespace ZalneVio.ErpPlugin
                         procurementBill.Handler = CommonData.CommonBasicData.UserInfo.Id;
                         // New bills always get this fixed remark. Edited bills keep their own.
                         procurementBill.Remark = "WinPos门店销售退货单";
-                        result = Services.IocService.NetworkRequestAsync<InterfaceCore.NetworkService.IErpAPI, object>(InterfaceCore.NetworkService.NetworkRequestEnum.ErpSaleBackCreateBill, procurementBill).Result;
+                        result = Services.IocService.NetworkRequestAsync<InterfaceCore.NetworkService.IErpAPI, object>(InterfaceCore.NetworkService.NetworkRequestEnum.SaleBackBillOrder, procurementBill).Result;
                         #endregion
                     }
                     else
@@ -844,7 +844,7 @@ namespace ZalneVio.ErpPlugin
                         procurementBill.Remark = _procurementBill.Remark;
                         //商业备注
                         procurementBill.Comment = _procurementBill.Comment;
-                        result = Services.IocService.NetworkRequestAsync<InterfaceCore.NetworkService.IErpAPI, object>(InterfaceCore.NetworkService.NetworkRequestEnum.ErpSaleBackUpdateBill, procurementBill).Result;
+                        result = Services.IocService.NetworkRequestAsync<InterfaceCore.NetworkService.IErpAPI, object>(InterfaceCore.NetworkService.NetworkRequestEnum.SaleBackBillListUpdate, procurementBill).Result;
                         CommonLibrary.LogLibrary.DebugLoggerWrite("用户 " + CommonData.CommonBasicData.UserInfo.Name + " 编辑销售退货单 " + procurementBill.BillCode);
                         #endregion
                     }
@@ -941,7 +941,7 @@ namespace ZalneVio.ErpPlugin
             // The full bill is fetched by id. If none comes back, the screen is left as it was.
             ZalneVio.Controls.LoadingWaitForm.ShowLoadingForm(new Controls.LoadingWaitForm.LoadingWaitVoid(() =>
             {
-                _procurementBill = Services.IocService.NetworkRequestAsync<InterfaceCore.NetworkService.IErpAPI, Entitys.NetworkEntity.SaleBackBillResponse>(InterfaceCore.NetworkService.NetworkRequestEnum.ErpSaleBackGetBillInfo, (data as Entitys.NetworkEntity.SaleBackBillResponse).Id).Result;
+                _procurementBill = Services.IocService.NetworkRequestAsync<InterfaceCore.NetworkService.IErpAPI, Entitys.NetworkEntity.SaleBackBillResponse>(InterfaceCore.NetworkService.NetworkRequestEnum.SaleBackBillListQuery, (data as Entitys.NetworkEntity.SaleBackBillResponse).Id).Result;
 
             }));
             if (_procurementBill == null)
@@ -1173,7 +1173,7 @@ namespace ZalneVio.ErpPlugin
                 //请求付款方式结果
                 var result = ZalneVio.Controls.LoadingWaitForm.ShowLoadingForm<List<Entitys.NetworkEntity.VELNOLIAErpPaymentWayResponse>>(new Controls.LoadingWaitForm.LoadingWaitResult<List<Entitys.NetworkEntity.VELNOLIAErpPaymentWayResponse>>(() =>
                 {
-                    var results = Services.IocService.NetworkRequestAsync<InterfaceCore.NetworkService.IErpAPI, List<Entitys.NetworkEntity.VELNOLIAErpPaymentWayResponse>>(InterfaceCore.NetworkService.NetworkRequestEnum.ErpPaymentWayList, Entitys.ClientEntity.ErpBillTypeEnum.SaleBackBill).Result;
+                    var results = Services.IocService.NetworkRequestAsync<InterfaceCore.NetworkService.IErpAPI, List<Entitys.NetworkEntity.VELNOLIAErpPaymentWayResponse>>(InterfaceCore.NetworkService.NetworkRequestEnum.GetErpPaymentWayList, Entitys.ClientEntity.ErpBillTypeEnum.SaleBackBill).Result;
                     return new Tuple<Func<List<Entitys.NetworkEntity.VELNOLIAErpPaymentWayResponse>>, List<Entitys.NetworkEntity.VELNOLIAErpPaymentWayResponse>>(null, results);
                 }));
                 if (result == null || result.Count <= 0)

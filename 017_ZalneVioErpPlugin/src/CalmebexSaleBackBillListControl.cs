@@ -110,7 +110,7 @@ namespace ZalneVio.ErpPlugin
 
             LoadingWaitForm.ShowLoadingForm(() =>
             {
-                var reMsg = IocService.NetworkRequestAsync<IErpAPI, SaleBackBillListResponse>(NetworkRequestEnum.ERP_SALE_BACK_BILL_LIST_QUERY, parameters).Result;
+                var reMsg = IocService.NetworkRequestAsync<IErpAPI, SaleBackBillListResponse>(NetworkRequestEnum.SaleBackBillList, parameters).Result;
 
                 //回显总条数
                 this.dataGrid.DataCountTotal = reMsg.TotalCount;
@@ -182,7 +182,7 @@ namespace ZalneVio.ErpPlugin
         {
             // The operation and billId arguments are not used. The bill id comes from the
             // SaleBackBillResponse stored in the current row's Tag by SetDatas2Grid.
-            return base.ShowBillDetail<CalmebexSaleBackBillListDetailForm, SaleBackBillResponse>(NetworkRequestEnum.ERP_SALE_BACK_BILL_QUERY, (this.dataGrid.CurrentRow.Tag as SaleBackBillResponse).Id);
+            return base.ShowBillDetail<CalmebexSaleBackBillListDetailForm, SaleBackBillResponse>(NetworkRequestEnum.SaleBackBillListQuery, (this.dataGrid.CurrentRow.Tag as SaleBackBillResponse).Id);
         }
 
         /// <summary>
@@ -198,7 +198,7 @@ namespace ZalneVio.ErpPlugin
 
             // Runs only after the delete permission check passes. The id is again taken from the
             // current row's Tag, not from billId.
-            base.DeleteBill(NetworkRequestEnum.ERP_SALE_BACK_BILL_DELETE, (this.dataGrid.CurrentRow.Tag as SaleBackBillResponse).Id);
+            base.DeleteBill(NetworkRequestEnum.SaleBackBillListDelete, (this.dataGrid.CurrentRow.Tag as SaleBackBillResponse).Id);
         }
     }
 }

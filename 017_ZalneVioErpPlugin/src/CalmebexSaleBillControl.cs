@@ -189,7 +189,7 @@ namespace ZalneVio.ErpPlugin
 
 
                     var OutPut = IocService.NetworkRequestAsync<IErpAPI, List<VELNOLIAProductPriceItem>>(
-                        NetworkRequestEnum.VELNOLIAGetProductPriceList, InPut).Result;
+                        NetworkRequestEnum.GetProductPriceItem, InPut).Result;
                     if (OutPut != null && OutPut.Count > 0)
                     {
                         // Only one product id is requested, so only the first result is read.
@@ -317,7 +317,7 @@ namespace ZalneVio.ErpPlugin
                     try
                     {
                         var items = IocService.NetworkRequestAsync<ISerialNumberAPI, SerialNumberItemsResponse>(
-                            NetworkRequestEnum.VELNOLIAGetSerialNumberList,
+                            NetworkRequestEnum.GetProductSequenceNumberList,
                             CommonBasicData.PosBindInfo.StoreId,
                             productDetail.ProductId,
                             string.Empty,
@@ -530,7 +530,7 @@ namespace ZalneVio.ErpPlugin
             LoadingWaitForm.ShowLoadingForm(() =>
             {
                 var warehouses = IocService.NetworkRequestAsync<IErpAPI,
-                List<VELNOLIAWarehouseListResponse>>(NetworkRequestEnum.VELNOLIAGetWhsListByShopId, CommonBasicData.PosBindInfo.StoreId).Result;
+                List<VELNOLIAWarehouseListResponse>>(NetworkRequestEnum.GetWhsListByStoreId, CommonBasicData.PosBindInfo.StoreId).Result;
                 // A warehouse is preselected only when the store has exactly one.
                 if (warehouses.Count == 1)
                     this._warehouses = warehouses.FirstOrDefault();
@@ -967,7 +967,7 @@ namespace ZalneVio.ErpPlugin
                     UnTotal = procurementBill.UnTotal,
                 };
 
-                verifyResult = VerifyBillRequest<VerifyBeforeSavePostOutput, VerifyBeforeSavePostInput>(NetworkRequestEnum.OpenERPVerifyBeforePost, verifyInPut);
+                verifyResult = VerifyBillRequest<VerifyBeforeSavePostOutput, VerifyBeforeSavePostInput>(NetworkRequestEnum.VerifyBeforeSavePost, verifyInPut);
 
                 if (verifyResult != null)
                 {
@@ -1099,7 +1099,7 @@ namespace ZalneVio.ErpPlugin
             object procurementResult = null;
             if (this._saleBill == null)
             {
-                var billCode = IocService.NetworkRequestAsync<IErpAPI, ErpBillCodeResponse>(NetworkRequestEnum.OpenERPGetBillCode,
+                var billCode = IocService.NetworkRequestAsync<IErpAPI, ErpBillCodeResponse>(NetworkRequestEnum.CreateBillCode,
                         CommonBasicData.PosBindInfo.StoreId, ErpBillTypeEnum.XXCKD, CommonBasicData.AppDateTime.Date).Result;
                 procurementBill.BillCode = billCode.Code;
                 procurementBill.BillDate = CommonBasicData.AppDateTime.Date;
@@ -1111,7 +1111,7 @@ namespace ZalneVio.ErpPlugin
                 procurementBill.HandlerName = CommonBasicData.UserInfo.Name;
                 procurementBill.Comment = this._billRemark;
                 procurementBill.Remark = "WinPos门店销售出库单";
-                procurementResult = IocService.NetworkRequestAsync<IErpAPI, object>(NetworkRequestEnum.OpenERPSaleBillCreate, procurementBill).Result;
+                procurementResult = IocService.NetworkRequestAsync<IErpAPI, object>(NetworkRequestEnum.SaleBillOrder, procurementBill).Result;
             }
             else
             {
@@ -1129,7 +1129,7 @@ namespace ZalneVio.ErpPlugin
                 procurementBill.HandlerName = this._saleBill.HandlerName;
                 procurementBill.Remark = this._saleBill.Remark;
                 procurementBill.Comment = this._saleBill.Comment;
-                procurementResult = IocService.NetworkRequestAsync<IErpAPI, object>(NetworkRequestEnum.OpenERPSaleBillModify, procurementBill).Result;
+                procurementResult = IocService.NetworkRequestAsync<IErpAPI, object>(NetworkRequestEnum.SaleBillListUpdate, procurementBill).Result;
                 LogLibrary.DebugLoggerWrite($"用户 {CommonBasicData.UserInfo.Name} 编辑销售出库单 {procurementBill.BillCode}");
             }
             return procurementResult;
@@ -1145,7 +1145,7 @@ namespace ZalneVio.ErpPlugin
             {
                 // The full bill is reloaded from the server by Id; data must be a
                 // SaleBillResponse. A null reply leaves the screen as it was.
-                this._saleBill = IocService.NetworkRequestAsync<IErpAPI, SaleBillResponse>(NetworkRequestEnum.OpenERPSaleBillQuery, (data as SaleBillResponse).Id).Result;
+                this._saleBill = IocService.NetworkRequestAsync<IErpAPI, SaleBillResponse>(NetworkRequestEnum.SaleBillListQuery, (data as SaleBillResponse).Id).Result;
             });
 
             if (this._saleBill == null)
@@ -1404,7 +1404,7 @@ namespace ZalneVio.ErpPlugin
                 List<VELNOLIAErpPaymentWayResponse> datas = LoadingWaitForm.ShowLoadingForm(() =>
                 {
                     var result = IocService.NetworkRequestAsync<IErpAPI, List<VELNOLIAErpPaymentWayResponse>>(
-                        NetworkRequestEnum.VELNOLIAGetPayCompanyProjectItem, ErpBillTypeEnum.XXCKD).Result;
+                        NetworkRequestEnum.GetErpPaymentWayList, ErpBillTypeEnum.XXCKD).Result;
                     return new Tuple<Func<List<VELNOLIAErpPaymentWayResponse>>, List<VELNOLIAErpPaymentWayResponse>>(null, result);
                 });
                 if (datas == null || datas.Count <= 0)

@@ -130,7 +130,7 @@ namespace ZalneVio.ErpPlugin
             {
                 //提交数据到服务器
                 SaleBillListResponse saleBillListResponse = IocService.NetworkRequestAsync<IErpAPI, SaleBillListResponse>
-                    (NetworkRequestEnum.GetSaleBillList, parameters).Result;
+                    (NetworkRequestEnum.SaleBillList, parameters).Result;
                 // The total count is stored on the grid before the page buttons are refreshed
                 // below.
                 dataGrid.DataCountTotal = saleBillListResponse.TotalCount;
@@ -249,7 +249,7 @@ namespace ZalneVio.ErpPlugin
             // The passed operation and billId are not used; the Id comes from the current row's
             // Tag, so a current row tagged with a SaleBillResponse must exist.
             return base.ShowBillDetail<CalmebexSaleBillListDetailForm, SaleBillResponse>
-                (NetworkRequestEnum.GetSaleBillDetails, ((dataGrid.CurrentRow.Tag as SaleBillResponse)).Id);
+                (NetworkRequestEnum.SaleBillListQuery, ((dataGrid.CurrentRow.Tag as SaleBillResponse)).Id);
         }
 
         /// <summary>
@@ -267,7 +267,7 @@ namespace ZalneVio.ErpPlugin
             }
             // As with the detail view, the bill Id is taken from the current row rather than from
             // billId, and the permission check runs before any request.
-            base.DeleteBill(NetworkRequestEnum.DelSaleBill, ((dataGrid.CurrentRow.Tag as SaleBillResponse)).Id);
+            base.DeleteBill(NetworkRequestEnum.SaleBillListDelete, ((dataGrid.CurrentRow.Tag as SaleBillResponse)).Id);
         }
     }
 }

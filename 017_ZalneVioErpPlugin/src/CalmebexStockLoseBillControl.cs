@@ -158,7 +158,7 @@ namespace ZalneVio.ErpPlugin
                     // The lookup includes out-of-stock items, so a product with no stock still
                     // gets its cost. Only the first item is used, since at most one is requested.
                     var erpProductList = IocService.NetworkRequestAsync<IErpAPI, PagedResultDto<ProductSelectorDto>>
-                        (NetworkRequestEnum.ERP_GET_PRODUCTSELTOR_GET_ALL_INPUT, dto).Result;
+                        (NetworkRequestEnum.GetSelectorProduct, dto).Result;
                     if (erpProductList.Items.Any())
                         productDetail.BuyingPrice = erpProductList.Items.First().CostPrice;
                 });
@@ -269,7 +269,7 @@ namespace ZalneVio.ErpPlugin
                 {
                     try
                     {
-                        var r = IocService.NetworkRequestAsync<ISerialNumberAPI, SerialNumberItemsResponse>(NetworkRequestEnum.SERIALNUMBER_GETALL,
+                        var r = IocService.NetworkRequestAsync<ISerialNumberAPI, SerialNumberItemsResponse>(NetworkRequestEnum.GetProductSequenceNumberList,
                             CommonBasicData.PosBindInfo.StoreId, productDetail.ProductId, string.Empty, 0, int.MaxValue).Result;
                         return new Tuple<Func<SerialNumberItemsResponse>, SerialNumberItemsResponse>(null, r);
                     }
@@ -574,7 +574,7 @@ namespace ZalneVio.ErpPlugin
                     Serials = serialNumbers,
                     VerifyCustomerCredit = new VerifyCustomerCreditLimitDTO { ShopId = stockLoseBill.ShopId },
                 };
-                verify = VerifyBillRequest<VerifyBeforeSavePostOutput, VerifyBeforeSavePostInput>(NetworkRequestEnum.ERP_VERIFY_BEFORE_SAVE, request);
+                verify = VerifyBillRequest<VerifyBeforeSavePostOutput, VerifyBeforeSavePostInput>(NetworkRequestEnum.VerifyBeforeSavePost, request);
                 if (verify != null)
                 {
                     // Missing costs are handled through InsertCostPrice. A non-bool result lets
@@ -599,7 +599,7 @@ namespace ZalneVio.ErpPlugin
                 if (_stockLoseData == null)
                 {
                     var billCode = IocService.NetworkRequestAsync<IErpAPI, ErpBillCodeResponse>
-                        (NetworkRequestEnum.ERP_GET_BILLCODE, CommonBasicData.PosBindInfo.StoreId, this.billType, CommonBasicData.AppDateTime.Date).Result;
+                        (NetworkRequestEnum.CreateBillCode, CommonBasicData.PosBindInfo.StoreId, this.billType, CommonBasicData.AppDateTime.Date).Result;
                     stockLoseBill.BillCode = billCode.Code;
                     stockLoseBill.BillDate = CommonBasicData.AppDateTime.Date;
                     stockLoseBill.ShopId = CommonBasicData.PosBindInfo.StoreId.ToString();
@@ -610,7 +610,7 @@ namespace ZalneVio.ErpPlugin
                     stockLoseBill.Remark = _billRemark ?? $"WinPos门店报损单";
                     stockLoseBill.Comment = _billComment;
                     stockLoseBillDto = IocService.NetworkRequestAsync<IErpAPI, StockLoseBillDto>
-                        (NetworkRequestEnum.STOCK_LOSE_BILL_ORDER, stockLoseBill).Result;
+                        (NetworkRequestEnum.StockLoseBillOrder, stockLoseBill).Result;
                 }
                 else
                 {
@@ -622,7 +622,7 @@ namespace ZalneVio.ErpPlugin
                     stockLoseBill.Handler = _stockLoseData.Handler;
                     stockLoseBill.Remark = _billRemark ?? _stockLoseData.Remark;
                     stockLoseBill.Comment = _billComment ?? _stockLoseData.Comment;
-                    stockLoseBillDto = IocService.NetworkRequestAsync<IErpAPI, StockLoseBillDto>(NetworkRequestEnum.STOCK_LOSE_BILL_ORDER_MODIFY, stockLoseBill).Result;
+                    stockLoseBillDto = IocService.NetworkRequestAsync<IErpAPI, StockLoseBillDto>(NetworkRequestEnum.StockLoseBillOrderUpdate, stockLoseBill).Result;
                     LogLibrary.DebugLoggerWrite($"用户 {CommonBasicData.UserInfo.Name} 编辑报损单 {stockLoseBill.BillCode}");
                 }
                 // A null response means the save failed, and the cart is left intact.
@@ -671,7 +671,7 @@ namespace ZalneVio.ErpPlugin
                 // The full bill is reloaded from the ERP by id. The passed object only supplies
                 // BillId.
                 _stockLoseData = IocService.NetworkRequestAsync<IErpAPI, StockLoseOrderResponse>(
-                    NetworkRequestEnum.ERP_GET_STOCKLOSEORDER, (data as StockLoseOrderResponse).BillId).Result;
+                    NetworkRequestEnum.StockLoseBillOrderListQuery, (data as StockLoseOrderResponse).BillId).Result;
             });
             // If the bill cannot be loaded, the screen stays as it is.
             if (_stockLoseData == null)

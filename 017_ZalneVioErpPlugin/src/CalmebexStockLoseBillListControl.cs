@@ -105,7 +105,7 @@ namespace ZalneVio.ErpPlugin
 
             LoadingWaitForm.ShowLoadingForm(() =>
             {
-                var modelResults = IocService.NetworkRequestAsync<IErpAPI, StockLoseOrderListResponse>(NetworkRequestEnum.POSErp_StockLoseOrder_GetList, parameters).Result;
+                var modelResults = IocService.NetworkRequestAsync<IErpAPI, StockLoseOrderListResponse>(NetworkRequestEnum.StockLoseBillOrderList, parameters).Result;
                 dataGrid.DataCountTotal = modelResults.TotalCount;
                 results = modelResults.Items;
             });
@@ -161,7 +161,7 @@ namespace ZalneVio.ErpPlugin
             // Ignores the passed operation, id and type arguments and opens the selected row's
             // bill. Relies on CurrentRow being set and on its Tag holding the
             // StockLoseOrderResponse stored while filling the grid.
-            return base.ShowBillDetail<CalmebexStockLoseBillListDetailForm, StockLoseOrderResponse>(NetworkRequestEnum.POSErp_StockLoseOrder_GetById,
+            return base.ShowBillDetail<CalmebexStockLoseBillListDetailForm, StockLoseOrderResponse>(NetworkRequestEnum.StockLoseBillOrderListQuery,
                 (dataGrid.CurrentRow.Tag as StockLoseOrderResponse).BillId);
         }
         protected override void DeleteBill(NetworkRequestEnum operation, long billId)
@@ -173,7 +173,7 @@ namespace ZalneVio.ErpPlugin
             }
 
             // Like ShowBillDetail, uses the current row's bill id rather than the billId argument.
-            base.DeleteBill(NetworkRequestEnum.POSErp_StockLoseOrder_Delete, (dataGrid.CurrentRow.Tag as StockLoseOrderResponse).BillId);
+            base.DeleteBill(NetworkRequestEnum.StockLoseBillOrderListDelete, (dataGrid.CurrentRow.Tag as StockLoseOrderResponse).BillId);
         }
         #endregion ----------------------执行方法------------------------
     }

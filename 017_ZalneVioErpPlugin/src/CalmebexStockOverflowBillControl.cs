@@ -157,7 +157,7 @@ namespace ZalneVio.ErpPlugin
 
 					// This blocks on .Result inside the loading form. MaxResultCount 1 and
 					// IncludeOutOfStock true mean a product with no stock still returns its cost.
-					var products = IocService.NetworkRequestAsync<IErpAPI, ZalneVio.CommonEntitys.PagedResultDto<ProductSelectorDto>>(NetworkRequestEnum.QueryProducts, post).Result;
+					var products = IocService.NetworkRequestAsync<IErpAPI, ZalneVio.CommonEntitys.PagedResultDto<ProductSelectorDto>>(NetworkRequestEnum.GetSelectorProduct, post).Result;
 
 					if (products.Items.Any())
 					{
@@ -646,7 +646,7 @@ namespace ZalneVio.ErpPlugin
 						ShopId = stockOverflowBill.ShopId
 					}
 				};
-				verifyOut = VerifyBillRequest<VerifyBeforeSavePostOutput, VerifyBeforeSavePostInput>(NetworkRequestEnum.QueryCheckProductStock, input);
+				verifyOut = VerifyBillRequest<VerifyBeforeSavePostOutput, VerifyBeforeSavePostInput>(NetworkRequestEnum.VerifyBeforeSavePost, input);
 
 				if (verifyOut != null)
 				{
@@ -671,7 +671,7 @@ namespace ZalneVio.ErpPlugin
 				// and handler. An edit keeps the saved code, date, shop, warehouse and handler.
 				if (_stockOverflowData == null)
 				{
-					var codeData = IocService.NetworkRequestAsync<IErpAPI, ErpBillCodeResponse>(NetworkRequestEnum.QueryBillCode, CommonBasicData.PosBindInfo.StoreId, billType, CommonBasicData.AppDateTime.Date).Result;
+					var codeData = IocService.NetworkRequestAsync<IErpAPI, ErpBillCodeResponse>(NetworkRequestEnum.CreateBillCode, CommonBasicData.PosBindInfo.StoreId, billType, CommonBasicData.AppDateTime.Date).Result;
 					stockOverflowBill.BillCode = codeData.Code;
 					stockOverflowBill.BillDate = CommonBasicData.AppDateTime.Date;
 					stockOverflowBill.ShopId = CommonBasicData.PosBindInfo.StoreId.ToString();
@@ -682,7 +682,7 @@ namespace ZalneVio.ErpPlugin
 					// it.
 					stockOverflowBill.Remark = _billRemark ?? "WinPos门店报溢单";
 					stockOverflowBill.Comment = _billComment;
-					res = IocService.NetworkRequestAsync<IErpAPI, StockOverflowBillDto>(NetworkRequestEnum.AddStockOverflowBill, stockOverflowBill).Result;
+					res = IocService.NetworkRequestAsync<IErpAPI, StockOverflowBillDto>(NetworkRequestEnum.StockOverflowBillOrder, stockOverflowBill).Result;
 				}
 				else
 				{
@@ -694,7 +694,7 @@ namespace ZalneVio.ErpPlugin
 					stockOverflowBill.Handler = _stockOverflowData.Handler;
 					stockOverflowBill.Remark = _billRemark ?? _stockOverflowData.Remark;
 					stockOverflowBill.Comment = _billComment ?? _stockOverflowData.Comment;
-					res = IocService.NetworkRequestAsync<IErpAPI, StockOverflowBillDto>(NetworkRequestEnum.EditStockOverflowBill, stockOverflowBill).Result;
+					res = IocService.NetworkRequestAsync<IErpAPI, StockOverflowBillDto>(NetworkRequestEnum.StockOverflowBillOrderUpdate, stockOverflowBill).Result;
 					LogLibrary.DebugLoggerWrite("用户 " + CommonBasicData.UserInfo.Name + " 编辑报溢单 " + stockOverflowBill.BillCode);
 				}
 				if (res == null) return new Tuple<Func<bool>, bool>(null, false);
@@ -727,7 +727,7 @@ namespace ZalneVio.ErpPlugin
 			LoadingWaitForm.ShowLoadingForm(new LoadingWaitForm.LoadingWaitVoid(() =>
 			{
 				// The full bill is reloaded by BillId; the passed object only supplies that id.
-				_stockOverflowData = IocService.NetworkRequestAsync<IErpAPI, StockOverflowOrderResponse>(NetworkRequestEnum.QueryStockOverflowBillDetail, (data as StockOverflowOrderResponse).BillId).Result;
+				_stockOverflowData = IocService.NetworkRequestAsync<IErpAPI, StockOverflowOrderResponse>(NetworkRequestEnum.StockOverflowBillOrderListQuery, (data as StockOverflowOrderResponse).BillId).Result;
 			}), null);
 
 			if (_stockOverflowData == null)

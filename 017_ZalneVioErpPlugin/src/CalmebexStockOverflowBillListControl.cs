@@ -127,7 +127,7 @@ namespace ZalneVio.ErpPlugin
             {
                 //网络请求
                 var response = IocService.
-                    NetworkRequestAsync<IErpAPI, StockOverflowOrderListResponse>(NetworkRequestEnum.StockOverflowOrderList, parameters).Result;
+                    NetworkRequestAsync<IErpAPI, StockOverflowOrderListResponse>(NetworkRequestEnum.StockOverflowBillOrderList, parameters).Result;
                 // The total count is set inside the loading callback, before SetNumberPage below
                 // reads PageTotal.
                 dataGrid.DataCountTotal = response.TotalCount;
@@ -188,7 +188,7 @@ namespace ZalneVio.ErpPlugin
         {
             // The operation and billId arguments are not used; the bill id comes from the current
             // row's Tag, which SetDatas2Grid sets.
-            return base.ShowBillDetail<CalmebexStockOverflowBillListDetailForm, StockOverflowOrderResponse>(NetworkRequestEnum.StockOverflowOrder,
+            return base.ShowBillDetail<CalmebexStockOverflowBillListDetailForm, StockOverflowOrderResponse>(NetworkRequestEnum.StockOverflowBillOrderListQuery,
                 (dataGrid.CurrentRow.Tag as StockOverflowOrderResponse).BillId);
         }
 
@@ -206,7 +206,7 @@ namespace ZalneVio.ErpPlugin
                 return;
             }
             // The id is taken from the current row's Tag, not from the billId argument.
-            base.DeleteBill(NetworkRequestEnum.StockOverflowOrderDelete, (dataGrid.CurrentRow.Tag as StockOverflowOrderResponse).BillId);
+            base.DeleteBill(NetworkRequestEnum.StockOverflowBillOrderListDelete, (dataGrid.CurrentRow.Tag as StockOverflowOrderResponse).BillId);
         }
     }
 }

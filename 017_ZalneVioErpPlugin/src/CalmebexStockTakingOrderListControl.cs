@@ -88,7 +88,7 @@ namespace ZalneVio.ErpPlugin
             var results = new List<CalmebexStockTakingOrderResponse>();
             LoadingWaitForm.ShowLoadingForm(() =>
             {
-                var response = IocService.NetworkRequestAsync<IErpAPI, CalmebexStockTakingOrderListResponse>(NetworkRequestEnum.CalmebexStockTakingOrderListRequest, parameters).Result;
+                var response = IocService.NetworkRequestAsync<IErpAPI, CalmebexStockTakingOrderListResponse>(NetworkRequestEnum.StockTakeOrderList, parameters).Result;
                 dataGrid.DataCountTotal = response.TotalCount;
                 results = response.Items;
             });
@@ -137,7 +137,7 @@ namespace ZalneVio.ErpPlugin
             // The bill id comes from the selected row's Tag, not from the arguments, so a row must
             // be selected and tagged with a CalmebexStockTakingOrderResponse; otherwise the cast
             // yields null and reading Id throws.
-            return base.ShowBillDetail<CalmebexStockTakeOrderListDetailForm, CalmebexStockTakingOrderResponse>(NetworkRequestEnum.CalmebexStockTakingOrderDetailRequest, (dataGrid.CurrentRow.Tag as CalmebexStockTakingOrderResponse).Id);
+            return base.ShowBillDetail<CalmebexStockTakeOrderListDetailForm, CalmebexStockTakingOrderResponse>(NetworkRequestEnum.StockTakeOrderListQuery, (dataGrid.CurrentRow.Tag as CalmebexStockTakingOrderResponse).Id);
         }
 
         protected override void DeleteBill(NetworkRequestEnum operation, long billId)
@@ -149,7 +149,7 @@ namespace ZalneVio.ErpPlugin
             }
             // The permission check runs before any delete request; like the detail view, the id is
             // read from the selected row's Tag.
-            base.DeleteBill(NetworkRequestEnum.CalmebexStockTakingOrderDeleteRequest, (dataGrid.CurrentRow.Tag as CalmebexStockTakingOrderResponse).Id);
+            base.DeleteBill(NetworkRequestEnum.StockTakeOrderListDelete, (dataGrid.CurrentRow.Tag as CalmebexStockTakingOrderResponse).Id);
         }
 
 		#endregion

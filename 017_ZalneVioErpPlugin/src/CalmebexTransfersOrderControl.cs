@@ -144,7 +144,7 @@ namespace ZalneVio.ErpPlugin
                     productQuery.IncludeOutOfStock = true;
                     // Only TotalCount is used, so a single item is requested.
                     productQuery.MaxResultCount = 1;
-                    return IocService.NetworkRequestAsync<IErpAPI, PagedResultDto<ProductSelectorDto>>(NetworkRequestEnum.ErpStandardButtom, new object[] { productQuery }).Result.TotalCount;
+                    return IocService.NetworkRequestAsync<IErpAPI, PagedResultDto<ProductSelectorDto>>(NetworkRequestEnum.GetSelectorProduct, new object[] { productQuery }).Result.TotalCount;
                 }
                 return 0;
             }
@@ -167,7 +167,7 @@ namespace ZalneVio.ErpPlugin
                     productQuery.IncludeOutOfStock = true;
                     productQuery.SkipCount = startIndex;
                     productQuery.MaxResultCount = dataCount;
-                    PagedResultDto<ProductSelectorDto> pagedResult = IocService.NetworkRequestAsync<IErpAPI, PagedResultDto<ProductSelectorDto>>(NetworkRequestEnum.ErpStandardButtom, new object[] { productQuery }).Result;
+                    PagedResultDto<ProductSelectorDto> pagedResult = IocService.NetworkRequestAsync<IErpAPI, PagedResultDto<ProductSelectorDto>>(NetworkRequestEnum.GetSelectorProduct, new object[] { productQuery }).Result;
                     List<long> productStandardIds = new List<long>();
                     for (int i = 0; i < pagedResult.Items.Count; i++)
                     {
@@ -259,7 +259,7 @@ namespace ZalneVio.ErpPlugin
                         // Requests the current store's serials for this product, with 0 and
                         // int.MaxValue as the range so every serial comes back in one call. On
                         // failure it logs and returns null.
-                        var task = IocService.NetworkRequestAsync<ISerialNumberAPI, SerialNumberItemsResponse>(NetworkRequestEnum.GetProductAllSerialNumberList, new object[]
+                        var task = IocService.NetworkRequestAsync<ISerialNumberAPI, SerialNumberItemsResponse>(NetworkRequestEnum.GetProductSequenceNumberList, new object[]
                         {
                             CommonBasicData.PosBindInfo.StoreId,
                             productDetail.ProductId,
@@ -535,7 +535,7 @@ namespace ZalneVio.ErpPlugin
                     });
                 }
             }
-            List<VELNOLIAErpInventoryResponse> response = IocService.NetworkRequestAsync<IErpAPI, List<VELNOLIAErpInventoryResponse>>(NetworkRequestEnum.DirectCheckInventory, new object[] { checkRequest }).Result;
+            List<VELNOLIAErpInventoryResponse> response = IocService.NetworkRequestAsync<IErpAPI, List<VELNOLIAErpInventoryResponse>>(NetworkRequestEnum.GetProductInventory, new object[] { checkRequest }).Result;
             // Each product returned by the server is highlighted in the cart. Any match makes the
             // check fail.
             if (response != null && response.Count > 0)
@@ -705,7 +705,7 @@ namespace ZalneVio.ErpPlugin
                 // date, out side, handler and remarks.
                 if (_transfersData == null)
                 {
-                    ErpBillCodeResponse billCodeResponse = IocService.NetworkRequestAsync<IErpAPI, ErpBillCodeResponse>(NetworkRequestEnum.GetErpBillCode, new object[] { CommonBasicData.PosBindInfo.StoreId, ErpBillTypeEnum.SameMoveBill, CommonBasicData.AppDateTime.Date }).Result;
+                    ErpBillCodeResponse billCodeResponse = IocService.NetworkRequestAsync<IErpAPI, ErpBillCodeResponse>(NetworkRequestEnum.CreateBillCode, new object[] { CommonBasicData.PosBindInfo.StoreId, ErpBillTypeEnum.SameMoveBill, CommonBasicData.AppDateTime.Date }).Result;
                     transfersOrderRequest.BillCode = billCodeResponse.Code;
                     transfersOrderRequest.BillDate = CommonBasicData.AppDateTime.Date;
                     transfersOrderRequest.OutShopId = CommonBasicData.PosBindInfo.StoreId;
@@ -713,7 +713,7 @@ namespace ZalneVio.ErpPlugin
                     transfersOrderRequest.OutWhsId = CommonBasicData.XZGERPSetting.WhsId;
                     transfersOrderRequest.Handler = CommonBasicData.UserInfo.Id;
                     transfersOrderRequest.Remark = "WinPos门店同价调拨单";
-                    execute = IocService.NetworkRequestAsync<IErpAPI, object>(NetworkRequestEnum.CreateTransfersOrder, new object[] { transfersOrderRequest }).Result;
+                    execute = IocService.NetworkRequestAsync<IErpAPI, object>(NetworkRequestEnum.TransfersBillOrder, new object[] { transfersOrderRequest }).Result;
                 }
                 else
                 {
@@ -726,7 +726,7 @@ namespace ZalneVio.ErpPlugin
                     transfersOrderRequest.Handler = _transfersData.Handler;
                     transfersOrderRequest.Remark = _transfersData.Remark;
                     transfersOrderRequest.Comment = _transfersData.Comment;
-                    execute = IocService.NetworkRequestAsync<IErpAPI, object>(NetworkRequestEnum.EditTransfersOrder, new object[] { transfersOrderRequest }).Result;
+                    execute = IocService.NetworkRequestAsync<IErpAPI, object>(NetworkRequestEnum.TransfersBillOrderListUpdate, new object[] { transfersOrderRequest }).Result;
                     LogLibrary.DebugLoggerWrite($"用户 {CommonBasicData.UserInfo.Name} 编辑同价调拨单 {transfersOrderRequest.BillCode}");
                 }
                 if (execute != null)
@@ -806,7 +806,7 @@ namespace ZalneVio.ErpPlugin
             {
                 // The list row only provides the Id; the full bill is fetched here. If nothing
                 // comes back, the screen is left unchanged.
-                _transfersData = IocService.NetworkRequestAsync<IErpAPI, TransfersOrderResponse>(NetworkRequestEnum.GetTransfersOrderDetailById, new object[] { (data as TransfersOrderResponse).Id }).Result;
+                _transfersData = IocService.NetworkRequestAsync<IErpAPI, TransfersOrderResponse>(NetworkRequestEnum.TransfersBillOrderListQuery, new object[] { (data as TransfersOrderResponse).Id }).Result;
             });
             if (_transfersData == null)
             {

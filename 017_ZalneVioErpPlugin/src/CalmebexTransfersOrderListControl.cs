@@ -112,7 +112,7 @@ namespace ZalneVio.ErpPlugin
             LoadingWaitForm.ShowLoadingForm(() =>
             {
                 TransfersOrderListResponse response = IocService.NetworkRequestAsync<IErpAPI, TransfersOrderListResponse>(
-                NetworkRequestEnum.GetTransfersOrderList, parameters).Result;
+                NetworkRequestEnum.TransfersBillOrderList, parameters).Result;
                 dataGrid.DataCountTotal = response.TotalCount;
                 results = response.Items;
             });
@@ -141,7 +141,7 @@ namespace ZalneVio.ErpPlugin
             // The bill id comes from the selected row's Tag, so a row holding a
             // TransfersOrderResponse must be current.
             var rowh=(dataGrid.CurrentRow.Tag as TransfersOrderResponse).Id;
-            DialogResult result = base.ShowBillDetail<CalmebexTransfersOrderListDetailForm, TransfersOrderResponse>(NetworkRequestEnum.GetTransfersOrderDetail, rowh);
+            DialogResult result = base.ShowBillDetail<CalmebexTransfersOrderListDetailForm, TransfersOrderResponse>(NetworkRequestEnum.TransfersBillOrderListQuery, rowh);
 
             if (result == DialogResult.OK)
             {
@@ -151,7 +151,7 @@ namespace ZalneVio.ErpPlugin
                 LoadingWaitForm.ShowLoadingForm(() =>
                 {
                     response = IocService.NetworkRequestAsync<IErpAPI, TransfersOrderResponse>(
-                   NetworkRequestEnum.GetTransfersOrderDetail, rowh).Result;
+                   NetworkRequestEnum.TransfersBillOrderListQuery, rowh).Result;
                 });
                 
                 if (response != null)
@@ -173,7 +173,7 @@ namespace ZalneVio.ErpPlugin
             }
 
             // The id is read from the selected row's Tag, just as when opening a bill.
-            base.DeleteBill(NetworkRequestEnum.DeleteTransfersOrder, (dataGrid.CurrentRow.Tag as TransfersOrderResponse).Id);
+            base.DeleteBill(NetworkRequestEnum.TransfersBillOrderListDelete, (dataGrid.CurrentRow.Tag as TransfersOrderResponse).Id);
         }
 
         private void SetGridRowData(int rowIndex, TransfersOrderResponse r)

@@ -213,7 +213,7 @@ namespace ZalneVio.ErpPlugin
             var verifyInput = new VerifyBeforeSavePostInput { BillType = _billType, Serials = serializeDto };
             // Server-side check before posting. A null result skips the handling below and posting
             // continues.
-            result = VerifyBillRequest<VerifyBeforeSavePostOutput, VerifyBeforeSavePostInput>(NetworkRequestEnum.ErpCanCorrectTransferOrder, verifyInput);
+            result = VerifyBillRequest<VerifyBeforeSavePostOutput, VerifyBeforeSavePostInput>(NetworkRequestEnum.VerifyBeforeSavePost, verifyInput);
             if (result != null)
             {
                 var handleResult = this.VerifyBillHandle<BaseVerifyOutPut>(_billType, result);
@@ -256,7 +256,7 @@ namespace ZalneVio.ErpPlugin
                 };
                 // Blocks on the request inside the loading callback. A null result ends the
                 // operation without printing.
-                var saveResult = IocService.NetworkRequestAsync<IErpAPI, object>(NetworkRequestEnum.EditErpTransfersPurchaseOrder, model).Result;
+                var saveResult = IocService.NetworkRequestAsync<IErpAPI, object>(NetworkRequestEnum.TransfersBillOrderListUpdate, model).Result;
                 LogLibrary.DebugLoggerWrite($"用户 {CommonBasicData.UserInfo.Name} 直接记账同价调拨单单 {model.BillCode}");
                 if (saveResult == null)
                 {

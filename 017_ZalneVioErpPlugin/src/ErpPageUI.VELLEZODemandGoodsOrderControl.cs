@@ -448,7 +448,7 @@ namespace ZalneVio.ErpPlugin
             LoadingWaitForms.ShowLoadingForm(() =>
             {
                 //发送网络请求
-                var result = IocService.NetworkRequestAsync<IErpAPI, VELLEZOResultResponse>(NetworkRequestEnum.IErpApiDemanGoods, demandGoodsOrder).Result;
+                var result = IocService.NetworkRequestAsync<IErpAPI, VELLEZOResultResponse>(NetworkRequestEnum.DeyApplyBillInsert, demandGoodsOrder).Result;
                 // A null response or a false Result leaves data false, which keeps the cart and
                 // warehouse for another attempt.
                 if (result != null && result.Result)

@@ -137,7 +137,7 @@ namespace ZalneVio.ErpPlugin
                                 //读取ERP默认配置
                                 if (CommonBasicData.XZGERPSetting == null)
                                 {
-                                    CommonBasicData.XZGERPSetting = IocService.NetworkRequestAsync<IServerBaseDataAPI, VELNOLIAErpSettingResponse>(NetworkRequestEnum.ServerBaseData_GetServerVELNOLIAErpSettingConfig, data).Result;
+                                    CommonBasicData.XZGERPSetting = IocService.NetworkRequestAsync<IServerBaseDataAPI, VELNOLIAErpSettingResponse>(NetworkRequestEnum.GetErpSetting, data).Result;
                                 }
 
                                 break;
@@ -145,13 +145,13 @@ namespace ZalneVio.ErpPlugin
                                 //读取ERP默认配置
                                 if (CommonBasicData.VELLEZOStoreSettingInfo == null)
                                 {
-                                    CommonBasicData.VELLEZOStoreSettingInfo = IocService.NetworkRequestAsync<IServerBaseDataAPI, StoreSettingByGJPResponse>(NetworkRequestEnum.ServerBaseData_GetServerStoreSettingByGJPConfig, data).Result;
+                                    CommonBasicData.VELLEZOStoreSettingInfo = IocService.NetworkRequestAsync<IServerBaseDataAPI, StoreSettingByGJPResponse>(NetworkRequestEnum.GetStoreSettingByGJP, data).Result;
                                 }
                                 // An empty category list counts as missing. It is requested again
                                 // on every switch until the server returns at least one entry.
                                 if (CommonBasicData.VELLEZOCategoryList == null || CommonBasicData.VELLEZOCategoryList.Count <= 0)
                                 {
-                                    CommonBasicData.VELLEZOCategoryList = IocService.NetworkRequestAsync<IErpAPI, List<VELLEZOCategoryResponse>>(NetworkRequestEnum.Erp_GetVELLEZOCategoryList).Result;
+                                    CommonBasicData.VELLEZOCategoryList = IocService.NetworkRequestAsync<IErpAPI, List<VELLEZOCategoryResponse>>(NetworkRequestEnum.GetVELLEZOGoodsCategoryList).Result;
                                 }
                                 break;
                             case ErpTypeEnum.LorveVia:
@@ -160,7 +160,7 @@ namespace ZalneVio.ErpPlugin
 
                                 if (CommonBasicData.LorveviaERPSetting == null)
                                 {
-                                    CommonBasicData.LorveviaERPSetting = IocService.NetworkRequestAsync<IServerBaseDataAPI, LorveviaErpSettingResponse>(NetworkRequestEnum.ServerBaseData_GetLorveviaErpSettingConfig, data).Result;
+                                    CommonBasicData.LorveviaERPSetting = IocService.NetworkRequestAsync<IServerBaseDataAPI, LorveviaErpSettingResponse>(NetworkRequestEnum.GetLorveviaErpSetting, data).Result;
                                 }
                                 break;
                             case ErpTypeEnum.EvtaNix:
@@ -169,7 +169,7 @@ namespace ZalneVio.ErpPlugin
 
                                 if (CommonBasicData.EvtanixERPSetting == null)
                                 {
-                                    CommonBasicData.EvtanixERPSetting = IocService.NetworkRequestAsync<IServerBaseDataAPI, EvtanixErpSettingResponse>(NetworkRequestEnum.ServerBaseData_GetEvtanixErpSettingConfig, data).Result;
+                                    CommonBasicData.EvtanixERPSetting = IocService.NetworkRequestAsync<IServerBaseDataAPI, EvtanixErpSettingResponse>(NetworkRequestEnum.GetEvtanixErpSetting, data).Result;
                                 }
                                 break;
                             default:

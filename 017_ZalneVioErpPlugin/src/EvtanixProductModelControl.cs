@@ -872,7 +872,7 @@ namespace ZalneVio.ErpPlugin
             {
                 // The request is awaited synchronously inside the loading form, which blocks until
                 // the server answers.
-                ProductIdSequenceNumberDto idInfo = IocService.NetworkRequestAsync<ISerialNumberAPI, ProductIdSequenceNumberDto>(NetworkRequestEnum.GetIdBySequenceNumber, txtSerialNumber.TextBoxText, 0).Result;
+                ProductIdSequenceNumberDto idInfo = IocService.NetworkRequestAsync<ISerialNumberAPI, ProductIdSequenceNumberDto>(NetworkRequestEnum.GetProductIdBySequenceNumber, txtSerialNumber.TextBoxText, 0).Result;
                 return new Tuple<Func<ProductIdSequenceNumberDto>, ProductIdSequenceNumberDto>(null, idInfo);
             });
 
@@ -1109,7 +1109,7 @@ namespace ZalneVio.ErpPlugin
                     // All in-stock serials for this store and product are fetched in one page. Any
                     // failure is logged and turned into null, which is handled as "none available"
                     // below.
-                    SerialNumberItemsResponse serialInfo = IocService.NetworkRequestAsync<ISerialNumberAPI, SerialNumberItemsResponse>(NetworkRequestEnum.GetAllSerialNumberListInStock, CommonBasicData.PosBindInfo.StoreId, pDetail.ProductId, string.Empty, 0, int.MaxValue).Result;
+                    SerialNumberItemsResponse serialInfo = IocService.NetworkRequestAsync<ISerialNumberAPI, SerialNumberItemsResponse>(NetworkRequestEnum.GetProductSequenceNumberList, CommonBasicData.PosBindInfo.StoreId, pDetail.ProductId, string.Empty, 0, int.MaxValue).Result;
                     return new Tuple<Func<SerialNumberItemsResponse>, SerialNumberItemsResponse>(null, serialInfo);
                 }
                 catch (Exception ex)

@@ -745,7 +745,7 @@ namespace ZalneVio.ErpPlugin
 			}
 			// The server call runs behind the loading form and waits on .Result. ProductId above 0
 			// means the server recognised the serial.
-			ProductIdSequenceNumberDto productId = LoadingWaitForm.ShowLoadingForm((LoadingWaitForm.LoadingWaitResult<ProductIdSequenceNumberDto>)(() => new Tuple<Func<ProductIdSequenceNumberDto>, ProductIdSequenceNumberDto>(null, IocService.NetworkRequestAsync<ISerialNumberAPI, ProductIdSequenceNumberDto>(NetworkRequestEnum.SerialNumberGetProductIdByNumber, new object[2]
+			ProductIdSequenceNumberDto productId = LoadingWaitForm.ShowLoadingForm((LoadingWaitForm.LoadingWaitResult<ProductIdSequenceNumberDto>)(() => new Tuple<Func<ProductIdSequenceNumberDto>, ProductIdSequenceNumberDto>(null, IocService.NetworkRequestAsync<ISerialNumberAPI, ProductIdSequenceNumberDto>(NetworkRequestEnum.GetProductIdBySequenceNumber, new object[2]
 			{
 				txtSerialNumber.TextBoxText,
 				0
@@ -937,7 +937,7 @@ namespace ZalneVio.ErpPlugin
 			{
 				try
 				{
-					return new Tuple<Func<SerialNumberItemsResponse>, SerialNumberItemsResponse>(null, IocService.NetworkRequestAsync<ISerialNumberAPI, SerialNumberItemsResponse>(NetworkRequestEnum.SerialNumberGetProductAllList, new object[5]
+					return new Tuple<Func<SerialNumberItemsResponse>, SerialNumberItemsResponse>(null, IocService.NetworkRequestAsync<ISerialNumberAPI, SerialNumberItemsResponse>(NetworkRequestEnum.GetProductSequenceNumberList, new object[5]
 					{
 						CommonBasicData.PosBindInfo.StoreId,
 						pDetail.ProductId,

@@ -857,7 +857,7 @@ namespace ZalneVio.ErpPlugin
 			LoadingWaitForm.ShowLoadingForm(() =>
 			{
 				var requestInfo = IocService.NetworkRequestAsync<ISerialNumberAPI, ProductIdSequenceNumberDto>(
-					NetworkRequestEnum.GetProductIdBySN, this.txtSerialNumber.TextBoxText, this.GetSNOtherStoreId());
+					NetworkRequestEnum.GetProductIdBySequenceNumber, this.txtSerialNumber.TextBoxText, this.GetSNOtherStoreId());
 				productInfo = requestInfo.Result;
 			});
 			if (productInfo.ProductId > 0)
@@ -1101,7 +1101,7 @@ namespace ZalneVio.ErpPlugin
 				try
 				{
 					var requestResult = IocService.NetworkRequestAsync<ISerialNumberAPI, SerialNumberItemsResponse>(
-						NetworkRequestEnum.GetSerialNumberItems,
+						NetworkRequestEnum.GetProductSequenceNumberList,
 						CommonBasicData.PosBindInfo.StoreId, pDetail.ProductId, string.Empty, 0, int.MaxValue).Result;
 					return new Tuple<Func<SerialNumberItemsResponse>, SerialNumberItemsResponse>(null, requestResult);
 				}
@@ -2018,7 +2018,7 @@ namespace ZalneVio.ErpPlugin
 			List<VELNOLIAErpInventoryResponse> serverProduct = new List<VELNOLIAErpInventoryResponse>();
 			LoadingWaitForm.ShowLoadingForm(() =>
 			{
-				serverProduct = IocService.NetworkRequestAsync<IErpAPI, List<VELNOLIAErpInventoryResponse>>(NetworkRequestEnum.ERPStock, checkInventoryRequest).Result;
+				serverProduct = IocService.NetworkRequestAsync<IErpAPI, List<VELNOLIAErpInventoryResponse>>(NetworkRequestEnum.GetProductInventory, checkInventoryRequest).Result;
 			});
 			if (serverProduct != null && serverProduct.Count > 0)
 			{

@@ -189,11 +189,11 @@ namespace ZalneVio.ErpPlugin
                 // combination uses the general stock list.
                 if (CommonBasicData.PosBindInfo.ErpType == 24 && haveInventory.IsSwitch)
                 {
-                    erqQuery = IocService.NetworkRequestAsync<IErpAPI, RepertoryQueryItemResponse>(NetworkRequestEnum.HangJieGetSearchHouseProductStockList, param).Result;
+                    erqQuery = IocService.NetworkRequestAsync<IErpAPI, RepertoryQueryItemResponse>(NetworkRequestEnum.GetProductStockPageList4HaveInventory, param).Result;
                 }
                 else
                 {
-                    erqQuery = IocService.NetworkRequestAsync<IErpAPI, RepertoryQueryItemResponse>(NetworkRequestEnum.GetSearchHouseProductStockList, param).Result;
+                    erqQuery = IocService.NetworkRequestAsync<IErpAPI, RepertoryQueryItemResponse>(NetworkRequestEnum.GetProductStockPageList, param).Result;
                 }
                 // The server's TotalCount is stored on the grid here, before the pager below is
                 // refreshed from dataGrid.PageTotal.
@@ -251,7 +251,7 @@ namespace ZalneVio.ErpPlugin
         private void OperationButton_Click(object sender, EventArgs e)
         {
             //检查是否存在友好门店
-            var storeResponse = IocService.NetworkRequestAsync<IErpAPI, StroreFriendItemResponse>(NetworkRequestEnum.GetFriendStroreList, string.Empty, 0, 1).Result;
+            var storeResponse = IocService.NetworkRequestAsync<IErpAPI, StroreFriendItemResponse>(NetworkRequestEnum.GetFriendStore, string.Empty, 0, 1).Result;
             // A page of size 1 is enough here, because only TotalCount is used to decide whether
             // any partner stores exist.
             if (storeResponse.TotalCount <= 0)
@@ -323,7 +323,7 @@ namespace ZalneVio.ErpPlugin
                     {
                         // All serial numbers for the product in the active store are fetched in
                         // one call, using int.MaxValue as the page size.
-                        var serialNumberItems = IocService.NetworkRequestAsync<ISerialNumberAPI, SerialNumberItemsResponse>(NetworkRequestEnum.GetVELNOLIASerialNumberListByKeyWord, GetStoreId(), selectStroeData.Id, string.Empty, 0, int.MaxValue).Result;
+                        var serialNumberItems = IocService.NetworkRequestAsync<ISerialNumberAPI, SerialNumberItemsResponse>(NetworkRequestEnum.GetProductSequenceNumberList, GetStoreId(), selectStroeData.Id, string.Empty, 0, int.MaxValue).Result;
                         return new Tuple<Func<SerialNumberItemsResponse>, SerialNumberItemsResponse>(null, serialNumberItems);
                     }
                     catch (Exception ee)

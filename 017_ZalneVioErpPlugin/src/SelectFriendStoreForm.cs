@@ -282,7 +282,7 @@ namespace ZalneVio.ErpPlugin
                 // per page, page 3 starts at offset 16.
                 int pageStart = ((dataGrid.CurrentPage - 1) * dataGrid.PageCount);
 
-                var response = IocService.NetworkRequestAsync<IErpAPI, StroreFriendItemResponse>(NetworkRequestEnum.GetFriendStoreList, this.txtSearch.TextBoxText, pageStart, dataGrid.PageCount).Result;
+                var response = IocService.NetworkRequestAsync<IErpAPI, StroreFriendItemResponse>(NetworkRequestEnum.GetFriendStore, this.txtSearch.TextBoxText, pageStart, dataGrid.PageCount).Result;
 
                 dataGrid.DataCountTotal = response.TotalCount;
                 viData = response.Items;

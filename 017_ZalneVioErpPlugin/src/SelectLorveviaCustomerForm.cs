@@ -72,7 +72,7 @@ namespace ZalneVio.ErpPlugin
                 };
                 // Result blocks until the request completes, so the total and viData are set
                 // before the callback returns.
-                var coumpanyInfo = IocService.NetworkRequestAsync<IErpAPI, LorveviaErpCustomerItemResponse<LorveviaErpCustomerResponse>>(NetworkRequestEnum.APIErpLorveviaCustomerList, m_Request).Result;
+                var coumpanyInfo = IocService.NetworkRequestAsync<IErpAPI, LorveviaErpCustomerItemResponse<LorveviaErpCustomerResponse>>(NetworkRequestEnum.GetLorveviaCustomerList, m_Request).Result;
                 dataGrid.DataCountTotal = coumpanyInfo.Pagetotal;
                 viData = coumpanyInfo.Response;
             }, null);

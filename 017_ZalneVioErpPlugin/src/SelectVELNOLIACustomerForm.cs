@@ -60,7 +60,7 @@ namespace ZalneVio.ErpPlugin
                 // 10 rows per page skips 20.
                 var skipcount = (dataGrid.CurrentPage - 1) * dataGrid.PageCount;
                 // The arguments go in the order search text, skip count, page size.
-                var ErpCustomerResponse = IocService.NetworkRequestAsync<IErpAPI, ErpCustomerListResponse>(NetworkRequestEnum.GetCustomerList, new object[] { txtSearch.TextBoxText, skipcount, dataGrid.PageCount }).Result;
+                var ErpCustomerResponse = IocService.NetworkRequestAsync<IErpAPI, ErpCustomerListResponse>(NetworkRequestEnum.GetErpCustomerList, new object[] { txtSearch.TextBoxText, skipcount, dataGrid.PageCount }).Result;
                 dataGrid.DataCountTotal = ErpCustomerResponse.TotalCount;
                 ErpResponse = ErpCustomerResponse.Items;
             });

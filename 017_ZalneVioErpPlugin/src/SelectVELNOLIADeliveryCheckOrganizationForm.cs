@@ -41,7 +41,7 @@ namespace ZalneVio.ErpPlugin
                 int currentIndex = (this.dataGrid.CurrentPage - 1) * this.dataGrid.PageCount;
                 // .Result blocks inside the loading form until the ERP reply arrives.
                 var response1 = IocService.NetworkRequestAsync<IErpAPI, VELNOLIAErpStoreListResponse>(
-                   NetworkRequestEnum.GetVELNOLIAErpStoreList, this.txtSearch.TextBoxText,
+                   NetworkRequestEnum.GetErpOrganizationList, this.txtSearch.TextBoxText,
                    false, currentIndex, this.dataGrid.PageCount).Result;
                 this.dataGrid.DataCountTotal = response1.TotalCount;
                 results = response1.Items;

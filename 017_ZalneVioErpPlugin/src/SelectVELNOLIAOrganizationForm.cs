@@ -47,7 +47,7 @@ namespace ZalneVio.ErpPlugin
                 }
                 int currentIndex = (this.dataGrid.CurrentPage - 1) * this.dataGrid.PageCount;
                 var response1 = IocService.NetworkRequestAsync<IErpAPI, VELNOLIAOrganizationListResponse>(
-                   NetworkRequestEnum.GetVELNOLIAOrganizationList, this.txtSearch.TextBoxText,
+                   NetworkRequestEnum.GetErpStoreList, this.txtSearch.TextBoxText,
                    CommonBasicData.ServerConfig.EnableMultiLevelStore, flag,
                    currentIndex, this.dataGrid.PageCount).Result;
                 this.dataGrid.DataCountTotal = response1.TotalCount;

@@ -154,7 +154,7 @@ namespace ZalneVio.ErpPlugin
             {
                 // Organization must be set before the form is shown, because its Id scopes the
                 // request.
-                var wList = IocService.NetworkRequestAsync<IErpAPI, List<VELNOLIAWarehouseListResponse>>(NetworkRequestEnum.WarehouseSelectPageList, new object[] { Organization.Id }).Result;
+                var wList = IocService.NetworkRequestAsync<IErpAPI, List<VELNOLIAWarehouseListResponse>>(NetworkRequestEnum.GetWhsListByStoreId, new object[] { Organization.Id }).Result;
                 dataGrid.DataCountTotal = wList.Count;
                 _allOriginalWarehouseList = wList;
             });

@@ -151,7 +151,7 @@ namespace ZalneVio.ErpPlugin
             // ShowLoadingForm returns.
             LoadingWaitForm.ShowLoadingForm(() =>
             {
-                var result = IocService.NetworkRequestAsync<IErpAPI, VELLEZOResultResponse>(NetworkRequestEnum.BranchDeliveryCheckRequest, new object[] { deliveryCheckOrder }).Result;
+                var result = IocService.NetworkRequestAsync<IErpAPI, VELLEZOResultResponse>(NetworkRequestEnum.StoreMoveBillChecked, new object[] { deliveryCheckOrder }).Result;
                 if (result != null && result.Result)
                 {
                     // The receipt is printed only after the server reports success, and it gets

@@ -152,7 +152,7 @@ namespace ZalneVio.ErpPlugin
 
             LoadingWaitForm.ShowLoadingForm(() =>
             {
-                resultData = IocService.NetworkRequestAsync<IErpAPI, YLSSTypeBillOutSearchResponse>(NetworkRequestEnum.Erp_ObneniaPosSTypeCheckBill_SetQuantity, itemData.BillNumberId, itemData.BillCode).Result;
+                resultData = IocService.NetworkRequestAsync<IErpAPI, YLSSTypeBillOutSearchResponse>(NetworkRequestEnum.StoreMoveBillCheckGet, itemData.BillNumberId, itemData.BillCode).Result;
             });
 
             // If no detail comes back, the acceptance dialog is not opened.
@@ -274,7 +274,7 @@ namespace ZalneVio.ErpPlugin
 
             LoadingWaitForm.ShowLoadingForm(() =>
             {
-                YLSSTypeBillOutSearchItemResponse result = IocService.NetworkRequestAsync<IErpAPI, YLSSTypeBillOutSearchItemResponse>(NetworkRequestEnum.Erp_ObneniaPosSTypeCheckBill_Search, parameters).Result;
+                YLSSTypeBillOutSearchItemResponse result = IocService.NetworkRequestAsync<IErpAPI, YLSSTypeBillOutSearchItemResponse>(NetworkRequestEnum.StoreMoveInBillCheckSearch, parameters).Result;
                 // The total is set inside the loading callback; the pager below reads PageTotal
                 // from it.
                 dataGrid.DataCountTotal = result.PageRowsCount;

@@ -278,7 +278,7 @@ namespace ZalneVio.ErpPlugin
                 // The request blocks on .Result inside the loading form. Printing happens here,
                 // after BillCode is copied from the response, and it runs for drafts as well as
                 // submissions.
-                var result = IocService.NetworkRequestAsync<IErpAPI, VELLEZOResultResponse>(NetworkRequestEnum.VELLEZOSaveBranchTransfersOutOrder4DemandGoodsOrder, demandGoodsOrder).Result;
+                var result = IocService.NetworkRequestAsync<IErpAPI, VELLEZOResultResponse>(NetworkRequestEnum.StoreMoveDemandBillInsert, demandGoodsOrder).Result;
                 if (result != null && result.Result)
                 {
                     successInfo = result.Info;

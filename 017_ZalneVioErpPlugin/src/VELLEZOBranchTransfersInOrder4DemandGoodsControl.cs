@@ -442,7 +442,7 @@ namespace ZalneVio.ErpPlugin
             {
                 // The call blocks on .Result while the loading form is shown. Results are passed
                 // out through the captured variables.
-                var response = IocService.NetworkRequestAsync<IErpAPI, VELLEZOResultResponse>(NetworkRequestEnum.Erp退出终端调拨单入库_添加, demandGoodsOrder).Result;
+                var response = IocService.NetworkRequestAsync<IErpAPI, VELLEZOResultResponse>(NetworkRequestEnum.StoreMoveInBillInsert, demandGoodsOrder).Result;
                 if (response != null && response.Result)
                 {
                     ServerMsg = response.Info;

@@ -300,7 +300,7 @@ namespace ZalneVio.ErpPlugin
                 LoadingWaitForm.ShowLoadingForm(() =>
                 {
                     var result = IocService.NetworkRequestAsync<IErpAPI,
-                    VELLEZOResultResponse>(NetworkRequestEnum.VELLEZOBranchBillPostRequest, parameter).Result;
+                    VELLEZOResultResponse>(NetworkRequestEnum.BranchBillPost, parameter).Result;
                     // This is reached only when the request returns without throwing. Otherwise
                     // success stays false, and printing and the refresh are skipped.
                     success = true;
@@ -336,7 +336,7 @@ namespace ZalneVio.ErpPlugin
             LoadingWaitForm.ShowLoadingForm(() =>
             {
                 data = IocService.NetworkRequestAsync<IErpAPI,
-                   YLSSTypeBillInSearchResponse>(NetworkRequestEnum.YLSSTypeBillInBillGetRequest, cData.BillNumberId, cData.BillCode).Result;
+                   YLSSTypeBillInSearchResponse>(NetworkRequestEnum.StoreMoveInBillGet, cData.BillNumberId, cData.BillCode).Result;
             });
             // If no details came back, no dialog is opened.
             if (data == null) { return; }
@@ -481,7 +481,7 @@ namespace ZalneVio.ErpPlugin
             LoadingWaitForm.ShowLoadingForm(() =>
             {
                 var result = IocService.NetworkRequestAsync<IErpAPI,
-                   YLSSTypeBillInSearchItemResponse>(NetworkRequestEnum.VELLEZOBranchTransfersInOrder4DemandGoodsOrderGetRequest, parameters).Result;
+                   YLSSTypeBillInSearchItemResponse>(NetworkRequestEnum.StoreMoveInBillSearch, parameters).Result;
                 dataGrid.DataCountTotal = result.PageRowsCount;
                 datas = result.EntityList;
             });

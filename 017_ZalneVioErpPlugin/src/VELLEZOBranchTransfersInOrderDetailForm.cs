@@ -57,7 +57,7 @@ namespace ZalneVio.ErpPlugin
             bool pIsSuccess = false;
             LoadingWaitForm.ShowLoadingForm(() =>
             {
-                var res = IocService.NetworkRequestAsync<IErpAPI, VELLEZOResultResponse>(NetworkRequestEnum.RI_Erp_SimpleRequest_VELLEZO_BranchBillPost, pushParameter).Result;
+                var res = IocService.NetworkRequestAsync<IErpAPI, VELLEZOResultResponse>(NetworkRequestEnum.BranchBillPost, pushParameter).Result;
                 pIsSuccess = true;
             });
             if (!pIsSuccess)

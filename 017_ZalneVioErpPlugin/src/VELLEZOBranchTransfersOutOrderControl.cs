@@ -311,7 +311,7 @@ namespace ZalneVio.ErpPlugin
                 // response leaves isOperatorResult false, so nothing is printed or reloaded.
                 LoadingWaitForm.ShowLoadingForm(() =>
                 {
-                    VELLEZOResultResponse postResponse = IocService.NetworkRequestAsync<IErpAPI, VELLEZOResultResponse>(NetworkRequestEnum.YLSSTypeOutBillAPI_DoPosting, parameter).Result;
+                    VELLEZOResultResponse postResponse = IocService.NetworkRequestAsync<IErpAPI, VELLEZOResultResponse>(NetworkRequestEnum.BranchBillPost, parameter).Result;
                     if (postResponse != null && postResponse.Result)
                     {
                         postInfo = postResponse.Info;
@@ -358,7 +358,7 @@ namespace ZalneVio.ErpPlugin
             YLSSTypeBillOutSearchResponse data = null;
             LoadingWaitForm.ShowLoadingForm(() =>
             {
-                data = IocService.NetworkRequestAsync<IErpAPI, YLSSTypeBillOutSearchResponse>(NetworkRequestEnum.YLSSTypeOutBillAPI_Details,
+                data = IocService.NetworkRequestAsync<IErpAPI, YLSSTypeBillOutSearchResponse>(NetworkRequestEnum.StoreMoveOutBillGet,
                     cData.BillNumberId, cData.BillCode).Result;
             });
 
@@ -516,7 +516,7 @@ namespace ZalneVio.ErpPlugin
             List<YLSSTypeBillOutSearchResponse> results = new List<YLSSTypeBillOutSearchResponse>();
             LoadingWaitForm.ShowLoadingForm(() =>
             {
-                YLSSTypeBillOutSearchItemResponse response = IocService.NetworkRequestAsync<IErpAPI, YLSSTypeBillOutSearchItemResponse>(NetworkRequestEnum.YLSSTypeOutBillAPI_Search, parameters).Result;
+                YLSSTypeBillOutSearchItemResponse response = IocService.NetworkRequestAsync<IErpAPI, YLSSTypeBillOutSearchItemResponse>(NetworkRequestEnum.StoreMoveOutBillSearch, parameters).Result;
                 dataGrid.DataCountTotal = response.PageRowsCount;
                 results = response.EntityList;
             });

@@ -97,7 +97,7 @@ namespace ZalneVio.ErpPlugin
             // and the form closed.
             LoadingWaitForm.ShowLoadingForm(() =>
             {
-                VELLEZOResultResponse eRes = PluginObject.NetworkRequestAsync<IErpAPI, VELLEZOResultResponse>(NetworkRequestEnum.DoBranchBillPost, request).Result;
+                VELLEZOResultResponse eRes = PluginObject.NetworkRequestAsync<IErpAPI, VELLEZOResultResponse>(NetworkRequestEnum.BranchBillPost, request).Result;
                 isSuc = true;
             });
             if (!isSuc)

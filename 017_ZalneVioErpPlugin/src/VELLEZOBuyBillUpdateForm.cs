@@ -89,7 +89,7 @@ namespace ZalneVio.ErpPlugin
 
                 // Blocks on Result inside the loading form's action, so isSuccess is set before
                 // the code after ShowLoadingForm runs.
-                isSuccess = IocService.NetworkRequestAsync<IErpAPI, bool>(NetworkRequestEnum.CommonRequestTimeOut, requestParam).Result;
+                isSuccess = IocService.NetworkRequestAsync<IErpAPI, bool>(NetworkRequestEnum.BuyBillQtyUpdateDeal, requestParam).Result;
             });
 
             if (isSuccess)
@@ -421,7 +421,7 @@ namespace ZalneVio.ErpPlugin
                     requestParam.Details.Add(detailData);
                 }
 
-                isSuccess = IocService.NetworkRequestAsync<IErpAPI, bool>(NetworkRequestEnum.CommonRequestTimeOut, requestParam).Result;
+                isSuccess = IocService.NetworkRequestAsync<IErpAPI, bool>(NetworkRequestEnum.BuyBillQtyUpdateDeal, requestParam).Result;
             });
             // The mismatch check comes first because isSuccess is still false when the request was
             // skipped.

@@ -295,7 +295,7 @@ namespace ZalneVio.ErpPlugin
             // and printing was reached, so any failure leaves the cart intact.
             LoadingWaitForm.ShowLoadingForm(() =>
             {
-                var result = IocService.NetworkRequestAsync<IErpAPI, VELLEZOResultResponse>(NetworkRequestEnum.PosBuyOrder, procurementBill).Result;
+                var result = IocService.NetworkRequestAsync<IErpAPI, VELLEZOResultResponse>(NetworkRequestEnum.BuyOrderInsert, procurementBill).Result;
                 if (result != null && result.Result)
                 {
                     info = result.Info;
@@ -465,7 +465,7 @@ namespace ZalneVio.ErpPlugin
             //先查询付款方式
             List<VELLEZOSettlementResponse> paymentWayList = null;
             LoadingWaitForm.ShowLoadingForm(() =>
-                paymentWayList = IocService.NetworkRequestAsync<IErpAPI, List<VELLEZOSettlementResponse>>(NetworkRequestEnum.PosPaymentWay, String.Empty).Result);
+                paymentWayList = IocService.NetworkRequestAsync<IErpAPI, List<VELLEZOSettlementResponse>>(NetworkRequestEnum.GetObneniaSubject, String.Empty).Result);
 
             // A null or empty list from the server stops payment before the pay form opens.
             if (paymentWayList == null || paymentWayList.Count <= 0)

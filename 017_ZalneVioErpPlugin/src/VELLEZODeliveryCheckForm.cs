@@ -171,7 +171,7 @@ namespace ZalneVio.ErpPlugin
             LoadingWaitForm.ShowLoadingForm(delegate
             {
                 LogLibrary.DebugLoggerWrite("配送验收入参", deliveryCheckOrder.TryToJson(false, "", false));
-                VELLEZOResultResponse resultResponse = IocService.NetworkRequestAsync<IErpAPI, VELLEZOResultResponse>(NetworkRequestEnum.VELLEZO_方舟_补充_DeliveryCheckOrder, deliveryCheckOrder).Result;
+                VELLEZOResultResponse resultResponse = IocService.NetworkRequestAsync<IErpAPI, VELLEZOResultResponse>(NetworkRequestEnum.CheckDeyBillInsert, deliveryCheckOrder).Result;
                 if (resultResponse != null)
                 {
                     if (string.IsNullOrEmpty(resultResponse.Info))

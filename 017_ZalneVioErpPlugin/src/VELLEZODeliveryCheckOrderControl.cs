@@ -307,7 +307,7 @@ namespace ZalneVio.ErpPlugin
             LoadingWaitForm.ShowLoadingForm(() =>
             {
                 /* 配送验收单查询 */
-                VELLEZOStoreDeyBillSearchItemResponse searchResponse = IocService.NetworkRequestAsync<IErpAPI, VELLEZOStoreDeyBillSearchItemResponse>(NetworkRequestEnum.VELLEZO_STORE_DELIVERY_BILL_SEARCH, parameters).Result;
+                VELLEZOStoreDeyBillSearchItemResponse searchResponse = IocService.NetworkRequestAsync<IErpAPI, VELLEZOStoreDeyBillSearchItemResponse>(NetworkRequestEnum.StoreDeyBillSearch, parameters).Result;
                 dataGrid.DataCountTotal = searchResponse.PageRowsCount;
                 results = searchResponse.EntityList;
             }, null);

@@ -273,7 +273,7 @@ namespace ZalneVio.ErpPlugin
                 // The request blocks on Result inside the loading form. message and postAccess are
                 // set only on success, and the code after this call reads them, so printing and
                 // clearing the cart happen only when the server reports success.
-                var result = IocService.NetworkRequestAsync<IErpAPI, VELLEZOResultResponse>(NetworkRequestEnum.VELLEZOPostLoseBill, postLoseBill).Result;
+                var result = IocService.NetworkRequestAsync<IErpAPI, VELLEZOResultResponse>(NetworkRequestEnum.LoseBillInsert, postLoseBill).Result;
 
                 if (result != null && result.Result)
                 {

@@ -359,7 +359,7 @@ namespace ZalneVio.ErpPlugin
             // set inside the lambda and read after it returns.
             LoadingWaitForm.ShowLoadingForm(() =>
             {
-                VELLEZOResultResponse resultData = IocService.NetworkRequestAsync<IErpAPI, VELLEZOResultResponse>(NetworkRequestEnum.CreateErpProcurementOrder, procurementBill).Result;
+                VELLEZOResultResponse resultData = IocService.NetworkRequestAsync<IErpAPI, VELLEZOResultResponse>(NetworkRequestEnum.BuyBillInsert, procurementBill).Result;
 
                 if (resultData != null && resultData.Result)
                 {
@@ -528,7 +528,7 @@ namespace ZalneVio.ErpPlugin
             {
                 // Payment methods come from the server on every payment. With none returned,
                 // payment cannot proceed.
-                paymentWayList = IocService.NetworkRequestAsync<IErpAPI, List<VELLEZOSettlementResponse>>(NetworkRequestEnum.SettlementGetPaymentWay, string.Empty).Result;
+                paymentWayList = IocService.NetworkRequestAsync<IErpAPI, List<VELLEZOSettlementResponse>>(NetworkRequestEnum.GetObneniaSubject, string.Empty).Result;
             }, null);
             if (paymentWayList == null || paymentWayList.Count <= 0)
             {

@@ -119,7 +119,7 @@ namespace ZalneVio.ErpPlugin
             LoadingWaitForm.ShowLoadingForm(() =>
             {
                 var result = IocService.NetworkRequestAsync<IErpAPI, BuyBillListResponse>(
-                        NetworkRequestEnum.VELLEZOErpBuyBillList, parameters)
+                        NetworkRequestEnum.BuyBillList, parameters)
                     .Result;
                 dataGrid.DataCountTotal = result.TotalCount;
                 results = result.Items;
@@ -212,7 +212,7 @@ namespace ZalneVio.ErpPlugin
                 return;
             }
             // The incoming operation is replaced with the purchase-bill delete request.
-            operation = NetworkRequestEnum.VELLEZOErpBuyBillListDelete;
+            operation = NetworkRequestEnum.VELLEZOBillBatchDel;
             bool restul = false;
             LoadingWaitForm.ShowLoadingForm(() =>
             {

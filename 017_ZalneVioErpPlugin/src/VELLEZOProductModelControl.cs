@@ -1047,7 +1047,7 @@ namespace ZalneVio.ErpPlugin
         {
             // Blocks on the request; callers run it inside the loading form's delegate.
             var result = IocService.NetworkRequestAsync<IErpAPI, VELLEZOProductListResponse>(
-                NetworkRequestEnum.APService_MultipleTextCommon, pageNo, pageCount, keywords, barCode, categoryCode, productType).Result;
+                NetworkRequestEnum.GetVELLEZOGetObneniaGoodsUnits, pageNo, pageCount, keywords, barCode, categoryCode, productType).Result;
             // An empty result keeps the previous list, so tiles still on screen can still be
             // resolved.
             if (result.TotalCount > 0)

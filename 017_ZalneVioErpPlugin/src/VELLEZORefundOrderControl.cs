@@ -313,7 +313,7 @@ namespace ZalneVio.ErpPlugin
             // message are written inside the lambda and read after it returns.
             LoadingWaitForm.ShowLoadingForm(() =>
             {
-                VELLEZOResultResponse result = IocService.NetworkRequestAsync<IErpAPI, VELLEZOResultResponse>(NetworkRequestEnum.ErpRefundErp, new object[] { procurementBill }).Result;
+                VELLEZOResultResponse result = IocService.NetworkRequestAsync<IErpAPI, VELLEZOResultResponse>(NetworkRequestEnum.BuyBackBillInsert, new object[] { procurementBill }).Result;
                 if (result != null && result.Result)
                 {
                     message = result.Info;
@@ -439,7 +439,7 @@ namespace ZalneVio.ErpPlugin
             LoadingWaitForm.ShowLoadingForm(() =>
             {
                 //获取付款方式
-                paymentWayList = IocService.NetworkRequestAsync<IErpAPI, List<VELLEZOSettlementResponse>>(NetworkRequestEnum.QueryErpSettlement, new object[] { string.Empty }).Result;
+                paymentWayList = IocService.NetworkRequestAsync<IErpAPI, List<VELLEZOSettlementResponse>>(NetworkRequestEnum.GetObneniaSubject, new object[] { string.Empty }).Result;
             });
 
             if (paymentWayList == null || paymentWayList.Count <= 0)

@@ -179,7 +179,7 @@ namespace ZalneVio.ErpPlugin
             {
                 // The product code and barcode are sent together, so a search can match on either
                 // box.
-                var productContent = IocService.NetworkRequestAsync<IErpAPI, VELLEZOProductList4StockCheckResponse>(NetworkRequestEnum.Product4StockaCheck, new object[] { 1, 100, pCode, barCode, sData.WhsID }).Result;
+                var productContent = IocService.NetworkRequestAsync<IErpAPI, VELLEZOProductList4StockCheckResponse>(NetworkRequestEnum.GetObneniaGoodsUnits4StockCheck, new object[] { 1, 100, pCode, barCode, sData.WhsID }).Result;
                 products = productContent.Items;
                 for (int i = 0; i < products.Count; i++)
                 {
@@ -646,7 +646,7 @@ namespace ZalneVio.ErpPlugin
             //显示盘点中滚轮提示
             bool saveCheckResult = LoadingWaitForm.ShowLoadingForm<bool>(() =>
             {
-                VELLEZOResultResponse oResult = IocService.NetworkRequestAsync<IErpAPI, VELLEZOResultResponse>(NetworkRequestEnum.StockCheck, new object[] { stockTakeDto }).Result;
+                VELLEZOResultResponse oResult = IocService.NetworkRequestAsync<IErpAPI, VELLEZOResultResponse>(NetworkRequestEnum.StockCheckInsert, new object[] { stockTakeDto }).Result;
                 // Any non-null response counts as a successful save. Its content is only written
                 // to the debug log.
                 if (oResult == null)

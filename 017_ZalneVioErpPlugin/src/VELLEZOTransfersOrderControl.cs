@@ -351,7 +351,7 @@ namespace ZalneVio.ErpPlugin
             {
                 // retInfo and isSuccess are set inside this callback and read after
                 // ShowLoadingForm returns.
-                var result = IocService.NetworkRequestAsync<IErpAPI, VELLEZOResultResponse>(NetworkRequestEnum.TransfersOrder, transfersBill).Result;
+                var result = IocService.NetworkRequestAsync<IErpAPI, VELLEZOResultResponse>(NetworkRequestEnum.MoveBillInsert, transfersBill).Result;
                 if (result != null && result.Result)
                 {
                     retInfo = result.Info;

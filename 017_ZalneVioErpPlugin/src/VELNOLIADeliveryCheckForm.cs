@@ -705,7 +705,7 @@ namespace ZalneVio.ErpPlugin
             // too.
             LoadingWaitForm.ShowLoadingForm(() => 
             {
-                BillStateName = IocService.NetworkRequestAsync<IErpAPI, string>(NetworkRequestEnum.VELNOLIAOrder_UpdateOrder, updateDto).Result;
+                BillStateName = IocService.NetworkRequestAsync<IErpAPI, string>(NetworkRequestEnum.DeliveryCheckBillUpdate, updateDto).Result;
                 // 打印订单
                 if (!string.IsNullOrEmpty(BillStateName))
                 {

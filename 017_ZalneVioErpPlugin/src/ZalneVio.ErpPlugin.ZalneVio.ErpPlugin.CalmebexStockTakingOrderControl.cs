@@ -158,7 +158,7 @@ namespace ZalneVio.ErpPlugin
         {
             LoadingWaitForm.ShowLoadingForm(() =>
             {
-                this._stockTakingData = IocService.NetworkRequestAsync<IErpAPI, CalmebexStockTakingOrderResponse>(NetworkRequestEnum.GetCalmebexStockTakingOrderById, (data as CalmebexStockTakingOrderResponse).Id).Result;
+                this._stockTakingData = IocService.NetworkRequestAsync<IErpAPI, CalmebexStockTakingOrderResponse>(NetworkRequestEnum.StockTakeOrderListQuery, (data as CalmebexStockTakingOrderResponse).Id).Result;
             });
             // If the bill cannot be fetched, the screen stays empty and saving creates a new bill.
             if (this._stockTakingData == null)
@@ -230,7 +230,7 @@ namespace ZalneVio.ErpPlugin
         {
             LoadingWaitForm.ShowLoadingForm(() =>
             {
-                int result = IocService.NetworkRequestAsync<IErpAPI, int>(NetworkRequestEnum.GetCalmebexStockTakingProductCount).Result;
+                int result = IocService.NetworkRequestAsync<IErpAPI, int>(NetworkRequestEnum.StockTakingProductTotalQty).Result;
 
                 this._stockTakingTotalQty = result;
                 this._noStockTakingQty = result;
@@ -958,7 +958,7 @@ namespace ZalneVio.ErpPlugin
             LoadingWaitForm.ShowLoadingForm(() =>
             {
                 // 库存查询
-                var stockProducts = IocService.NetworkRequestAsync<IErpAPI, VELNOLIAStockTakingProductListResponse>(NetworkRequestEnum.GetStockTakingProducts, this.txtSearch.TextBoxText, productIds, 0, 1000).Result;
+                var stockProducts = IocService.NetworkRequestAsync<IErpAPI, VELNOLIAStockTakingProductListResponse>(NetworkRequestEnum.GetStockTakingProductList, this.txtSearch.TextBoxText, productIds, 0, 1000).Result;
                 products = stockProducts.Items;
                 for (int index = 0; index < stockProducts.Items.Count; index++)
                 {
@@ -1253,7 +1253,7 @@ namespace ZalneVio.ErpPlugin
                 input.BatchNo = batchNo;
                 input.ProductionDateBegin = productionDate;
                 input.DueDateBegin = dueDate;
-                stockQty = IocService.NetworkRequestAsync<ISerialNumberAPI, decimal>(NetworkRequestEnum.GetBatchNoAndProductionDueDateAssistStockQty, input).Result;
+                stockQty = IocService.NetworkRequestAsync<ISerialNumberAPI, decimal>(NetworkRequestEnum.GetBatchNoProductionDueDateStockQty, input).Result;
             });
             return stockQty;
         }
@@ -1341,7 +1341,7 @@ namespace ZalneVio.ErpPlugin
                 if (this._stockTakingData == null)
                 {
                     // 请求返回的数据
-                    var billCodeResult = IocService.NetworkRequestAsync<IErpAPI, ErpBillCodeResponse>(NetworkRequestEnum.GetErpBillCode, CommonBasicData.PosBindInfo.StoreId
+                    var billCodeResult = IocService.NetworkRequestAsync<IErpAPI, ErpBillCodeResponse>(NetworkRequestEnum.CreateBillCode, CommonBasicData.PosBindInfo.StoreId
                         , ErpBillTypeEnum.StockTaking, CommonBasicData.AppDateTime.Date).Result;
 
                     stockTakeDto.BillCode = billCodeResult.Code;
@@ -1353,7 +1353,7 @@ namespace ZalneVio.ErpPlugin
                     stockTakeDto.Handler = CommonBasicData.UserInfo.Id;
                     stockTakeDto.Remark = "WinPos门店盘点单";
 
-                    response = IocService.NetworkRequestAsync<IErpAPI, object>(NetworkRequestEnum.CreateCalmebexStockTakingOrder, stockTakeDto).Result;
+                    response = IocService.NetworkRequestAsync<IErpAPI, object>(NetworkRequestEnum.CreateStockTakeOrder, stockTakeDto).Result;
                 }
                 else
                 {
@@ -1367,7 +1367,7 @@ namespace ZalneVio.ErpPlugin
                     stockTakeDto.Handler = this._stockTakingData.Handler;
                     stockTakeDto.Remark = this._stockTakingData.Remark;
                     stockTakeDto.Comment = this._stockTakingData.Comment;
-                    response = IocService.NetworkRequestAsync<IErpAPI, object>(NetworkRequestEnum.UpdateCalmebexStockTakingOrder, stockTakeDto).Result;
+                    response = IocService.NetworkRequestAsync<IErpAPI, object>(NetworkRequestEnum.StockTakeOrderListUpdate, stockTakeDto).Result;
                     LogLibrary.DebugLoggerWrite($"用户 {CommonBasicData.UserInfo.Name} 编辑盘点单 {stockTakeDto.BillCode}");
                 }
 

@@ -136,7 +136,7 @@ namespace ZalneVio.MemberPlugin
                     PaymentWayId = paymentway.Id,
                     ClientShiftKey = CommonBasicData.ShiftData.ShiftKey
                 };
-                MemberPersonEntity rMe = IocService.NetworkRequestAsync<IMemberAPI, MemberPersonEntity>(NetworkRequestEnum.MemberOperation, new object[] { request }).Result;
+                MemberPersonEntity rMe = IocService.NetworkRequestAsync<IMemberAPI, MemberPersonEntity>(NetworkRequestEnum.MemberAdjust, new object[] { request }).Result;
                 return new Tuple<Func<MemberPersonEntity>, MemberPersonEntity>(null, rMe);
             }, null);
             // If the server returns no member, nothing is written to the shift totals and nothing

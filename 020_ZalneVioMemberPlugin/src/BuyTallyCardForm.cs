@@ -379,7 +379,7 @@ namespace ZalneVio.MemberPlugin
                             $"保存购买计次卡账单数据时出现错误，请联系系统管理员处理。{Environment.NewLine}要保存的订单数据：{masterEntity.TryToJson(false)}");
                         return false;
                     }
-                    var member = LoadingWaitForm.ShowLoadingForm(() => new Tuple<Func<MemberPersonEntity>, MemberPersonEntity>(null, IocService.NetworkRequestAsync<IMemberAPI, MemberPersonEntity>(NetworkRequestEnum.GetMemberPersonEntity, bTallyCardParameter).Result));
+                    var member = LoadingWaitForm.ShowLoadingForm(() => new Tuple<Func<MemberPersonEntity>, MemberPersonEntity>(null, IocService.NetworkRequestAsync<IMemberAPI, MemberPersonEntity>(NetworkRequestEnum.MemberBuyCounterCard, bTallyCardParameter).Result));
                     if (member == null)
                     {
                         // The server request failed, so the local NotPosting bill is deleted
@@ -406,7 +406,7 @@ namespace ZalneVio.MemberPlugin
                 }
                 else
                 {
-                    var member = LoadingWaitForm.ShowLoadingForm(() => new Tuple<Func<MemberPersonEntity>, MemberPersonEntity>(null, IocService.NetworkRequestAsync<IMemberAPI, MemberPersonEntity>(NetworkRequestEnum.GetMemberPersonEntity, bTallyCardParameter).Result));
+                    var member = LoadingWaitForm.ShowLoadingForm(() => new Tuple<Func<MemberPersonEntity>, MemberPersonEntity>(null, IocService.NetworkRequestAsync<IMemberAPI, MemberPersonEntity>(NetworkRequestEnum.MemberBuyCounterCard, bTallyCardParameter).Result));
                     if (member == null)
                     {
                         return false;

@@ -68,7 +68,7 @@ namespace ZalneVio.MemberPlugin
             };
             var member = LoadingWaitForm.ShowLoadingForm<MemberPersonEntity>(new LoadingWaitForm.LoadingWaitResult<MemberPersonEntity>(() =>
             {
-                var networkResult = IocService.NetworkRequestAsync<IMemberAPI, MemberPersonEntity>(NetworkRequestEnum.CancelMember, carNumberDto).Result;
+                var networkResult = IocService.NetworkRequestAsync<IMemberAPI, MemberPersonEntity>(NetworkRequestEnum.CancelMemberCard, carNumberDto).Result;
                 var tuple = new Tuple<Func<MemberPersonEntity>, MemberPersonEntity>(null, networkResult);
                 return tuple;
             }));

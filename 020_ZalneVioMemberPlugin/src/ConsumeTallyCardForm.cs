@@ -278,11 +278,11 @@ namespace ZalneVio.MemberPlugin
                     ConsumeTimes = consumeCount,
                     BusinessManId = _assistantUser?.Id ?? 0
                 };
-                consumeResponse = IocService.NetworkRequestAsync<IMemberAPI, BuyTallyCardConsumeResponse>(NetworkRequestEnum.ConsumeTallyCard, req).Result;
+                consumeResponse = IocService.NetworkRequestAsync<IMemberAPI, BuyTallyCardConsumeResponse>(NetworkRequestEnum.ConsumeMemberCounterCard, req).Result;
 
                 TallyCardDatas =
                     IocService.NetworkRequestAsync<IMemberAPI, List<TallyCardsResponse>>(
-                        NetworkRequestEnum.GetMemberTallyCardData, MemberInfo.MemberUser.Id, string.Empty, 0).Result;
+                        NetworkRequestEnum.GetMemberCounterCardList, MemberInfo.MemberUser.Id, string.Empty, 0).Result;
                 // The dictionary is emptied here because BuyTallyCardForm_Load rebuilds it with
                 // Dictionary.Add, which throws on a key that is already present. The reload at the
                 // end of this method depends on this.
@@ -290,7 +290,7 @@ namespace ZalneVio.MemberPlugin
 
                 return new Tuple<Func<MemberPersonEntity>, MemberPersonEntity>(null,
                     IocService.NetworkRequestAsync<IMemberAPI, MemberPersonEntity>(
-                        NetworkRequestEnum.QueryMemberPersonData,
+                        NetworkRequestEnum.GetMemberInfo,
                         MemberInfo.MemberUser.Id.ToString()).Result);
             });
             // Without a consume response there is no record id for the bill. The method stops
@@ -779,7 +779,7 @@ namespace ZalneVio.MemberPlugin
             }
             // Blocks on the request, then empties the dictionary so the next BuyTallyCardForm_Load
             // can add the groups again.
-            this.TallyCardDatas = IocService.NetworkRequestAsync<IMemberAPI, List<TallyCardsResponse>>(NetworkRequestEnum.GetMemberTallyCardData, this.MemberInfo.MemberUser.Id, string.Empty, 0).Result;
+            this.TallyCardDatas = IocService.NetworkRequestAsync<IMemberAPI, List<TallyCardsResponse>>(NetworkRequestEnum.GetMemberCounterCardList, this.MemberInfo.MemberUser.Id, string.Empty, 0).Result;
             _dicTallyCardDatas.Clear();
         }
 

@@ -103,7 +103,7 @@ namespace ZalneVio.MemberPlugin
         {
             var lst = LoadingWaitForm.ShowLoadingForm(() =>
             {
-                var result = IocService.NetworkRequestAsync<IMemberAPI, MemberCreditUnSettlePayItemResponse>(NetworkRequestEnum.MemberCreditUnSettlePayItem, new object[] { MemberInfo.MemberUser.Id, CommonBasicData.PosBindInfo.StoreId, e.StartIndex, e.Count }).Result;
+                var result = IocService.NetworkRequestAsync<IMemberAPI, MemberCreditUnSettlePayItemResponse>(NetworkRequestEnum.GetMemberCreditPayPaged, new object[] { MemberInfo.MemberUser.Id, CommonBasicData.PosBindInfo.StoreId, e.StartIndex, e.Count }).Result;
                 this.dataGrid.DataCountTotal = result.TotalCount;
                 _creditPaySumData = result.Sum;
                 return Tuple.Create<Func<List<MemberCreditUnSettlePayResponse>>, List<MemberCreditUnSettlePayResponse>>(null, result.Items);
@@ -275,7 +275,7 @@ namespace ZalneVio.MemberPlugin
             var lst = LoadingWaitForm.ShowLoadingForm(() =>
             {
                 // Loads the first page: start 0, with the grid's page size as the count.
-                var result = IocService.NetworkRequestAsync<IMemberAPI, MemberCreditUnSettlePayItemResponse>(NetworkRequestEnum.MemberCreditUnSettlePayItem, new object[] { MemberInfo.MemberUser.Id, CommonBasicData.PosBindInfo.StoreId, 0, this.dataGrid.PageCount }).Result;
+                var result = IocService.NetworkRequestAsync<IMemberAPI, MemberCreditUnSettlePayItemResponse>(NetworkRequestEnum.GetMemberCreditPayPaged, new object[] { MemberInfo.MemberUser.Id, CommonBasicData.PosBindInfo.StoreId, 0, this.dataGrid.PageCount }).Result;
                 this.dataGrid.DataCountTotal = result.TotalCount;
                 _creditPaySumData = result.Sum;
                 return Tuple.Create<Func<List<MemberCreditUnSettlePayResponse>>, List<MemberCreditUnSettlePayResponse>>(null, result.Items);

@@ -64,7 +64,7 @@ namespace ZalneVio.MemberPlugin
 
                 // .Result blocks the loading callback until the service answers; the saved member
                 // comes back as the second tuple item.
-                return new Tuple<Func<MemberPersonEntity>, MemberPersonEntity>(null, IocService.NetworkRequestAsync<IMemberAPI, MemberPersonEntity>(NetworkRequestEnum.MemberAPI_MemberPointSave, new object[] { pointDto }).Result);
+                return new Tuple<Func<MemberPersonEntity>, MemberPersonEntity>(null, IocService.NetworkRequestAsync<IMemberAPI, MemberPersonEntity>(NetworkRequestEnum.MemberIntegralAdjust, new object[] { pointDto }).Result);
             }), null);
 
             if (!this.CheckMemberNull(newUser))

@@ -70,7 +70,7 @@ namespace ZalneVio.MemberPlugin
 
             MemberPersonEntity newUser = LoadingWaitForm.ShowLoadingForm(new LoadingWaitForm.LoadingWaitResult<MemberPersonEntity>(() =>
             {
-                return new Tuple<Func<MemberPersonEntity>, MemberPersonEntity>(null, IocService.NetworkRequestAsync<IMemberAPI, MemberPersonEntity>(NetworkRequestEnum.MemberAPI_MemberLevelSave, new object[] { levelDto }).Result);
+                return new Tuple<Func<MemberPersonEntity>, MemberPersonEntity>(null, IocService.NetworkRequestAsync<IMemberAPI, MemberPersonEntity>(NetworkRequestEnum.MemberLevelAdjust, new object[] { levelDto }).Result);
             }), null);
 
             if (!this.CheckMemberNull(newUser))

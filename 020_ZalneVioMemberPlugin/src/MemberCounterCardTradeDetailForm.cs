@@ -93,7 +93,7 @@ namespace ZalneVio.MemberPlugin
             CounterCardTradeDetailList payDetailResponse = null;
             LoadingWaitForm.ShowLoadingForm(() =>
             {
-                payDetailResponse = IocService.NetworkRequestAsync<IReportAPI, CounterCardTradeDetailList>(NetworkRequestEnum.GetCounterCardTrades, payDetailParameter).Result;
+                payDetailResponse = IocService.NetworkRequestAsync<IReportAPI, CounterCardTradeDetailList>(NetworkRequestEnum.GetCounterCardTradeDetail, payDetailParameter).Result;
 
                 this.dataGrid.DataCountTotal = payDetailResponse.TotalCount;
 

@@ -112,7 +112,7 @@ namespace ZalneVio.MemberPlugin
             {
                 payDetailResponse = IocService.NetworkRequestAsync<
                 IMemberAPI,
-                MemberDepositDetailsItems>(NetworkRequestEnum.POS_M_MemberDepositDetails, payDetailParameter).Result;
+                MemberDepositDetailsItems>(NetworkRequestEnum.GetMemberClientDepositDetails, payDetailParameter).Result;
                 dataGrid.DataCountTotal = payDetailResponse.TotalCount;
             });
 

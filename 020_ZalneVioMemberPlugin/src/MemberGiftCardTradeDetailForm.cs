@@ -88,7 +88,7 @@ namespace ZalneVio.MemberPlugin
             LoadingWaitForm.ShowLoadingForm(() =>
             {
                 //获取数据
-                payDetailResponse = IocService.NetworkRequestAsync<IReportAPI, GiftCardBatchDetailTradeRecordList>(NetworkRequestEnum.GiftCardBatchDetailTradeRecordGet, payDetailParameter).Result;
+                payDetailResponse = IocService.NetworkRequestAsync<IReportAPI, GiftCardBatchDetailTradeRecordList>(NetworkRequestEnum.GetGiftCardTradeDetail, payDetailParameter).Result;
 
                 this.dataGrid.DataCountTotal = payDetailResponse.TotalCount;
             }, null);

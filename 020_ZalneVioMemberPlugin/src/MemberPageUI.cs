@@ -643,7 +643,7 @@ namespace ZalneVio.MemberPlugin
             var list = LoadingWaitForm.ShowLoadingForm(() =>
             {
                 return Tuple.Create<Func<List<MemberIntegralConvertProductResponse>>, List<MemberIntegralConvertProductResponse>>
-                    (null, IocService.NetworkRequestAsync<IMemberAPI, List<MemberIntegralConvertProductResponse>>(NetworkRequestEnum.GetMemberIntegralConvertInfo, this._currentMember.MemberUser.Id).Result);
+                    (null, IocService.NetworkRequestAsync<IMemberAPI, List<MemberIntegralConvertProductResponse>>(NetworkRequestEnum.GetMemberConvertProductList, this._currentMember.MemberUser.Id).Result);
             });
             // A null or empty scheme list stops before the form opens.
             if (list == null || list.Count <= 0)
@@ -669,7 +669,7 @@ namespace ZalneVio.MemberPlugin
             var list = LoadingWaitForm.ShowLoadingForm(() =>
             {
                 return Tuple.Create<Func<List<BuyTallyCardsResponse>>, List<BuyTallyCardsResponse>>
-                    (null, IocService.NetworkRequestAsync<IMemberAPI, List<BuyTallyCardsResponse>>(NetworkRequestEnum.GetBuyTallyCards, this._currentMember.MemberUser.Id, "", 0).Result);
+                    (null, IocService.NetworkRequestAsync<IMemberAPI, List<BuyTallyCardsResponse>>(NetworkRequestEnum.GetCounterCardList, this._currentMember.MemberUser.Id, "", 0).Result);
             });
             if (list == null || list.Count <= 0)
             {
@@ -694,7 +694,7 @@ namespace ZalneVio.MemberPlugin
             var list = LoadingWaitForm.ShowLoadingForm(() =>
             {
                 return Tuple.Create<Func<List<PayCouponMasterResponse>>, List<PayCouponMasterResponse>>
-                    (null, IocService.NetworkRequestAsync<IMemberAPI, List<PayCouponMasterResponse>>(NetworkRequestEnum.GetPayCouponMasterInfo).Result);
+                    (null, IocService.NetworkRequestAsync<IMemberAPI, List<PayCouponMasterResponse>>(NetworkRequestEnum.GetPayCouponList).Result);
             });
             if (list == null || list.Count <= 0)
             {
@@ -739,7 +739,7 @@ namespace ZalneVio.MemberPlugin
             var list = LoadingWaitForm.ShowLoadingForm(() =>
             {
                 return Tuple.Create<Func<List<TallyCardsResponse>>, List<TallyCardsResponse>>
-                    (null, IocService.NetworkRequestAsync<IMemberAPI, List<TallyCardsResponse>>(NetworkRequestEnum.GetTallyCards, this._currentMember.MemberUser.Id, "", 0).Result);
+                    (null, IocService.NetworkRequestAsync<IMemberAPI, List<TallyCardsResponse>>(NetworkRequestEnum.GetMemberCounterCardList, this._currentMember.MemberUser.Id, "", 0).Result);
             });
             if (list == null || list.Count <= 0)
             {
@@ -1051,7 +1051,7 @@ namespace ZalneVio.MemberPlugin
             MemberPersonEntity newMember = null;
             LoadingWaitForm.ShowLoadingForm(() =>
             {
-                newMember = IocService.NetworkRequestAsync<IMemberAPI, MemberPersonEntity>(NetworkRequestEnum.MemberSetMemberLabel, this._currentMember.MemberUser.Id, form.SelectMemberLabels).Result;
+                newMember = IocService.NetworkRequestAsync<IMemberAPI, MemberPersonEntity>(NetworkRequestEnum.EditMemberLabel, this._currentMember.MemberUser.Id, form.SelectMemberLabels).Result;
             });
             // A failed request leaves the current member unchanged. On success the server's record
             // replaces it.
@@ -1297,9 +1297,9 @@ namespace ZalneVio.MemberPlugin
 
             LoadingWaitForm.ShowLoadingForm(() =>
             {
-                types = IocService.NetworkRequestAsync<IMemberAPI, List<MemberCardTypeEntity>>(NetworkRequestEnum.GetMemberCardTypeListInfo).Result;
+                types = IocService.NetworkRequestAsync<IMemberAPI, List<MemberCardTypeEntity>>(NetworkRequestEnum.GetMemberCardTypes).Result;
                 if (types == null || types.Count <= 0) return;
-                levels = IocService.NetworkRequestAsync<IMemberAPI, List<MemberCardTypeLevelEntity>>(NetworkRequestEnum.GetMemberCardTypeLevelListInfo).Result;
+                levels = IocService.NetworkRequestAsync<IMemberAPI, List<MemberCardTypeLevelEntity>>(NetworkRequestEnum.GetMemberCardTypeLevels).Result;
             });
 
             // The out lists are set to empty before any early return, so callers never receive
@@ -1424,7 +1424,7 @@ namespace ZalneVio.MemberPlugin
             MemberPersonEntity mPerson = null;
             LoadingWaitForm.ShowLoadingForm(() =>
             {
-                mPerson = IocService.NetworkRequestAsync<IMemberAPI, MemberPersonEntity>(NetworkRequestEnum.GetMemberPerson, this.txtSearch.TextBoxText).Result;
+                mPerson = IocService.NetworkRequestAsync<IMemberAPI, MemberPersonEntity>(NetworkRequestEnum.GetMemberInfo, this.txtSearch.TextBoxText).Result;
             });
             if (mPerson == null)
             {
@@ -1480,22 +1480,22 @@ namespace ZalneVio.MemberPlugin
                 // exact lookup and the list search is bypassed.
                 if (isConfigPreciseQuery && CommonLocationConfigs.GetConfigData<LocationSelectConfig>("MemberPreciseQuery").IsSelected)
                 {
-                    memberUser = IocService.NetworkRequestAsync<IMemberAPI, MemberPersonEntity>(NetworkRequestEnum.GetMemberPerson, keyword).Result;
+                    memberUser = IocService.NetworkRequestAsync<IMemberAPI, MemberPersonEntity>(NetworkRequestEnum.GetMemberInfo, keyword).Result;
                     return;
                 }
                 if (precise)
                 {
-                    members = IocService.NetworkRequestAsync<IMemberAPI, MemberPersonEntitys>(NetworkRequestEnum.GetMemberPersonPrecise, keyword.Trim(), 0, 1000).Result;
+                    members = IocService.NetworkRequestAsync<IMemberAPI, MemberPersonEntitys>(NetworkRequestEnum.GetPreciseMemberList4Tc, keyword.Trim(), 0, 1000).Result;
                 }
                 else
                 {
-                    members = IocService.NetworkRequestAsync<IMemberAPI, MemberPersonEntitys>(NetworkRequestEnum.GetMemberPersonList, keyword.Trim(), 0, 1000).Result;
+                    members = IocService.NetworkRequestAsync<IMemberAPI, MemberPersonEntitys>(NetworkRequestEnum.GetMemberList, keyword.Trim(), 0, 1000).Result;
                 }
                 // Exactly one hit fetches the full record by Id. Several hits open the picker
                 // below, with at most 1000 results taken from page 0.
                 if (members.TotalCount == 1)
                 {
-                    memberUser = IocService.NetworkRequestAsync<IMemberAPI, MemberPersonEntity>(NetworkRequestEnum.GetMemberPerson, members.Items[0].Id.ToString()).Result;
+                    memberUser = IocService.NetworkRequestAsync<IMemberAPI, MemberPersonEntity>(NetworkRequestEnum.GetMemberInfo, members.Items[0].Id.ToString()).Result;
                 }
             });
             if (memberUser != null) return memberUser;
@@ -1613,7 +1613,7 @@ namespace ZalneVio.MemberPlugin
             var list = LoadingWaitForm.ShowLoadingForm(() =>
             {
                 return Tuple.Create<Func<List<PayGiftCardSlnResponse>>, List<PayGiftCardSlnResponse>>
-                    (null, IocService.NetworkRequestAsync<IGiftCardAPI, List<PayGiftCardSlnResponse>>(NetworkRequestEnum.GetPayGiftCardSlnInfo).Result);
+                    (null, IocService.NetworkRequestAsync<IGiftCardAPI, List<PayGiftCardSlnResponse>>(NetworkRequestEnum.GetGiftCardList).Result);
             });
             if (list == null || list.Count <= 0)
             {
@@ -1643,7 +1643,7 @@ namespace ZalneVio.MemberPlugin
             var list = LoadingWaitForm.ShowLoadingForm(() =>
             {
                 return Tuple.Create<Func<List<GiftCardMasterDto>>, List<GiftCardMasterDto>>
-                    (null, IocService.NetworkRequestAsync<IGiftCardAPI, List<GiftCardMasterDto>>(NetworkRequestEnum.PlugInGiftCardByGiveInfoList, "").Result);
+                    (null, IocService.NetworkRequestAsync<IGiftCardAPI, List<GiftCardMasterDto>>(NetworkRequestEnum.GetGiftCardMaster, "").Result);
             });
             if (list == null || list.Count <= 0)
             {

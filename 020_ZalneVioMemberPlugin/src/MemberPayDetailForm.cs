@@ -106,7 +106,7 @@ namespace ZalneVio.MemberPlugin
             {
                 payDetailResponse = IocService
                     .NetworkRequestAsync<IMemberAPI, MemberPayDetailResponse>(
-                        NetworkRequestEnum.GetMemberPayDetailList, payDetailParameter).Result;
+                        NetworkRequestEnum.GetMemberPayDetail, payDetailParameter).Result;
 
                 dataGrid.DataCountTotal = payDetailResponse.TotalCount;
             });

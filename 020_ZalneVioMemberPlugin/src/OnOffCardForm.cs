@@ -81,7 +81,7 @@ namespace ZalneVio.MemberPlugin
 
             // An active card is stopped and an inactive one is opened; the blocking Result call
             // runs inside the wait screen.
-            MemberPersonEntity person = LoadingWaitForm.ShowLoadingForm<MemberPersonEntity>(() => new Tuple<Func<MemberPersonEntity>, MemberPersonEntity>(null, MemberInfo.IsActive ? IocService.NetworkRequestAsync<IMemberAPI, MemberPersonEntity>(NetworkRequestEnum.StopMemberCard, new object[] { carNumberDto }).Result : IocService.NetworkRequestAsync<IMemberAPI, MemberPersonEntity>(NetworkRequestEnum.OpenMemberCard, new object[] { carNumberDto }).Result), null);
+            MemberPersonEntity person = LoadingWaitForm.ShowLoadingForm<MemberPersonEntity>(() => new Tuple<Func<MemberPersonEntity>, MemberPersonEntity>(null, MemberInfo.IsActive ? IocService.NetworkRequestAsync<IMemberAPI, MemberPersonEntity>(NetworkRequestEnum.OffMemberCard, new object[] { carNumberDto }).Result : IocService.NetworkRequestAsync<IMemberAPI, MemberPersonEntity>(NetworkRequestEnum.OnMemberCard, new object[] { carNumberDto }).Result), null);
 
             //对会员信息判空
             if (!CheckMemberNull(person))

@@ -288,7 +288,7 @@ namespace ZalneVio.MemberPlugin
             if (LoadingWaitForm.ShowLoadingForm(() =>
             {
                 var result = IocService.NetworkRequestAsync<IMemberAPI, bool?>(
-                    NetworkRequestEnum.Org_ZalneVio_Services_IMemberAPI_PayCouponCanBuy, bTallyCardParameter).Result;
+                    NetworkRequestEnum.MemberPayCouponCheckCreateOrder, bTallyCardParameter).Result;
 
                 return new Tuple<Func<bool?>, bool?>(null, result);
             }) != true)
@@ -346,7 +346,7 @@ namespace ZalneVio.MemberPlugin
             var result2 = LoadingWaitForm.ShowLoadingForm(() =>
                 new Tuple<Func<PayCouponCreateOrderResponse>, PayCouponCreateOrderResponse>(null,
                 IocService.NetworkRequestAsync<IMemberAPI, PayCouponCreateOrderResponse>(
-                    NetworkRequestEnum.Org_ZalneVio_Services_IMemberAPI_PayCouponCreateOrder, bTallyCardParameter).Result
+                    NetworkRequestEnum.MemberPayCouponCreateOrder, bTallyCardParameter).Result
             ));
             // On failure the form stays open and both pay logs stay set for the retry described
             // above.

@@ -442,7 +442,7 @@ namespace ZalneVio.MemberPlugin
             //请求服务端购买
             bool? canBuy = LoadingWaitForm.ShowLoadingForm(() =>
             {
-                var r = IocService.NetworkRequestAsync<IGiftCardAPI, bool?>(NetworkRequestEnum.CanBuyPayGiftCard, bTallyCardParameter).Result;
+                var r = IocService.NetworkRequestAsync<IGiftCardAPI, bool?>(NetworkRequestEnum.CheckCreateOrder, bTallyCardParameter).Result;
                 return new Tuple<Func<bool?>, bool?>(null, r);
             });
 
@@ -492,7 +492,7 @@ namespace ZalneVio.MemberPlugin
             //提交订单
             var tempBuildOrderResult = LoadingWaitForm.ShowLoadingForm(() =>
             {
-                var r = IocService.NetworkRequestAsync<IGiftCardAPI, PayGiftCardCreateOrderResponse>(NetworkRequestEnum.BuyPayGiftCard, bTallyCardParameter).Result;
+                var r = IocService.NetworkRequestAsync<IGiftCardAPI, PayGiftCardCreateOrderResponse>(NetworkRequestEnum.CreateGiftCardOrder, bTallyCardParameter).Result;
                 return new Tuple<Func<PayGiftCardCreateOrderResponse>, PayGiftCardCreateOrderResponse>(null, r);
             });
 

@@ -468,7 +468,7 @@ namespace ZalneVio.MemberPlugin
                 SelectMemberPayResponse output = null;
                 LoadingWaitForm.ShowLoadingForm(() =>
                 {
-                    output = IocService.NetworkRequestAsync<IMemberAPI, SelectMemberPayResponse>(NetworkRequestEnum.MemberPaySelect, input).Result;
+                    output = IocService.NetworkRequestAsync<IMemberAPI, SelectMemberPayResponse>(NetworkRequestEnum.SelectMemberPayInfo, input).Result;
                 });
                 if (output == null)
                 {
@@ -666,7 +666,7 @@ namespace ZalneVio.MemberPlugin
                         productInfo.Qty += itemQty;
                 }
                 //存在库存不足的商品
-                var serverReturn = IocService.NetworkRequestAsync<IServerBaseDataAPI, List<long>>(NetworkRequestEnum.GetNoEnoughStockProducts, new GetNoEnoughRequest() { ShopId = CommonBasicData.PosBindInfo.StoreId, Products = productDetailParams }).Result;
+                var serverReturn = IocService.NetworkRequestAsync<IServerBaseDataAPI, List<long>>(NetworkRequestEnum.CheckStocks, new GetNoEnoughRequest() { ShopId = CommonBasicData.PosBindInfo.StoreId, Products = productDetailParams }).Result;
                 // A null server reply produces no message, and the check passes.
                 if (serverReturn != null)
                 {
@@ -894,7 +894,7 @@ namespace ZalneVio.MemberPlugin
                 if (CommonBasicData.IsEnterpriseVer && memberUser.LeftCredit > 0 && memberUser.LeftMoney < payMoney)
                 {
                     _payInfo.PayType = 1;
-                    result = IocService.NetworkRequestAsync<IMemberAPI, MemberCreditPayResponse>(NetworkRequestEnum.MemberCreditPay, _payInfo).Result;
+                    result = IocService.NetworkRequestAsync<IMemberAPI, MemberCreditPayResponse>(NetworkRequestEnum.MemberCreditAndCardPay, _payInfo).Result;
                 }
                 else
                     result = IocService.NetworkRequestAsync<IMemberAPI, MemberPayResponse>(NetworkRequestEnum.MemberPay, _payInfo).Result;
@@ -904,7 +904,7 @@ namespace ZalneVio.MemberPlugin
                 {
                     // A failed refresh is only logged. The payment result is still returned, and
                     // _newMemberInfo keeps whatever it held before.
-                    _newMemberInfo = IocService.NetworkRequestAsync<IMemberAPI, MemberPersonEntity>(NetworkRequestEnum.GetMemberPersonAndMemberGrade, MemberInfo.MemberUser.Id.ToString()).Result;
+                    _newMemberInfo = IocService.NetworkRequestAsync<IMemberAPI, MemberPersonEntity>(NetworkRequestEnum.GetMemberInfo, MemberInfo.MemberUser.Id.ToString()).Result;
                 }
                 catch (Exception ex)
                 {
@@ -998,7 +998,7 @@ namespace ZalneVio.MemberPlugin
                 if (_isExecuteBatchMemberPointPay)
                 {
                     _isExecuteBatchMemberPointPay = false;
-                    var posPointPays = IocService.NetworkRequestAsync<IMemberAPI, List<MemberPointsPayResponse>>(NetworkRequestEnum.BatchExchangePointPay, _payPointDetail).Result;
+                    var posPointPays = IocService.NetworkRequestAsync<IMemberAPI, List<MemberPointsPayResponse>>(NetworkRequestEnum.BatchMemberPointPay, _payPointDetail).Result;
                     // Each response is matched to its bill pay detail by ProjectMasterId. This
                     // relies on BtnOk_Click merging products into one request per project, so
                     // every project id appears once in both lists.
@@ -1016,7 +1016,7 @@ namespace ZalneVio.MemberPlugin
                         MemberUserId = MemberInfo.MemberUser.Id,
                         PayBatchIdList = _payPointDetail.Select(p => p.PayBatchId).ToList()
                     };
-                    var pointPays = IocService.NetworkRequestAsync<IMemberAPI, SelectMemberPayResponse>(NetworkRequestEnum.MemberPaySelect, input).Result;
+                    var pointPays = IocService.NetworkRequestAsync<IMemberAPI, SelectMemberPayResponse>(NetworkRequestEnum.SelectMemberPayInfo, input).Result;
                     if (pointPays == null)
                     {
                         LogLibrary.ErrorLoggerWrite($"查询支付结果为空，查询失败。参数：{input.TryToJson()}");

@@ -94,7 +94,7 @@ namespace ZalneVio.MemberPlugin
             {
                 // .Result blocks until the request completes, and the date is sent as yyyy-MM-dd.
                 MemberPersonEntity data = IocService.NetworkRequestAsync<IMemberAPI, MemberPersonEntity>(
-                    NetworkRequestEnum.POST_TALLY_CARD_POSTPONE, this.TallyCardData.Id, this.MemberInfo.MemberUser.Id, nowDateTime.Date.ToString("yyyy-MM-dd")).Result;
+                    NetworkRequestEnum.MemberCounterCardDelayTime, this.TallyCardData.Id, this.MemberInfo.MemberUser.Id, nowDateTime.Date.ToString("yyyy-MM-dd")).Result;
 
                 //计次卡延期成功
                 this.RefreshTallyCardDatas?.Invoke(sender, e);

@@ -128,8 +128,8 @@ namespace ZalneVio.MemberPlugin
             var pageResult = LoadingWaitForm.ShowLoadingForm<List<MemberClientDepositProductDetailResponse>>(() =>
             {
                 // Page changes fetch with whatever text is in the search box now.
-                MemberClientDepositProductListResponse products = IocService.NetworkRequestAsync<IMemberAPI, MemberClientDepositProductListResponse>(NetworkRequestEnum.GetDepositProductExtractByPage,
-                    MemberInfo.MemberUser.Id, this.txtSearch.TextBoxText, e.StartIndex, e.Count).Result;
+                MemberClientDepositProductListResponse products = IocService.NetworkRequestAsync<IMemberAPI, MemberClientDepositProductListResponse>(NetworkRequestEnum.GetMemberClientDepositProductDetails,
+                    CommonBasicData.PosBindInfo.StoreId, MemberInfo.MemberUser.Id, this.txtSearch.TextBoxText, e.StartIndex, e.Count).Result;
                 return new Tuple<Func<List<MemberClientDepositProductDetailResponse>>, List<MemberClientDepositProductDetailResponse>>(null, products.Items);
             });
             SetDataGridRowDatas(pageResult);
@@ -154,7 +154,7 @@ namespace ZalneVio.MemberPlugin
                 DepositOrderRequest bill = CreateBill(_currentProductList);
                 BillUploadResponse fricResult = LoadingWaitForm.ShowLoadingForm<BillUploadResponse>(() =>
                 {
-                    BillUploadResponse frBillResult = IocService.NetworkRequestAsync<IMemberAPI, BillUploadResponse>(NetworkRequestEnum.SaleOutDeposit, bill).Result;
+                    BillUploadResponse frBillResult = IocService.NetworkRequestAsync<IMemberAPI, BillUploadResponse>(NetworkRequestEnum.MemberClientDeposit, bill).Result;
                     return new Tuple<Func<BillUploadResponse>, BillUploadResponse>(null, frBillResult);
                 });
                 // On failure the form stays open with the selection kept, and nothing is printed.
@@ -339,8 +339,8 @@ namespace ZalneVio.MemberPlugin
             _currentProductList = new List<MemberClientDepositProductDetailResponse>();
             var pageResult = LoadingWaitForm.ShowLoadingForm<List<MemberClientDepositProductDetailResponse>>(() =>
             {
-                MemberClientDepositProductListResponse products = IocService.NetworkRequestAsync<IMemberAPI, MemberClientDepositProductListResponse>(NetworkRequestEnum.GetDepositProductExtractByPage,
-                    MemberInfo.MemberUser.Id, this.txtSearch.TextBoxText, 0, this.dataGrid.PageCount).Result;
+                MemberClientDepositProductListResponse products = IocService.NetworkRequestAsync<IMemberAPI, MemberClientDepositProductListResponse>(NetworkRequestEnum.GetMemberClientDepositProductDetails,
+                    CommonBasicData.PosBindInfo.StoreId, MemberInfo.MemberUser.Id, this.txtSearch.TextBoxText, 0, this.dataGrid.PageCount).Result;
                 // The total is refreshed only here, on a new search. Page changes keep it.
                 this.dataGrid.DataCountTotal = products.TotalCount;
                 return new Tuple<Func<List<MemberClientDepositProductDetailResponse>>, List<MemberClientDepositProductDetailResponse>>(null, products.Items);

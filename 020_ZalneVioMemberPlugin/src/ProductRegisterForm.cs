@@ -178,7 +178,7 @@ namespace ZalneVio.MemberPlugin
                 //上传寄存账单
                 BillUploadResponse response = LoadingWaitForm.ShowLoadingForm(() =>
                 {
-                    return new Tuple<Func<BillUploadResponse>, BillUploadResponse>(null, IocService.NetworkRequestAsync<IMemberAPI, BillUploadResponse>(NetworkRequestEnum.InsertClientDepositBill, bill).Result);
+                    return new Tuple<Func<BillUploadResponse>, BillUploadResponse>(null, IocService.NetworkRequestAsync<IMemberAPI, BillUploadResponse>(NetworkRequestEnum.MemberClientDeposit, bill).Result);
                 });
                 // On failure the form stays open with the selection intact, so staff can retry.
                 // Nothing is printed.
@@ -506,7 +506,7 @@ namespace ZalneVio.MemberPlugin
                     MaxResultCount = maxResultCount,
                     IsErpBillQueryBatchNoProductionDutDate = true
                 };
-                var response = IocService.NetworkRequestAsync<IBillAPI, BillDatasResponse>(NetworkRequestEnum.QueryClientBillByPage, input).Result;
+                var response = IocService.NetworkRequestAsync<IBillAPI, BillDatasResponse>(NetworkRequestEnum.GetBillList4MemberDepositBill, input).Result;
                 // Stored here because BtnSwitch_Click reads it to decide whether bill mode can be
                 // entered.
                 billList.DataCountTotal = response.TotalCount;//总条数

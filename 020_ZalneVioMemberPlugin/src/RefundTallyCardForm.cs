@@ -144,7 +144,7 @@ namespace ZalneVio.MemberPlugin
             //提交到后台
             var refundStatus = LoadingWaitForm.ShowLoadingForm(() =>
             {
-                var result = IocService.NetworkRequestAsync<IMemberAPI, MemberPersonEntity>(NetworkRequestEnum.MembeCounterCardRefund, bTallyCardParameter).Result;
+                var result = IocService.NetworkRequestAsync<IMemberAPI, MemberPersonEntity>(NetworkRequestEnum.MemberBackCounterCard, bTallyCardParameter).Result;
                 RefreshTallyCardDatas?.Invoke(sender, e);
                 return new Tuple<Func<MemberPersonEntity>, MemberPersonEntity>(null, result);
             });

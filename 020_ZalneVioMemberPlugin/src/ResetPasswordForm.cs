@@ -74,7 +74,7 @@ namespace ZalneVio.MemberPlugin
             };
 
             //会员重置密码
-            var person = LoadingWaitForm.ShowLoadingForm<MemberPersonEntity>(() => new Tuple<Func<MemberPersonEntity>, MemberPersonEntity>(null, IocService.NetworkRequestAsync<IMemberAPI, MemberPersonEntity>(NetworkRequestEnum.ResetMemberPassword, new object[] { carNumberDto }).Result), null);
+            var person = LoadingWaitForm.ShowLoadingForm<MemberPersonEntity>(() => new Tuple<Func<MemberPersonEntity>, MemberPersonEntity>(null, IocService.NetworkRequestAsync<IMemberAPI, MemberPersonEntity>(NetworkRequestEnum.MemberResetPassword, new object[] { carNumberDto }).Result), null);
 
             //对会员信息判空
             if (!CheckMemberNull(person))

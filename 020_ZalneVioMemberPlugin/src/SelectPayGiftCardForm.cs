@@ -145,7 +145,7 @@ namespace ZalneVio.MemberPlugin
             {
                 // The request blocks on Result inside the loading form, so datas is filled before
                 // the check below.
-                datas = IocService.NetworkRequestAsync<IGiftCardAPI, List<GiftCardBatchDetailWithGiftCardCorrelationDto>>(NetworkRequestEnum.SearchGiftCardBatchDetail, input).Result;
+                datas = IocService.NetworkRequestAsync<IGiftCardAPI, List<GiftCardBatchDetailWithGiftCardCorrelationDto>>(NetworkRequestEnum.GetGiftCardBatchDetailWithGiftCardCorrelation, input).Result;
             });
             if (datas.Count <= 0)
             {

@@ -104,7 +104,7 @@ namespace ZalneVio.MemberPlugin
             LoadingWaitForm.ShowLoadingForm(() =>
             {
                 //会员积分储值记录
-                payDetailResponse = IocService.NetworkRequestAsync<IMemberAPI, MemberStoredHistoryDetailResponse>(NetworkRequestEnum.GetMemberStoreHistory, payDetailParameter).Result;
+                payDetailResponse = IocService.NetworkRequestAsync<IMemberAPI, MemberStoredHistoryDetailResponse>(NetworkRequestEnum.GetMemberDepositHistory, payDetailParameter).Result;
                 this.dataGrid.DataCountTotal = payDetailResponse.TotalCount;
             });
             // With no response the grid stays empty, since its rows were already cleared.

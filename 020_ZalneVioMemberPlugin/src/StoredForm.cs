@@ -194,7 +194,7 @@ namespace ZalneVio.MemberPlugin
                     ClientShiftKey = CommonBasicData.ShiftData.ShiftKey,
                 };
                 // .Result blocks until the request completes.
-                MemberPersonEntity m = IocService.NetworkRequestAsync<IMemberAPI, MemberPersonEntity>(NetworkRequestEnum.MemberStoredRequest, request).Result;
+                MemberPersonEntity m = IocService.NetworkRequestAsync<IMemberAPI, MemberPersonEntity>(NetworkRequestEnum.MemberStored, request).Result;
                 if (m == null)
                 {
                     LogLibrary.DebugLoggerWrite("储值时服务器返回结果为空", "储值时服务器返回会员信息为空");
@@ -220,7 +220,7 @@ namespace ZalneVio.MemberPlugin
                     }
                     if (memberGiftCouponRequestList.Count > 0)
                     {
-                        giftCouponList = IocService.NetworkRequestAsync<ICouponAPI, List<GiftCouponResponse>>(NetworkRequestEnum.MemberGiftCouponByPackage, memberGiftCouponRequestList).Result;
+                        giftCouponList = IocService.NetworkRequestAsync<ICouponAPI, List<GiftCouponResponse>>(NetworkRequestEnum.ProjectPackageGiftCoupons, memberGiftCouponRequestList).Result;
                         if (giftCouponList != null && giftCouponList.Count > 0)
                         {
                             // This is the number of coupons returned, used only in the log line.
@@ -239,7 +239,7 @@ namespace ZalneVio.MemberPlugin
                     }
                     if (GiftCardgrantInputs.Count > 0)
                     {
-                        giftCardList = IocService.NetworkRequestAsync<IGiftCardAPI, List<ProjectPackageGiftGiftCardResultResponse>>(NetworkRequestEnum.GiftCardPackage_Gift, GiftCardgrantInputs).Result;
+                        giftCardList = IocService.NetworkRequestAsync<IGiftCardAPI, List<ProjectPackageGiftGiftCardResultResponse>>(NetworkRequestEnum.ProjectPackageGiftGiftCard, GiftCardgrantInputs).Result;
                         if (giftCardList != null && giftCardList.Count > 0)
                         {
                             giftCardInfoString = giftCardList.Count.ToString("0");
@@ -248,7 +248,7 @@ namespace ZalneVio.MemberPlugin
 
                     // The member is fetched again after the gifts are granted, so the returned
                     // entity comes from after the grant. This happens only in package mode.
-                    m = IocService.NetworkRequestAsync<IMemberAPI, MemberPersonEntity>(NetworkRequestEnum.MemberGetModel, m.Id.ToString()).Result;
+                    m = IocService.NetworkRequestAsync<IMemberAPI, MemberPersonEntity>(NetworkRequestEnum.GetMemberInfo, m.Id.ToString()).Result;
                     if (m == null)
                     {
                         LogLibrary.DebugLoggerWrite("储值赠券刷新会员信息", "消费赠券刷新会员信息时，服务器返回会员信息为空");
@@ -470,7 +470,7 @@ namespace ZalneVio.MemberPlugin
             // checked, replacing the previous list.
             LoadingWaitForm.ShowLoadingForm(() =>
             {
-                _depositPackages = IocService.NetworkRequestAsync<IMemberAPI, List<MemberDepositPackageResponse>>(NetworkRequestEnum.MemberGetDepositPackageList, MemberInfo.MemberUser.Id).Result;
+                _depositPackages = IocService.NetworkRequestAsync<IMemberAPI, List<MemberDepositPackageResponse>>(NetworkRequestEnum.GetMemberDepositPackageList, MemberInfo.MemberUser.Id).Result;
             });
 
             // The items are cleared before refilling so the combo indexes stay aligned with

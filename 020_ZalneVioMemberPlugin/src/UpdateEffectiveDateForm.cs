@@ -44,7 +44,7 @@ namespace ZalneVio.MemberPlugin
             var updateResultDto =
                     LoadingWaitForm.ShowLoadingForm(() =>
                                       new Tuple<Func<Entitys.ClientEntity.MemberPersonEntity>, Entitys.ClientEntity.MemberPersonEntity>(null,
-                                      Services.IocService.NetworkRequestAsync<IMemberAPI, Entitys.ClientEntity.MemberPersonEntity>(NetworkRequestEnum.UpdateEffectiveDate, updateDto).Result));
+                                      Services.IocService.NetworkRequestAsync<IMemberAPI, Entitys.ClientEntity.MemberPersonEntity>(NetworkRequestEnum.ModifyPersonEffectiveDate, updateDto).Result));
 
             // A failed check returns before MemberInfo is replaced, so the form stays open with
             // the old member data.

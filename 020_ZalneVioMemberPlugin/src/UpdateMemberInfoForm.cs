@@ -186,7 +186,7 @@ namespace ZalneVio.MemberPlugin
             {
                 return new Tuple<Func<MemberPersonEntity>, MemberPersonEntity>(null,
                     IocService.NetworkRequestAsync<IMemberAPI, MemberPersonEntity>
-                    (NetworkRequestEnum.ModifyMember, updateDto).Result);
+                    (NetworkRequestEnum.MemberUpdateInfo, updateDto).Result);
             });
             if (memberInfo == null)
             {

@@ -98,7 +98,7 @@ namespace ZalneVio.MemberPlugin
             // the dialog cannot close while the change is in flight.
             var result = LoadingWaitForm.ShowLoadingForm<MemberPersonEntity>(() =>
             {
-                var mResult = IocService.NetworkRequestAsync<IMemberAPI, MemberPersonEntity>(NetworkRequestEnum.会员资料修改密码接口,
+                var mResult = IocService.NetworkRequestAsync<IMemberAPI, MemberPersonEntity>(NetworkRequestEnum.MemberUpdatePassword,
                             updateDto).Result;
                 return new Tuple<Func<MemberPersonEntity>, MemberPersonEntity>(null, mResult);
             }, null);

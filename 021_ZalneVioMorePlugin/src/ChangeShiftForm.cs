@@ -301,7 +301,7 @@ namespace ZalneVio.MorePlugin
                                         {
                                             // .Result blocks until the request finishes. A null or
                                             // failed response only logs and leaves upload false.
-                                            ShiftUploadResponse resp = IocService.NetworkRequestAsync<IUserAPI, ShiftUploadResponse>(NetworkRequestEnum.upload_shift, shift).Result;
+                                            ShiftUploadResponse resp = IocService.NetworkRequestAsync<IUserAPI, ShiftUploadResponse>(NetworkRequestEnum.PostShift, shift).Result;
                                             if (resp == null || !resp.IsOk)
                                             {
                                                 string message = "未能成功上传班次号" + shift.ShiftKey;

@@ -179,11 +179,11 @@ namespace ZalneVio.MorePlugin
                     object coupon = null;
                     if (_focusButton == btnCoupon)
                     {
-                        coupon = IocService.NetworkRequestAsync<ICouponAPI, CouponMasterEntity>(NetworkRequestEnum.CouponCheckAndGetCoupon, txtSearch.TextBoxText).Result;
+                        coupon = IocService.NetworkRequestAsync<ICouponAPI, CouponMasterEntity>(NetworkRequestEnum.GetCouponMaster, txtSearch.TextBoxText).Result;
                     }
                     else
                     {
-                        coupon = IocService.NetworkRequestAsync<ICouponAPI, List<CouponMasterEntity>>(NetworkRequestEnum.MemberGetCanUseCoupon, mPerson.MemberUser.Id.ToString()).Result;
+                        coupon = IocService.NetworkRequestAsync<ICouponAPI, List<CouponMasterEntity>>(NetworkRequestEnum.GetMemberCouponMaster, mPerson.MemberUser.Id.ToString()).Result;
                     }
                     if (coupon == null)
                     {
@@ -275,7 +275,7 @@ namespace ZalneVio.MorePlugin
             // If the server rejects the redeem, a failure message is shown and the grid and labels
             // stay as they are.
             if(!LoadingWaitForm.ShowLoadingForm(new LoadingWaitForm.LoadingWaitResult<bool>(() => {
-                if (!IocService.NetworkRequestAsync<ICouponAPI, bool>(NetworkRequestEnum.CouponUse,couponNo).Result)
+                if (!IocService.NetworkRequestAsync<ICouponAPI, bool>(NetworkRequestEnum.UseCoupon,couponNo).Result)
                 {
                     return LoadingMessageBoxEx<bool>(
                         new TipContentEntity<bool>

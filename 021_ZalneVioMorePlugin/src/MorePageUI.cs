@@ -432,7 +432,7 @@ namespace ZalneVio.MorePlugin
                     // A true result means the server data was rebuilt since binding. The update
                     // stops here and only sets exitApp; the exit itself happens after the loading
                     // form closes.
-                    if (IocService.NetworkRequestAsync<ISystemAPI, bool>(NetworkRequestEnum.ServerDataCheck, apiReq, bindTimeStr).Result)
+                    if (IocService.NetworkRequestAsync<ISystemAPI, bool>(NetworkRequestEnum.ServerResetTime, apiReq, bindTimeStr).Result)
                     {
                         var msgContent = new TipContentEntity<bool>();
                         msgContent.MessageBoxType = MessageTypeEnum.失败;
@@ -630,7 +630,7 @@ namespace ZalneVio.MorePlugin
 
                 //区域
                 string zoneStr = $"{CommonBasicData.PosBindInfo.TenancyName}/{CommonBasicData.PosBindInfo.Id}_{CommonBasicData.PosBindInfo.PosCode}";
-                IocService.NetworkRequestAsync<ISystemAPI>(NetworkRequestEnum.UploadLogFile, 1, zipFilePath, zoneStr).Wait();
+                IocService.NetworkRequestAsync<ISystemAPI>(NetworkRequestEnum.FileServerUploadFile, 1, zipFilePath, zoneStr).Wait();
                 result = true;
             });
             if (!result)

@@ -189,7 +189,7 @@ namespace ZalneVio.MorePlugin
                                     // The anonymous object takes its member name from the local
                                     // variable, so renaming strBuffer also renames the member sent
                                     // with the request.
-                                    var upload = IocService.NetworkRequestAsync<ISystemAPI, UploadFileInfoResponse>(NetworkRequestEnum.UploadTemplateFile, new object[] { new { strBuffer } }).Result;
+                                    var upload = IocService.NetworkRequestAsync<ISystemAPI, UploadFileInfoResponse>(NetworkRequestEnum.UploadFile, new object[] { new { strBuffer } }).Result;
                                     if (!upload.IsSuccess)
                                     {
                                         // On failure the server's ReturnData becomes the message
@@ -213,7 +213,7 @@ namespace ZalneVio.MorePlugin
                             return;
                         if (LoadingWaitForm.ShowLoadingForm<bool>(() =>
                         {
-                            var url = IocService.NetworkRequestAsync<ISystemAPI, string>(NetworkRequestEnum.DownloadTemplateFile).Result;
+                            var url = IocService.NetworkRequestAsync<ISystemAPI, string>(NetworkRequestEnum.GetFileUrl).Result;
                             // An empty or blank URL means the server has no uploaded template yet.
                             if (string.IsNullOrWhiteSpace(url))
                             {

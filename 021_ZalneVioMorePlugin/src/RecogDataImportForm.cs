@@ -372,7 +372,7 @@ namespace ZalneVio.MorePlugin
                         break;
                 }
                 //获取图片卡号与已存在数据做比较
-                var checks = await IocService.NetworkRequestAsync<IMemberAPI, List<string>>(NetworkRequestEnum.MEMBER_09, recogType, checkDatas.Keys.ToList());
+                var checks = await IocService.NetworkRequestAsync<IMemberAPI, List<string>>(NetworkRequestEnum.GetExistDatas, recogType, checkDatas.Keys.ToList());
                 Dictionary<string, FileInfo> uploadFiles = new Dictionary<string, FileInfo>();
                 foreach (var item in checkDatas)
                 {
@@ -433,7 +433,7 @@ namespace ZalneVio.MorePlugin
                         // the request. The finally block records a duration for failed uploads
                         // too.
                         st.Restart();
-                        var datas = await IocService.NetworkRequestAsync<IMemberAPI, CalmebexFaceRecogOutput<FaceRecogCollectDataEntity>>(NetworkRequestEnum.MEMBER_04, requeset);
+                        var datas = await IocService.NetworkRequestAsync<IMemberAPI, CalmebexFaceRecogOutput<FaceRecogCollectDataEntity>>(NetworkRequestEnum.FaceRecogCollect, requeset);
                         vTip += $"卡号{keys[i]}，导入成功。[{fileName}]";
                         if (!string.IsNullOrEmpty(datas?.Msg))
                         {

@@ -73,7 +73,7 @@ namespace ZalneVio.MorePlugin
                     var BillId = dataGrid[0, dataGrid.CurrentCell.RowIndex].Tag;
                     // The request is waited on with .Result inside the loading form's callback, so
                     // nothing is printed until the statistics come back.
-                    var statisticInfo = IocService.NetworkRequestAsync<IUserAPI, ShiftStatisticResponse>(NetworkRequestEnum.GetUserShiftStatistic, BillId).Result;//shfitKey
+                    var statisticInfo = IocService.NetworkRequestAsync<IUserAPI, ShiftStatisticResponse>(NetworkRequestEnum.GetShiftStatistic, BillId).Result;//shfitKey
                     if (statisticInfo != null)
                     {
                         result = new ChangeShiftBillEntity();
@@ -168,7 +168,7 @@ namespace ZalneVio.MorePlugin
         {
             LoadingWaitForm.ShowLoadingForm(()=>{
                 // Times is filled inside the loading callback and checked only after it returns.
-                Times = IocService.NetworkRequestAsync<IUserAPI, List<UserChangeShiftTimesResponse>>(NetworkRequestEnum.GetLoginShiftList).Result;
+                Times = IocService.NetworkRequestAsync<IUserAPI, List<UserChangeShiftTimesResponse>>(NetworkRequestEnum.GetShiftList).Result;
             });
             // A null or empty list closes the form at once, so there is never a row-less grid to
             // print from.

@@ -713,7 +713,7 @@ namespace ZalneVio.MorePlugin
                     {
                         time = ((DateTime)posInfo.BindTime).ToString("yyyy-MM-dd HH:mm:ss");
                     }
-                    if (IocService.NetworkRequestAsync<ISystemAPI, bool>(NetworkRequestEnum.PosBindGetBindVersion, bindInfo, time).Result)
+                    if (IocService.NetworkRequestAsync<ISystemAPI, bool>(NetworkRequestEnum.ServerResetTime, bindInfo, time).Result)
                     {
                         TipContentEntity<bool> tipContent = new TipContentEntity<bool>()
                         {

@@ -119,7 +119,7 @@ namespace ZalneVio.MorePlugin
                     Password = this.txtNewPwd.Content.Trim()
                 };
                 // Result blocks until the request finishes, inside the loading form's delegate.
-                var repm = IocService.NetworkRequestAsync<IUserAPI, bool?>(NetworkRequestEnum.User_070_UpdatePassword, model).Result;
+                var repm = IocService.NetworkRequestAsync<IUserAPI, bool?>(NetworkRequestEnum.UpdateUserPassword, model).Result;
                 // A null reply counts as a failure, the same as false.
                 if (repm == null || repm == false)
                 {

@@ -1,3 +1,5 @@
+using ZalneVio.Entitys.ClientEntity;
+using ZalneVio.Entitys.NetworkEntity;
 using ZalneVio.InterfaceCore.NetworkService;
 
 namespace ZalneVio.NetworkCore

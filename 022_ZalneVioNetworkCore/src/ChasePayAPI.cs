@@ -101,7 +101,7 @@ namespace ZalneVio.NetworkCore
             // ExcutePostMothod adds the common fields and the sign into this same dictionary. A
             // dictionary must serve one request only, because a second pass would Add duplicate
             // keys and throw.
-            JObject jData = ExcutePostMothod(NetworkRequestEnum.创识_统一下单, billNumber, parameterValue);
+            JObject jData = ExcutePostMothod(NetworkRequestEnum.AggregatePay, billNumber, parameterValue);
 
             try
             {
@@ -167,7 +167,7 @@ namespace ZalneVio.NetworkCore
             {
                 // The raw reply is logged so the failing field can be seen, then the exception
                 // goes to the caller.
-                LogLibrary.ErrorLoggerWrite("创识数据处理错误：" + ex.Message, string.Format("创识原始数据({0})：{1}", NetworkRequestEnum.创识_统一下单, jData.TryToJson()));
+                LogLibrary.ErrorLoggerWrite("创识数据处理错误：" + ex.Message, string.Format("创识原始数据({0})：{1}", NetworkRequestEnum.AggregatePay, jData.TryToJson()));
                 throw ex;
             }
         }
@@ -177,7 +177,7 @@ namespace ZalneVio.NetworkCore
         /// </summary>
         public AggregatePayResponse AggregatePayQuery(string billNumber, string payNumber)
         {
-            JObject jData = ExcutePostMothod(NetworkRequestEnum.创识_统一订单支付结果查询, billNumber, new Dictionary<string, string>());
+            JObject jData = ExcutePostMothod(NetworkRequestEnum.AggregatePayQuery, billNumber, new Dictionary<string, string>());
             try
             {
                 AggregatePayResponse response = new AggregatePayResponse();
@@ -210,7 +210,7 @@ namespace ZalneVio.NetworkCore
             }
             catch (Exception ex)
             {
-                LogLibrary.ErrorLoggerWrite("创识数据处理错误：" + ex.Message, string.Format("创识原始数据({0})：{1}", NetworkRequestEnum.创识_统一订单支付结果查询, jData.TryToJson()));
+                LogLibrary.ErrorLoggerWrite("创识数据处理错误：" + ex.Message, string.Format("创识原始数据({0})：{1}", NetworkRequestEnum.AggregatePayQuery, jData.TryToJson()));
                 throw ex;
             }
         }
@@ -229,7 +229,7 @@ namespace ZalneVio.NetworkCore
             parameterValue.Add("out_refund_no", outRefundNo);
             parameterValue.Add("refund_fee", refundAmount);
             parameterValue.Add("attach", CommonBasicData.PosBindInfo.StoreName);
-            JObject jData = ExcutePostMothod(NetworkRequestEnum.创识_统一订单退款, outTradeNo, parameterValue);
+            JObject jData = ExcutePostMothod(NetworkRequestEnum.AggregatePayRefund, outTradeNo, parameterValue);
             try
             {
                 AggregatePayResponse response = new AggregatePayResponse();
@@ -249,7 +249,7 @@ namespace ZalneVio.NetworkCore
             }
             catch (Exception ex)
             {
-                LogLibrary.ErrorLoggerWrite("创识数据处理错误：" + ex.Message, string.Format("创识原始数据({0})：{1}", NetworkRequestEnum.创识_统一订单退款, jData.TryToJson()));
+                LogLibrary.ErrorLoggerWrite("创识数据处理错误：" + ex.Message, string.Format("创识原始数据({0})：{1}", NetworkRequestEnum.AggregatePayRefund, jData.TryToJson()));
                 throw ex;
             }
         }
@@ -358,7 +358,7 @@ namespace ZalneVio.NetworkCore
             // must not run two requests at once.
             _request = request;
             _requestAtt = _request.GetEnumAttribute<NetworkRequestAttribute>();
-            _requestAtt.PayAttributeData(PayTypeEnum.创识, _request);
+            _requestAtt.PayAttributeData(PayTypeEnum.ChasePay, _request);
             return Post<JObject>(parameterValue);
         }
 

@@ -1059,7 +1059,7 @@ namespace ZalneVio.NetworkCore
             return response;
         }
 
-        public VELLEZOProductListResponse GetVELLEZOGetGjpGoodsUnits(int pageNo, int pageSize, string keywords, string entryCode, string categoryCode,int searchServiceProduct)
+        public VELLEZOProductListResponse GetVELLEZOGetObneniaGoodsUnits(int pageNo, int pageSize, string keywords, string entryCode, string categoryCode,int searchServiceProduct)
         {
             Dictionary<string, string> param = new Dictionary<string, string>();
 
@@ -1075,7 +1075,7 @@ namespace ZalneVio.NetworkCore
             return Get<VELLEZOProductListResponse>(param);
         }
 
-        public VELLEZOContactsItemResponse GetGjpCompany(string searchStr, int pageNo, int pageSize)
+        public VELLEZOContactsItemResponse GetObneniaCompany(string searchStr, int pageNo, int pageSize)
         {
             Dictionary<string, string> dictionary = new Dictionary<string, string>();
             // CompanyType is fixed to "2" and IfDeleted to "1" for every call. The search text is
@@ -1089,7 +1089,7 @@ namespace ZalneVio.NetworkCore
             return Get<VELLEZOContactsItemResponse>(dictionary);
         }
 
-        public List<VELLEZOSettlementResponse> GetGjpSubject(string searchStr)
+        public List<VELLEZOSettlementResponse> GetObneniaSubject(string searchStr)
         {
             Dictionary<string, string> dictionary = new Dictionary<string, string>();
             // IfDeleted is fixed to "1", the same as in the company and warehouse lookups.
@@ -1172,10 +1172,10 @@ namespace ZalneVio.NetworkCore
         /// <param name="pageNo">查询页码</param>
         /// <param name="pageSize">查询条数</param>
         /// <returns></returns>
-        public VELLEZOWarehousesItemResponse GetGjpWhs(string searchStr, int pageNo, int pageSize)
+        public VELLEZOWarehousesItemResponse GetObneniaWhs(string searchStr, int pageNo, int pageSize)
         {
             Dictionary<string, string> dictionary = new Dictionary<string, string>();
-            // Same paging keys as GetGjpCompany. PageNO keeps this exact casing in all these
+            // Same paging keys as GetObneniaCompany. PageNO keeps this exact casing in all these
             // partner calls.
             dictionary.Add("PageNO", pageNo.ToString());
             dictionary.Add("PageSize", pageSize.ToString());
@@ -1218,7 +1218,7 @@ namespace ZalneVio.NetworkCore
         /// <summary>
         /// 盘点用商品资料
         /// </summary>
-        public VELLEZOProductList4StockCheckResponse GetGjpGoodsUnits4StockCheck(int pageNo, int pageSize, string goodsCode, string entryCode, int whsId)
+        public VELLEZOProductList4StockCheckResponse GetObneniaGoodsUnits4StockCheck(int pageNo, int pageSize, string goodsCode, string entryCode, int whsId)
         {
             Dictionary<string, string> param = new Dictionary<string, string>();
 

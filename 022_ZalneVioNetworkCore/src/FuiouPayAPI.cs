@@ -118,7 +118,7 @@ namespace ZalneVio.NetworkCore
                                     $"{{\"trade_no\":\"{transaction_id}\",\"pay_type\":\"{_payTypeString}\"}}";
                             }
                             break;
-                        case NetworkRequestEnum.AggregatePaySelect:
+                        case NetworkRequestEnum.AggregatePayQuery:
                             var trans_stat = xmlLstElements.First(n => n.Name.LocalName.Equals("trans_stat")).Value;
                             switch (trans_stat)
                             {
@@ -182,7 +182,7 @@ namespace ZalneVio.NetworkCore
                 mchnt_order_no = billNumber,
                 random_str = Guid.NewGuid().ToString("N")
             };
-            return ExcutePostMothod(NetworkRequestEnum.AggregatePaySelect, cmd);
+            return ExcutePostMothod(NetworkRequestEnum.AggregatePayQuery, cmd);
         }
         #endregion
 
@@ -325,7 +325,7 @@ namespace ZalneVio.NetworkCore
             _requestParameter = HttpUtility.UrlEncode(sb.ToString(), Encoding.GetEncoding("gb2312"));
             _request = request;
             _requestAtt = _request.GetEnumAttribute<NetworkRequestAttribute>();
-            _requestAtt.PayAttributeData(PayTypeEnum.Fuiou, _request);
+            _requestAtt.PayAttributeData(PayTypeEnum.FuiouPay, _request);
 
             return Post<AggregatePayResponse>();
         }

@@ -319,7 +319,7 @@ namespace ZalneVio.NetworkCore
         public void Dispose()
         {
             // After this, RequestParameter is null, so any further Post or Get throws.
-            this._request = NetworkRequestEnum.无;
+            this._request = NetworkRequestEnum.None;
 
             this._requestAtt = null;
             this.RequestParameter = null;

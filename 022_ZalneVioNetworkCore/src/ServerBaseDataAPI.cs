@@ -68,7 +68,7 @@ namespace ZalneVio.NetworkCore
 
             // This changes the endpoint for this instance. The following quick-category call, and
             // every later call on the same instance after this method returns, go to PosUrl.
-            _request = NetworkRequestEnum.PosUrl;
+            _request = NetworkRequestEnum.GetBaseQuickProductCategoryList;
 
             // Must come after the endpoint switch above. Otherwise the quick categories would be
             // requested from the first endpoint.

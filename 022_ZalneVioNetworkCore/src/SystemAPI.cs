@@ -28,7 +28,7 @@ namespace ZalneVio.NetworkCore
         {
             // A file upload returns no parsed result, so its response is never handed to the base
             // parser, whatever format it declares.
-            if (this._request == NetworkRequestEnum.RequestUploadFile)
+            if (this._request == NetworkRequestEnum.FileServerUploadFile)
                 return default(T);
             return base.ResultProcessing<T>(content);
         }

@@ -68,36 +68,5 @@ namespace ZalneVio.NetworkCore
         {
             return this.Post<PagedResultDto<UserInfoEntity>>(input);
         }
-
-        #region 调用方的请求名
-
-        // IocService 按请求名（NetworkRequestEnum 成员名）查找方法；调用方所用的请求名各自转到本类的同一实现。
-
-        /// <summary>
-        /// 请求名 GetLoginShiftList，同 <see cref="GetShiftList"/>
-        /// </summary>
-        public List<UserChangeShiftTimesResponse> GetLoginShiftList() => this.GetShiftList();
-
-        /// <summary>
-        /// 请求名 GetUserShiftStatistic，同 <see cref="GetShiftStatistic"/>
-        /// </summary>
-        public ShiftStatisticResponse GetUserShiftStatistic(string shiftKey) => this.GetShiftStatistic(shiftKey);
-
-        /// <summary>
-        /// 请求名 ShiftUpload，同 <see cref="PostShift"/>
-        /// </summary>
-        public ShiftUploadResponse ShiftUpload(ClientShiftEntity data) => this.PostShift(data);
-
-        /// <summary>
-        /// 请求名 upload_shift，同 <see cref="PostShift"/>
-        /// </summary>
-        public ShiftUploadResponse upload_shift(ClientShiftEntity data) => this.PostShift(data);
-
-        /// <summary>
-        /// 请求名 User_070_UpdatePassword，同 <see cref="UpdateUserPassword"/>
-        /// </summary>
-        public bool? User_070_UpdatePassword(UpdatePasswordRequest req) => this.UpdateUserPassword(req);
-
-        #endregion
     }
 }

@@ -127,7 +127,7 @@ namespace ZalneVio.NetworkCore
                 parameterValue.Add("goods_detail", args[0].ToString());
             }
 
-            return ExcutePostMothod(NetworkRequestEnum.Calmebex_统一下单, billNumber, parameterValue);
+            return ExcutePostMothod(NetworkRequestEnum.AggregatePay, billNumber, parameterValue);
         }
 
         /// <summary>
@@ -140,7 +140,7 @@ namespace ZalneVio.NetworkCore
         {
             SortedDictionary<string, object> parameterValue = new SortedDictionary<string, object>();
             parameterValue.Add("order_type", GetPayTypeIndex(payNumber));
-            return ExcutePostMothod(NetworkRequestEnum.Calmebex_订单查询, billNumber, parameterValue);
+            return ExcutePostMothod(NetworkRequestEnum.AggregatePayQuery, billNumber, parameterValue);
         }
 
         /// <summary>
@@ -158,7 +158,7 @@ namespace ZalneVio.NetworkCore
             // example, payTotal 0 and Amount 30 give "30" for both.
             content.Add("total_fee", payTotal > 0 ? payTotal.ToString("0.##") : refundAmount);
             content.Add("refund_amount", refundAmount);
-            return ExcutePostMothod(NetworkRequestEnum.Calmebex_订单退款, outTradeNo, content);
+            return ExcutePostMothod(NetworkRequestEnum.AggregatePayRefund, outTradeNo, content);
         }
 
         #endregion
@@ -176,9 +176,9 @@ namespace ZalneVio.NetworkCore
         {
             // The token endpoint is selected before fetching the token, and the business request
             // is selected again before the final post.
-            _request = NetworkRequestEnum.Calmebex_Token;
+            _request = NetworkRequestEnum.AggregatePayToken;
             _requestAtt = _request.GetEnumAttribute<NetworkRequestAttribute>();
-            _requestAtt.PayAttributeData(PayTypeEnum.Calmebex, _request);
+            _requestAtt.PayAttributeData(PayTypeEnum.VeltaTro, _request);
             AggregatePayResponse tokenResponse = AggregatePayToken();
             if (tokenResponse != null && tokenResponse.Success)
             {
@@ -209,7 +209,7 @@ namespace ZalneVio.NetworkCore
                     RequestParameter.Header = _header;
                     _request = request;
                     _requestAtt = _request.GetEnumAttribute<NetworkRequestAttribute>();
-                    _requestAtt.PayAttributeData(PayTypeEnum.Calmebex, _request);
+                    _requestAtt.PayAttributeData(PayTypeEnum.VeltaTro, _request);
                     return Post<AggregatePayResponse>(parameterValue);
                 }
             }

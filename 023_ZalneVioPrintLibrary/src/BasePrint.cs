@@ -167,7 +167,7 @@ namespace ZalneVio.PrintLibrary
         {
             try
             {
-                return IocService.NetworkRequestAsync<IMemberAPI, MemberPersonEntity>(NetworkRequestEnum.QueryMemberInfoByMemberId, memberUserId.ToString()).Result;
+                return IocService.NetworkRequestAsync<IMemberAPI, MemberPersonEntity>(NetworkRequestEnum.GetMemberInfo, memberUserId.ToString()).Result;
             }
             catch (Exception ex)
             {
@@ -208,7 +208,7 @@ namespace ZalneVio.PrintLibrary
             {
                 // If the request fails, 0 is returned, so a failed lookup prints the same as a
                 // bill with no points.
-                return IocService.NetworkRequestAsync<IBillAPI, int>(NetworkRequestEnum.QueryBillPoint, bill).Result;
+                return IocService.NetworkRequestAsync<IBillAPI, int>(NetworkRequestEnum.BillPoint, bill).Result;
             }
             catch (Exception ex)
             {
@@ -239,7 +239,7 @@ namespace ZalneVio.PrintLibrary
         /// <returns></returns>
         protected virtual LocalSystemDataEntity GetPrintConfigData(string key)
         {
-            return IocService.DBOperaion<ILocalSystemDataBLL, LocalSystemDataEntity>(DatabaseOperationEnum.QuerySystemData, key);
+            return IocService.DBOperaion<ILocalSystemDataBLL, LocalSystemDataEntity>(DatabaseOperationEnum.GetLocalSystemData, key);
         }
 
 

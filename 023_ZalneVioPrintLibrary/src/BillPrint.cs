@@ -228,7 +228,7 @@ namespace ZalneVio.PrintLibrary
             {
                 printEntity.StoreName = "零售单【练习模式】";
             }
-            else if (bill.BillState == BillStateEnum.Suspend)
+            else if (bill.BillState == BillStateEnum.HangUp)
             {//挂单的打印标识
                 printEntity.StoreName += "【挂单】";
             }
@@ -251,7 +251,7 @@ namespace ZalneVio.PrintLibrary
             // for both receivable and final, because nothing has been collected yet.
             string receivableTotal = (bill.FinalTotal + bill.OddChangePrice).ToString("0.##");
             string finalTotal = bill.FinalTotal.ToString("0.##");
-            if (bill.BillState == BillStateEnum.Suspend)
+            if (bill.BillState == BillStateEnum.HangUp)
             {
                 receivableTotal = "0";
                 finalTotal = "0";

@@ -67,7 +67,7 @@ namespace ZalneVio.PrintLibrary
                     // Payment types outside these three cases do not appear on the slip.
                     switch (shiftItem.PaymentWayType)
                     {
-                        case ChangeShiftPaymentWayTypeEnum.CashPayment:
+                        case ChangeShiftPaymentWayTypeEnum.Bill:
                             printEntity.PaymentWayList.Add(new ChangeShiftPaymentWay
                             {
                                 CashPaymentWay = shiftItem.PaymentWayName,
@@ -75,7 +75,7 @@ namespace ZalneVio.PrintLibrary
                                 CashPayCount = shiftItem.OrderCount.ToString()
                             });
                             break;
-                        case ChangeShiftPaymentWayTypeEnum.MemberPayment:
+                        case ChangeShiftPaymentWayTypeEnum.Member:
                             printEntity.MemberPaymentWayList.Add(new ChangeShiftMemberPaymentWay
                             {
                                 MemberPaymentWay = shiftItem.PaymentWayName,
@@ -157,7 +157,7 @@ namespace ZalneVio.PrintLibrary
                     {
                         switch (shiftItem.PaymentWayType)
                         {
-                            case ChangeShiftPaymentWayTypeEnum.CashPayment:
+                            case ChangeShiftPaymentWayTypeEnum.Bill:
                                 printEntity.PaymentWayList.Add(new ChangeShiftPaymentWay
                                 {
                                     CashPaymentWay = shiftItem.PaymentWayName,
@@ -165,7 +165,7 @@ namespace ZalneVio.PrintLibrary
                                     CashPayCount = shiftItem.OrderCount.ToString()
                                 });
                                 break;
-                            case ChangeShiftPaymentWayTypeEnum.MemberPayment:
+                            case ChangeShiftPaymentWayTypeEnum.Member:
                                 printEntity.MemberPaymentWayList.Add(new ChangeShiftMemberPaymentWay
                                 {
                                     MemberPaymentWay = shiftItem.PaymentWayName,

@@ -1,6 +1,5 @@
 using ZalneVio.CommonData;
 using ZalneVio.Entitys.ClientEntity;
-using ZalneVio.Entitys.ServicesEntity;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

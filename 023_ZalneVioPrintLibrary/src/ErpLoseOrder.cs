@@ -1,10 +1,8 @@
 using ZalneVio.CommonData;
-using ZalneVio.CommonEntitys.KeyMouseMonitorEntity;
 using ZalneVio.Entitys.NetworkEntity;
 using ZalneVio.Services;
 using System.Collections.Generic;
 using System.Linq;
-using static ZalneVio.CommonEntitys.Print.PrintCommonEntity;
 
 namespace ZalneVio.PrintLibrary
 {

@@ -1,7 +1,6 @@
 using ZalneVio.CommonData;
 using ZalneVio.CommonLibrary;
 using ZalneVio.Entitys.ClientEntity;
-using ZalneVio.InterfaceCore.PrintLibrary;
 using ZalneVio.PrintLibrary;
 using System;
 using System.Collections.Generic;
@@ -35,7 +34,7 @@ namespace ZalneVio.PrintLibrary
             }
             else
             {
-                if (bill.BillState == BillStateEnum.Hangup)
+                if (bill.BillState == BillStateEnum.HangUp)
                 {
                     PrintInfo.StoreName += "【挂单】";
                 }

@@ -1,10 +1,7 @@
 using ZalneVio.CommonData;
 using ZalneVio.CommonLibrary;
-using ZalneVio.CommonLibrary.Reporting;
 using ZalneVio.Entitys.ClientEntity;
 using ZalneVio.Entitys.NetworkEntity;
-using ZalneVio.PrintLibrary.ClientPrintImpl;
-using ZalneVio.ProxyServices;
 using System.Collections.Generic;
 
 namespace ZalneVio.PrintLibrary

@@ -1,9 +1,6 @@
 using ZalneVio.CommonData;
 using ZalneVio.CommonLibrary;
-using ZalneVio.CommonLibrary.Reporting;
 using ZalneVio.Entitys.ClientEntity;
-using ZalneVio.PrintLibrary.ClientPrintImpl;
-using ZalneVio.ProxyServices;
 using System.Collections.Generic;
 
 namespace ZalneVio.PrintLibrary

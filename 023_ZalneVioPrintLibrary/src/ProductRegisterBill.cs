@@ -2,7 +2,6 @@ using ZalneVio.CommonData;
 using ZalneVio.CommonLibrary;
 using ZalneVio.Entitys.ClientEntity;
 using ZalneVio.Entitys.NetworkEntity;
-using ZalneVio.InterfaceCore.PrintLibrary;
 using ZalneVio.PrintLibrary;
 using System.Collections.Generic;
 

@@ -1,8 +1,4 @@
 using ZalneVio.CommonEntitys;
-using ZalneVio.Entitys.ErpEdi;
-using ZalneVio.Services.ErpService;
-using ZalneVio.Services.IService;
-using ZalneVio.Services.Service;
 using Newtonsoft.Json;
 
 namespace ZalneVio.PrintLibrary

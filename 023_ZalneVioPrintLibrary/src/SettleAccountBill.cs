@@ -27,7 +27,7 @@ namespace ZalneVio.PrintLibrary
             // held-bill mark is not added.
             if (CommonBasicData.IsPracticeMode)//练习模式
                 headerDatas.StoreName = "零售单【练习模式】";
-            else if (bill.BillState == BillStateEnum.Hangup)
+            else if (bill.BillState == BillStateEnum.HangUp)
                 headerDatas.StoreName = headerDatas.StoreName + "【挂单】";
             headerDatas.BillPoint = bill.ObtainMemberPoint?.ToString("F0");
             MemberPersonEntity memberDatas = null;
@@ -44,7 +44,7 @@ namespace ZalneVio.PrintLibrary
             // always shows 0 receivable, while FinalTotal is still printed.
             string str1 = (bill.FinalTotal + bill.OddChangePrice).ToString("0.##");
             string str2 = bill.FinalTotal.ToString("0.##");
-            if (bill.BillState == BillStateEnum.Hangup)
+            if (bill.BillState == BillStateEnum.HangUp)
                 str1 = "0";
             headerDatas.ReceivableTotal = str1;
             headerDatas.FinalTotal = str2;
@@ -65,7 +65,7 @@ namespace ZalneVio.PrintLibrary
                         // request fails, the error is logged and the link is still built with
                         // whatever address is cached, which may be empty.
                         if (string.IsNullOrEmpty(CommonBasicData.InvoiceUrl))
-                            CommonBasicData.InvoiceUrl = IocService.NetworkRequestAsync<ISystemAPI, string>(NetworkRequestEnum.GetFrontendInvoiceUrl, new object[0]).Result;
+                            CommonBasicData.InvoiceUrl = IocService.NetworkRequestAsync<ISystemAPI, string>(NetworkRequestEnum.GetInvoiceUrl, new object[0]).Result;
                     }
                     catch (Exception ex)
                     {
@@ -92,7 +92,7 @@ namespace ZalneVio.PrintLibrary
                         bill.TaxTray = types;
                         // A failed save is only logged, and printing continues with the link still
                         // set on the bill in memory.
-                        if (!IocService.DBOperaion<IBillBLL, bool>(DatabaseOperationEnum.DoUpdateBillTaxTrayByBill, new object[] { bill }))
+                        if (!IocService.DBOperaion<IBillBLL, bool>(DatabaseOperationEnum.UpdateBillMaster, new object[] { bill }))
                         {
                             LogLibrary.ErrorLoggerWrite("修改开票信息失败", bill.TryToJson());
                         }

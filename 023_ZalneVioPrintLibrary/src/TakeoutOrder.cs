@@ -48,9 +48,9 @@ namespace ZalneVio.PrintLibrary
                 }
             }
 
-            // For Yl orders the source name from the extension replaces the label, including any
+            // For orders from other platforms (Other) the source name from the extension replaces the label, including any
             // group suffix; it falls back to the label only when the extension or name is null.
-            if (takeoutData.Platform == InsidePlatformTypeEnum.Yl)
+            if (takeoutData.Platform == InsidePlatformTypeEnum.Other)
             {
                 Platform = takeoutData.WaiMaiExtend?.FromName ?? Platform;
             }
@@ -99,9 +99,9 @@ namespace ZalneVio.PrintLibrary
             printEntity.FinalTotal = takeoutData.FinalFee.ToString("0.00");
             printEntity.ProductTotalPrice = takeoutData.GoodsTotalFee.ToString("0.00");
             string address = takeoutData.AddProvince + takeoutData.AddCity + takeoutData.AddDistrict + takeoutData.AddAddr;
-            // Mt and Mt_1 orders hide the address when a delivery type code is present and is not
+            // Meituan and Meituan Shangou orders hide the address when a delivery type code is present and is not
             // "2"; with no code, or code "2", the full address prints.
-            if (takeoutData.Platform == InsidePlatformTypeEnum.Mt || takeoutData.Platform == InsidePlatformTypeEnum.Mt_1)
+            if (takeoutData.Platform == InsidePlatformTypeEnum.Meituan || takeoutData.Platform == InsidePlatformTypeEnum.MeituanShangou)
             {
                 if (!string.IsNullOrWhiteSpace(takeoutData.WmDeliveryTypeCode) && !takeoutData.WmDeliveryTypeCode.Equals("2"))
                 {

@@ -452,7 +452,7 @@ namespace ZalneVio.ReportPlugin
                 {
                     salesDailies = IocService
                         .NetworkRequestAsync<IReportAPI, List<SalesDailyEntity>>(
-                            NetworkRequestEnum.SalesDaily, startDate,
+                            NetworkRequestEnum.GetSalesDailys, startDate,
                             endDate).Result;
                     dataGrid.DataCountTotal = salesDailies.Count;
                 });
@@ -582,7 +582,7 @@ namespace ZalneVio.ReportPlugin
                 {
                     salesLeaderboards =
                         IocService.NetworkRequestAsync<IReportAPI, List<SalesLeaderboardEntity>>(
-                                NetworkRequestEnum.SalesLeaderboard, startDate, endDate)
+                                NetworkRequestEnum.GetSalesLeaderboards, startDate, endDate)
                             .Result;
                     if (salesLeaderboards != null)
                     {
@@ -721,7 +721,7 @@ namespace ZalneVio.ReportPlugin
                     cashierStatistics =
                         IocService
                             .NetworkRequestAsync<IReportAPI, List<CashierStatisticsEntity>>(
-                                NetworkRequestEnum.CashierStatistics,
+                                NetworkRequestEnum.GetCashierStatistics,
                                 startDate, endDate)
                             .Result;
                     dataGrid.DataCountTotal = cashierStatistics.Count;

@@ -51,7 +51,7 @@ namespace ZalneVio.Services
                             // Result blocks this worker thread until the request ends. A failed
                             // request surfaces here as an exception, so one bad shift does not
                             // stop the others.
-                            ShiftUploadResponse res = IocService.NetworkRequestAsync<IUserAPI, ShiftUploadResponse>(NetworkRequestEnum.ShiftUpload, new object[] { item }).Result;
+                            ShiftUploadResponse res = IocService.NetworkRequestAsync<IUserAPI, ShiftUploadResponse>(NetworkRequestEnum.PostShift, new object[] { item }).Result;
                             if (res.IsOk)
                             {
                                 // Only shift keys the server acknowledged are marked; the rest
@@ -114,7 +114,7 @@ namespace ZalneVio.Services
                             //未结账订单不上传
                             if (bill.ClientShiftKey == null) continue;
 
-                            BillUploadResponse res = IocService.NetworkRequestAsync<IBillAPI, BillUploadResponse>(NetworkRequestEnum.BillUpload, new object[] { bill }).Result;
+                            BillUploadResponse res = IocService.NetworkRequestAsync<IBillAPI, BillUploadResponse>(NetworkRequestEnum.PostBill, new object[] { bill }).Result;
 
                             //消除多个支付通知重复的数据
                             if (!tempList.ContainsKey(res.BillNumber) && res.IsOk)
@@ -280,7 +280,7 @@ namespace ZalneVio.Services
                             // After the first successful fetch the setting is cached in
                             // CommonBasicData and is not fetched again by this loop while it stays
                             // non-null.
-                            dSetting = IocService.NetworkRequestAsync<ITakeoutAPI, WaiMaiDistributionSettingEntity>(NetworkRequestEnum.GetWaiMaiDistributionSetting, new object[] { CommonBasicData.PosBindInfo.StoreId.ToString() }).Result;
+                            dSetting = IocService.NetworkRequestAsync<ITakeoutAPI, WaiMaiDistributionSettingEntity>(NetworkRequestEnum.GetDistributionSetting, new object[] { CommonBasicData.PosBindInfo.StoreId.ToString() }).Result;
                             if (dSetting == null)
                             {
                                 Thread.Sleep(1000);
@@ -330,7 +330,7 @@ namespace ZalneVio.Services
                             {
                                 try
                                 {
-                                    List<MeiTuanDistributionOrderStateEntity> data = IocService.NetworkRequestAsync<ITakeoutAPI, List<MeiTuanDistributionOrderStateEntity>>(NetworkRequestEnum.GetDistributionOrderState, new object[] { tDatas.Select(s => s.OrderID).ToList() }).Result;
+                                    List<MeiTuanDistributionOrderStateEntity> data = IocService.NetworkRequestAsync<ITakeoutAPI, List<MeiTuanDistributionOrderStateEntity>>(NetworkRequestEnum.GetDistributionStates, new object[] { tDatas.Select(s => s.OrderID).ToList() }).Result;
 
                                     if (data.Count > 0)
                                     {
@@ -357,7 +357,7 @@ namespace ZalneVio.Services
                                                     parameterEntity.platformType = tData.Platform;
                                                     try
                                                     {
-                                                        TakeoutDataResponse res = IocService.NetworkRequestAsync<ITakeoutAPI, TakeoutDataResponse>(NetworkRequestEnum.CompleteTakeOutOrder, new object[] { parameterEntity }).Result;
+                                                        TakeoutDataResponse res = IocService.NetworkRequestAsync<ITakeoutAPI, TakeoutDataResponse>(NetworkRequestEnum.OutStorageAllOrder, new object[] { parameterEntity }).Result;
                                                         // A null response saves nothing, so the stored state
                                                         // is unchanged and the same delivery is handled
                                                         // again next round.
@@ -416,7 +416,7 @@ namespace ZalneVio.Services
         {
             // When offline the data is dropped here, not queued.
             if (!CommonBasicData.NetworkState) return;
-            if (IocService.NetworkRequestAsync<IServerBaseDataAPI, bool>(NetworkRequestEnum.UploadTransmitData, new object[] { datas }).Result)
+            if (IocService.NetworkRequestAsync<IServerBaseDataAPI, bool>(NetworkRequestEnum.SetTransmitDatas, new object[] { datas }).Result)
             {
                 // Data is saved locally only after the server reports success; a false result
                 // saves nothing.

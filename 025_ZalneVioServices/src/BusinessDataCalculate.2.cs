@@ -236,10 +236,9 @@ namespace ZalneVio.Services
                     ProjectMasterEntity sSpecial = CommonBasicData.StandardSpecialPrices[i];
                     if (CheckProjectMaster(sSpecial))
                     {
-                        // A detail row matches either by standard id or by product id, so a
-                        // special set on one standard of a product also catches the product's
-                        // other standards. Find returns only the first matching row.
-                        var sSpecialTuple = sSpecial.Special.SpecialDetail == null ? null : sSpecial.Special.SpecialDetail.Find(p => p.BusinessId == productDetail.ProductStandardId || p.Standard4SpecialEntity?.ProductId == productDetail.ProductId);
+                        // A detail row matches by standard id. Find returns only the first
+                        // matching row.
+                        var sSpecialTuple = sSpecial.Special.SpecialDetail == null ? null : sSpecial.Special.SpecialDetail.Find(p => p.ProductStandardId == productDetail.ProductStandardId);
                         if (sSpecialTuple != null && (sSpecial.Id != filterProjectMasterId || productDetail.ProductStandardId != filterStandardId))
                         {
                             // With no ladder (threshold at most 1 and no ladder list), the row's
@@ -303,6 +302,33 @@ namespace ZalneVio.Services
                 return sMocEntities;
             }
             return new List<MarketingAvtivityPriceComparisonEntity>();
+        }
+
+        /// <summary>
+        /// 特价候选价格：把特价方案的专属价加入比较集合，可会员折上折时再加入会员折上折后的价格。
+        /// 购买商品数量放在 Tag 中。
+        /// </summary>
+        /// <param name="projectPrice">专属价（含阶梯数量后的价格）</param>
+        /// <param name="buyProductQty">购买商品数量</param>
+        /// <param name="sMocEntities">营销类型价格比较集合</param>
+        /// <param name="sSpecial">特价方案</param>
+        /// <param name="productDetail">商品明细行</param>
+        private static void CheckSpecialPrice(decimal projectPrice, decimal buyProductQty, List<MarketingAvtivityPriceComparisonEntity> sMocEntities, ProjectMasterEntity sSpecial, BillOrderDetailEntity productDetail)
+        {
+            sMocEntities.Add(new MarketingAvtivityPriceComparisonEntity()
+            {
+                ProjectMasterId = sSpecial.Id,
+                ProjectMasterName = sSpecial.Name,
+                FinalPrice = projectPrice,
+                Tag = buyProductQty
+            });
+
+            //判断会员折上折
+            var memberDiscountDiscountDetail = MemberDiscountDiscount(sSpecial, productDetail, projectPrice, buyProductQty);
+            if (memberDiscountDiscountDetail != null)
+            {
+                sMocEntities.Add(memberDiscountDiscountDetail);
+            }
         }
 
         /// <summary>

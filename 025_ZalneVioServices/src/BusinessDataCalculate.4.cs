@@ -404,5 +404,70 @@ namespace ZalneVio.Services
                 }
             }
         }
+
+        /// <summary>
+        /// 第N件特价：从商品明细行拆出 specialQty 件按专属价成交。
+        /// 原明细行记入移除集合；按原价成交的剩余件数（原明细行）与按专属价成交的件数（新明细行）记入新增集合，
+        /// 移除后再加入账单。明细行件数少于 specialQty 时只拆出明细行的件数，多算的优惠从 discountPrice 扣回。
+        /// </summary>
+        /// <param name="billMaster">账单</param>
+        /// <param name="orderDetail">商品明细行</param>
+        /// <param name="specialQty">按专属价成交的件数</param>
+        /// <param name="sSpecial">第N件特价方案</param>
+        /// <param name="discountPrice">方案优惠金额</param>
+        /// <param name="removeStandardDatas">移除的明细行</param>
+        /// <param name="n2StandardDatas">新增的明细行</param>
+        private static void ReduceSpecialPriceNumber(BillMasterEntity billMaster, BillOrderDetailEntity orderDetail, decimal specialQty, ProjectMasterEntity sSpecial,
+            ref decimal discountPrice, List<BillOrderDetailEntity> removeStandardDatas, List<BillOrderDetailEntity> n2StandardDatas)
+        {
+            ProjectProductStandard4N2SpecialPriceEntity detail = sSpecial.N2Special.SpecialDetail.Find(s => s.ProductStandardId == orderDetail.ProductStandardId);
+            if (detail == null || specialQty <= 0 || orderDetail.Qty <= 0)
+            {
+                return;
+            }
+
+            decimal qty = specialQty;
+            if (orderDetail.Qty < qty)
+            {
+                discountPrice -= ((qty - orderDetail.Qty) * (orderDetail.RetailPrice - detail.ProjectPrice)).Price();
+                qty = orderDetail.Qty;
+            }
+
+            removeStandardDatas.Add(orderDetail);
+
+            // The new line takes the next row index after the bill's lines and the lines added so far.
+            int rowIndex = billMaster.ClientBillOrderDetailList.Max(p => p.RowIndex);
+            if (n2StandardDatas.Count > 0)
+            {
+                rowIndex = Math.Max(rowIndex, n2StandardDatas.Max(p => p.RowIndex));
+            }
+
+            BillOrderDetailEntity specialDetail = orderDetail.DeepCopy<BillOrderDetailEntity>();
+            specialDetail.SetGUID();
+            specialDetail.RowIndex = rowIndex + 1;
+            specialDetail.Qty = qty;
+            specialDetail.ProjectMasterId = sSpecial.Id;
+            specialDetail.ProjectMasterName = sSpecial.Name;
+            specialDetail.FinalPrice = detail.ProjectPrice;
+            specialDetail.OriginalTotal = (specialDetail.RetailPrice * qty).Total();
+            specialDetail.FinalTotal = (detail.ProjectPrice * qty).Total();
+            specialDetail.DiscountTotal = specialDetail.OriginalTotal - specialDetail.FinalTotal;
+            RecalculationTasteFinalTotal(specialDetail, qty);
+
+            if (orderDetail.Qty > qty)
+            {
+                // The rest stays on the original line at its own unit prices.
+                decimal originalPrice = (orderDetail.OriginalTotal / orderDetail.Qty).Price();
+                decimal finalPrice = (orderDetail.FinalTotal / orderDetail.Qty).Price();
+                orderDetail.Qty -= qty;
+                orderDetail.OriginalTotal = (originalPrice * orderDetail.Qty).Total();
+                orderDetail.FinalTotal = (finalPrice * orderDetail.Qty).Total();
+                orderDetail.DiscountTotal = orderDetail.OriginalTotal - orderDetail.FinalTotal;
+                RecalculationTasteFinalTotal(orderDetail, orderDetail.Qty);
+                n2StandardDatas.Add(orderDetail);
+            }
+
+            n2StandardDatas.Add(specialDetail);
+        }
     }
 }

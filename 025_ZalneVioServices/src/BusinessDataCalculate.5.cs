@@ -1,9 +1,6 @@
 using ZalneVio.CommonData;
-using ZalneVio.CommonEntitys.ClientEntity;
-using ZalneVio.CommonEntitys.ClientVO;
 using ZalneVio.CommonLibrary;
 using ZalneVio.Entitys.ClientEntity;
-using ZalneVio.NetworkCore.BaseClient;
 using System;
 using System.Collections.Generic;
 using System.Linq;

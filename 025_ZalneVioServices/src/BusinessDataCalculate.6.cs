@@ -5,14 +5,8 @@ using System.Collections.Generic;
 using ZalneVio.CommonLibrary;
 using ZalneVio.Entitys;
 using ZalneVio.IOSerialDevice;
-using ZalneVio.Entitys.SynchronizationEntity;
 using ZalneVio.CardReaderDevice;
 using ZalneVio.CommonData;
-using ZalneVio.InterfaceCore.IOService;
-using ZalneVio.InterfaceCore.ICardReaderDevice;
-using ZalneVio.InterfaceCore.ICardReaderDevice.OnDemandValue;
-using ZalneVio.InterfaceCore.ICardReaderDevice.CardRegister;
-using ZalneVio.InterfaceCore.IIOSerialDevice;
 
 namespace ZalneVio.Services
 {
@@ -88,11 +82,11 @@ namespace ZalneVio.Services
                         break;
                     case "Categorys":
                         //类别
-                        SalesDiscountDetails4Combination(p => p.CategorySaleCategoryId == sDiscount.Combination.SaleCategoryId, ref originalStandards, sDiscount, ref combinationStandards);
+                        SalesDiscountDetails4Combination(p => sDiscount.Combination.CategoreySalesPromotionDetail.Any(c => c.ProjectProductCategoryId == p.ProductCategoryId), ref originalStandards, sDiscount, ref combinationStandards);
                         break;
                     case "Brand":
                         //品牌
-                        SalesDiscountDetails4Combination(p => p.BrandId == sDiscount.Combination.BrandId, ref originalStandards, sDiscount, ref combinationStandards);
+                        SalesDiscountDetails4Combination(p => sDiscount.Combination.BrandSalesPromotionDetail.Any(b => b.ProjectBrandId == p.BrandId), ref originalStandards, sDiscount, ref combinationStandards);
                         break;
                     default:
                         break;
@@ -391,10 +385,9 @@ namespace ZalneVio.Services
                             }
 
                             // Rebuilds the candidates from what is left in the pool. These are
-                            // retail-priced lines that are not gifts, are not excluded by an
-                            // ignoring equity, are not hand-priced and are not in the buy-full
-                            // share.
-                            tempStandards = originalStandards.Where(s => (int)s.ProductPriceTypeId == (int)ProductPriceType.Retail && !(s.IsGift) && (s.IsJoinProject) && EquityList.Where(e => e.IsIgnoreEquitables).All(e => e.ProductDetailId != s.ProductDetailId) && !(s.HandUpdatePrice) && !BuyFullShare.Any(bf => bf.GUID == s.GUID)).ToList();
+                            // lines that are not gifts, are not hand-priced and are not in the
+                            // buy-full share.
+                            tempStandards = originalStandards.Where(s => !(s.IsGift) && (s.IsJoinProject) && !(s.HandUpdatePrice) && !BuyFullShare.Any(bf => bf.GUID == s.GUID)).ToList();
                             
 
                             // A round with no saving returns its units to the pool, but only while
@@ -444,8 +437,8 @@ namespace ZalneVio.Services
 
                                         }
                                         originalStandards.InsertRange(0, updateStandards);
-                                        tempStandards = originalStandards.FindAll(p => (int)p.ProductPriceTypeId == (int)ProductPriceType.Retail && !(p.IsGift) && (p.IsJoinProject) && EquityList.Where(e => e.IsIgnoreEquitables).All(e => e.ProductDetailId != p.ProductDetailId) && !(p.HandUpdatePrice) && !BuyFullShare.Any(bf => bf.GUID == p.GUID));
-                                        tempStandards = tempStandards.Where(s => (int)s.ProductPriceTypeId == (int)ProductPriceType.Retail && !(s.IsGift) && (s.IsJoinProject) && EquityList.Where(e => e.IsIgnoreEquitables).All(e => e.ProductDetailId != s.ProductDetailId) && !(s.HandUpdatePrice) && !BuyFullShare.Any(b => b.GUID == s.GUID)).ToList();
+                                        tempStandards = originalStandards.FindAll(p => !(p.IsGift) && (p.IsJoinProject) && !(p.HandUpdatePrice) && !BuyFullShare.Any(bf => bf.GUID == p.GUID));
+                                        tempStandards = tempStandards.Where(s => !(s.IsGift) && (s.IsJoinProject) && !(s.HandUpdatePrice) && !BuyFullShare.Any(b => b.GUID == s.GUID)).ToList();
                                     }
 
                                 }
@@ -544,6 +537,34 @@ namespace ZalneVio.Services
                   
 
                 }
+            }
+        }
+
+        /// <summary>
+        /// 组合促销的参与商品（全部商品、类别、品牌范围）：商品池中满足条件的每个商品规格作为一项组合明细，
+        /// 每套组合需要该规格 1 件。
+        /// </summary>
+        /// <param name="predicate">商品明细行是否在方案范围内</param>
+        /// <param name="originalStandards">参与组合促销的商品池</param>
+        /// <param name="sDiscount">组合促销方案</param>
+        /// <param name="combinationStandards">组合明细</param>
+        private static void SalesDiscountDetails4Combination(Func<BillOrderDetailEntity, bool> predicate, ref List<BillOrderDetailEntity> originalStandards,
+            ProjectMasterEntity sDiscount, ref List<ProjectMaster4CombinationDetailEntity> combinationStandards)
+        {
+            foreach (var group in originalStandards.Where(predicate).GroupBy(p => p.ProductStandardId))
+            {
+                BillOrderDetailEntity standard = group.First();
+                combinationStandards.Add(new ProjectMaster4CombinationDetailEntity
+                {
+                    ProjectId = sDiscount.Combination.Id,
+                    ProductStandardId = standard.ProductStandardId,
+                    Qty = 1,
+                    ProductCode = standard.ProductCode,
+                    ProductName = standard.ProductName,
+                    ProductStandardName = standard.StandardName,
+                    RetailPrice = standard.RetailPrice,
+                    MemberPrice = standard.MemberPrice
+                });
             }
         }
     }

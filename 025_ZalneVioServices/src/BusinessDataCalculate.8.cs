@@ -277,5 +277,30 @@ namespace ZalneVio.Services
             //三、品牌商品满减
             HandleFullReductionActivity<ProjectProductBrandEntity>(a.billMaster, CommonBasicData.FullReductionBrandSalesPromotion, true, ref dTotal);
         }
+
+        /// <summary>
+        /// 满减（自动执行的满减方案），在买赠之前或之后执行，见“满减优先买赠执行”设置
+        /// </summary>
+        /// <param name="discountTotal">营销优惠总额</param>
+        /// <param name="billMaster">账单</param>
+        static void HandleTransmitLogic(ref decimal discountTotal, BillMasterEntity billMaster)
+        {
+            SwitchTem a = new SwitchTem { billMaster = billMaster };
+            HandleFullReductionSpecial(ref discountTotal, ref a);
+        }
+
+        /// <summary>
+        /// 买赠，在满减之前或之后执行，见“满减优先买赠执行”设置。
+        /// 赠品由 args[0] 的选赠品回调加入账单（赠品的支付明细由回调加入，不计入营销优惠总额）。
+        /// </summary>
+        /// <param name="billMaster">账单</param>
+        /// <param name="discountTotal">营销优惠总额</param>
+        /// <param name="args">args[0]：选赠品回调</param>
+        static void HandleBuyGiftAndReduceActivity(ref BillMasterEntity billMaster, ref decimal discountTotal, object[] args)
+        {
+            SwitchTem ca = new SwitchTem { billMaster = billMaster, args = args };
+            HandleBuyGiftSpecial(ref ca);
+            billMaster = ca.billMaster;
+        }
     }
 }

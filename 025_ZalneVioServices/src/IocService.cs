@@ -12,7 +12,6 @@ using System.Reflection;
 using ZalneVio.NetworkCore;
 using ZalneVio.CommonData;
 using ZalneVio.CommonLibrary;
-using ZalneVio.InterfaceCore.MemoryManagementService;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Collections.Concurrent;
@@ -325,7 +324,7 @@ namespace ZalneVio.Services
 					{
 						//是否是储值支付
 						var isDepositPay = false;
-						if (request == NetworkRequestEnum.Pay2)
+						if (request == NetworkRequestEnum.AggregatePay)
 						{
 							// Only Pay2 carries the stored-value flag, at index 5 of the caller's
 							// arguments; it is removed so the remaining arguments match the Pay2
@@ -434,7 +433,7 @@ namespace ZalneVio.Services
 						// After a network error the token is renewed synchronously, then the
 						// original request is retried. If the network error comes back each time,
 						// the retries never stop, since no count limits them.
-						CommonBasicData.Token = NetworkRequestAsync<ISystemAPI, AuthenticateResponse>(NetworkRequestEnum.Auth, new AuthenticateRequest
+						CommonBasicData.Token = NetworkRequestAsync<ISystemAPI, AuthenticateResponse>(NetworkRequestEnum.Authenticate, new AuthenticateRequest
 						{
 							TenantId = CommonBasicData.PosBindInfo.TenantId,
 							ClientPosBindId = CommonBasicData.PosBindInfo.Id,

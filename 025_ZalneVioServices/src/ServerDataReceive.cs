@@ -67,7 +67,7 @@ namespace ZalneVio.Services
         /// </summary>
         private static void GetUserInfo()
         {
-            var serverDatas = IocService.NetworkRequestAsync<IServerBaseDataAPI, List<UserInfoEntity>>(NetworkRequestEnum.GetUserInfo, _bindInfoParm).Result;
+            var serverDatas = IocService.NetworkRequestAsync<IServerBaseDataAPI, List<UserInfoEntity>>(NetworkRequestEnum.GetUserList, _bindInfoParm).Result;
 
             //修改人员的密码为本地密码
             var clientDatas = IocService.DBOperaion<IUserInfoBLL, List<UserInfoEntity>>(DatabaseOperationEnum.GetAll);
@@ -95,7 +95,7 @@ namespace ZalneVio.Services
         /// </summary>
         private static void GetProductBrand()
         {
-            BaseDatasAdd(IocService.NetworkRequestAsync<IServerBaseDataAPI, List<ProductBrandEntity>>(NetworkRequestEnum.GetProductBrand, _bindInfoParm).Result);
+            BaseDatasAdd(IocService.NetworkRequestAsync<IServerBaseDataAPI, List<ProductBrandEntity>>(NetworkRequestEnum.GetBaseProductBrandList, _bindInfoParm).Result);
         }
 
         /// <summary>
@@ -103,7 +103,7 @@ namespace ZalneVio.Services
         /// </summary>
         private static void GetProductCategory()
         {
-            var serverDatas = IocService.NetworkRequestAsync<IServerBaseDataAPI, List<ProductCategoryEntity>>(NetworkRequestEnum.GetProductCategory, _bindInfoParm).Result;
+            var serverDatas = IocService.NetworkRequestAsync<IServerBaseDataAPI, List<ProductCategoryEntity>>(NetworkRequestEnum.GetBaseProductCategoryList, _bindInfoParm).Result;
 
             //修改商品品类是否显示在收银界面为本地记录值
             var clientDatas = IocService.DBOperaion<IBaseDataBLL, List<ProductCategoryEntity>>(DatabaseOperationEnum.GetProductCategoryData);
@@ -140,7 +140,7 @@ namespace ZalneVio.Services
         /// </summary>
         private static IncrementProductDetailEntity GetChangeProductList()
         {
-            return IocService.NetworkRequestAsync<IServerBaseDataAPI, IncrementProductDetailEntity>(NetworkRequestEnum.GetServerIncrementProductList, _bindInfoParm).Result;
+            return IocService.NetworkRequestAsync<IServerBaseDataAPI, IncrementProductDetailEntity>(NetworkRequestEnum.GetChangeProductList, _bindInfoParm).Result;
         }
 
         /// <summary>
@@ -164,7 +164,7 @@ namespace ZalneVio.Services
         /// </summary>
         private static void GetProduct()
         {
-            BaseDatasAdd(IocService.NetworkRequestAsync<IServerBaseDataAPI, List<ProductEntity>>(NetworkRequestEnum.GetProduct, _bindInfoParm).Result);
+            BaseDatasAdd(IocService.NetworkRequestAsync<IServerBaseDataAPI, List<ProductEntity>>(NetworkRequestEnum.GetBaseProductList, _bindInfoParm).Result);
         }
 
         /// <summary>
@@ -172,7 +172,7 @@ namespace ZalneVio.Services
         /// </summary>
         private static void GetStandard()
         {
-            BaseDatasAdd(IocService.NetworkRequestAsync<IServerBaseDataAPI, List<ProductStandardEntity>>(NetworkRequestEnum.GetProductStandard, _bindInfoParm).Result);
+            BaseDatasAdd(IocService.NetworkRequestAsync<IServerBaseDataAPI, List<ProductStandardEntity>>(NetworkRequestEnum.GetBaseProductStandardList, _bindInfoParm).Result);
         }
 
         /// <summary>
@@ -180,7 +180,7 @@ namespace ZalneVio.Services
         /// </summary>
         private static void GetStandardBarCode()
         {
-            BaseDatasAdd(IocService.NetworkRequestAsync<IServerBaseDataAPI, List<ProductStandardBarCodeEntity>>(NetworkRequestEnum.GetProductStandardBarCode, _bindInfoParm).Result);
+            BaseDatasAdd(IocService.NetworkRequestAsync<IServerBaseDataAPI, List<ProductStandardBarCodeEntity>>(NetworkRequestEnum.GetBaseProductStandardBarCodeList, _bindInfoParm).Result);
         }
 
         /// <summary>
@@ -188,7 +188,7 @@ namespace ZalneVio.Services
         /// </summary>
         private static void GetProductPackageSetting()
         {
-            BaseDatasAdd(IocService.NetworkRequestAsync<IServerBaseDataAPI, List<ProductPackageSettingEntity>>(NetworkRequestEnum.GetProductPackageSetting, _bindInfoParm).Result);
+            BaseDatasAdd(IocService.NetworkRequestAsync<IServerBaseDataAPI, List<ProductPackageSettingEntity>>(NetworkRequestEnum.GetBaseProductPackageSettingList, _bindInfoParm).Result);
         }
 
         /// <summary>
@@ -196,7 +196,7 @@ namespace ZalneVio.Services
         /// </summary>
         private static void GetProductPackage()
         {
-            BaseDatasAdd(IocService.NetworkRequestAsync<IServerBaseDataAPI, List<ProductPackageEntity>>(NetworkRequestEnum.GetProductPackage, _bindInfoParm).Result);
+            BaseDatasAdd(IocService.NetworkRequestAsync<IServerBaseDataAPI, List<ProductPackageEntity>>(NetworkRequestEnum.GetBaseProductPackageList, _bindInfoParm).Result);
         }
 
         /// <summary>
@@ -204,7 +204,7 @@ namespace ZalneVio.Services
         /// </summary>
         private static void GetTasteGroup()
         {
-            BaseDatasAdd(IocService.NetworkRequestAsync<IServerBaseDataAPI, List<TasteGroupEntity>>(NetworkRequestEnum.GetTasteGroup, _bindInfoParm).Result);
+            BaseDatasAdd(IocService.NetworkRequestAsync<IServerBaseDataAPI, List<TasteGroupEntity>>(NetworkRequestEnum.GetBaseTasteGroupList, _bindInfoParm).Result);
         }
 
         /// <summary>
@@ -212,7 +212,7 @@ namespace ZalneVio.Services
         /// </summary>
         private static void GetTaste()
         {
-            BaseDatasAdd(IocService.NetworkRequestAsync<IServerBaseDataAPI, List<TasteEntity>>(NetworkRequestEnum.GetTaste, _bindInfoParm).Result);
+            BaseDatasAdd(IocService.NetworkRequestAsync<IServerBaseDataAPI, List<TasteEntity>>(NetworkRequestEnum.GetBaseTasteList, _bindInfoParm).Result);
         }
 
         /// <summary>
@@ -220,7 +220,7 @@ namespace ZalneVio.Services
         /// </summary>
         private static void GetProductTasteGroup()
         {
-            BaseDatasAdd(IocService.NetworkRequestAsync<IServerBaseDataAPI, List<ProductTasteGroupEntity>>(NetworkRequestEnum.GetProductTasteGroup, _bindInfoParm).Result);
+            BaseDatasAdd(IocService.NetworkRequestAsync<IServerBaseDataAPI, List<ProductTasteGroupEntity>>(NetworkRequestEnum.GetBaseProductTasteGroupList, _bindInfoParm).Result);
         }
 
         /// <summary>
@@ -228,7 +228,7 @@ namespace ZalneVio.Services
         /// </summary>
         private static void GetQuickProduct()
         {
-            BaseDatasAdd(IocService.NetworkRequestAsync<IServerBaseDataAPI, List<QuickProductEntity>>(NetworkRequestEnum.GetQuickProduct, _bindInfoParm).Result);
+            BaseDatasAdd(IocService.NetworkRequestAsync<IServerBaseDataAPI, List<QuickProductEntity>>(NetworkRequestEnum.GetBaseQuickProductList, _bindInfoParm).Result);
         }
 
         /// <summary>
@@ -236,7 +236,7 @@ namespace ZalneVio.Services
         /// </summary>
         private static void GetPaymentWay()
         {
-            var serverDatas = IocService.NetworkRequestAsync<IServerBaseDataAPI, List<PaymentWayEntity>>(NetworkRequestEnum.GetPaymentWay, _bindInfoParm).Result;
+            var serverDatas = IocService.NetworkRequestAsync<IServerBaseDataAPI, List<PaymentWayEntity>>(NetworkRequestEnum.GetBasePaymentWayList, _bindInfoParm).Result;
 
             //设置排序
             if (serverDatas != null && serverDatas.Count > 0)
@@ -268,9 +268,9 @@ namespace ZalneVio.Services
         /// </summary>
         private static void GetPosSetting()
         {
-            var serverDatas = IocService.NetworkRequestAsync<IServerBaseDataAPI, List<PosSettingEntity>>(NetworkRequestEnum.GetPosSetting, _bindInfoParm).Result;
+            var serverDatas = IocService.NetworkRequestAsync<IServerBaseDataAPI, List<PosSettingEntity>>(NetworkRequestEnum.TenantSetting, _bindInfoParm).Result;
 
-            var storeSetting = IocService.NetworkRequestAsync<IServerBaseDataAPI, List<PosSettingEntity>>(NetworkRequestEnum.GetStorePosSetting, _bindInfoParm).Result;
+            var storeSetting = IocService.NetworkRequestAsync<IServerBaseDataAPI, List<PosSettingEntity>>(NetworkRequestEnum.StoreSetting, _bindInfoParm).Result;
             // POS-level settings come first and store-level settings follow, and both go into one
             // list entry.
             serverDatas.AddRange(storeSetting);
@@ -301,7 +301,7 @@ namespace ZalneVio.Services
         /// </summary>
         private static void GetTransmitDatas()
         {
-            var transDatas = IocService.NetworkRequestAsync<IServerBaseDataAPI, TransmitCommonConfigEntity>(NetworkRequestEnum.GetTransCommonCodeCreateDatas, _bindInfoParm).Result;
+            var transDatas = IocService.NetworkRequestAsync<IServerBaseDataAPI, TransmitCommonConfigEntity>(NetworkRequestEnum.GetTransmitDatas, _bindInfoParm).Result;
             var commonConfigDats = new List<TransmitCommonConfigEntity>();
             var codeDatas = new List<TransmitEntity>();
             // When the barcode type is None, two empty lists are still added. This keeps the
@@ -332,7 +332,7 @@ namespace ZalneVio.Services
         {
             // This is public and also writes a global setting, so it depends on _bindInfoParm
             // having been set by an earlier run.
-            CommonBasicData.TakeoutBindConfig = IocService.NetworkRequestAsync<IServerBaseDataAPI, TakeoutBindConfigEntity>(NetworkRequestEnum.GetTakeoutBindConfig, _bindInfoParm).Result;
+            CommonBasicData.TakeoutBindConfig = IocService.NetworkRequestAsync<IServerBaseDataAPI, TakeoutBindConfigEntity>(NetworkRequestEnum.GetDockingPlatform, _bindInfoParm).Result;
         }
 
         /// <summary>
@@ -348,7 +348,7 @@ namespace ZalneVio.Services
         /// </summary>
         private static void GetProjectMaster()
         {
-            BaseDatasAdd(IocService.NetworkRequestAsync<IServerBaseDataAPI, List<ProjectMasterEntity>>(NetworkRequestEnum.GetAllProjectMaster, _bindInfoParm).Result);
+            BaseDatasAdd(IocService.NetworkRequestAsync<IServerBaseDataAPI, List<ProjectMasterEntity>>(NetworkRequestEnum.GetProjectMasterList, _bindInfoParm).Result);
         }
 
         /// <summary>
@@ -356,7 +356,7 @@ namespace ZalneVio.Services
         /// </summary>
         private static void GetProjectMemberCardTypeLevel()
         {
-            BaseDatasAdd(IocService.NetworkRequestAsync<IServerBaseDataAPI, List<ProjectMemberCardTypeLevelEntity>>(NetworkRequestEnum.GetAllProjectMemberCardTypeLevel, _bindInfoParm).Result);
+            BaseDatasAdd(IocService.NetworkRequestAsync<IServerBaseDataAPI, List<ProjectMemberCardTypeLevelEntity>>(NetworkRequestEnum.GetProjectMemberCardTypeLevelList, _bindInfoParm).Result);
         }
 
         /// <summary>
@@ -364,7 +364,7 @@ namespace ZalneVio.Services
         /// </summary>
         private static void GetProjectProductBrand()
         {
-            BaseDatasAdd(IocService.NetworkRequestAsync<IServerBaseDataAPI, List<ProjectProductBrandEntity>>(NetworkRequestEnum.GetAllProjectProductBrand, _bindInfoParm).Result);
+            BaseDatasAdd(IocService.NetworkRequestAsync<IServerBaseDataAPI, List<ProjectProductBrandEntity>>(NetworkRequestEnum.GetProjectProductBrandList, _bindInfoParm).Result);
         }
 
         /// <summary>
@@ -372,7 +372,7 @@ namespace ZalneVio.Services
         /// </summary>
         private static void GetProjectProductCategory()
         {
-            BaseDatasAdd(IocService.NetworkRequestAsync<IServerBaseDataAPI, List<ProjectProductCategoryEntity>>(NetworkRequestEnum.GetAllProjectProductCategory, _bindInfoParm).Result);
+            BaseDatasAdd(IocService.NetworkRequestAsync<IServerBaseDataAPI, List<ProjectProductCategoryEntity>>(NetworkRequestEnum.GetProjectProductCategoryList, _bindInfoParm).Result);
         }
 
         /// <summary>
@@ -380,7 +380,7 @@ namespace ZalneVio.Services
         /// </summary>
         private static void GetProjectMaster4SpecialPrice()
         {
-            BaseDatasAdd(IocService.NetworkRequestAsync<IServerBaseDataAPI, List<ProjectMaster4SpecialPriceEntity>>(NetworkRequestEnum.GetProjectMaster4SpecialPrice, _bindInfoParm).Result);
+            BaseDatasAdd(IocService.NetworkRequestAsync<IServerBaseDataAPI, List<ProjectMaster4SpecialPriceEntity>>(NetworkRequestEnum.GetProjectMaster4SpecialPriceList, _bindInfoParm).Result);
         }
 
         /// <summary>
@@ -388,7 +388,7 @@ namespace ZalneVio.Services
         /// </summary>
         private static void GetProjectProductStandard4SpecialPrice()
         {
-            BaseDatasAdd(IocService.NetworkRequestAsync<IServerBaseDataAPI, List<ProjectProductStandard4SpecialPriceEntity>>(NetworkRequestEnum.GetProjectProductStandard4SpecialPrice, _bindInfoParm).Result);
+            BaseDatasAdd(IocService.NetworkRequestAsync<IServerBaseDataAPI, List<ProjectProductStandard4SpecialPriceEntity>>(NetworkRequestEnum.GetProjectProductStandard4SpecialPriceList, _bindInfoParm).Result);
         }
 
         /// <summary>
@@ -396,7 +396,7 @@ namespace ZalneVio.Services
         /// </summary>
         private static void GetProjectProductStandard4SpecialPriceLadderQty()
         {
-            BaseDatasAdd(IocService.NetworkRequestAsync<IServerBaseDataAPI, List<ProjectProductStandard4SpecialPriceLadderQtyEntity>>(NetworkRequestEnum.GetProjectProductStandard4SpecialPriceLadderQty, _bindInfoParm).Result);
+            BaseDatasAdd(IocService.NetworkRequestAsync<IServerBaseDataAPI, List<ProjectProductStandard4SpecialPriceLadderQtyEntity>>(NetworkRequestEnum.GetProjectProductStandard4SpecialPriceLadderQtyList, _bindInfoParm).Result);
         }
 
         /// <summary>
@@ -404,7 +404,7 @@ namespace ZalneVio.Services
         /// </summary>
         private static void GetProjectMaster4Discount()
         {
-            BaseDatasAdd(IocService.NetworkRequestAsync<IServerBaseDataAPI, List<ProjectMaster4DiscountEntity>>(NetworkRequestEnum.GetProjectMaster4Discount, _bindInfoParm).Result);
+            BaseDatasAdd(IocService.NetworkRequestAsync<IServerBaseDataAPI, List<ProjectMaster4DiscountEntity>>(NetworkRequestEnum.GetProjectMaster4DiscountList, _bindInfoParm).Result);
         }
 
         /// <summary>
@@ -412,7 +412,7 @@ namespace ZalneVio.Services
         /// </summary>
         private static void GetProjectProductStandard4Discount()
         {
-            BaseDatasAdd(IocService.NetworkRequestAsync<IServerBaseDataAPI, List<ProjectProductStandard4DiscountEntity>>(NetworkRequestEnum.GetProjectProductStandard4Discount, _bindInfoParm).Result);
+            BaseDatasAdd(IocService.NetworkRequestAsync<IServerBaseDataAPI, List<ProjectProductStandard4DiscountEntity>>(NetworkRequestEnum.GetProjectProductStandard4DiscountList, _bindInfoParm).Result);
         }
 
         /// <summary>
@@ -420,7 +420,7 @@ namespace ZalneVio.Services
         /// </summary>
         private static void GetProjectMaster4BuyFull()
         {
-            var dataList = IocService.NetworkRequestAsync<IServerBaseDataAPI, List<ProjectMaster4BuyFullEntity>>(NetworkRequestEnum.GetProjectMaster4BuyFull, _bindInfoParm).Result;
+            var dataList = IocService.NetworkRequestAsync<IServerBaseDataAPI, List<ProjectMaster4BuyFullEntity>>(NetworkRequestEnum.GetProjectMaster4BuyFullList, _bindInfoParm).Result;
             BaseDatasAdd(dataList);
 
             // Each nested detail is replaced by a new detail entity with only the listed fields
@@ -465,7 +465,7 @@ namespace ZalneVio.Services
         /// </summary>
         private static void GetProjectProductStandard4BuyFull()
         {
-            BaseDatasAdd(IocService.NetworkRequestAsync<IServerBaseDataAPI, List<ProjectProductStandard4BuyFullEntity>>(NetworkRequestEnum.GetProjectProductStandard4BuyFull, _bindInfoParm).Result);
+            BaseDatasAdd(IocService.NetworkRequestAsync<IServerBaseDataAPI, List<ProjectProductStandard4BuyFullEntity>>(NetworkRequestEnum.GetProjectProductStandard4BuyFullList, _bindInfoParm).Result);
         }
 
         /// <summary>
@@ -473,7 +473,7 @@ namespace ZalneVio.Services
         /// </summary>
         private static void GetProjectMaster4FullReduction()
         {
-            var dataList = IocService.NetworkRequestAsync<IServerBaseDataAPI, List<ProjectMaster4FullReductionEntity>>(NetworkRequestEnum.GetProjectMaster4FullReduction, _bindInfoParm).Result;
+            var dataList = IocService.NetworkRequestAsync<IServerBaseDataAPI, List<ProjectMaster4FullReductionEntity>>(NetworkRequestEnum.GetProjectMaster4FullReductionList, _bindInfoParm).Result;
 
             BaseDatasAdd(dataList);
 
@@ -516,7 +516,7 @@ namespace ZalneVio.Services
         /// </summary>
         private static void GetProjectProductStandard4FullReduction()
         {
-            BaseDatasAdd(IocService.NetworkRequestAsync<IServerBaseDataAPI, List<ProjectProductStandard4FullReductionEntity>>(NetworkRequestEnum.GetProjectProductStandard4FullReduction, _bindInfoParm).Result);
+            BaseDatasAdd(IocService.NetworkRequestAsync<IServerBaseDataAPI, List<ProjectProductStandard4FullReductionEntity>>(NetworkRequestEnum.GetProjectProductStandard4FullReductionList, _bindInfoParm).Result);
         }
 
         /// <summary>
@@ -524,7 +524,7 @@ namespace ZalneVio.Services
         /// </summary>
         private static void GetProjectMaster4BuyGiftsList()
         {
-            var dataList = IocService.NetworkRequestAsync<IServerBaseDataAPI, List<ProjectMaster4BuyGiftsEntity>>(NetworkRequestEnum.GetProjectMaster4BuyGifts, _bindInfoParm).Result;
+            var dataList = IocService.NetworkRequestAsync<IServerBaseDataAPI, List<ProjectMaster4BuyGiftsEntity>>(NetworkRequestEnum.GetProjectMaster4BuyGiftsList, _bindInfoParm).Result;
             BaseDatasAdd(dataList);
             // Same pattern: gift details are copied into new entities that are shared between the
             // master and the flat list.
@@ -567,7 +567,7 @@ namespace ZalneVio.Services
         /// </summary>
         private static void GetProjectProductStandard4BuyGiftsList()
         {
-            BaseDatasAdd(IocService.NetworkRequestAsync<IServerBaseDataAPI, List<ProjectProductStandard4BuyGiftsEntity>>(NetworkRequestEnum.GetProjectProductStandard4BuyGifts, _bindInfoParm).Result);
+            BaseDatasAdd(IocService.NetworkRequestAsync<IServerBaseDataAPI, List<ProjectProductStandard4BuyGiftsEntity>>(NetworkRequestEnum.GetProjectProductStandard4BuyGiftsList, _bindInfoParm).Result);
         }
 
         /// <summary>
@@ -575,7 +575,7 @@ namespace ZalneVio.Services
         /// </summary>
         private static void GetProjectMaster4N2SpecialPriceList()
         {
-            BaseDatasAdd(IocService.NetworkRequestAsync<IServerBaseDataAPI, List<ProjectMaster4N2SpecialPriceEntity>>(NetworkRequestEnum.GetProjectMaster4N2SpecialPrice, _bindInfoParm).Result);
+            BaseDatasAdd(IocService.NetworkRequestAsync<IServerBaseDataAPI, List<ProjectMaster4N2SpecialPriceEntity>>(NetworkRequestEnum.GetProjectMaster4N2SpecialPriceList, _bindInfoParm).Result);
         }
 
         /// <summary>
@@ -583,7 +583,7 @@ namespace ZalneVio.Services
         /// </summary>
         private static void GetProjectProductStandard4N2SpecialPriceList()
         {
-            BaseDatasAdd(IocService.NetworkRequestAsync<IServerBaseDataAPI, List<ProjectProductStandard4N2SpecialPriceEntity>>(NetworkRequestEnum.GetProjectProductStandard4N2SpecialPrice, _bindInfoParm).Result);
+            BaseDatasAdd(IocService.NetworkRequestAsync<IServerBaseDataAPI, List<ProjectProductStandard4N2SpecialPriceEntity>>(NetworkRequestEnum.GetProjectProductStandard4N2SpecialPriceList, _bindInfoParm).Result);
         }
 
         /// <summary>
@@ -591,7 +591,7 @@ namespace ZalneVio.Services
         /// </summary>
         private static void GetProjectMaster4CombinationList()
         {
-            var dataList = IocService.NetworkRequestAsync<IServerBaseDataAPI, List<ProjectMaster4CombinationEntity>>(NetworkRequestEnum.GetProjectMaster4Combination, _bindInfoParm).Result;
+            var dataList = IocService.NetworkRequestAsync<IServerBaseDataAPI, List<ProjectMaster4CombinationEntity>>(NetworkRequestEnum.GetProjectMaster4CombinationList, _bindInfoParm).Result;
             BaseDatasAdd(dataList);
 
             // Unlike the other promotions, the copies are not written back into the master's list,
@@ -628,7 +628,7 @@ namespace ZalneVio.Services
         /// </summary>
         private static void GetProjectMaster4BuyFullGiftsCouponList()
         {
-            BaseDatasAdd(IocService.NetworkRequestAsync<IServerBaseDataAPI, List<ProjectMaster4CouponGiftsEntity>>(NetworkRequestEnum.GetProjectMaster4CouponGifts, _bindInfoParm).Result);
+            BaseDatasAdd(IocService.NetworkRequestAsync<IServerBaseDataAPI, List<ProjectMaster4CouponGiftsEntity>>(NetworkRequestEnum.GetProjectMaster4BuyFullGiftsCouponList, _bindInfoParm).Result);
         }
 
         /// <summary>
@@ -636,7 +636,7 @@ namespace ZalneVio.Services
         /// </summary>
         private static void GetProjectProductStandard4BuyFullGiftsCouponList()
         {
-            BaseDatasAdd(IocService.NetworkRequestAsync<IServerBaseDataAPI, List<ProjectProductStandard4CouponGiftsEntity>>(NetworkRequestEnum.GetProjectProductStandard4CouponGifts, _bindInfoParm).Result);
+            BaseDatasAdd(IocService.NetworkRequestAsync<IServerBaseDataAPI, List<ProjectProductStandard4CouponGiftsEntity>>(NetworkRequestEnum.GetProjectProductStandard4BuyFullGiftsCouponList, _bindInfoParm).Result);
         }
 
         /// <summary>
@@ -644,7 +644,7 @@ namespace ZalneVio.Services
         /// </summary>
         private static void GetProjectMaster4BuyFreeList()
         {
-            var dataList = IocService.NetworkRequestAsync<IServerBaseDataAPI, List<ProjectMaster4BuyFreeEntity>>(NetworkRequestEnum.GetProjectMaster4BuyFree, _bindInfoParm).Result;
+            var dataList = IocService.NetworkRequestAsync<IServerBaseDataAPI, List<ProjectMaster4BuyFreeEntity>>(NetworkRequestEnum.GetProjectMaster4BuyFreeList, _bindInfoParm).Result;
             BaseDatasAdd(dataList);
             // Same pattern: free details are copied into shared entities, and the detail entry is
             // added only when it is not empty.
@@ -685,7 +685,7 @@ namespace ZalneVio.Services
         /// </summary>
         private static void GetProjectProductStandard4BuyFreeList()
         {
-            BaseDatasAdd(IocService.NetworkRequestAsync<IServerBaseDataAPI, List<ProjectProductStandard4BuyFreeEntity>>(NetworkRequestEnum.GetProjectProductStandard4BuyFree, _bindInfoParm).Result);
+            BaseDatasAdd(IocService.NetworkRequestAsync<IServerBaseDataAPI, List<ProjectProductStandard4BuyFreeEntity>>(NetworkRequestEnum.GetProjectProductStandard4BuyFreeList, _bindInfoParm).Result);
         }
 
         /// <summary>

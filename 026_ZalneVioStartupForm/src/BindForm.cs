@@ -279,7 +279,7 @@ namespace ZalneVio.StartupForm
                 // Blocks on .Result inside the loading-form action. val stays null unless the call
                 // completes with an entity, and a null result returns at the next check with the
                 // form still open.
-                val = IocService.NetworkRequestAsync<IStorePosAPI,PosInfoEntity>(NetworkRequestEnum.BindPosAsync, request).Result;
+                val = IocService.NetworkRequestAsync<IStorePosAPI,PosInfoEntity>(NetworkRequestEnum.BindPOS, request).Result;
             });
             // A null result leaves the form open with the entered values intact for another try.
             if(val==null) { return; }

@@ -249,7 +249,7 @@ namespace ZalneVio.StartupForm
                     // means the store has no tax device.
                     LoadingWaitForm.ShowLoadingForm(() =>
                     {
-                        taxTray = IocService.NetworkRequestAsync<IManageAPI, ManageTaxTrayResponse>(NetworkRequestEnum.ManageTaxTray).Result;
+                        taxTray = IocService.NetworkRequestAsync<IManageAPI, ManageTaxTrayResponse>(NetworkRequestEnum.GetStoreTaxTray).Result;
                     });
                     if (ReferenceEquals(taxTray, null))
                     {

@@ -212,10 +212,10 @@ namespace ZalneVio.StartupForm
                 loginUser.InputPassword = txtLoginPwd.Content;
                 IocService.DBOperaion<IUserInfoBLL>(DatabaseOperationEnum.Update, loginUser);
 
-                var unFinshedBill = IocService.DBOperaion<IBillBLL, List<BillUnfinishedEntity>>(DatabaseOperationEnum.QueryBillUnfinished);
+                var unFinshedBill = IocService.DBOperaion<IBillBLL, List<BillUnfinishedEntity>>(DatabaseOperationEnum.SelectAllUnfinishedBill);
                 if (unFinshedBill.Count > 0)
                 {
-                    var toDayPaidBill = IocService.DBOperaion<IBillBLL, List<BillMasterEntity>>(DatabaseOperationEnum.QueryClientBill, CommonBasicData.PosBindInfo.Id, new[] { BillStateEnum.Paymented }, false, "CreationTime", true, 0, 1, "1");
+                    var toDayPaidBill = IocService.DBOperaion<IBillBLL, List<BillMasterEntity>>(DatabaseOperationEnum.GetBills, CommonBasicData.PosBindInfo.Id, new[] { BillStateEnum.Paymented }, false, "CreationTime", true, 0, 1, "1");
                     if (toDayPaidBill.Count > 0)
                     {
                         if (chkPractice.IsChecked)
@@ -231,13 +231,13 @@ namespace ZalneVio.StartupForm
                     }
                     else
                     {
-                        IocService.DBOperaion<IBillBLL>(DatabaseOperationEnum.ClearAllUnfinishedBill);
+                        IocService.DBOperaion<IBillBLL>(DatabaseOperationEnum.ClearUnfinishedData);
                     }
                 }
-                var shiftList = IocService.DBOperaion<IUserInfoBLL, List<ClientShiftEntity>>(DatabaseOperationEnum.QueryAllShiftInfo);
+                var shiftList = IocService.DBOperaion<IUserInfoBLL, List<ClientShiftEntity>>(DatabaseOperationEnum.GeNotShiftDatas);
                 if (shiftList != null && shiftList.Any(s => s.UserId != loginUser.Id))
                 {
-                    var shiftUser = IocService.DBOperaion<IUserInfoBLL, UserInfoEntity>(DatabaseOperationEnum.QueryUserById, shiftList.Find(u => u.UserId != loginUser.Id).UserId);
+                    var shiftUser = IocService.DBOperaion<IUserInfoBLL, UserInfoEntity>(DatabaseOperationEnum.GetUserById, shiftList.Find(u => u.UserId != loginUser.Id).UserId);
                     if (shiftUser != null)
                     {
                         if (CommonBasicData.ServerConfig.ForceShift)
@@ -256,12 +256,12 @@ namespace ZalneVio.StartupForm
 #pragma warning disable CS0618 // 类型或成员已过时
                     if (!string.IsNullOrEmpty(loginUser.Permission)) UserPermission.UserPermissionList = loginUser.Permission.Split(',').ToList();
 #pragma warning restore CS0618 // 类型或成员已过时
-                    CommonBasicData.NetworkState = IocService.NetworkRequestAsync<ISystemAPI, bool>(NetworkRequestEnum.TestConnection).Result;
+                    CommonBasicData.NetworkState = IocService.NetworkRequestAsync<ISystemAPI, bool>(NetworkRequestEnum.CheckNetworkState).Result;
                     if (CommonBasicData.NetworkState)
                     {
                         try
                         {
-                            CommonBasicData.Token = IocService.NetworkRequestAsync<ISystemAPI, AuthenticateResponse>(NetworkRequestEnum.RequestAuthenticate, new AuthenticateRequest
+                            CommonBasicData.Token = IocService.NetworkRequestAsync<ISystemAPI, AuthenticateResponse>(NetworkRequestEnum.Authenticate, new AuthenticateRequest
                             {
                                 TenantId = CommonBasicData.PosBindInfo.TenantId,
                                 ClientPosBindId = CommonBasicData.PosBindInfo.Id,
@@ -273,7 +273,7 @@ namespace ZalneVio.StartupForm
                             {
                                 guid = File.ReadAllText(GlobalField.ZalneVioGuidPath);
                             }
-                            var posInfo = IocService.NetworkRequestAsync<ISystemAPI, PosDetailInfoResponse>(NetworkRequestEnum.QueryPosDetailInfo).Result;
+                            var posInfo = IocService.NetworkRequestAsync<ISystemAPI, PosDetailInfoResponse>(NetworkRequestEnum.GetPosDetailInfo).Result;
                             if (posInfo == null || posInfo.ManagePosBind == null || posInfo.ManagePosBind.Id != CommonBasicData.PosBindInfo.Id || !posInfo.ManagePosBind.MachineMac.Equals(guid))
                             {
                                 var tipContent = new TipContentEntity<UserInfoEntity>();
@@ -340,7 +340,7 @@ namespace ZalneVio.StartupForm
                 {
                     if (CommonBasicData.PosBindInfo.AgencyAttribute != (int)AgencyAttributeEnum.DistributionCenter)
                     {
-                        CommonBasicData.ShiftData = IocService.DBOperaion<IUserInfoBLL, ClientShiftEntity>(DatabaseOperationEnum.QueryShiftByStore, CommonBasicData.PosBindInfo, loginUser);
+                        CommonBasicData.ShiftData = IocService.DBOperaion<IUserInfoBLL, ClientShiftEntity>(DatabaseOperationEnum.GetShiftData, CommonBasicData.PosBindInfo, loginUser);
                     }
                 }
                 catch (Exception ee)

@@ -73,7 +73,7 @@ namespace ZalneVio.StartupForm
         public MainWindow()
         {
             //获取版本号
-            string ver = FileVersionInfo.GetVersionInfo(Path.Combine(GlobalField.AppPath, "CalmebexCashClient.exe")).FileVersion.ToString();
+            string ver = FileVersionInfo.GetVersionInfo(Application.ExecutablePath).FileVersion.ToString();
             CommonBasicData.AppVersion = ver.Substring(0, ver.LastIndexOf('.'));
             InitializeComponent();
             InitControl();
@@ -340,7 +340,7 @@ namespace ZalneVio.StartupForm
         private void CommonLocationConfigs_UpdateLocationConfig(object sender, EventArgs e)
         {
             LocationConfigEntity entity = sender as LocationConfigEntity;
-            if (!IocService.DBOperaion<ILocalSystemDataBLL, bool>(DatabaseOperationEnum.LocalConfigUpdate, entity))
+            if (!IocService.DBOperaion<ILocalSystemDataBLL, bool>(DatabaseOperationEnum.UpdateLocationConfig, entity))
             {
                 LogLibrary.ErrorLoggerWrite("保存本地配置数据失败", entity.TryToJson(false) + "，保存本地配置文件失败");
             }
@@ -479,7 +479,7 @@ namespace ZalneVio.StartupForm
             {
                 if (isManual && isReset == false)
                 {
-                    string tempConfigBasePath = Path.Combine(GlobalField.AppPath, "CalmebexCashClient.exe");
+                    string tempConfigBasePath = Application.ExecutablePath;
                     request.CurrentVersion = FileVersionInfo.GetVersionInfo(tempConfigBasePath).FileVersion.ToString();
                 }
                 else
@@ -488,7 +488,7 @@ namespace ZalneVio.StartupForm
                 }
                 request.IsPatch = true;
             }
-            CheckVersionResponse updateInfo = IocService.NetworkRequestAsync<ISystemAPI, CheckVersionResponse>(NetworkRequestEnum.CheckSoftwareUpdate, request).Result;
+            CheckVersionResponse updateInfo = IocService.NetworkRequestAsync<ISystemAPI, CheckVersionResponse>(NetworkRequestEnum.CheckVersion, request).Result;
             if (updateInfo.NeedUpdate)
             {
                 SetProgress(6, string.Format("更新文件下载中..."), 0);
@@ -575,7 +575,7 @@ namespace ZalneVio.StartupForm
         {
             try
             {
-                DateTime tempCurrentDateTime = IocService.NetworkRequestAsync<ISystemAPI, DateTime>(NetworkRequestEnum.CurrentServerDataTime).Result;
+                DateTime tempCurrentDateTime = IocService.NetworkRequestAsync<ISystemAPI, DateTime>(NetworkRequestEnum.GetServerDateTime).Result;
                 LocationSelectConfig tempConfigUseServerTime = CommonLocationConfigs.GetConfigData<LocationSelectConfig>("UseServerTime");
                 if (tempConfigUseServerTime == null || tempConfigUseServerTime.IsSelected)
                 {
@@ -626,7 +626,7 @@ namespace ZalneVio.StartupForm
                     bindTime = tempBindTime.ToString("yyyy-MM-dd HH:mm:ss");
                 }
                 //获取服务器是否执行过系统重建
-                if (IocService.NetworkRequestAsync<ISystemAPI, bool>(NetworkRequestEnum.CheckServerRebuild, request, bindTime).Result)
+                if (IocService.NetworkRequestAsync<ISystemAPI, bool>(NetworkRequestEnum.ServerResetTime, request, bindTime).Result)
                 {
                     MessageBoxEx.ShowWarning("服务器数据已重建，系统将清空本地数据，并重新启动！");
                     if (File.Exists(GlobalField.CalmebexDataBasePath))
@@ -644,7 +644,7 @@ namespace ZalneVio.StartupForm
                     Application.Restart();
                     return false;
                 }
-                ExpireDayResponse surplusExpireDay = IocService.NetworkRequestAsync<ISystemAPI, ExpireDayResponse>(NetworkRequestEnum.CheckServerSurplusExpireDay, request).Result;
+                ExpireDayResponse surplusExpireDay = IocService.NetworkRequestAsync<ISystemAPI, ExpireDayResponse>(NetworkRequestEnum.GetExpire, request).Result;
                 if (surplusExpireDay != null && surplusExpireDay.ExpireDays <= 3)
                 {
                     if (surplusExpireDay.ExpireDays >= 0)
@@ -1079,7 +1079,7 @@ namespace ZalneVio.StartupForm
                 item.DataJson = tempItem.TryToJson(false);
             }
             #endregion
-            IocService.DBOperaion<ILocalSystemDataBLL, bool>(DatabaseOperationEnum.LocalConfigUpdateNoTip, CommonLocationConfigs.LocationConfigs);
+            IocService.DBOperaion<ILocalSystemDataBLL, bool>(DatabaseOperationEnum.InsertLocationConfigList, CommonLocationConfigs.LocationConfigs);
             AppThemeChanged(cashierType);
         }
         #endregion
@@ -1178,7 +1178,7 @@ namespace ZalneVio.StartupForm
             IocService.RegisterNetworkServices();
             //检查服务器连接状况
             SetProgress(2, string.Format("检查服务器连接状态..."));
-            bool isConnected = IocService.NetworkRequestAsync<ISystemAPI, bool>(NetworkRequestEnum.PingRemoteAPIResult).Result;
+            bool isConnected = IocService.NetworkRequestAsync<ISystemAPI, bool>(NetworkRequestEnum.CheckNetworkState).Result;
             if (isConnected)
             {
                 //检测版本号
@@ -1269,7 +1269,7 @@ namespace ZalneVio.StartupForm
 
             #region 离线模式预处理
             //离线模式的处理
-            List<PosInfoEntity> posInfoEntities = IocService.DBOperaion<IStorePosBLL, List<PosInfoEntity>>(DatabaseOperationEnum.GetAll);
+            List<PosInfoEntity> posInfoEntities = IocService.DBOperaion<IStorePosBLL, List<PosInfoEntity>>(DatabaseOperationEnum.SelectList);
             if (posInfoEntities == null || posInfoEntities.Count() <= 0)
             {
                 if (!isConnected)
@@ -1319,18 +1319,18 @@ namespace ZalneVio.StartupForm
                     return false;
                 }
 
-                var cashierModeByLocalData = IocService.DBOperaion<ILocalSystemDataBLL, LocalSystemDataEntity>(DatabaseOperationEnum.GetByCodeSystemData, "CashierMode");
+                var cashierModeByLocalData = IocService.DBOperaion<ILocalSystemDataBLL, LocalSystemDataEntity>(DatabaseOperationEnum.GetLocalSystemData, "CashierMode");
                 //如果是批发模式 则切换为零售模式
                 if (cashierModeByLocalData?.Value.Equals("批发模式") == true)
                 {
                     var tempTypeWholesale = CommonLocationConfigs.GetConfigData<LocationTypeConfig>("SelectWholesalePriceType");
-                    IocService.DBOperaion<IBaseDataBLL>(DatabaseOperationEnum.UpdateProductWholesale, false, tempTypeWholesale.TypeValue);
+                    IocService.DBOperaion<IBaseDataBLL>(DatabaseOperationEnum.UpdateCashierModeProductPrice, false, tempTypeWholesale.TypeValue);
                     cashierModeByLocalData.Value = "零售模式";
-                    IocService.DBOperaion<ILocalSystemDataBLL>(DatabaseOperationEnum.UpdateByCodeSystemData, cashierModeByLocalData);
+                    IocService.DBOperaion<ILocalSystemDataBLL>(DatabaseOperationEnum.InsertSystemData, cashierModeByLocalData);
                 }
 
                 //离线最大时间处理
-                BillMasterEntity lastPosOfflineBill = IocService.DBOperaion<IBillBLL, List<BillMasterEntity>>(DatabaseOperationEnum.GetBillMasterListBy, CommonBasicData.PosBindInfo.Id, new BillStateEnum[] { BillStateEnum.Offline }, true, "CreationTime", false, 0, 1, string.Empty).FirstOrDefault();
+                BillMasterEntity lastPosOfflineBill = IocService.DBOperaion<IBillBLL, List<BillMasterEntity>>(DatabaseOperationEnum.GetBills, CommonBasicData.PosBindInfo.Id, new BillStateEnum[] { BillStateEnum.Offline }, true, "CreationTime", false, 0, 1, string.Empty).FirstOrDefault();
                 if (lastPosOfflineBill != null)
                 {
                     if ((CommonBasicData.AppDateTime - lastPosOfflineBill.CreationTime).Days >= 3)
@@ -1388,7 +1388,7 @@ namespace ZalneVio.StartupForm
                     netStateOfNetwork = "网络连接正常";
                 }
                 LogLibrary.WarnLoggerWrite("获取本地基础数据", "未能成功获取服务器最新基础数据(" + netStateOfNetwork + ")，本次收银使用本地基础数据");
-                basedatas = IocService.DBOperaion<IBaseDataBLL, List<object>>(DatabaseOperationEnum.GetAllBaseData);
+                basedatas = IocService.DBOperaion<IBaseDataBLL, List<object>>(DatabaseOperationEnum.SelectAllBaseData);
             }
             //更改状态
             if (CommonBasicData.PosBindInfo.IsGetBaseData == false)
@@ -1402,7 +1402,7 @@ namespace ZalneVio.StartupForm
             #endregion
 
             #region 检查机构下是否有用户
-            List<UserInfoEntity> tempUsers = IocService.DBOperaion<IUserInfoBLL, List<UserInfoEntity>>(DatabaseOperationEnum.GetAll);
+            List<UserInfoEntity> tempUsers = IocService.DBOperaion<IUserInfoBLL, List<UserInfoEntity>>(DatabaseOperationEnum.SelectList);
             if (!tempUsers.Any())
             {
                 MessageBoxEx.ShowWarning("当前机构下没有可使用收银员，请添加后重试");
@@ -1439,7 +1439,7 @@ namespace ZalneVio.StartupForm
 
             #region 删除过期的账单数据
             SetProgress(87, "删除过期的本地账单数据...");
-            IocService.DBOperaion<IBillBLL>(DatabaseOperationEnum.DeleteBillByDataValidity, CommonBasicData.ServerConfig.DataValidity);
+            IocService.DBOperaion<IBillBLL>(DatabaseOperationEnum.DeleteExpireBill, CommonBasicData.ServerConfig.DataValidity);
             #endregion
 
             #region 预处理快捷键数据
@@ -1557,7 +1557,7 @@ namespace ZalneVio.StartupForm
                     try
                     {
                         CommonBasicData.VELLEZOStoreSettingInfo = IocService
-                            .NetworkRequestAsync<IServerBaseDataAPI, StoreSettingByGJPResponse>(NetworkRequestEnum.GetStoreSettingInfoByGJP,
+                            .NetworkRequestAsync<IServerBaseDataAPI, StoreSettingByGJPResponse>(NetworkRequestEnum.GetStoreSettingByGJP,
                                 request).Result;
                     }
                     catch (Exception e)
@@ -1569,7 +1569,7 @@ namespace ZalneVio.StartupForm
                     {
                         CommonBasicData.VELLEZOCategoryList = IocService
                             .NetworkRequestAsync<IErpAPI, List<VELLEZOCategoryResponse>>(
-                                NetworkRequestEnum.VELLEZOYunZGRefreshCategory).Result;
+                                NetworkRequestEnum.GetVELLEZOGoodsCategoryList).Result;
                     }
                     catch (Exception e)
                     {
@@ -1598,11 +1598,11 @@ namespace ZalneVio.StartupForm
                     KeyboardShortcutEntity clearedKey = clearKeyboardDatas.Keys.ToList().Find(f => f.MethodLocation.Equals(methodLocation));
                     if (clearedKey != null)
                     {
-                        IocService.DBOperaion<IKeyboardBLL>(DatabaseOperationEnum.UpdateKeyboardNewKey, clearedKey.MethodLocation, string.Empty);
+                        IocService.DBOperaion<IKeyboardBLL>(DatabaseOperationEnum.UpdateKeyboardShortNewKeyByMethodLocation, clearedKey.MethodLocation, string.Empty);
                         KeyboardShortcutEntity replaced = clearKeyboardDatas[clearedKey].FirstOrDefault();
                         if (replaced != null)
                         {
-                            IocService.DBOperaion<IKeyboardBLL>(DatabaseOperationEnum.UpdateKeyboardNewKey, replaced.MethodLocation, clearedKey.NewKey);
+                            IocService.DBOperaion<IKeyboardBLL>(DatabaseOperationEnum.UpdateKeyboardShortNewKeyByMethodLocation, replaced.MethodLocation, clearedKey.NewKey);
                             KeyboardShortcutEntity current = CommonKeyboards.KeyboardShortcuts.Find(k => k.MethodLocation.Equals(replaced.MethodLocation));
                             if (current != null)
                             {

@@ -166,10 +166,10 @@ namespace ZalneVio.StartupForm
                 Value = Describe,
                 Remark = "执行的收银模式"
             };
-            IocService.DBOperaion<ILocalSystemDataBLL>(DatabaseOperationEnum.更新本地参数设置, systemDataEntity);
+            IocService.DBOperaion<ILocalSystemDataBLL>(DatabaseOperationEnum.InsertSystemData, systemDataEntity);
 
             var selectWholesalePriceType = CommonLocationConfigs.GetConfigData<LocationTypeConfig>("SelectWholesalePriceType");
-            IocService.DBOperaion<IBaseDataBLL>(DatabaseOperationEnum.重置商品数据Flag, CommonBasicData.IsWholesaleMode, selectWholesalePriceType.TypeValue);
+            IocService.DBOperaion<IBaseDataBLL>(DatabaseOperationEnum.UpdateCashierModeProductPrice, CommonBasicData.IsWholesaleMode, selectWholesalePriceType.TypeValue);
 
             CommonMethodExecution.ExecutionMethod(ZalneVioCommonMethodTypeEnum.执行当前模式);
 
@@ -211,7 +211,7 @@ namespace ZalneVio.StartupForm
                         var localNetState = ExtensionLibrary.GetLocalNetwork();
                         if (localNetState)
                         {
-                            bool isSuccessful = IocService.NetworkRequestAsync<ISystemAPI, bool>(NetworkRequestEnum.轮询探测系统API可用性).Result;
+                            bool isSuccessful = IocService.NetworkRequestAsync<ISystemAPI, bool>(NetworkRequestEnum.CheckNetworkState).Result;
                             if (isSuccessful)
                             {
                                 if ((!_networkState) || CommonBasicData.Token == null)
@@ -227,7 +227,7 @@ namespace ZalneVio.StartupForm
                                     }
                                     try
                                     {
-                                        CommonBasicData.Token = IocService.NetworkRequestAsync<ISystemAPI, AuthenticateResponse>(NetworkRequestEnum.令牌认证
+                                        CommonBasicData.Token = IocService.NetworkRequestAsync<ISystemAPI, AuthenticateResponse>(NetworkRequestEnum.Authenticate
                                             , new AuthenticateRequest()
                                             {
                                                 TenantId = CommonBasicData.PosBindInfo.TenantId,

@@ -122,7 +122,7 @@ namespace ZalneVio.Controls.BusinessForms
             PagedResultDto<BatchNoProductionDueDateSelectItem> pageResult = null;//请求总数
             LoadingWaitForm.ShowLoadingForm(() =>
             {
-                pageResult = IocService.NetworkRequestAsync<ISerialNumberAPI, PagedResultDto<BatchNoProductionDueDateSelectItem>>(NetworkRequestEnum.GetBatchNoProductionDuteDateList, input).Result;
+                pageResult = IocService.NetworkRequestAsync<ISerialNumberAPI, PagedResultDto<BatchNoProductionDueDateSelectItem>>(NetworkRequestEnum.BatchNoProductionDueDateSelect, input).Result;
                 // The total is set inside the loading callback, where the request result is
                 // awaited synchronously.
                 DataGrid.DataCountTotal = pageResult.TotalCount;

@@ -40,7 +40,11 @@ namespace ZalneVio.Entitys.ClientEntity
         /// <summary>
         /// 保单后上传
         /// </summary>
-        SuspendedUpload
+        SuspendedUpload,
+
+        // Other names, as the startup window (026) uses them: a paid bill, a bill kept for upload.
+        Paymented = Completed,
+        Offline = SuspendedUpload
     }
 
     /// <summary>
