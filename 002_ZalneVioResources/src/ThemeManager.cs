@@ -13,8 +13,8 @@ namespace ZalneVio.Resources
         {
             switch (themeType)
             {
-                case CashierTypeEnum.CalmebexSale:
-                case CashierTypeEnum.StockCenter:
+                case CashierTypeEnum.NoneBlack:
+                case CashierTypeEnum.ProductBlack:
                     return new BrivoZoBlackTheme();
                 default:
                     return new ZalneVioTheme();

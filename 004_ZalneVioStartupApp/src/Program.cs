@@ -62,11 +62,11 @@ namespace ZalneVio.StartupApp
                 switch (appConfig.CashierType)
                 {
                     case CashierTypeEnum.None:
-                        appConfig.CashierType = CashierTypeEnum.DistributedCashier;
+                        appConfig.CashierType = CashierTypeEnum.NoneWhite;
                         ExtensionLibrary.SaveConfig(appConfig, GlobalField.AppConfigFilePath);
                         break;
-                    case CashierTypeEnum.MinCashier:
-                        appConfig.CashierType = CashierTypeEnum.CompactCashier;
+                    case CashierTypeEnum.Product:
+                        appConfig.CashierType = CashierTypeEnum.ProductWhite;
                         ExtensionLibrary.SaveConfig(appConfig, GlobalField.AppConfigFilePath);
                         break;
                 }

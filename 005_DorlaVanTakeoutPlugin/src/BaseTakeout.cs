@@ -68,7 +68,7 @@ namespace DorlaVan.TakeoutPlugin
             // Status fields are set first so an override can see or replace them before the entity
             // is saved.
             tData = HandleTakeoutData(mqData.JsonData.ToString(), tData);
-            IocService.DBOperaion<ITakeoutBLL, bool>(DatabaseOperationEnum.AddActual,tData);
+            IocService.DBOperaion<ITakeoutBLL, bool>(DatabaseOperationEnum.InsertTakeoutData,tData);
             return tData;
         }
 
@@ -87,7 +87,7 @@ namespace DorlaVan.TakeoutPlugin
                 return null;
             }
             // Local store first; the server is asked only when no local row is found.
-            TakeoutDataEntity tData = IocService.DBOperaion<ITakeoutBLL, TakeoutDataEntity>(DatabaseOperationEnum.GetActual, pType, orderId, DateTime.Now);
+            TakeoutDataEntity tData = IocService.DBOperaion<ITakeoutBLL, TakeoutDataEntity>(DatabaseOperationEnum.GetTakeoutData, pType, orderId, DateTime.Now);
             if (tData == null)
             {
                 //向服务器请求数据

@@ -348,7 +348,7 @@ namespace DorlaVan.TakeoutPlugin
                                 case "1"://平台配送
                                     break;
                                 case "2"://自建配送
-                                    var wmDeliveryManDetailEntity = IocService.DBOperaion<ITakeoutBLL, List<WaiMaiDeliveryManEntity>>(DatabaseOperationEnum.外卖_查询配送人列表);
+                                    var wmDeliveryManDetailEntity = IocService.DBOperaion<ITakeoutBLL, List<WaiMaiDeliveryManEntity>>(DatabaseOperationEnum.GetWaiMaiDeliveryMan);
                                     // With no delivery staff saved, self delivery cannot pick a
                                     // courier, so the action stops after the tip.
                                     if (wmDeliveryManDetailEntity.Count <= 0)
@@ -538,7 +538,7 @@ namespace DorlaVan.TakeoutPlugin
                             deliveryTimes.PlayBeginTip = 1;
                             deliveryTimes.PlayHalfwayTip = 1;
                             deliveryTimes.PlayEndTip = 1;
-                            if (!IocService.DBOperaion<ITakeoutBLL, bool>(DatabaseOperationEnum.外卖_更新配送时段, deliveryTimes))
+                            if (!IocService.DBOperaion<ITakeoutBLL, bool>(DatabaseOperationEnum.UpdateTipMallTakeoutData, deliveryTimes))
                             {
                                 LogLibrary.DebugLoggerWrite("接单后设置语音提示未成功",
                                     deliveryTimes.TryToJson());

@@ -498,7 +498,7 @@ namespace DorlaVan.TakeoutPlugin
             var data = sender as TakeoutDataEntity;
             // The order is saved first. Its display status is then regenerated from the status
             // code's Description, so that SetData and the repaint show the new status.
-            IocService.DBOperaion<ITakeoutBLL, bool>(DatabaseOperationEnum.外卖订单更新, data);
+            IocService.DBOperaion<ITakeoutBLL, bool>(DatabaseOperationEnum.Update, data);
             data.TradeStatus = data.TradStatusCode.GetEnumAttribute<DescriptionAttribute>().Description;
             // SetData may auto-complete and return, or reload _takeoutData from the database.
             // Assigning the sender's object afterwards means the card paints the entity the
@@ -563,7 +563,7 @@ namespace DorlaVan.TakeoutPlugin
             }
 
             //查询外卖订单数据
-            _takeoutData = IocService.DBOperaion<ITakeoutBLL, TakeoutDataEntity>(DatabaseOperationEnum.查询单个外卖数据, data.Platform, data.OrderID, data.CreateTime);
+            _takeoutData = IocService.DBOperaion<ITakeoutBLL, TakeoutDataEntity>(DatabaseOperationEnum.GetTakeoutData, data.Platform, data.OrderID, data.CreateTime);
             List<TakeoutButtonContentAttribute> buttonList = new List<TakeoutButtonContentAttribute>();
             // Buttons are listed in the order Enum.GetNames returns them for TakeoutButtonEnum.
             foreach (var item in Enum.GetNames(typeof(TakeoutButtonEnum)))

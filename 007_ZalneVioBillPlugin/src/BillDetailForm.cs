@@ -59,7 +59,7 @@ namespace ZalneVio.BillPlugin
             lblMealCardNumber.Visible = false;
             // The meal number label stays hidden outside the food industry, even if the bill
             // carries a meal number.
-            if (CommonBasicData.PosBindInfo.IndustryType == IndustryTypeEnum.Food)
+            if (CommonBasicData.PosBindInfo.IndustryType == IndustryTypeEnum.Catering)
             {
                 lblMealCardNumber.Visible = true;
             }
@@ -263,7 +263,7 @@ namespace ZalneVio.BillPlugin
             if (DetailBill.ClientBillOrderDetailList == null || DetailBill.ClientBillOrderDetailList.Count <= 0)
             {
                 //查询账单详情信息
-                this.DetailBill = IocService.DBOperaion<IBillBLL, BillMasterEntity>(DatabaseOperationEnum.QueryBillByBillNumber, DetailBill);
+                this.DetailBill = IocService.DBOperaion<IBillBLL, BillMasterEntity>(DatabaseOperationEnum.GetBillDetail, DetailBill);
 
                 //联网时向服务器查询账单是否已上传
                 if (CommonBasicData.NetworkState)
@@ -726,7 +726,7 @@ namespace ZalneVio.BillPlugin
 
             // The bill is reset to UnSend with 0 in the local store. The background task then
             // uploads it; nothing is uploaded from here.
-            if (IocService.DBOperaion<IBillBLL, bool>(DatabaseOperationEnum.ModifyUnSendBillActionAsync, new Dictionary<string, Tuple<BillStateEnum, decimal?>> { { DetailBill.BillNumber, new Tuple<BillStateEnum, decimal?>(BillStateEnum.UnSend, 0) } }))
+            if (IocService.DBOperaion<IBillBLL, bool>(DatabaseOperationEnum.UpdateBill, new Dictionary<string, Tuple<BillStateEnum, decimal?>> { { DetailBill.BillNumber, new Tuple<BillStateEnum, decimal?>(BillStateEnum.UnSend, 0) } }))
             {
                 LogLibrary.DebugLoggerWrite("重新上传账单", $"账单{DetailBill.BillNumber} 状态已修改，将重新上传。");
                 //意味后台自动任务中会自动请求上传订单的任务

@@ -116,7 +116,7 @@ namespace ZalneVio.BillPlugin
             dataGridTotal.Columns[4].Visible = dataGrid.Columns[4].Visible = false;
             // The meal card column (index 4) is shown only for restaurants. It is toggled on both
             // grids together so the totals stay aligned.
-            if (CommonBasicData.PosBindInfo.IndustryType == IndustryTypeEnum.Restaurant)
+            if (CommonBasicData.PosBindInfo.IndustryType == IndustryTypeEnum.Catering)
             {
                 dataGridTotal.Columns[4].Visible = dataGrid.Columns[4].Visible = true;
             }
@@ -130,7 +130,7 @@ namespace ZalneVio.BillPlugin
             dataGrid.CurrentPage = 1;
             // The count uses an empty search text because the box was just cleared. It must be set
             // before BillDatas4DB, which clamps take against it.
-            dataGrid.DataCountTotal = IocService.DBOperaion<IBillBLL, int>(DatabaseOperationEnum.BillCount, string.Empty, startEndDate.StartDateTime.ToString("yyyy-MM-dd"), startEndDate.EndDateTime.ToString("yyyy-MM-dd HH:mm:ss"));
+            dataGrid.DataCountTotal = IocService.DBOperaion<IBillBLL, int>(DatabaseOperationEnum.GetBillCount, string.Empty, startEndDate.StartDateTime.ToString("yyyy-MM-dd"), startEndDate.EndDateTime.ToString("yyyy-MM-dd HH:mm:ss"));
             SetTotalGridDatas();
             BillDatas4DB();
 
@@ -217,7 +217,7 @@ namespace ZalneVio.BillPlugin
                 if (!this.switchNetworkState.IsSwitch)
                 {
                     SetTotalGridDatas();
-                    dataGrid.DataCountTotal = IocService.DBOperaion<IBillBLL, int>(DatabaseOperationEnum.BillCount, txtBillNumber.TextBoxText, startEndDate.StartDateTime.ToString("yyyy-MM-dd"), startEndDate.EndDateTime.ToString("yyyy-MM-dd HH:mm:ss"));
+                    dataGrid.DataCountTotal = IocService.DBOperaion<IBillBLL, int>(DatabaseOperationEnum.GetBillCount, txtBillNumber.TextBoxText, startEndDate.StartDateTime.ToString("yyyy-MM-dd"), startEndDate.EndDateTime.ToString("yyyy-MM-dd HH:mm:ss"));
                 }
 
                 SetBillDatas2Grid();
@@ -383,7 +383,7 @@ namespace ZalneVio.BillPlugin
                 take = dataGrid.DataCountTotal - skip;
 
             List<BillMasterEntity> dts_bill_data = IocService.DBOperaion<IBillBLL, List<BillMasterEntity>>(
-                DatabaseOperationEnum.BillData, CommonBasicData.PosBindInfo.Id, txtBillNumber.TextBoxText,
+                DatabaseOperationEnum.GetBillsByKeywords, CommonBasicData.PosBindInfo.Id, txtBillNumber.TextBoxText,
                 startEndDate.StartDateTime.ToString("yyyy-MM-dd"), startEndDate.EndDateTime.ToString("yyyy-MM-dd HH:mm:ss"),
                 new BillStateEnum[] { BillStateEnum.Enable, BillStateEnum.Exchanged }, false, "CreationTime", true, skip, take, string.Empty);
 
@@ -452,7 +452,7 @@ namespace ZalneVio.BillPlugin
         private void SetTotalGridDatas()
         {
             decimal[] totals = IocService.DBOperaion<IBillBLL, decimal[]>(
-                DatabaseOperationEnum.BillTotal, CommonBasicData.PosBindInfo.Id, txtBillNumber.TextBoxText,
+                DatabaseOperationEnum.GetBillMarketTotal, CommonBasicData.PosBindInfo.Id, txtBillNumber.TextBoxText,
                 startEndDate.StartDateTime.ToString("yyyy-MM-dd"), startEndDate.EndDateTime.ToString("yyyy-MM-dd HH:mm:ss"),
                 new BillStateEnum[] { BillStateEnum.Enable, BillStateEnum.Exchanged }, false);
 

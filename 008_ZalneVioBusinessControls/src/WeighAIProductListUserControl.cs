@@ -277,7 +277,7 @@ namespace ZalneVio.BusinessControls
             SelectProductKeywordInput newInput = new SelectProductKeywordInput() { Keywords = Keywords, SelectModelSpec = modelSpecSelectConfig.IsSelected };
 
             //获取数据量
-            int dataTotal = IocService.DBOperaion<IBaseDataBLL, int>(DatabaseOperationEnum.FuzzySearchProductsCount, newInput);
+            int dataTotal = IocService.DBOperaion<IBaseDataBLL, int>(DatabaseOperationEnum.GetProductBriefInfoCountByKeywords, newInput);
             panelStandard.DataCountTotal = dataTotal;
 
             //初始化执行参数
@@ -293,7 +293,7 @@ namespace ZalneVio.BusinessControls
             newInput.MaxResultCount = maxResultCount;
 
             //模糊查询数据
-            var standards = IocService.DBOperaion<IBaseDataBLL, List<ProductBriefInfoEntity>>(DatabaseOperationEnum.FuzzySearchProducts, newInput);
+            var standards = IocService.DBOperaion<IBaseDataBLL, List<ProductBriefInfoEntity>>(DatabaseOperationEnum.GetProductBriefInfoByKeywords, newInput);
 
             panelStandard.SetPageDatas(standards);
         }
@@ -334,7 +334,7 @@ namespace ZalneVio.BusinessControls
             {
                 List<long> weightIds = new List<long>();
 
-                var weightLimit = IocService.DBOperaion<IBaseDataBLL, List<ProductStandardWeightEntity>>(DatabaseOperationEnum.SelectStandardWeightByStandardIds, standardIds);
+                var weightLimit = IocService.DBOperaion<IBaseDataBLL, List<ProductStandardWeightEntity>>(DatabaseOperationEnum.GetProductStandardWeight, standardIds);
 
                 // The config value is parsed with Convert.ToDecimal, so a non-numeric setting
                 // throws here.
@@ -359,7 +359,7 @@ namespace ZalneVio.BusinessControls
                 {
                     // With no fit and AIMismatchWeight off, products found by the weight-scope
                     // query are appended to the recogniser's ids.
-                    var allWeightIds = IocService.DBOperaion<IBaseDataBLL, List<ProductStandardWeightEntity>>(DatabaseOperationEnum.SelectProductWeightInScope, _weight, allowableDeviationValue, standardIds);
+                    var allWeightIds = IocService.DBOperaion<IBaseDataBLL, List<ProductStandardWeightEntity>>(DatabaseOperationEnum.GetProductStandardWeightByWeight, _weight, allowableDeviationValue, standardIds);
                     if (allWeightIds.Count > 0)
                     {
                         LogLibrary.DebugLoggerWrite($"重量范围内最匹配重量，识别重量：{_weight:0.###}", $"识别数据：\r\n{String.Join("，", allWeightIds.Select(s => s.BaseProductStandardId))}");
@@ -392,7 +392,7 @@ namespace ZalneVio.BusinessControls
             {
                 // The number of items fetched equals the number of ids, so all matches are loaded
                 // at once.
-                newStandards = IocService.DBOperaion<IBaseDataBLL, List<ProductBriefInfoEntity>>(DatabaseOperationEnum.SelectProductInfoByStandardId, new ProductCategoryEntity(), standardIds, true, false, 0, productTotal);
+                newStandards = IocService.DBOperaion<IBaseDataBLL, List<ProductBriefInfoEntity>>(DatabaseOperationEnum.GetProductBriefInfoByStandardIds, new ProductCategoryEntity(), standardIds, true, false, 0, productTotal);
             }
 
             // _setComplated stays true only when both the previous and the current result are a
@@ -698,7 +698,7 @@ namespace ZalneVio.BusinessControls
                                         // compares against. A failure here is only logged, so the
                                         // learning result stands.
                                         ProductStandardWeightEntity weightInfo = new ProductStandardWeightEntity() { Id = pDetail.ProductStandardId, ProductId = pDetail.ProductId, BaseProductStandardId = pDetail.ProductStandardId, Weight = _weight, };
-                                        IocService.DBOperaion<IBaseDataBLL, bool>(DatabaseOperationEnum.UpdateProductStandardWeight, weightInfo);
+                                        IocService.DBOperaion<IBaseDataBLL, bool>(DatabaseOperationEnum.InsertStandardWeight, weightInfo);
                                     }
                                     catch (Exception er)
                                     {

@@ -508,12 +508,12 @@ namespace ZalneVio.CashierPlugin
                     }
 
                     //商品修改后再次查询本地数据库是否商品，如果存在就删除
-                    if (_isUpdate && !IocService.DBOperaion<IBaseDataBLL, bool>(DatabaseOperationEnum.RemoveProductBaseData, responseData.BaseProduct.Id))
+                    if (_isUpdate && !IocService.DBOperaion<IBaseDataBLL, bool>(DatabaseOperationEnum.DeleteUpdateProduct, responseData.BaseProduct.Id))
                     {
                         return new Tuple<Func<NewProductResponse>, NewProductResponse>(null, null);
                     }
                     //商品服务器商品创建成功后，需要将商品数据缓存到本地数据库
-                    if (!IocService.DBOperaion<IBaseDataBLL, bool>(DatabaseOperationEnum.AddProductBaseData, responseData))
+                    if (!IocService.DBOperaion<IBaseDataBLL, bool>(DatabaseOperationEnum.InsertNewProduct, responseData))
                     {
                         LogLibrary.DebugLoggerWrite($"{tip}商品服务器添加成功", $"{tip}商品服务器添加成功，{tip}到本地时插入失败");
                         return new Tuple<Func<NewProductResponse>, NewProductResponse>(null, responseData);

@@ -222,7 +222,7 @@ namespace ZalneVio.CashierPlugin
                         if (standardList.Count <= 0) { this.MemberStandards.Clear(); return; }
 
                         //标准商品
-                        this.MemberStandards = IocService.DBOperaion<IBaseDataBLL, List<ProductStandardEntity>>(DatabaseOperationEnum.SearchProductStandardEntityListByBarcodeIds, standardList);
+                        this.MemberStandards = IocService.DBOperaion<IBaseDataBLL, List<ProductStandardEntity>>(DatabaseOperationEnum.GetStandardsByStandardId, standardList);
                     });
                 }
                 else

@@ -75,7 +75,7 @@ namespace ZalneVio.CashierPlugin
         {
             int tmpLpadding = 40;
             // The OnlyScan cashier type drops the 40-pixel left padding.
-            if (CommonBasicData.AppConfig.CashierType == CashierTypeEnum.OnlyScan)
+            if (CommonBasicData.AppConfig.CashierType == CashierTypeEnum.None)
             {
                 tmpLpadding = 0;
             }

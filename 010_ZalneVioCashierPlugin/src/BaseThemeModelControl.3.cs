@@ -78,7 +78,7 @@ namespace ZalneVio.CashierPlugin
         protected void KeyboardUpdateTastes()
         {
             // This runs only for restaurant POS in Buy state; in any other case it does nothing.
-            if (CommonBasicData.PosBindInfo.IndustryType == IndustryTypeEnum.Restaurant && _billState == BillStateEnum.Buy)
+            if (CommonBasicData.PosBindInfo.IndustryType == IndustryTypeEnum.Catering && _billState == BillStateEnum.Buy)
             {
                 BillOrderDetailEntity billOrderDetailEntity = this.panelShoppingCart.CurrentSelectData;
                 if (billOrderDetailEntity == null)
@@ -96,7 +96,7 @@ namespace ZalneVio.CashierPlugin
                     }
                     // The taste dialog opens only when the product has at least one taste group; a
                     // null result counts as none.
-                    if (IocService.DBOperaion<IBaseDataBLL, List<TasteGroupEntity>>(DatabaseOperationEnum.SelectTasteByProductId, new object[] { billOrderDetailEntity.ProductId })?.Count > 0)
+                    if (IocService.DBOperaion<IBaseDataBLL, List<TasteGroupEntity>>(DatabaseOperationEnum.GetProductTasteGroups, new object[] { billOrderDetailEntity.ProductId })?.Count > 0)
                     {
                         this.SetProductTasteList(billOrderDetailEntity);
                         return;
@@ -155,7 +155,7 @@ namespace ZalneVio.CashierPlugin
             }
             // The petty cash record is written to the local system store only after the dialog
             // returns OK.
-            IocService.DBOperaion<ILocalSystemDataBLL>(DatabaseOperationEnum.InsertPettyCashData, new object[] { pettyCashForm.PettyCashData });
+            IocService.DBOperaion<ILocalSystemDataBLL>(DatabaseOperationEnum.InsertPettyCash, new object[] { pettyCashForm.PettyCashData });
             return true;
         }
         #endregion  //备用金功能
@@ -201,10 +201,10 @@ namespace ZalneVio.CashierPlugin
             // panel has none.
             if (this.panelOldOrder.OldBillMaster == null)
             {
-                List<BillMasterEntity> billMasterEntitys = IocService.DBOperaion<IBillBLL, List<BillMasterEntity>>(DatabaseOperationEnum.SelectBillMaster, new object[] { CommonBasicData.PosBindInfo.Id, new BillStateEnum[] { BillStateEnum.Return, BillStateEnum.Buy }, false, "CreationTime", true, 0, 1, string.Empty });
+                List<BillMasterEntity> billMasterEntitys = IocService.DBOperaion<IBillBLL, List<BillMasterEntity>>(DatabaseOperationEnum.GetBills, new object[] { CommonBasicData.PosBindInfo.Id, new BillStateEnum[] { BillStateEnum.Return, BillStateEnum.Buy }, false, "CreationTime", true, 0, 1, string.Empty });
                 if (billMasterEntitys.Count > 0)
                 {
-                    oldMasterEntity = IocService.DBOperaion<IBillBLL, BillMasterEntity>(DatabaseOperationEnum.SelectClientBillMaster, new object[] { billMasterEntitys.FirstOrDefault() });
+                    oldMasterEntity = IocService.DBOperaion<IBillBLL, BillMasterEntity>(DatabaseOperationEnum.GetBillDetail, new object[] { billMasterEntitys.FirstOrDefault() });
                 }
             }
             // A null bill, or a bill type not listed here, prints nothing, yet the method still
@@ -294,7 +294,7 @@ namespace ZalneVio.CashierPlugin
                     return false;
                 }
             }
-            List<BillMasterEntity> hangUpBills = IocService.DBOperaion<IBillBLL, List<BillMasterEntity>>(DatabaseOperationEnum.SelectHangUpBillMaster, new object[] { CommonBasicData.PosBindInfo.Id });
+            List<BillMasterEntity> hangUpBills = IocService.DBOperaion<IBillBLL, List<BillMasterEntity>>(DatabaseOperationEnum.GetAllHangUpBill, new object[] { CommonBasicData.PosBindInfo.Id });
             // A non-empty cart means park; an empty cart means recall a parked order.
             if (this.panelShoppingCart.Datas.Count > 0)
             {
@@ -403,7 +403,7 @@ namespace ZalneVio.CashierPlugin
                     }
                     // The parked bill is deleted only after all its lines are back in the cart.
                     // Deleting it first would lose the order if adding the lines failed.
-                    IocService.DBOperaion<IBillBLL>(DatabaseOperationEnum.DeleteHangUpBill, new object[] { bill.BillNumber });
+                    IocService.DBOperaion<IBillBLL>(DatabaseOperationEnum.DeleteBill, new object[] { bill.BillNumber });
                     this.RefreshMemberInfo(CommonBasicData.MemberPerson);
                     LogLibrary.InfoLoggerWrite(CommonBasicData.UserInfo.UserName + "取出挂单", bill.TryToJson());
                 }
@@ -518,7 +518,7 @@ namespace ZalneVio.CashierPlugin
             // The update is refused while any Buy bill for this POS matches the query's flag
             // (true), which the message treats as unuploaded bills. Only one row is requested,
             // because existence is enough.
-            if (IocService.DBOperaion<IBillBLL, List<BillMasterEntity>>(DatabaseOperationEnum.SelectBillMaster, new object[] { CommonBasicData.PosBindInfo.Id, new BillStateEnum[] { BillStateEnum.Buy }, true, "CreationTime", false, 0, 1, string.Empty })?.FirstOrDefault() != null)
+            if (IocService.DBOperaion<IBillBLL, List<BillMasterEntity>>(DatabaseOperationEnum.GetBills, new object[] { CommonBasicData.PosBindInfo.Id, new BillStateEnum[] { BillStateEnum.Buy }, true, "CreationTime", false, 0, 1, string.Empty })?.FirstOrDefault() != null)
             {
                 MessageBoxEx.ShowMessage("有未上传账单数据，禁止更新数据", "");
                 return false;

@@ -237,7 +237,7 @@ namespace ZalneVio.CashierPlugin
         {
             // The held bill is reloaded from the local database under this POS id. If it can no
             // longer be found, its hold record is deleted and null is returned.
-            BillMasterEntity tempBill = IocService.DBOperaion<IBillBLL, BillMasterEntity>(DatabaseOperationEnum.查看单据, new object[]
+            BillMasterEntity tempBill = IocService.DBOperaion<IBillBLL, BillMasterEntity>(DatabaseOperationEnum.GetBill, new object[]
             {
                 CommonBasicData.PosBindInfo.Id,
                 unfinishedData.BillNumber,
@@ -245,7 +245,7 @@ namespace ZalneVio.CashierPlugin
             });
             if (tempBill == null)
             {
-                IocService.DBOperaion<IBillBLL>(DatabaseOperationEnum.删除挂单数据, new object[]
+                IocService.DBOperaion<IBillBLL>(DatabaseOperationEnum.DeleteBillUnfinished, new object[]
                 {
                     unfinishedData.BillNumber
                 });

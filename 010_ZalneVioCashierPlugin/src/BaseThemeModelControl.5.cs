@@ -79,13 +79,13 @@ namespace ZalneVio.CashierPlugin
                      }
 
                      //关闭原账单的模式，抹零再生单的时候模式3，正常模式1
-                     var closeStatus = IocService.DBOperaion<IBillBLL, BillMasterEntity>(DatabaseOperationEnum.UpdateBillClientCloseStatus, CommonBasicData.PosBindInfo.Id, panelShoppingCart.OldBillMaster.BillNumber, billType);
+                     var closeStatus = IocService.DBOperaion<IBillBLL, BillMasterEntity>(DatabaseOperationEnum.GetBill, CommonBasicData.PosBindInfo.Id, panelShoppingCart.OldBillMaster.BillNumber, billType);
                      // The original bill is written back only when the close-status update returns
                      // a bill. If that write fails, checkout stops here with an error before the
                      // new bill is saved.
                      if (closeStatus != null)
                      {
-                         var updateFlag = IocService.DBOperaion<IBillBLL, bool>(DatabaseOperationEnum.UpdateBill, panelShoppingCart.OldBillMaster);
+                         var updateFlag = IocService.DBOperaion<IBillBLL, bool>(DatabaseOperationEnum.Update, panelShoppingCart.OldBillMaster);
                          if (updateFlag == false)
                          {
                              //如果退款时把原账单的数据更新失败，则退款结算也需提示，防止一直有数据结不了账
@@ -176,7 +176,7 @@ namespace ZalneVio.CashierPlugin
                          try
                          {
                              var posId = CommonBasicData.PosBindInfo.PosCode;
-                             billMaster.MealCardNumber = IocService.DBOperaion<ILocalSystemDataBLL, string>(DatabaseOperationEnum.GetPosMealCardNumber, posId);
+                             billMaster.MealCardNumber = IocService.DBOperaion<ILocalSystemDataBLL, string>(DatabaseOperationEnum.GetMealCardNumber, posId);
                          }
                          catch (Exception ex)
                          {
@@ -306,7 +306,7 @@ namespace ZalneVio.CashierPlugin
                          };
                          try
                          {
-                             IocService.DBOperaion<IBillBLL>(DatabaseOperationEnum.SaveBillUnFinished, billUnfinished);
+                             IocService.DBOperaion<IBillBLL>(DatabaseOperationEnum.InsertBillUnfinished, billUnfinished);
                          }
                          catch (Exception ex)
                          {
@@ -566,7 +566,7 @@ namespace ZalneVio.CashierPlugin
                 //当发现菜品是组合商品，且为规格点单是，对规格内的商品进行数量修改
                 if (_billState == BillStateEnum.Normal)//由于退款，撤销等操作连带出需要 组合子项目的产品数量均为0 故需要判断
                 {
-                    pDetail.CompositionOfGoods = IocService.DBOperaion<IBaseDataBLL, List<ProductWithBaseProductComponentEntity>>(DatabaseOperationEnum.GetProductComponentOfGoodByStandardId, pDetail.ProductStandardId);
+                    pDetail.CompositionOfGoods = IocService.DBOperaion<IBaseDataBLL, List<ProductWithBaseProductComponentEntity>>(DatabaseOperationEnum.GetCompositionOfGoods, pDetail.ProductStandardId);
                 }
             }
         }
@@ -582,7 +582,7 @@ namespace ZalneVio.CashierPlugin
             // unchanged.
             if (CommonBasicData.PosBindInfo.IndustryType == IndustryTypeEnum.Catering && _billState == BillStateEnum.Normal)
             {
-                var tasteGroupList = IocService.DBOperaion<IBaseDataBLL, List<TasteGroupEntity>>(DatabaseOperationEnum.GetProductTasteListByProductId, pDetail.ProductId);
+                var tasteGroupList = IocService.DBOperaion<IBaseDataBLL, List<TasteGroupEntity>>(DatabaseOperationEnum.GetProductTasteGroups, pDetail.ProductId);
                 if (tasteGroupList?.Count > 0)
                 {
                     //有口味做法，需要显示弹窗

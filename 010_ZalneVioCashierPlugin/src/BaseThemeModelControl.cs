@@ -419,7 +419,7 @@ namespace ZalneVio.CashierPlugin
                                         SelectModelSpec = isSelect.IsSelected
                                     };
 
-                                    var totalCount = IocService.DBOperaion<IBaseDataBLL, int>(DatabaseOperationEnum.SelectLikeProductTotalCount, input);
+                                    var totalCount = IocService.DBOperaion<IBaseDataBLL, int>(DatabaseOperationEnum.GetProductBriefInfoCountByKeywords, input);
 
                                     return totalCount;
                                 };
@@ -439,7 +439,7 @@ namespace ZalneVio.CashierPlugin
                                         MaxResultCount = dataCount
                                     };
 
-                                    List<ProductBriefInfoEntity> productDatas = IocService.DBOperaion<IBaseDataBLL, List<ProductBriefInfoEntity>>(DatabaseOperationEnum.SelectLikeProducts, input);
+                                    List<ProductBriefInfoEntity> productDatas = IocService.DBOperaion<IBaseDataBLL, List<ProductBriefInfoEntity>>(DatabaseOperationEnum.GetHotProductBriefInfoByKeywords, input);
 
                                     return productDatas;
                                 };
@@ -734,9 +734,9 @@ namespace ZalneVio.CashierPlugin
         {
             switch (CommonBasicData.AppConfig.CashierType)
             {
-                case CashierTypeEnum.RestaurantCashier:
-                case CashierTypeEnum.FastFoodCashier:
-                case CashierTypeEnum.WholesaleCashier:
+                case CashierTypeEnum.None:
+                case CashierTypeEnum.Product:
+                case CashierTypeEnum.ProductBlack:
 
                     break;
                 default:
@@ -745,7 +745,7 @@ namespace ZalneVio.CashierPlugin
                     // otherwise the repeat click does nothing.
                     if (e == null || panelStandard.CurrentPage != 1
                         || panelStandard.DataCountTotal != IocService.DBOperaion<IBaseDataBLL, int>(
-                            DatabaseOperationEnum.SelectProductTotalCount, panelCategory.CurrentSelectData, _currentTextBox.TextBoxText, true))
+                            DatabaseOperationEnum.GetStandardCountByCategoryId, panelCategory.CurrentSelectData, _currentTextBox.TextBoxText, true))
                     {
                         panelStandard.CurrentPage = 1;
 
@@ -841,7 +841,7 @@ namespace ZalneVio.CashierPlugin
             ProductStandardControl pControl = sender as ProductStandardControl;
 
             BillOrderDetailEntity billOrderDetail = BusinessDataCalculate.CreateProductDetail(
-                IocService.DBOperaion<IBaseDataBLL, ProductDetailEntity>(DatabaseOperationEnum.SelectProductDetailByStandardId,
+                IocService.DBOperaion<IBaseDataBLL, ProductDetailEntity>(DatabaseOperationEnum.GetProductDetailByStandardId,
                 pControl.Product.StandardId));
 
             AddProduct2ShoppingCart(billOrderDetail);

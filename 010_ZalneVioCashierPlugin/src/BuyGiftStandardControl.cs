@@ -163,7 +163,7 @@ namespace ZalneVio.CashierPlugin
             for (int i = 0; i < BuyGiftDetail.Count; i++)
             {
                 proM = BuyGiftDetail[i];
-                ProductDetailEntity standardobj = IocService.DBOperaion<IBaseDataBLL, ProductDetailEntity>(InterfaceCore.DatabaseService.DatabaseOperationEnum.ProductDetail_GetBuyGiftInfoByStandardId, proM.ProductStandardId);
+                ProductDetailEntity standardobj = IocService.DBOperaion<IBaseDataBLL, ProductDetailEntity>(InterfaceCore.DatabaseService.DatabaseOperationEnum.GetProductDetailByStandardId, proM.ProductStandardId);
                 var n = dataGrid.Rows.Add();
                 dataGrid[0, n].Selected = false;
                 // Preselects the default gift in mode 2, which also checks the header.

@@ -179,14 +179,14 @@ namespace ZalneVio.CashierPlugin
             // key it was entered for, so a missing record or another shift's key prompts again.
             if (CommonBasicData.ServerConfig.ForceSetReserveFund)
             {
-                LocalSystemDataEntity loaclMeneyEntity = IocService.DBOperaion<ILocalSystemDataBLL, LocalSystemDataEntity>(DatabaseOperationEnum.GetLocalSystemDataByCode, "PettyCash");
+                LocalSystemDataEntity loaclMeneyEntity = IocService.DBOperaion<ILocalSystemDataBLL, LocalSystemDataEntity>(DatabaseOperationEnum.GetLocalSystemData, "PettyCash");
                 if (loaclMeneyEntity == null || !loaclMeneyEntity.Remark.Equals(CommonBasicData.ShiftData.ShiftKey))
                 {
                     _currentModelControl.SetPettyCashMoeny();
                 }
             }
             // Only the first unfinished bill returned is resumed.
-            List<BillUnfinishedEntity> unfinishedBillMasters = IocService.DBOperaion<IBillBLL, List<BillUnfinishedEntity>>(DatabaseOperationEnum.GetUnfinishedBillMaster);
+            List<BillUnfinishedEntity> unfinishedBillMasters = IocService.DBOperaion<IBillBLL, List<BillUnfinishedEntity>>(DatabaseOperationEnum.SelectAllUnfinishedBill);
             if (unfinishedBillMasters.Count > 0)
             {
                 _currentModelControl.HandleCashierBill(SettleAccountTypeEnum.Normal, unfinishedBillMasters[0]);//处理未完成的订单
@@ -278,18 +278,18 @@ namespace ZalneVio.CashierPlugin
                 case CashierTypeEnum.Product:
                     _currentModelControl = new ProductThemeControl();
                     break;
-                case CashierTypeEnum.None_v2:
+                case CashierTypeEnum.NoneWhite:
                     _currentModelControl = new NoneThemeControl_v2();
                     break;
-                case CashierTypeEnum.Product_v2:
+                case CashierTypeEnum.ProductWhite:
                     _currentModelControl = new ProductThemeControl_v2();
                     break;
                 // JapaneseStyle_v2 and ProductCategoryStyle_v2 reuse the v2 controls. The stored
                 // CashierType still tells them apart.
-                case CashierTypeEnum.JapaneseStyle_v2:
+                case CashierTypeEnum.NoneBlack:
                     _currentModelControl = new NoneThemeControl_v2();
                     break;
-                case CashierTypeEnum.ProductCategoryStyle_v2:
+                case CashierTypeEnum.ProductBlack:
                     _currentModelControl = new ProductThemeControl_v2();
                     break;
             }

@@ -34,7 +34,7 @@ namespace ZalneVio.CashierPlugin
                 // is read here.
                 if (_billMaster.ClientBillOrderDetailList == null || _billMaster.ClientBillOrderDetailList.Count <= 0)
                 {
-                    _billMaster = IocService.DBOperaion<IBillBLL, BillMasterEntity>(DatabaseOperationEnum.GetBillMasterForHangUp, _billMaster);
+                    _billMaster = IocService.DBOperaion<IBillBLL, BillMasterEntity>(DatabaseOperationEnum.GetBillDetail, _billMaster);
                 }
             }
         }

@@ -201,7 +201,7 @@ namespace ZalneVio.CashierPlugin
             // Declining leaves the config unchanged, so the question returns on every load.
             if (MessageBoxEx.ShowQuestion("新版收银界面已完成，是否立即切换？", "当前版本收银界面将不在维护，请尽快切换到最新版本的收银功能界面！" + Environment.NewLine + "点击确定，立即切换到新的收银界面。"))
             {
-                CommonBasicData.AppConfig.CashierType = CashierTypeEnum.Calmebex;
+                CommonBasicData.AppConfig.CashierType = CashierTypeEnum.NoneWhite;
 
                 // Saved before the refresh so the chosen screen persists across restarts.
                 ExtensionLibrary.SaveConfig(CommonBasicData.AppConfig, GlobalField.AppConfigFilePath);
@@ -234,7 +234,7 @@ namespace ZalneVio.CashierPlugin
                     SelectModelSpec = locationConfig.IsSelected
                 };
 
-                var count = IocService.DBOperaion<IBaseDataBLL, int>(DatabaseOperationEnum.GetCategoryChildAndProductPageTotalCount, new object[] { input });
+                var count = IocService.DBOperaion<IBaseDataBLL, int>(DatabaseOperationEnum.GetProductBriefInfoCountByKeywords, new object[] { input });
 
                 int startIndex;
 
@@ -248,7 +248,7 @@ namespace ZalneVio.CashierPlugin
 
                 input.MaxResultCount = dataCount;
 
-                var datas = IocService.DBOperaion<IBaseDataBLL, List<ProductBriefInfoEntity>>(DatabaseOperationEnum.GetCategoryChildAndProductPageList, new object[] { input });
+                var datas = IocService.DBOperaion<IBaseDataBLL, List<ProductBriefInfoEntity>>(DatabaseOperationEnum.GetProductBriefInfoByKeywords, new object[] { input });
 
                 //3.显示值
                 this.panelStandard.SetPageDatas(datas);
@@ -265,7 +265,7 @@ namespace ZalneVio.CashierPlugin
                 // while DataCountTotal matches MemberStandards.Count.
                 var datas = this.panelMember.MemberStandards.GetRange(startIndex, dataCount);
 
-                var pageDatas = IocService.DBOperaion<IBaseDataBLL, List<ProductBriefInfoEntity>>(DatabaseOperationEnum.GetProductBriefInfoList, new object[] { category, datas.Select(s1 => s1.Id).ToList(), true, false, startIndex, dataCount });
+                var pageDatas = IocService.DBOperaion<IBaseDataBLL, List<ProductBriefInfoEntity>>(DatabaseOperationEnum.GetProductBriefInfoByStandardIds, new object[] { category, datas.Select(s1 => s1.Id).ToList(), true, false, startIndex, dataCount });
 
                 this.panelStandard.SetPageDatas(pageDatas);
             }

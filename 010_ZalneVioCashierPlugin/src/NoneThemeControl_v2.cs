@@ -702,7 +702,7 @@ namespace ZalneVio.CashierPlugin
         {
             //加载会员商品列表
             List<ProductBriefInfoEntity> listMemberStandard = IocService.DBOperaion<IBaseDataBLL, List<ProductBriefInfoEntity>>
-                (DatabaseOperationEnum.SelectPackageProductStandardByIds, new ProductCategoryEntity(), this.memberControl.MemberStandards.Select(s1 => s1.Id).ToList(),
+                (DatabaseOperationEnum.GetProductBriefInfoByStandardIds, new ProductCategoryEntity(), this.memberControl.MemberStandards.Select(s1 => s1.Id).ToList(),
                  true, false, 0, this.memberControl.MemberStandards.Count);
 
             //不含有任何会员商品则提示
@@ -793,7 +793,7 @@ namespace ZalneVio.CashierPlugin
             {
                 //加载会员商品列表
                 List<ProductBriefInfoEntity> listMemberStandard = IocService.DBOperaion<IBaseDataBLL, List<ProductBriefInfoEntity>>
-                    (DatabaseOperationEnum.SelectPackageProductStandardByIds, new ProductCategoryEntity(), this.memberControl.MemberStandards.Select(s1 => s1.Id).ToList(),
+                    (DatabaseOperationEnum.GetProductBriefInfoByStandardIds, new ProductCategoryEntity(), this.memberControl.MemberStandards.Select(s1 => s1.Id).ToList(),
                      true, false, 0, this.memberControl.MemberStandards.Count);
 
                 //不含有任何会员商品则提示

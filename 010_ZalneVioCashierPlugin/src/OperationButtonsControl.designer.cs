@@ -156,7 +156,7 @@ namespace ZalneVio.CashierPlugin
             this.PageButton.PageDownButton.IconPoint = Point.Empty;
             switch (CommonBasicData.AppConfig.CashierType)
             {
-                case CashierTypeEnum.VerticalPOS:
+                case CashierTypeEnum.None:
                     this.PageButton.BorderWidth = 1;
                     this.PageButton.RoundPathStyle = RoundPathStyleEnum.RFourLT | RoundPathStyleEnum.RFourRT;
                     this.PageButton.Dock = DockStyle.None;
@@ -177,7 +177,7 @@ namespace ZalneVio.CashierPlugin
                     this.MoreButton.GTextPoint = new Point(30, 6);
                     this.MoreButton.Location = new Point(230, (this.Height - this.MoreButton.Height) / 2);
                     break;
-                case CashierTypeEnum.VerticalTouch:
+                case CashierTypeEnum.Product:
                     this.PageButton.BorderWidth = 0;
                     this.PageButton.Dock = DockStyle.Top;
                     this.PageButton.RoundPathStyle = RoundPathStyleEnum.RFourNone;

@@ -81,7 +81,7 @@ namespace ZalneVio.CashierPlugin
         /// <param name="e"></param>
         private void PettyCashForm_Load(object sender, EventArgs e)
         {
-            PettyCashData = IocService.DBOperaion<ILocalSystemDataBLL, LocalSystemDataEntity>(DatabaseOperationEnum.GetLocalSystemDataByKey, "PettyCash");
+            PettyCashData = IocService.DBOperaion<ILocalSystemDataBLL, LocalSystemDataEntity>(DatabaseOperationEnum.GetLocalSystemData, "PettyCash");
             // With no saved record, the dialog starts from "0.00" under key "PettyCash".
             if (PettyCashData == null)
             {

@@ -201,14 +201,14 @@ namespace ZalneVio.CashierPlugin
 
             switch (CommonBasicData.AppConfig.CashierType)
             {
-                case CashierTypeEnum.NoneStyle:
-                case CashierTypeEnum.RetailStyle:
-                case CashierTypeEnum.EntertainmentStyle:
+                case CashierTypeEnum.None:
+                case CashierTypeEnum.NoneWhite:
+                case CashierTypeEnum.NoneBlack:
                     DrawNoneStyle(e.Graphics, name, count, barcoderemark, price, finalPrice, total, assistQty, referencePrice);
                     break;
-                case CashierTypeEnum.ProductStyle:
-                case CashierTypeEnum.PictureStyle:
-                case CashierTypeEnum.ProductAndPictureStyle:
+                case CashierTypeEnum.Product:
+                case CashierTypeEnum.ProductWhite:
+                case CashierTypeEnum.ProductBlack:
                     DrawProductStyle(e.Graphics, name, count, barcoderemark, price, total, assistQty, referencePrice);
                     break;
                 // Cashier types not listed here get only the base panel paint.
@@ -261,7 +261,7 @@ namespace ZalneVio.CashierPlugin
             // The wrap width is 29 characters, or 35 in NoneStyle, where the row is wider. Only
             // the barcode and the name are wrapped.
             int lineMaxLenth = 29;
-            if (CommonBasicData.AppConfig.CashierType== CashierTypeEnum.NoneStyle)
+            if (CommonBasicData.AppConfig.CashierType== CashierTypeEnum.None)
             {
                 lineMaxLenth = 35;
             }            

@@ -301,7 +301,7 @@ namespace ZalneVio.CashierPlugin
                             // Pages are cut from the in-memory standards list. The total ignores
                             // the category argument.
                             List<ProductStandardEntity> selectStandards = standards.GetRange(startIndex, dataCount);
-                            return Services.IocService.DBOperaion<IBaseDataBLL, List<ProductBriefInfoEntity>>(DatabaseOperationEnum.SelectProductStandardBrief,
+                            return Services.IocService.DBOperaion<IBaseDataBLL, List<ProductBriefInfoEntity>>(DatabaseOperationEnum.GetProductBriefInfoByStandardIds,
                                    category, selectStandards.Select(s1 => s1.Id).ToList(), true, false, startIndex, dataCount);
                         };
                         SetHomePageStandardDatas(dataTotalCountFunc, getDataFunc);
@@ -317,7 +317,7 @@ namespace ZalneVio.CashierPlugin
                 Func<ProductCategoryEntity, int> dataTotalCountFunc = (category) =>
                  {
                      SelectProductKeywordInput sInput = new SelectProductKeywordInput() { Category = category, Keywords = txtSearch.TextBoxText, SelectModelSpec = sConfig.IsSelected };
-                     return Services.IocService.DBOperaion<IBaseDataBLL, int>(DatabaseOperationEnum.SelectProductKeywordCount, sInput);
+                     return Services.IocService.DBOperaion<IBaseDataBLL, int>(DatabaseOperationEnum.GetProductBriefInfoCountByKeywords, sInput);
                  };
                 //请求数据函数
                 Func<ProductCategoryEntity, int, int, List<ProductBriefInfoEntity>> getDataFunc = (category, startIndex, dataCount) =>
@@ -326,7 +326,7 @@ namespace ZalneVio.CashierPlugin
                         SkipCount = startIndex,
                         MaxResultCount = dataCount,
                     };
-                  return Services.IocService.DBOperaion<IBaseDataBLL, List<ProductBriefInfoEntity>>(DatabaseOperationEnum.SelectProductKeyword, sInput);
+                  return Services.IocService.DBOperaion<IBaseDataBLL, List<ProductBriefInfoEntity>>(DatabaseOperationEnum.GetProductBriefInfoByKeywords, sInput);
                 };
                 //因商品显示逻辑不一样，刷新临时用基类的刷新会出现不符合预期效果
                 if (dataTotalCountFunc(panelCategory.CurrentSelectData) <=0) return true;
@@ -384,7 +384,7 @@ namespace ZalneVio.CashierPlugin
                                 // called, so they page with whatever text is in the box at that
                                 // moment.
                                 SelectProductKeywordInput sInput = new SelectProductKeywordInput() { Category = category, Keywords = txtSearch.TextBoxText, SelectModelSpec = sConfig.IsSelected };
-                                return Services.IocService.DBOperaion<IBaseDataBLL, int>(DatabaseOperationEnum.SelectProductKeywordCount, sInput);
+                                return Services.IocService.DBOperaion<IBaseDataBLL, int>(DatabaseOperationEnum.GetProductBriefInfoCountByKeywords, sInput);
                             };
                             //请求数据函数
                             Func<ProductCategoryEntity, int, int, List<ProductBriefInfoEntity>> getDataFunc = (category, startIndex, dataCount) =>
@@ -397,7 +397,7 @@ namespace ZalneVio.CashierPlugin
                                     SkipCount = startIndex,
                                     MaxResultCount = dataCount,
                                 };
-                                return Services.IocService.DBOperaion<IBaseDataBLL, List<ProductBriefInfoEntity>>(DatabaseOperationEnum.SelectProductKeyword, sInput);
+                                return Services.IocService.DBOperaion<IBaseDataBLL, List<ProductBriefInfoEntity>>(DatabaseOperationEnum.GetProductBriefInfoByKeywords, sInput);
                             };
                             SetHomePageStandardDatas(dataTotalCountFunc, getDataFunc);
                         }
@@ -418,7 +418,7 @@ namespace ZalneVio.CashierPlugin
             bool changeNewCashierPage = MessageBoxEx.ShowQuestion("新版收银界面已完成，是否立即切换？", "当前版本收银界面将不在维护，请尽快切换到最新版本的收银功能界面！" + Environment.NewLine + "点击确定，立即切换到新的收银界面。");
             if (changeNewCashierPage)
             {
-                CommonBasicData.AppConfig.CashierType = CashierTypeEnum.ThemeModel;
+                CommonBasicData.AppConfig.CashierType = CashierTypeEnum.ProductWhite;
                 CommonBasicData.AppConfig.SaveConfig(GlobalField.AppConfigFilePath);
                 CommonData.CommonMethodExecution.ExecutionMethod(ZalneVioCommonMethodTypeEnum.ShowMainForm, false);
             }
@@ -448,11 +448,11 @@ namespace ZalneVio.CashierPlugin
                 SelectProductKeywordInput sInput = new SelectProductKeywordInput() { Category = category, Keywords = txtSearch.TextBoxText, SelectModelSpec = sConfig.IsSelected };
                 // The count is fetched first so ResetPanelStandardInfo can clamp the page before
                 // rows are requested. Rows are filtered by both the category and the search text.
-                int dataTotalCount = Services.IocService.DBOperaion<IBaseDataBLL, int>(DatabaseOperationEnum.SelectProductKeywordCount, sInput);
+                int dataTotalCount = Services.IocService.DBOperaion<IBaseDataBLL, int>(DatabaseOperationEnum.GetProductBriefInfoCountByKeywords, sInput);
                 ResetPanelStandardInfo(dataTotalCount, out int startIndex, out int dataCount, category);
                 sInput.SkipCount = startIndex;
                 sInput.MaxResultCount = dataCount;
-                List<ProductBriefInfoEntity> standards = Services.IocService.DBOperaion<IBaseDataBLL, List<ProductBriefInfoEntity>>(DatabaseOperationEnum.SelectProductKeyword, sInput);
+                List<ProductBriefInfoEntity> standards = Services.IocService.DBOperaion<IBaseDataBLL, List<ProductBriefInfoEntity>>(DatabaseOperationEnum.GetProductBriefInfoByKeywords, sInput);
                 panelStandard.SetPageDatas(standards);
             }
             else
@@ -461,7 +461,7 @@ namespace ZalneVio.CashierPlugin
                 // instead of running a keyword query.
                 ResetPanelStandardInfo(panelMember.MemberStandards.Count, out int startIndex, out int dataCount, category);
                 List<ProductStandardEntity> selectStandards = panelMember.MemberStandards.GetRange(startIndex, dataCount);
-                List<ProductBriefInfoEntity> standards = Services.IocService.DBOperaion<IBaseDataBLL, List<ProductBriefInfoEntity>>(DatabaseOperationEnum.SelectProductStandardBrief,
+                List<ProductBriefInfoEntity> standards = Services.IocService.DBOperaion<IBaseDataBLL, List<ProductBriefInfoEntity>>(DatabaseOperationEnum.GetProductBriefInfoByStandardIds,
                       category, selectStandards.Select(s1 => s1.Id).ToList(), true, false, startIndex, dataCount);
                 panelStandard.SetPageDatas(standards);
             }

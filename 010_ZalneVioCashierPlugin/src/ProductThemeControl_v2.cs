@@ -191,7 +191,7 @@ namespace ZalneVio.CashierPlugin
             btnSearchModel.BorderColor = Theme.GetResToColor("theme_casherpage_none_common_button_border_color");
             // Only CashierPageV4 rounds the search button on its right side alone. Other types
             // keep the designer's Round style.
-            if (CommonBasicData.AppConfig.CashierType == CashierTypeEnum.CashierPageV4)
+            if (CommonBasicData.AppConfig.CashierType == CashierTypeEnum.None)
             {
                 btnSearchModel.RoundPathStyle = RoundPathStyleEnum.Right;
             }
@@ -458,7 +458,7 @@ namespace ZalneVio.CashierPlugin
             {
                 // The query fetches all of the member's product ids in one page: skip 0, take
                 // MemberStandards.Count.
-                var data = IocService.DBOperaion<IBaseDataBLL, List<ProductBriefInfoEntity>>(DatabaseOperationEnum.遍历商品通过标识, new ProductCategoryEntity(), memberControl.MemberStandards.Select(s1 => s1.Id).ToList(), true, false, 0, memberControl.MemberStandards.Count);
+                var data = IocService.DBOperaion<IBaseDataBLL, List<ProductBriefInfoEntity>>(DatabaseOperationEnum.GetProductBriefInfoByStandardIds, new ProductCategoryEntity(), memberControl.MemberStandards.Select(s1 => s1.Id).ToList(), true, false, 0, memberControl.MemberStandards.Count);
                 if (data.Count <= 0)
                 {
                     panelMemberProductList.Visible = false;
@@ -556,7 +556,7 @@ namespace ZalneVio.CashierPlugin
                 SelectModelSpec = locationConfig.IsSelected
             };
             // The total count is set before the page slice below, which relies on DataCountTotal.
-            int dataCount = IocService.DBOperaion<IBaseDataBLL, int>(DatabaseOperationEnum.查询商品列表条件排序计数, new object[] { input });
+            int dataCount = IocService.DBOperaion<IBaseDataBLL, int>(DatabaseOperationEnum.GetProductBriefInfoCountByKeywords, new object[] { input });
             // The page resets to 1 only when the category changes. Re-clicking the same category
             // keeps the current page.
             if (_currentCategory == null || _currentCategory.Id != category.Id)
@@ -575,7 +575,7 @@ namespace ZalneVio.CashierPlugin
             }
             input.SkipCount = skipCount;
             input.MaxResultCount = pageCount;
-            List<ProductBriefInfoEntity> datas = IocService.DBOperaion<IBaseDataBLL, List<ProductBriefInfoEntity>>(DatabaseOperationEnum.查询商品列表条件排序和分页, new object[] { input });
+            List<ProductBriefInfoEntity> datas = IocService.DBOperaion<IBaseDataBLL, List<ProductBriefInfoEntity>>(DatabaseOperationEnum.GetProductBriefInfoByKeywords, new object[] { input });
             panelStandard.SetPageDatas(datas);
         }
 
@@ -771,7 +771,7 @@ namespace ZalneVio.CashierPlugin
         protected override void ShowMemberProductListControl()
         {
             // An empty result shows a tip and leaves all overlays as they were.
-            var data = IocService.DBOperaion<IBaseDataBLL, List<ProductBriefInfoEntity>>(DatabaseOperationEnum.遍历商品通过标识, new ProductCategoryEntity(), memberControl.MemberStandards.Select(s1=>s1.Id).ToList(), true, false, 0, memberControl.MemberStandards.Count);
+            var data = IocService.DBOperaion<IBaseDataBLL, List<ProductBriefInfoEntity>>(DatabaseOperationEnum.GetProductBriefInfoByStandardIds, new ProductCategoryEntity(), memberControl.MemberStandards.Select(s1=>s1.Id).ToList(), true, false, 0, memberControl.MemberStandards.Count);
             if (data.Count <= 0)
             {
                 MessageBoxEx.ShowCommonTip(this, "无会员常购商品");

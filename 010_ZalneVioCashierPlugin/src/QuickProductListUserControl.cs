@@ -119,7 +119,7 @@ namespace ZalneVio.CashierPlugin
             // the clamp below depends on it. The same input is then reused for the page query, so
             // both use the same category and filter.
             int dataCountTotal = IocService.DBOperaion<IBaseDataBLL, int>(
-                DatabaseOperationEnum.搜索商品总数, selectProductKeywordInput);
+                DatabaseOperationEnum.GetProductBriefInfoCountByKeywords, selectProductKeywordInput);
 
             // The page resets to 1 only when a different category is chosen. Paging calls this
             // same handler with the same category, so the page the cashier moved to is kept.
@@ -146,7 +146,7 @@ namespace ZalneVio.CashierPlugin
             selectProductKeywordInput.MaxResultCount = maxResultCount;
             List<ProductBriefInfoEntity> productList
                 = IocService.DBOperaion<IBaseDataBLL, List<ProductBriefInfoEntity>>(
-                DatabaseOperationEnum.按类别查询商品, selectProductKeywordInput);
+                DatabaseOperationEnum.GetProductBriefInfoByKeywords, selectProductKeywordInput);
 
             this.panelStandard.SetPageDatas(productList);
         }

@@ -240,7 +240,7 @@ namespace ZalneVio.CashierPlugin
             {
                 // In free return mode, the first Paid or Completed bill of this POS by
                 // CreationTime is loaded, one row only.
-                RefundBill = IocService.DBOperaion<IBillBLL, List<BillMasterEntity>>(DatabaseOperationEnum.BillMasterSearch,
+                RefundBill = IocService.DBOperaion<IBillBLL, List<BillMasterEntity>>(DatabaseOperationEnum.GetBills,
                     CommonBasicData.PosBindInfo.Id, new BillStateEnum[] { BillStateEnum.Paid, BillStateEnum.Completed }, false, "CreationTime", true, 0, 1, "1,3,4").FirstOrDefault();
                 // 获取账单信息失败
                 if (RefundBill == null)
@@ -733,7 +733,7 @@ namespace ZalneVio.CashierPlugin
             // 离线查询账单
             else
             {
-                billList = IocService.DBOperaion<IBillBLL, List<BillMasterEntity>>(DatabaseOperationEnum.BillMasterByKeyWorksSearch,
+                billList = IocService.DBOperaion<IBillBLL, List<BillMasterEntity>>(DatabaseOperationEnum.GetBillsByKeywords,
                     CommonBasicData.PosBindInfo.Id, keyworks, sDate, eDate, new BillStateEnum[] { BillStateEnum.Paid, BillStateEnum.Completed }, false, "CreationTime", true, sIdx, pageCount, "1,3,4");
             }
 
@@ -801,8 +801,8 @@ namespace ZalneVio.CashierPlugin
                 // 选择联网查找
                 if (switchNetworkState.IsSwitch && string.IsNullOrWhiteSpace(taxTray))
                 {
-                    var tempBill = IocService.DBOperaion<IBillBLL, BillMasterEntity>(DatabaseOperationEnum.BillMasterByBillNumberSearch,
-                            CommonBasicData.PosBindInfo.Id, RefundBill.BillNumber, RefundBill.BillState);
+                    var tempBill = IocService.DBOperaion<IBillBLL, BillMasterEntity>(DatabaseOperationEnum.GetBill,
+                            CommonBasicData.PosBindInfo.Id, RefundBill.BillNumber, RefundBill.BillType);
                     // 存在本地数据
                     if (tempBill != null)
                     {
@@ -838,7 +838,7 @@ namespace ZalneVio.CashierPlugin
             {
                 // A bill without lines is reloaded with its lines and discounts before the
                 // quantities are totalled.
-                RefundBill = IocService.DBOperaion<IBillBLL, BillMasterEntity>(DatabaseOperationEnum.BillOrderAndDiscountSearch, RefundBill);
+                RefundBill = IocService.DBOperaion<IBillBLL, BillMasterEntity>(DatabaseOperationEnum.GetBillDetail, RefundBill);
             }
 
             // 退货模式
@@ -1027,7 +1027,7 @@ namespace ZalneVio.CashierPlugin
                 int sIdx = 0;
                 int pageCount = 100;
                 // 本地存在原账单
-                if (IocService.DBOperaion<IBillBLL, List<BillMasterEntity>>(DatabaseOperationEnum.BillMasterByKeyWorksSearch,
+                if (IocService.DBOperaion<IBillBLL, List<BillMasterEntity>>(DatabaseOperationEnum.GetBillsByKeywords,
                     CommonBasicData.PosBindInfo.Id, billNumber, sDate, eDate, new BillStateEnum[] { BillStateEnum.Paid, BillStateEnum.Completed }, false, "CreationTime", true, sIdx, pageCount, "1,3,4").Count > 0)
                 {
                     foreach (var product in refundBill.ClientBillOrderDetailList)
@@ -1046,7 +1046,7 @@ namespace ZalneVio.CashierPlugin
                     }
 
                     // 更新原账单
-                    if (!IocService.DBOperaion<IBillBLL, bool>(DatabaseOperationEnum.BillMasterUpdate, RefundBill))
+                    if (!IocService.DBOperaion<IBillBLL, bool>(DatabaseOperationEnum.Update, RefundBill))
                     {
                         MessageBoxEx.ShowErrorMassage("更新原账单数据出错", "账单退款成功，更新原订单时出现错误，请联系系统管理员处理。" + Environment.NewLine + "要更新的订单数据：" + RefundBill.TryToJson(false));
                         // A failed update stops before the refund slip is saved or printed.
@@ -1185,7 +1185,7 @@ namespace ZalneVio.CashierPlugin
                 int sIdx = 0;
                 int pageCount = 100;
                 // 本地存在原账单
-                if (IocService.DBOperaion<IBillBLL, List<BillMasterEntity>>(DatabaseOperationEnum.BillMasterByKeyWorksSearch,
+                if (IocService.DBOperaion<IBillBLL, List<BillMasterEntity>>(DatabaseOperationEnum.GetBillsByKeywords,
                     CommonBasicData.PosBindInfo.Id, billNumber, sDate, eDate, new BillStateEnum[] { BillStateEnum.Paid, BillStateEnum.Completed }, false, "CreationTime", true, sIdx, pageCount, "1,3,4").Count > 0)
                 {
                     foreach (var product in refundBill.ClientBillOrderDetailList)
@@ -1214,7 +1214,7 @@ namespace ZalneVio.CashierPlugin
                     }
 
                     // 更新原账单
-                    if (!IocService.DBOperaion<IBillBLL, bool>(DatabaseOperationEnum.BillMasterUpdate, RefundBill))
+                    if (!IocService.DBOperaion<IBillBLL, bool>(DatabaseOperationEnum.Update, RefundBill))
                     {
                         MessageBoxEx.ShowErrorMassage("更新原账单数据出错", "账单退款成功，更新原订单时出现错误，请联系系统管理员处理。" + Environment.NewLine + "要更新的订单数据：" + RefundBill.TryToJson(false));
                         return;

@@ -109,7 +109,7 @@ namespace ZalneVio.CashierPlugin
                     PaymentWayType = ChangeShiftPaymentWayTypeEnum.GiftCardRefuned,
                 }
             };
-            IocService.DBOperaion<IUserInfoBLL>(DatabaseOperationEnum.Save_ChangeCurrentShiftObject, changeShift);
+            IocService.DBOperaion<IUserInfoBLL>(DatabaseOperationEnum.InsertChangeShiftBill, changeShift);
             base.BtnOk_Click(sender, e);
         }
 

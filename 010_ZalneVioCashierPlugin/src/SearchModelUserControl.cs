@@ -88,7 +88,7 @@ namespace ZalneVio.CashierPlugin
             this.btnDelete.BackColor = this.Theme.GetResToColor("theme_casherpage_none_common_button_bgcolor");
             this.btnDelete.BorderColor = this.Theme.GetResToColor("theme_casherpage_none_common_button_border_color");
             // In this cashier type the title bar and search panel are rounded on all corners.
-            if (CommonBasicData.AppConfig.CashierType == CashierTypeEnum.CalmebexRetailRestaurant) {
+            if (CommonBasicData.AppConfig.CashierType == CashierTypeEnum.None) {
                 this.panelTopBar.RoundPathStyle = RoundPathStyleEnum.AllAngle;
                 this.panelSearch.RoundPathStyle = this.panelTopBar.RoundPathStyle;
             }
@@ -124,7 +124,7 @@ namespace ZalneVio.CashierPlugin
                                 input.Category = category;
                                 input.Keywords = this.txtSearch.TextBoxText;
                                 input.SelectModelSpec = sConfig.IsSelected;
-                                return IocService.DBOperaion<InterfaceCore.DatabaseService.IBaseDataBLL,int>(InterfaceCore.DatabaseService.DatabaseOperationEnum.SelectProductKeywordTotalCount, input);
+                                return IocService.DBOperaion<InterfaceCore.DatabaseService.IBaseDataBLL,int>(InterfaceCore.DatabaseService.DatabaseOperationEnum.GetProductBriefInfoCountByKeywords, input);
                             };
                             //查询
                             Func<ProductCategoryEntity, int, int, List<ProductBriefInfoEntity>> func2= (category, startIndex, dataCount) =>
@@ -136,7 +136,7 @@ namespace ZalneVio.CashierPlugin
                                 input.SortType = sortType.TypeValue;
                                 input.SkipCount = startIndex;
                                 input.MaxResultCount = dataCount;
-                                return IocService.DBOperaion<InterfaceCore.DatabaseService.IBaseDataBLL,List<ProductBriefInfoEntity>>(InterfaceCore.DatabaseService.DatabaseOperationEnum.SelectProductKeywordSort, input);
+                                return IocService.DBOperaion<InterfaceCore.DatabaseService.IBaseDataBLL,List<ProductBriefInfoEntity>>(InterfaceCore.DatabaseService.DatabaseOperationEnum.GetHotProductBriefInfoByKeywords, input);
                             };
 
                             SetHomePageStandardDatas(func1, func2);
@@ -350,7 +350,7 @@ namespace ZalneVio.CashierPlugin
             input.Keywords = this.txtSearch.TextBoxText;
             input.SelectModelSpec = sConfig.IsSelected;
             // The total is reloaded on each page change, so PageTotal follows the current matches.
-            var count= IocService.DBOperaion<InterfaceCore.DatabaseService.IBaseDataBLL, int>(InterfaceCore.DatabaseService.DatabaseOperationEnum.SelectProductKeywordTotalCount, input);
+            var count= IocService.DBOperaion<InterfaceCore.DatabaseService.IBaseDataBLL, int>(InterfaceCore.DatabaseService.DatabaseOperationEnum.GetProductBriefInfoCountByKeywords, input);
             this.panelStandard.DataCountTotal = count;
 
             // CurrentPage is 1-based. For example, page 3 with PageCount 12 skips 24, and a total
@@ -364,7 +364,7 @@ namespace ZalneVio.CashierPlugin
             }
             input.SkipCount = startIndex;
             input.MaxResultCount = dataCount;
-            var datas= IocService.DBOperaion<InterfaceCore.DatabaseService.IBaseDataBLL, List<ProductBriefInfoEntity>>(InterfaceCore.DatabaseService.DatabaseOperationEnum.SelectProductKeyword, input);
+            var datas= IocService.DBOperaion<InterfaceCore.DatabaseService.IBaseDataBLL, List<ProductBriefInfoEntity>>(InterfaceCore.DatabaseService.DatabaseOperationEnum.GetProductBriefInfoByKeywords, input);
             this.panelStandard.SetPageDatas(datas);
         }
 

@@ -61,7 +61,7 @@ namespace ZalneVio.CashierPlugin
             // Page index 0 with a page size of MemberStandards.Count requests every listed variant
             // in one page, for example 5 standards give a page of 5.
             var products = IocService.DBOperaion<IBaseDataBLL, List<ProductBriefInfoEntity>>
-                (DatabaseOperationEnum.GetProductByProductCategoryIdsAndStandardIds,
+                (DatabaseOperationEnum.GetProductBriefInfoByStandardIds,
                     new ProductCategoryEntity(),
                     MemberStandards.Select(s1 => s1.Id).ToList(),
                     true,

@@ -231,7 +231,7 @@ namespace ZalneVio.CashierPlugin
 
             // Tiles follow the order of the returned product list, not of pProducts. Each tile's
             // package entry is matched by standard id.
-            var products = IocService.DBOperaion<IBaseDataBLL, List<ProductBriefInfoEntity>>(DatabaseOperationEnum.GetEntityList, new ProductCategoryEntity(), pProducts.Select(s=>s.PackageProductStandardId).ToList(),false,true, 0, int.MaxValue);
+            var products = IocService.DBOperaion<IBaseDataBLL, List<ProductBriefInfoEntity>>(DatabaseOperationEnum.GetProductBriefInfoByStandardIds, new ProductCategoryEntity(), pProducts.Select(s=>s.PackageProductStandardId).ToList(),false,true, 0, int.MaxValue);
 
             // Tiles are appended; tiles from an earlier call are not removed.
             foreach (ProductBriefInfoEntity p in products)

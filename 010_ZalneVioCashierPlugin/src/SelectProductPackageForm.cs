@@ -161,7 +161,7 @@ namespace ZalneVio.CashierPlugin
             PackageProductControl control = sender as PackageProductControl;
             // Outside Kitchen mode the method returns here. No highlight is drawn and the product
             // name label is never set.
-            if (CommonBasicData.PosBindInfo.IndustryType == CommonEntitys.IndustryTypeEnum.Kitchen)
+            if (CommonBasicData.PosBindInfo.IndustryType == CommonEntitys.IndustryTypeEnum.Catering)
             {
                 panelTastes.Controls.Clear();
 
@@ -348,7 +348,7 @@ namespace ZalneVio.CashierPlugin
             cirTop.GTextPoint = Point.Empty;
             cirTop.TextContent = _productDetail.ProductName + "商品选择";
 
-            var packageSettings = IocService.DBOperaion<IBaseDataBLL, List<ProductPackageSettingEntity>>(DatabaseOperationEnum.GetList4ProductPackageSetting, _productDetail.ProductStandardId);
+            var packageSettings = IocService.DBOperaion<IBaseDataBLL, List<ProductPackageSettingEntity>>(DatabaseOperationEnum.GetProductPackageSettingList, _productDetail.ProductStandardId);
             // With no settings no groups are built, and confirming then only shows the no-products
             // warning.
             if (packageSettings?.Count > 0)
@@ -362,7 +362,7 @@ namespace ZalneVio.CashierPlugin
                     packageControl.QtyChanged += Control_QtyChanged;
                     panelPackages.Controls.Add(packageControl);
 
-                    var packageProducts = IocService.DBOperaion<IBaseDataBLL, List<ProductPackageEntity>>(DatabaseOperationEnum.GetList4ProductPackage, packageSetting.Id);
+                    var packageProducts = IocService.DBOperaion<IBaseDataBLL, List<ProductPackageEntity>>(DatabaseOperationEnum.GetProductPackageList, packageSetting.Id);
                     // Groups are numbered from 1 in the order the settings are returned. This
                     // matches the group index used in the confirm messages.
                     packageControl.SetData(i + 1, packageSetting, packageProducts);

@@ -69,7 +69,7 @@ namespace ZalneVio.CashierPlugin
             foreach (var tGroup in tasteGroups)
             {
                 //查询口味数据
-                var tastes = IocService.DBOperaion<IBaseDataBLL, List<TasteEntity>>(DatabaseOperationEnum.QueryTasteByTasteGroupId, new object[]
+                var tastes = IocService.DBOperaion<IBaseDataBLL, List<TasteEntity>>(DatabaseOperationEnum.GetTastes, new object[]
                 {
                     tGroup.Id
                 });

@@ -64,7 +64,7 @@ namespace ZalneVio.CashierPlugin
             ProductCategoryEntity category = panelCategory.CurrentSelectData;
             if (category == null) return;
             int productTotalCount = IocService.DBOperaion<IBaseDataBLL, int>(
-                DatabaseOperationEnum.GetSelectProductKeywordListCount, category, string.Empty, true);
+                DatabaseOperationEnum.GetStandardCountByCategoryId, category, string.Empty, true);
             // Page and total are reset only when the category changes. Page up and page down call
             // this handler again with the same category, so the page they just set is kept.
             if (_currentCategory == null || _currentCategory.Id != category.Id)
@@ -91,7 +91,7 @@ namespace ZalneVio.CashierPlugin
             };
             List<ProductBriefInfoEntity> productList =
             IocService.DBOperaion<IBaseDataBLL, List<ProductBriefInfoEntity>>(
-                DatabaseOperationEnum.GetSelectProductKeywordList,
+                DatabaseOperationEnum.GetProductBriefInfoByKeywords,
                 input);
 
             panelStandard.SetPageDatas(productList);

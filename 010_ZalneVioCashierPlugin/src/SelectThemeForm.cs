@@ -157,22 +157,22 @@ namespace ZalneVio.CashierPlugin
             Image icon = null;
             switch (type)
             {
-                case CashierTypeEnum.ScanModel_White:
+                case CashierTypeEnum.None:
                     icon = Theme.GetResToImage("scancode_white");
                     break;
-                case CashierTypeEnum.ProductModel_White:
+                case CashierTypeEnum.Product:
                     icon = Theme.GetResToImage("productmodel_white");
                     break;
-                case CashierTypeEnum.ScanModel_White_V2:
+                case CashierTypeEnum.NoneWhite:
                     icon = Theme.GetResToImage("scancode_white_v2");
                     break;
-                case CashierTypeEnum.ProductModel_White_V2:
+                case CashierTypeEnum.ProductWhite:
                     icon = Theme.GetResToImage("productmodel_white_v2");
                     break;
-                case CashierTypeEnum.ScanModel_Black:
+                case CashierTypeEnum.NoneBlack:
                     icon = Theme.GetResToImage("scancode_black");
                     break;
-                case CashierTypeEnum.ProductModel_Black:
+                case CashierTypeEnum.ProductBlack:
                     icon = Theme.GetResToImage("productmodel_black");
                     break;
                 default:

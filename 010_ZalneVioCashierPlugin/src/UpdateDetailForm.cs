@@ -986,7 +986,7 @@ namespace ZalneVio.CashierPlugin
             txtDiscount.ContentTextBox.Text = _currentDiscount.ToString("0.##");
             if (CommonBasicData.PosBindInfo.IndustryType == IndustryTypeEnum.Catering && BillState == BillStateEnum.NoSettlement)
             {
-                var tasteGroups = IocService.DBOperaion<IBaseDataBLL, List<TasteGroupEntity>>(DatabaseOperationEnum.GET_TasteGroupEntity, ProductDetail.ProductId);
+                var tasteGroups = IocService.DBOperaion<IBaseDataBLL, List<TasteGroupEntity>>(DatabaseOperationEnum.GetProductTasteGroups, ProductDetail.ProductId);
                 if (tasteGroups?.Count > 0)
                 {
                     // The keyboard moves up to make room for the taste panel below it.
@@ -995,7 +995,7 @@ namespace ZalneVio.CashierPlugin
                     Control lastControl = null;
                     foreach (var tGroup in tasteGroups)
                     {
-                        var tastes = IocService.DBOperaion<IBaseDataBLL, List<TasteEntity>>(DatabaseOperationEnum.GET_TasteEntity, tGroup.Id);
+                        var tastes = IocService.DBOperaion<IBaseDataBLL, List<TasteEntity>>(DatabaseOperationEnum.GetTastes, tGroup.Id);
                         if (tastes == null || tastes?.Count <= 0)
                             continue;
 

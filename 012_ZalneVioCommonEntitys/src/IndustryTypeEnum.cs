@@ -26,10 +26,6 @@ namespace ZalneVio.CommonEntitys
         /// 电子
         /// </summary>
         [Description("电子")]
-        Electronics = 3,
-
-        // Other names for Catering, as the startup window (026) uses them.
-        FoodAndBeverage = Catering,
-        RestType = Catering
+        Electronics = 3
     }
 }

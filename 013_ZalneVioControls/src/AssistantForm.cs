@@ -161,7 +161,7 @@ namespace ZalneVio.Controls
             }
             else
             {
-                users = IocService.DBOperaion<IUserInfoBLL, List<UserInfoEntity>>(DatabaseOperationEnum.GetPageUsersGuide);
+                users = IocService.DBOperaion<IUserInfoBLL, List<UserInfoEntity>>(DatabaseOperationEnum.SelectList);
             }
 
             string defaultPersonName = "无";

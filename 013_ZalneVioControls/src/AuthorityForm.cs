@@ -140,7 +140,7 @@ namespace ZalneVio.Controls
             }
 
             //查找用户
-            var user = IocService.DBOperaion<IUserInfoBLL, System.Collections.Generic.List<UserInfoEntity>>(DatabaseOperationEnum.LoaclDBOperation).Find(u => u.UserName.Equals(this.txtLoginAccount.Content));
+            var user = IocService.DBOperaion<IUserInfoBLL, System.Collections.Generic.List<UserInfoEntity>>(DatabaseOperationEnum.SelectList).Find(u => u.UserName.Equals(this.txtLoginAccount.Content));
             if (user is null)
             {
                 this.txtLoginAccount.SetFocus("没有找到用户，请确认是否有登录机构权限");

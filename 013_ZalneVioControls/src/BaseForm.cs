@@ -435,7 +435,7 @@ namespace ZalneVio.Controls
             }
             // The payment serial number is taken from the local database before the dialog opens.
             // The same number is copied into billMaster so the bill and the pay log match.
-            VeltaTroForm form = new VeltaTroForm(paymentway.IsHbfq, memberStoredPay, false) { PayMoney = payMoney, BillNumber = IocService.DBOperaion<ILocalSystemDataBLL, string>(DatabaseOperationEnum.GetPaymentserialnumber, CommonBasicData.PosBindInfo.PosCode), OptCode = optCode, AbcpTip = abcpTip };
+            VeltaTroForm form = new VeltaTroForm(paymentway.IsHbfq, memberStoredPay, false) { PayMoney = payMoney, BillNumber = IocService.DBOperaion<ILocalSystemDataBLL, string>(DatabaseOperationEnum.GetBillNumber, CommonBasicData.PosBindInfo.PosCode), OptCode = optCode, AbcpTip = abcpTip };
             if (billMaster != null)
             {
                 billMaster.BillNumber = form.BillNumber;
@@ -450,7 +450,7 @@ namespace ZalneVio.Controls
                 string number = form.BillNumber.Substring(form.BillNumber.Length - 5);
                 if (!string.IsNullOrEmpty(number))
                 {
-                    if (!IocService.DBOperaion<ILocalSystemDataBLL, bool>(DatabaseOperationEnum.UpdatePaymentSerialNumber, number))
+                    if (!IocService.DBOperaion<ILocalSystemDataBLL, bool>(DatabaseOperationEnum.RestoreSerialNumber, number))
                     {
                         LogLibrary.WarnLoggerWrite($"{this}付款时回滚流水号失败", $"回滚流水号{number}");
                     }
@@ -918,7 +918,7 @@ namespace ZalneVio.Controls
             // into mixed units starting at standardId. standardId must be one of this product's
             // standards. For example, with relations 12 and 1 and base quantity 30, the result is
             // "2" plus the first unit name, then "6" plus the second.
-            List<ProductStandardEntity> standards = IocService.DBOperaion<IBaseDataBLL, List<ProductStandardEntity>>(DatabaseOperationEnum.GetProdcutStandardsByProductId, productId, true).OrderByDescending(s => s.StandardRelation).ToList();
+            List<ProductStandardEntity> standards = IocService.DBOperaion<IBaseDataBLL, List<ProductStandardEntity>>(DatabaseOperationEnum.GetStandardsByProductId, productId, true).OrderByDescending(s => s.StandardRelation).ToList();
             //从哪个单位开始计算数量，解决预售单部分商品单位丢失的问题
             int index = standards.FindIndex(s => s.Id == standardId);
             StringBuilder standardQty = new StringBuilder();

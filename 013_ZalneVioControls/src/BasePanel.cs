@@ -627,7 +627,7 @@ namespace ZalneVio.Controls
             // Packaging units are sorted from the largest StandardRelation down. The quantity is
             // counted in base units, and each relation is the number of base units in one of that
             // unit.
-            var standardsDesc = IocService.DBOperaion<InterfaceCore.DatabaseService.IBaseDataBLL, List<ProductStandardEntity>>(InterfaceCore.DatabaseService.DatabaseOperationEnum.BaseData_GetProductStandards, productId, true).OrderByDescending(s => s.StandardRelation).ToList();
+            var standardsDesc = IocService.DBOperaion<InterfaceCore.DatabaseService.IBaseDataBLL, List<ProductStandardEntity>>(InterfaceCore.DatabaseService.DatabaseOperationEnum.GetStandardsByProductId, productId, true).OrderByDescending(s => s.StandardRelation).ToList();
             // Output starts at the requested unit, so larger units are never used. If standardId
             // is not in the list, FindIndex returns -1, and indexing the list at -1 throws.
             var judgeIndex = standardsDesc.FindIndex(s => s.Id == standardId);

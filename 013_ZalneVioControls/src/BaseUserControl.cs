@@ -467,7 +467,7 @@ namespace ZalneVio.Controls
         public string GetProductStandardAssistQty(long productId, long standardId, decimal baseStandQty)
         {
             var standards = IocService.DBOperaion<IBaseDataBLL, List<ProductStandardEntity>>(
-                DatabaseOperationEnum.ProductStandardByProductIdQuery, productId, true
+                DatabaseOperationEnum.GetStandardsByProductId, productId, true
             ).OrderByDescending(s => s.StandardRelation).ToList();
 
             var startIndex = standards.FindIndex(s => s.Id == standardId);

@@ -139,7 +139,7 @@ namespace ZalneVio.Controls
                 return;
             }
 
-            string systemFaceCodeVersion = IocService.DBOperaion<ILocalSystemDataBLL, Entitys.ClientEntity.LocalSystemDataEntity>(DatabaseOperationEnum.Get, "ViewFaceCodeVersion")?.Value ?? "0.0.0.1";
+            string systemFaceCodeVersion = IocService.DBOperaion<ILocalSystemDataBLL, Entitys.ClientEntity.LocalSystemDataEntity>(DatabaseOperationEnum.GetLocalSystemData, "ViewFaceCodeVersion")?.Value ?? "0.0.0.1";
 
             CommonMethodExecution.ExecutionMethod(ZalneVioCommonMethodTypeEnum.SetViewFaceCodeVersion, "ViewFaceCode", systemFaceCodeVersion);
 

@@ -196,7 +196,7 @@ namespace ZalneVio.Controls
             {
                 // Quick buttons appear only when stored entries exist. Every strip widens by 135,
                 // matching the button column's width.
-                this._allUpdateQtyInfo = IocService.DBOperaion<ILocalSystemDataBLL, List<QuickUpdateQtyInfoEntity>>(DatabaseOperationEnum.QueryQuickUpdateQtyInfo, 0, int.MaxValue);
+                this._allUpdateQtyInfo = IocService.DBOperaion<ILocalSystemDataBLL, List<QuickUpdateQtyInfoEntity>>(DatabaseOperationEnum.GetAllQuickUpdateQtyInfoList, 0, int.MaxValue);
                 if (this._allUpdateQtyInfo.Count > 0)
                 {
                     int appendWidth = 135;

@@ -58,13 +58,13 @@ namespace ZalneVio.Controls
                 Key = _reportType,
                 Value = chkReportPrint.IsChecked.ToString()
             };
-            IocService.DBOperaion<ILocalSystemDataBLL>(DatabaseOperationEnum.Save, opeRTypeParam);
+            IocService.DBOperaion<ILocalSystemDataBLL>(DatabaseOperationEnum.InsertSystemData, opeRTypeParam);
             opeRTypeParam = new LocalSystemDataEntity()
             {
                 Key = _reportType+"Preview",
                 Value = chkPrintPreview.IsChecked.ToString()
             };
-            IocService.DBOperaion<ILocalSystemDataBLL>(DatabaseOperationEnum.Save, opeRTypeParam);
+            IocService.DBOperaion<ILocalSystemDataBLL>(DatabaseOperationEnum.InsertSystemData, opeRTypeParam);
             base.BtnOk_Click(sender, e);
         }
 
@@ -76,12 +76,12 @@ namespace ZalneVio.Controls
             // data was passed. The four reports always keep their action buttons.
             if (_reportData == null && !reportTypeList.Any(t=>t.Equals(_reportType)))
             {
-                var opeRTypeParam = IocService.DBOperaion<ILocalSystemDataBLL, LocalSystemDataEntity>(DatabaseOperationEnum.Select, _reportType);
+                var opeRTypeParam = IocService.DBOperaion<ILocalSystemDataBLL, LocalSystemDataEntity>(DatabaseOperationEnum.GetLocalSystemData, _reportType);
                 // With no saved entry, both check boxes keep their designer default of false.
                 if (opeRTypeParam != null)
                 {
                     chkReportPrint.IsChecked = Convert.ToBoolean(opeRTypeParam.Value);
-                    opeRTypeParam = IocService.DBOperaion<ILocalSystemDataBLL, LocalSystemDataEntity>(DatabaseOperationEnum.Select, _reportType + "Preview");
+                    opeRTypeParam = IocService.DBOperaion<ILocalSystemDataBLL, LocalSystemDataEntity>(DatabaseOperationEnum.GetLocalSystemData, _reportType + "Preview");
                     // BtnOk_Click always writes this key and the main key together.
                     chkPrintPreview.IsChecked = Convert.ToBoolean(opeRTypeParam.Value);
                 }

@@ -112,7 +112,7 @@ namespace ZalneVio.Controls
                 remarkStrings = RemarkString.Split(new string[] { "；" }, StringSplitOptions.RemoveEmptyEntries).ToList();
             }
             string remarkStr = string.Empty;
-            var quickRemarks = IocService.DBOperaion<InterfaceCore.DatabaseService.IBaseDataBLL, List<QuickRemarkEntity>>(InterfaceCore.DatabaseService.DatabaseOperationEnum.获取快捷备注信息, RemarkType);
+            var quickRemarks = IocService.DBOperaion<InterfaceCore.DatabaseService.IBaseDataBLL, List<QuickRemarkEntity>>(InterfaceCore.DatabaseService.DatabaseOperationEnum.GetRemarks, RemarkType);
             if (quickRemarks.Count > 0)
             {
                 // The text box spans x 12–300, beside the preset list placed at x 306. Without

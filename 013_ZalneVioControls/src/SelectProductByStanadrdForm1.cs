@@ -210,7 +210,7 @@ namespace ZalneVio.Controls
       
                 //通过查询关键字获取商品
                 productDatas = IocService.DBOperaion<IBaseDataBLL, List<ProductBriefInfoEntity>> (
-                DatabaseOperationEnum.SelectProductByKeyword, keywordInput);
+                DatabaseOperationEnum.GetHotProductBriefInfoByKeywords, keywordInput);
             }
             
             SetDataGridDatas(productDatas);
@@ -376,7 +376,7 @@ namespace ZalneVio.Controls
             };
 
             //查询总记录数
-            var totalCount = IocService.DBOperaion<IBaseDataBLL,int>( DatabaseOperationEnum.SelectProductCountByKeyword, keywordInput);
+            var totalCount = IocService.DBOperaion<IBaseDataBLL,int>( DatabaseOperationEnum.GetProductBriefInfoCountByKeywords, keywordInput);
             dataGrid.DataCountTotal = totalCount;
 
             dataGrid.CurrentPage = 1;

@@ -696,7 +696,7 @@ namespace ZalneVio.Controls
                     var spstands = detailList.Where(p => p.BarCode?.StartsWith("69") != true);
                     if (spstands.Any())
                     {
-                        standards = IocService.DBOperaion<IBaseDataBLL, List<ProductStandardBarCodeEntity>>(DatabaseOperationEnum.GetListByBaseIdSet, spstands.Select(s => s.ProductStandardId).ToList());
+                        standards = IocService.DBOperaion<IBaseDataBLL, List<ProductStandardBarCodeEntity>>(DatabaseOperationEnum.GetBarCodeListByStandardIds, spstands.Select(s => s.ProductStandardId).ToList());
                     }
                     foreach (var item in detailList)
                     {

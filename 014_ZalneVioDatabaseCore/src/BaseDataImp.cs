@@ -1473,6 +1473,21 @@ namespace ZalneVio.DatabaseCore
 											      p.ProductCategoryId = " + categoryId.ToString() + " group by c.Id";
             return CommonQuery<ProductCategoryEntity>(sql, null);
         }
+
+        /// <summary>
+        /// 查询分类下的各级子分类，不含该分类本身
+        /// </summary>
+        /// <param name="categoryId">商品分类Id</param>
+        public List<ProductCategoryEntity> GetChildProductCategoryEntityById(long categoryId)
+        {
+            // PId holds the parent category. The recursive query walks every level below the
+            // category; union drops repeats, so a looped parent chain still ends.
+            string sql = @"with recursive ChildCategory(Id) as (select Id from ProductCategory where PId = @CategoryId
+                                                                  union
+                                                                  select c.Id from ProductCategory as c inner join ChildCategory as cc on c.PId = cc.Id)
+                           select * from ProductCategory where Id in (select Id from ChildCategory) and Id <> @CategoryId";
+            return CommonQuery<ProductCategoryEntity>(sql, new { CategoryId = categoryId });
+        }
         #endregion
 
         #region 查询商品规格

@@ -479,7 +479,7 @@ namespace ZalneVio.ErpPlugin
                 // Products are looked up in the local database by StandardId. A line with no local
                 // product is only logged and is left out of the cart, so it is also missing from
                 // the request sent on the next post.
-                var productDetail = IocService.DBOperaion<IBaseDataBLL, ProductDetailEntity>(DatabaseOperationEnum.FindProductDetail, data2.StandardId);
+                var productDetail = IocService.DBOperaion<IBaseDataBLL, ProductDetailEntity>(DatabaseOperationEnum.GetProductDetailByStandardId, data2.StandardId);
                 if (productDetail != null)
                 {
                     var billProduct = BusinessDataCalculate.CreateProductDetail(productDetail);

@@ -992,7 +992,7 @@ namespace ZalneVio.ErpPlugin
             {
                 var product = _procurementBill.BillSerial[i];
                 //从本地获取商品信息
-                var pdEntity = Services.IocService.DBOperaion<InterfaceCore.DatabaseService.IBaseDataBLL, Entitys.ClientEntity.ProductDetailEntity>(InterfaceCore.DatabaseService.DatabaseOperationEnum.ProductGetModelByStandardId, product.StandardId);
+                var pdEntity = Services.IocService.DBOperaion<InterfaceCore.DatabaseService.IBaseDataBLL, Entitys.ClientEntity.ProductDetailEntity>(InterfaceCore.DatabaseService.DatabaseOperationEnum.GetProductDetailByStandardId, product.StandardId);
                 if (pdEntity != null)
                 {
                     //创建商品信息

@@ -473,7 +473,7 @@ namespace ZalneVio.ErpPlugin
             for (int i = details.Count - 1; i >= 0; i--)
             {
                 var standard = details[i] as SaleOrderBillSerialDto;
-                var localStandard = IocService.DBOperaion<IBaseDataBLL, ProductDetailEntity>(DatabaseOperationEnum.ReturnProductByStandardId, standard.StandardId);
+                var localStandard = IocService.DBOperaion<IBaseDataBLL, ProductDetailEntity>(DatabaseOperationEnum.GetProductDetailByStandardId, standard.StandardId);
 
                 if (localStandard != null)
                 {
@@ -1203,7 +1203,7 @@ namespace ZalneVio.ErpPlugin
             for (int i = this._saleBill.BillSerial.Count - 1; i >= 0; i--)
             {
                 var standard = this._saleBill.BillSerial[i];
-                var localStandard = IocService.DBOperaion<IBaseDataBLL, ProductDetailEntity>(DatabaseOperationEnum.ReturnProductByStandardId, standard.StandardId);
+                var localStandard = IocService.DBOperaion<IBaseDataBLL, ProductDetailEntity>(DatabaseOperationEnum.GetProductDetailByStandardId, standard.StandardId);
 
                 if (localStandard != null)
                 {

@@ -690,7 +690,7 @@ namespace ZalneVio.ErpPlugin
 
                 // Products are looked up in the local database by standard id. Lines unknown
                 // locally are skipped and only logged.
-                var pro = IocService.DBOperaion< IBaseDataBLL, ProductDetailEntity>(DatabaseOperationEnum.GET_PRODUCTDETAIL, item.StandardId);
+                var pro = IocService.DBOperaion< IBaseDataBLL, ProductDetailEntity>(DatabaseOperationEnum.GetProductDetailByStandardId, item.StandardId);
                 if (pro != null)
                 {
                     var retdetail = BusinessDataCalculate.CreateProductDetail(pro);

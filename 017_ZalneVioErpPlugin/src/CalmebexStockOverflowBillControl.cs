@@ -744,7 +744,7 @@ namespace ZalneVio.ErpPlugin
 				StockOverflowOrderProductResponse product = _stockOverflowData.BillSerial[index];
 				// A line whose standard is missing from the local database is skipped with a
 				// warning, so an edited bill can lose lines when saved.
-				ProductDetailEntity detail = IocService.DBOperaion<IBaseDataBLL, ProductDetailEntity>(DatabaseOperationEnum.QueryTopProductDetail, product.StandardId);
+				ProductDetailEntity detail = IocService.DBOperaion<IBaseDataBLL, ProductDetailEntity>(DatabaseOperationEnum.GetProductDetailByStandardId, product.StandardId);
 				if (detail != null)
 				{
 					BillOrderDetailEntity productDetail = BusinessDataCalculate.CreateProductDetail(detail);

@@ -174,7 +174,7 @@ namespace ZalneVio.ErpPlugin
                         ProductSelectorDto productSelectorDto = pagedResult.Items[i];
                         productStandardIds.AddRange(productSelectorDto.Standards.Select(s => s.Id));
                     }
-                    return IocService.DBOperaion<IBaseDataBLL, List<ProductStandardEntity>>(DatabaseOperationEnum.GetProductStandardByIds, new object[] { productStandardIds });
+                    return IocService.DBOperaion<IBaseDataBLL, List<ProductStandardEntity>>(DatabaseOperationEnum.GetStandardsByStandardId, new object[] { productStandardIds });
                 }
                 return new List<ProductStandardEntity>();
             }

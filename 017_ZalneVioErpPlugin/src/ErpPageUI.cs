@@ -1440,12 +1440,12 @@ namespace ZalneVio.ErpPlugin
             // call.
             if (CommonBasicData.ProductCategorys4ERP == null || CommonBasicData.ProductCategorys4ERP.Count <= 0)
             {
-                CommonBasicData.ProductCategorys4ERP = IocService.DBOperaion<IBaseDataBLL, List<ProductCategoryEntity>>(DatabaseOperationEnum.ProductCategory_GetMultiLevel, new List<int>(){ 0,1,2,3 });
+                CommonBasicData.ProductCategorys4ERP = IocService.DBOperaion<IBaseDataBLL, List<ProductCategoryEntity>>(DatabaseOperationEnum.GetHaveProductCategorysByProductAttributeList, new List<int>(){ 0,1,2,3 });
             }
 
             if (CommonBasicData.ProductCategorys4ERPNoService == null || CommonBasicData.ProductCategorys4ERPNoService.Count <= 0)
             {
-                CommonBasicData.ProductCategorys4ERPNoService = IocService.DBOperaion<IBaseDataBLL, List<ProductCategoryEntity>>(DatabaseOperationEnum.ProductCategory_GetMultiLevel, new List<int>() { 0, 1, 2 });
+                CommonBasicData.ProductCategorys4ERPNoService = IocService.DBOperaion<IBaseDataBLL, List<ProductCategoryEntity>>(DatabaseOperationEnum.GetHaveProductCategorysByProductAttributeList, new List<int>() { 0, 1, 2 });
             }
         }
 

@@ -397,7 +397,7 @@ namespace ZalneVio.ErpPlugin
                                         Keywords = _currentTextBox.TextBoxText,
                                         SelectModelSpec = selectModelSpecConfig.IsSelected
                                     };
-                                    return IocService.DBOperaion<IBaseDataBLL, int>(DatabaseOperationEnum.GetProductKeywordCountDanDian, input);
+                                    return IocService.DBOperaion<IBaseDataBLL, int>(DatabaseOperationEnum.GetProductBriefInfoCountByKeywords, input);
                                 };
                                 Func<ProductCategoryEntity, int, int, List<ProductBriefInfoEntity>> standardsFunc = (category, startIndex, dataCount) =>
                                 {
@@ -411,7 +411,7 @@ namespace ZalneVio.ErpPlugin
                                         MaxResultCount = dataCount,
                                         SortType = selectProductSortTypeConfig.TypeValue
                                     };
-                                    return IocService.DBOperaion<IBaseDataBLL, List<ProductBriefInfoEntity>>(DatabaseOperationEnum.GetProductBriefKeywordListDanDian, input);
+                                    return IocService.DBOperaion<IBaseDataBLL, List<ProductBriefInfoEntity>>(DatabaseOperationEnum.GetHotProductBriefInfoByKeywords, input);
                                 };
                                 panelWeighAIProductList.SetWeighAIStandardDatas(_currentTextBox.TextBoxText, dataTotalFunc, standardsFunc);
                             }
@@ -577,7 +577,7 @@ namespace ZalneVio.ErpPlugin
             _currentTextBox.Focus();
             ErpProductStandardControl productStandardControl = sender as ErpProductStandardControl;
             //添加到购物车列表
-            BillOrderDetailEntity result = BusinessDataCalculate.CreateProductDetail(IocService.DBOperaion<IBaseDataBLL, ProductDetailEntity>(DatabaseOperationEnum.GetProductErpById, Convert.ToInt64(productStandardControl.ShowProductStandardInfo.MapKey)));
+            BillOrderDetailEntity result = BusinessDataCalculate.CreateProductDetail(IocService.DBOperaion<IBaseDataBLL, ProductDetailEntity>(DatabaseOperationEnum.GetProductDetailByStandardId, Convert.ToInt64(productStandardControl.ShowProductStandardInfo.MapKey)));
             AddProduct2ShoppingCart(result);
         }
 
@@ -690,7 +690,7 @@ namespace ZalneVio.ErpPlugin
                 _currentTextBox.Focus();
                 ProductStandardControl productStandardControl = sender as ProductStandardControl;
                 //添加到购物车列表
-                BillOrderDetailEntity result = BusinessDataCalculate.CreateProductDetail(IocService.DBOperaion<IBaseDataBLL, ProductDetailEntity>(DatabaseOperationEnum.GetProductErpById, productStandardControl.Product.StandardId));
+                BillOrderDetailEntity result = BusinessDataCalculate.CreateProductDetail(IocService.DBOperaion<IBaseDataBLL, ProductDetailEntity>(DatabaseOperationEnum.GetProductDetailByStandardId, productStandardControl.Product.StandardId));
                 AddProduct2ShoppingCart(result);
                 // The AI panel is told which product was picked after the line has been added.
                 panelWeighAIProductList.SetAIProductData(result);
@@ -736,7 +736,7 @@ namespace ZalneVio.ErpPlugin
             // The count and list queries both filter by the current search text, so browsing a
             // category is narrowed by whatever is typed. Attributes are limited to
             // _productAttributeList.
-            return IocService.DBOperaion<IBaseDataBLL, int>(DatabaseOperationEnum.GetProductStandardCountKeyword, category, txtSearch.TextBoxText, _productAttributeList);
+            return IocService.DBOperaion<IBaseDataBLL, int>(DatabaseOperationEnum.GetErpStandardCountByCategoryId, category, txtSearch.TextBoxText, _productAttributeList);
         }
 
         /// <summary>
@@ -744,7 +744,7 @@ namespace ZalneVio.ErpPlugin
         /// </summary>
         protected virtual List<ProductStandardEntity> GetStandardList(ProductCategoryEntity category, int startIndex, int dataCount)
         {
-            return IocService.DBOperaion<IBaseDataBLL, List<ProductStandardEntity>>(DatabaseOperationEnum.GetProductStandardListKeyword, category, txtSearch.TextBoxText, _productAttributeList, startIndex, dataCount);
+            return IocService.DBOperaion<IBaseDataBLL, List<ProductStandardEntity>>(DatabaseOperationEnum.GetErpStandardsByCategoryId, category, txtSearch.TextBoxText, _productAttributeList, startIndex, dataCount);
         }
 
         protected virtual void SetDatas()
@@ -810,8 +810,8 @@ namespace ZalneVio.ErpPlugin
             // Products and barcodes are fetched in two batch queries and matched in memory by Id.
             // Every standard must have both a product and a barcode in the results, or
             // CreateShowProductInfo fails on the missing one.
-            List<ProductEntity> products = IocService.DBOperaion<IBaseDataBLL, List<ProductEntity>>(DatabaseOperationEnum.GetProductErp, standards.Select(s => s.ProductId).ToList());
-            List<ProductStandardBarCodeEntity> barCodes = IocService.DBOperaion<IBaseDataBLL, List<ProductStandardBarCodeEntity>>(DatabaseOperationEnum.GetStandardBarCodeErp, standards.Select(s => s.Id).ToList());
+            List<ProductEntity> products = IocService.DBOperaion<IBaseDataBLL, List<ProductEntity>>(DatabaseOperationEnum.GetProductListByProductIds, standards.Select(s => s.ProductId).ToList());
+            List<ProductStandardBarCodeEntity> barCodes = IocService.DBOperaion<IBaseDataBLL, List<ProductStandardBarCodeEntity>>(DatabaseOperationEnum.GetBarCodeListByStandardIds, standards.Select(s => s.Id).ToList());
             List<BaseShowProductEntity> showInfos = new List<BaseShowProductEntity>();
 
             for (int i = 0; i < standards.Count; i++)
@@ -879,7 +879,7 @@ namespace ZalneVio.ErpPlugin
             // A ProductId of 0 or less means the server knows no product for this serial.
             if (serialNumber.ProductId > 0)
             {
-                ProductDetailEntity product = IocService.DBOperaion<IBaseDataBLL, ProductDetailEntity>(DatabaseOperationEnum.GetErpProductByIdSaleActive, serialNumber.ProductId, true);
+                ProductDetailEntity product = IocService.DBOperaion<IBaseDataBLL, ProductDetailEntity>(DatabaseOperationEnum.GetProductDetailByProductId, serialNumber.ProductId, true);
                 //存在序列号
                 if (product != null)
                 {
@@ -1280,7 +1280,7 @@ namespace ZalneVio.ErpPlugin
             {
                 return;
             }
-            List<ProductDetailEntity> products = IocService.DBOperaion<IBaseDataBLL, List<ProductDetailEntity>>(DatabaseOperationEnum.GetSearchErpProducts, txtSearch.TextBoxText, true);
+            List<ProductDetailEntity> products = IocService.DBOperaion<IBaseDataBLL, List<ProductDetailEntity>>(DatabaseOperationEnum.GetProductDetailByBarCode, txtSearch.TextBoxText, true);
             List<BillOrderDetailEntity> pDetails = new List<BillOrderDetailEntity>();
             for (int i = 0; i < products.Count; i++)
             {
@@ -1301,7 +1301,7 @@ namespace ZalneVio.ErpPlugin
             {
                 // If the keyword search found nothing usable, a barcode or serial-number lookup is
                 // tried next.
-                ProductDetailEntity result = IocService.DBOperaion<IBaseDataBLL, ProductDetailEntity>(DatabaseOperationEnum.GetProductByBarCodeAndSerialNumber, txtSearch.TextBoxText, false);
+                ProductDetailEntity result = IocService.DBOperaion<IBaseDataBLL, ProductDetailEntity>(DatabaseOperationEnum.GetProductDetailByProductCode, txtSearch.TextBoxText, false);
                 if (result != null && !result.Product.IsDeleted && result.Product.IsActive && !result.Product.IsHide)
                 {
                     if (!CheckServiceProduct(result.Product))

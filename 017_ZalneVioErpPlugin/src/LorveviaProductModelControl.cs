@@ -343,7 +343,7 @@ namespace ZalneVio.ErpPlugin
 									Keywords = _currentTextBox.TextBoxText,
 									SelectModelSpec = searchModelStandardConfig.IsSelected
 								};
-								return IocService.DBOperaion<IBaseDataBLL, int>(DatabaseOperationEnum.GetSearchModelProductCount, new object[1] { countInput });
+								return IocService.DBOperaion<IBaseDataBLL, int>(DatabaseOperationEnum.GetProductBriefInfoCountByKeywords, new object[1] { countInput });
 							};
 							Func<ProductCategoryEntity, int, int, List<ProductBriefInfoEntity>> standardsFunc = delegate(ProductCategoryEntity category, int startIndex, int dataCount)
 							{
@@ -357,7 +357,7 @@ namespace ZalneVio.ErpPlugin
 									SkipCount = startIndex,
 									MaxResultCount = dataCount
 								};
-								return IocService.DBOperaion<IBaseDataBLL, List<ProductBriefInfoEntity>>(DatabaseOperationEnum.GetSearchModelProduct, new object[1] { listInput });
+								return IocService.DBOperaion<IBaseDataBLL, List<ProductBriefInfoEntity>>(DatabaseOperationEnum.GetHotProductBriefInfoByKeywords, new object[1] { listInput });
 							};
 							panelWeighAIProductList.SetWeighAIStandardDatas(_currentTextBox.TextBoxText, dataTotalFunc, standardsFunc);
 							continue;
@@ -625,12 +625,12 @@ namespace ZalneVio.ErpPlugin
 
 		protected virtual int GetStandardCount(ProductCategoryEntity category)
 		{
-			return IocService.DBOperaion<IBaseDataBLL, int>(DatabaseOperationEnum.GetProductStandardCount, new object[3] { category, txtSearch.TextBoxText, _productAttributeList });
+			return IocService.DBOperaion<IBaseDataBLL, int>(DatabaseOperationEnum.GetErpStandardCountByCategoryId, new object[3] { category, txtSearch.TextBoxText, _productAttributeList });
 		}
 
 		protected virtual List<ProductStandardEntity> GetStandardList(ProductCategoryEntity category, int startIndex, int dataCount)
 		{
-			return IocService.DBOperaion<IBaseDataBLL, List<ProductStandardEntity>>(DatabaseOperationEnum.GetProductStandardList, new object[5] { category, txtSearch.TextBoxText, _productAttributeList, startIndex, dataCount });
+			return IocService.DBOperaion<IBaseDataBLL, List<ProductStandardEntity>>(DatabaseOperationEnum.GetErpStandardsByCategoryId, new object[5] { category, txtSearch.TextBoxText, _productAttributeList, startIndex, dataCount });
 		}
 
 		protected virtual void SetDatas()
@@ -697,8 +697,8 @@ namespace ZalneVio.ErpPlugin
 		{
 			// Products and barcodes are fetched in two batch queries instead of one query per
 			// standard. They are matched back by id in the loop.
-			List<ProductEntity> products = IocService.DBOperaion<IBaseDataBLL, List<ProductEntity>>(DatabaseOperationEnum.GetProductEntityByIdCollect, new object[1] { standards.Select((ProductStandardEntity s) => s.ProductId).ToList() });
-			List<ProductStandardBarCodeEntity> barCodes = IocService.DBOperaion<IBaseDataBLL, List<ProductStandardBarCodeEntity>>(DatabaseOperationEnum.GetProductStandardBarCodeEntitysByStandardCollect, new object[1] { standards.Select((ProductStandardEntity s) => ((BaseEntity)s).Id).ToList() });
+			List<ProductEntity> products = IocService.DBOperaion<IBaseDataBLL, List<ProductEntity>>(DatabaseOperationEnum.GetProductListByProductIds, new object[1] { standards.Select((ProductStandardEntity s) => s.ProductId).ToList() });
+			List<ProductStandardBarCodeEntity> barCodes = IocService.DBOperaion<IBaseDataBLL, List<ProductStandardBarCodeEntity>>(DatabaseOperationEnum.GetBarCodeListByStandardIds, new object[1] { standards.Select((ProductStandardEntity s) => ((BaseEntity)s).Id).ToList() });
 			List<BaseShowProductEntity> list = new List<BaseShowProductEntity>();
 			for (int i = 0; i < standards.Count; i++)
 			{
@@ -752,7 +752,7 @@ namespace ZalneVio.ErpPlugin
 			}).Result)), null);
 			if (productId.ProductId > 0)
 			{
-				ProductDetailEntity productDetail = IocService.DBOperaion<IBaseDataBLL, ProductDetailEntity>(DatabaseOperationEnum.GetProductDetailById, new object[2] { productId.ProductId, true });
+				ProductDetailEntity productDetail = IocService.DBOperaion<IBaseDataBLL, ProductDetailEntity>(DatabaseOperationEnum.GetProductDetailByProductId, new object[2] { productId.ProductId, true });
 				if (productDetail != null)
 				{
 					BillOrderDetailEntity productDto = BusinessDataCalculate.CreateProductDetail(productDetail);
@@ -1092,7 +1092,7 @@ namespace ZalneVio.ErpPlugin
 			{
 				return;
 			}
-			List<ProductDetailEntity> keywordProducts = IocService.DBOperaion<IBaseDataBLL, List<ProductDetailEntity>>(DatabaseOperationEnum.GetProductDetailByKeyWords, new object[2] { txtSearch.TextBoxText, true });
+			List<ProductDetailEntity> keywordProducts = IocService.DBOperaion<IBaseDataBLL, List<ProductDetailEntity>>(DatabaseOperationEnum.GetProductDetailByBarCode, new object[2] { txtSearch.TextBoxText, true });
 			List<BillOrderDetailEntity> billProducts = new List<BillOrderDetailEntity>();
 			foreach (ProductDetailEntity item in keywordProducts)
 			{
@@ -1105,12 +1105,12 @@ namespace ZalneVio.ErpPlugin
 			}
 			List<BillOrderDetailEntity> selectedProducts = null;
 			BillOrderDetailEntity billProduct = null;
-			// When no keyword match qualifies, the text is tried as a barcode. If that barcode has
+			// When no keyword match qualifies, the text is tried as a product code. If that product has
 			// several visible standards, they are listed in the grid for the user to pick, and
 			// nothing is added directly.
 			if (billProducts.Count <= 0)
 			{
-				ProductDetailEntity barCodeProduct = IocService.DBOperaion<IBaseDataBLL, ProductDetailEntity>(DatabaseOperationEnum.GetProductDetailByBarCode, new object[2] { txtSearch.TextBoxText, false });
+				ProductDetailEntity barCodeProduct = IocService.DBOperaion<IBaseDataBLL, ProductDetailEntity>(DatabaseOperationEnum.GetProductDetailByProductCode, new object[2] { txtSearch.TextBoxText, false });
 				if (barCodeProduct != null && !barCodeProduct.Product.IsDeleted && barCodeProduct.Product.IsActive && !barCodeProduct.Product.IsHide && !CheckServiceProduct(barCodeProduct.Product))
 				{
 					List<ProductStandardEntity> standards = barCodeProduct.Standards.FindAll((ProductStandardEntity s) => !s.IsHide).ToList();

@@ -361,7 +361,7 @@ namespace ZalneVio.ErpPlugin
 									Keywords = this._currentTextBox.TextBoxText,
 									SelectModelSpec = sConfig.IsSelected
 								};
-								return IocService.DBOperaion<IBaseDataBLL, int>(DatabaseOperationEnum.GetSelectProductKeywordCount, input);
+								return IocService.DBOperaion<IBaseDataBLL, int>(DatabaseOperationEnum.GetProductBriefInfoCountByKeywords, input);
 							};
 							Func<ProductCategoryEntity, int, int, List<ProductBriefInfoEntity>> onGetDatasFunc = (category, startIndex, dataCount) =>
 							{
@@ -375,7 +375,7 @@ namespace ZalneVio.ErpPlugin
 									SkipCount = startIndex,
 									MaxResultCount = dataCount
 								};
-								return IocService.DBOperaion<IBaseDataBLL, List<ProductBriefInfoEntity>>(DatabaseOperationEnum.GetSelectProductKeywordData, input);
+								return IocService.DBOperaion<IBaseDataBLL, List<ProductBriefInfoEntity>>(DatabaseOperationEnum.GetHotProductBriefInfoByKeywords, input);
 							};
 							this.panelWeighAIProductList.SetWeighAIStandardDatas(this._currentTextBox.TextBoxText, onGetTotalCountFunc, onGetDatasFunc);
 						}
@@ -558,7 +558,7 @@ namespace ZalneVio.ErpPlugin
 			// standard id.
 			this._currentTextBox.Focus();
 			ErpProductStandardControl control = sender as ErpProductStandardControl;
-			BillOrderDetailEntity productDetail = BusinessDataCalculate.CreateProductDetail(IocService.DBOperaion<IBaseDataBLL, ProductDetailEntity>(DatabaseOperationEnum.GetProductDetailOfStandardId, System.Convert.ToInt64(control.ShowProductStandardInfo.MapKey)));
+			BillOrderDetailEntity productDetail = BusinessDataCalculate.CreateProductDetail(IocService.DBOperaion<IBaseDataBLL, ProductDetailEntity>(DatabaseOperationEnum.GetProductDetailByStandardId, System.Convert.ToInt64(control.ShowProductStandardInfo.MapKey)));
 			this.AddProduct2ShoppingCart(productDetail, "NewAddProduct");
 		}
 
@@ -668,7 +668,7 @@ namespace ZalneVio.ErpPlugin
 			{
 				this._currentTextBox.Focus();
 				ProductStandardControl control = sender as ProductStandardControl;
-				BillOrderDetailEntity productDetail = BusinessDataCalculate.CreateProductDetail(IocService.DBOperaion<IBaseDataBLL, ProductDetailEntity>(DatabaseOperationEnum.GetProductDetailOfStandardId, control.Product.StandardId));
+				BillOrderDetailEntity productDetail = BusinessDataCalculate.CreateProductDetail(IocService.DBOperaion<IBaseDataBLL, ProductDetailEntity>(DatabaseOperationEnum.GetProductDetailByStandardId, control.Product.StandardId));
 				this.AddProduct2ShoppingCart(productDetail);
 				this.panelWeighAIProductList.SetAIProductData(productDetail);
 			}
@@ -723,13 +723,13 @@ namespace ZalneVio.ErpPlugin
 		/// </summary>
 		protected virtual int GetStandardCount(ProductCategoryEntity category)
 		{
-			return IocService.DBOperaion<IBaseDataBLL, int>(DatabaseOperationEnum.GetProductStandardInfoCount, category, this.txtSearch.TextBoxText, this._productAttributeList);
+			return IocService.DBOperaion<IBaseDataBLL, int>(DatabaseOperationEnum.GetErpStandardCountByCategoryId, category, this.txtSearch.TextBoxText, this._productAttributeList);
 		}
 
 		protected virtual List<ProductStandardEntity> GetStandardList(ProductCategoryEntity category, int startIndex, int dataCount)
 		{
 			return IocService.DBOperaion<IBaseDataBLL, List<ProductStandardEntity>>(
-				DatabaseOperationEnum.GetProductStandardInfoData,
+				DatabaseOperationEnum.GetErpStandardsByCategoryId,
 				category, this.txtSearch.TextBoxText, this._productAttributeList, startIndex, dataCount);
 		}
 
@@ -801,8 +801,8 @@ namespace ZalneVio.ErpPlugin
 		/// </summary>
 		protected virtual List<BaseShowProductEntity> SetShowProductInfo(List<ProductStandardEntity> standards)
 		{
-			List<ProductEntity> products = IocService.DBOperaion<IBaseDataBLL, List<ProductEntity>>(DatabaseOperationEnum.GetProductList, standards.Select(s => s.ProductId).ToList());
-			List<ProductStandardBarCodeEntity> barCodes = IocService.DBOperaion<IBaseDataBLL, List<ProductStandardBarCodeEntity>>(DatabaseOperationEnum.GetProductStandardBarCodeList, standards.Select(s => s.Id).ToList());
+			List<ProductEntity> products = IocService.DBOperaion<IBaseDataBLL, List<ProductEntity>>(DatabaseOperationEnum.GetProductListByProductIds, standards.Select(s => s.ProductId).ToList());
+			List<ProductStandardBarCodeEntity> barCodes = IocService.DBOperaion<IBaseDataBLL, List<ProductStandardBarCodeEntity>>(DatabaseOperationEnum.GetBarCodeListByStandardIds, standards.Select(s => s.Id).ToList());
 			List<BaseShowProductEntity> viewDatas = new List<BaseShowProductEntity>();
 
 			for (int i = 0; i < standards.Count; i++)
@@ -1383,7 +1383,7 @@ namespace ZalneVio.ErpPlugin
 				return;
 			}
 
-			List<ProductDetailEntity> products = IocService.DBOperaion<IBaseDataBLL, List<ProductDetailEntity>>(DatabaseOperationEnum.GetProductDetailByKeywords, this.txtSearch.TextBoxText, true);
+			List<ProductDetailEntity> products = IocService.DBOperaion<IBaseDataBLL, List<ProductDetailEntity>>(DatabaseOperationEnum.GetProductDetailByBarCode, this.txtSearch.TextBoxText, true);
 
 			List<BillOrderDetailEntity> datas = new List<BillOrderDetailEntity>();
 			for (int i = 0; i < products.Count; i++)
@@ -1409,7 +1409,7 @@ namespace ZalneVio.ErpPlugin
 			// the standard panel; a single one is added at once.
 			if (datas.Count <= 0)
 			{
-				ProductDetailEntity product = IocService.DBOperaion<IBaseDataBLL, ProductDetailEntity>(DatabaseOperationEnum.GetProductDetail, this.txtSearch.TextBoxText, false);
+				ProductDetailEntity product = IocService.DBOperaion<IBaseDataBLL, ProductDetailEntity>(DatabaseOperationEnum.GetProductDetailByProductCode, this.txtSearch.TextBoxText, false);
 				if (product != null)
 				{
 					if (product.Product.IsDeleted == false

@@ -279,7 +279,7 @@ namespace ZalneVio.ErpPlugin
                                     Keywords = this.txtSearch.TextBoxText,
                                     SelectModelSpec = sConfig.IsSelected
                                 };
-                                return IocService.DBOperaion<IBaseDataBLL, int>(DatabaseOperationEnum.GetSelectProductKeywordCount, input);
+                                return IocService.DBOperaion<IBaseDataBLL, int>(DatabaseOperationEnum.GetProductBriefInfoCountByKeywords, input);
                             };
                             Func<ProductCategoryEntity, int, int, List<ProductBriefInfoEntity>> getPageList = (category, startIndex, dataCount) =>
                             {
@@ -293,7 +293,7 @@ namespace ZalneVio.ErpPlugin
                                     SkipCount = startIndex,
                                     MaxResultCount = dataCount
                                 };
-                                return IocService.DBOperaion<IBaseDataBLL, List<ProductBriefInfoEntity>>(DatabaseOperationEnum.GetPageSelectProductKeyword, input);
+                                return IocService.DBOperaion<IBaseDataBLL, List<ProductBriefInfoEntity>>(DatabaseOperationEnum.GetHotProductBriefInfoByKeywords, input);
                             };
 
                             this.panelWeighAIProductList.SetWeighAIStandardDatas(this.txtSearch.TextBoxText, getMaxResultCount, getPageList);
@@ -606,7 +606,7 @@ namespace ZalneVio.ErpPlugin
                         break;
                     case "erpStockQty":
                         StockTakingItem modifyItem = this._stockTakeProductList[currentRowKey];
-                        ProductEntity modifyProduct = IocService.DBOperaion<IBaseDataBLL, ProductEntity>(DatabaseOperationEnum.GetProductEntity, modifyItem.Product.Id);
+                        ProductEntity modifyProduct = IocService.DBOperaion<IBaseDataBLL, ProductEntity>(DatabaseOperationEnum.GetProductByProductId, modifyItem.Product.Id);
                         // Sub-unit input is offered only when the server enables it and
                         // ProductAttribute is 0. Any other product edits the main quantity alone.
                         bool modifyEnableSub = CommonBasicData.ServerConfig.EnableSubUnit && modifyProduct.ProductAttribute == 0;
@@ -661,7 +661,7 @@ namespace ZalneVio.ErpPlugin
                             MessageBoxEx.ShowComonTipDisposedHideTip(this, "非普通商品不允许编辑副单位数量");
                             return;
                         }
-                        ProductEntity modifyProduct1 = IocService.DBOperaion<IBaseDataBLL, ProductEntity>(DatabaseOperationEnum.GetProductEntity, modifyItem1.Product.Id);
+                        ProductEntity modifyProduct1 = IocService.DBOperaion<IBaseDataBLL, ProductEntity>(DatabaseOperationEnum.GetProductByProductId, modifyItem1.Product.Id);
                         InputQtyForm formNum1 = new InputQtyForm()
                         {
                             FormTitle = "修改数量",
@@ -904,7 +904,7 @@ namespace ZalneVio.ErpPlugin
                 ProductStandardControl weighAIStandard = sender as ProductStandardControl;
 
                 // 将AI识别商品解析为本地数据再查询
-                var model = BusinessDataCalculate.CreateProductDetail(IocService.DBOperaion<IBaseDataBLL, ProductDetailEntity>(DatabaseOperationEnum.GetProductDetailEntity, weighAIStandard.Product.StandardId));
+                var model = BusinessDataCalculate.CreateProductDetail(IocService.DBOperaion<IBaseDataBLL, ProductDetailEntity>(DatabaseOperationEnum.GetProductDetailByStandardId, weighAIStandard.Product.StandardId));
                 // Passes the scale weight as the quantity and limits the search to the recognized
                 // product and unit. Because ids are given, the weighing prompt and the 0→1 default
                 // in SearchProducts are skipped.
@@ -1027,7 +1027,7 @@ namespace ZalneVio.ErpPlugin
                 }
             }
 
-            ProductEntity productEntity = IocService.DBOperaion<IBaseDataBLL, ProductEntity>(DatabaseOperationEnum.GetProductEntity, getProduct.Id);
+            ProductEntity productEntity = IocService.DBOperaion<IBaseDataBLL, ProductEntity>(DatabaseOperationEnum.GetProductByProductId, getProduct.Id);
             StockTakingItem model = new StockTakingItem()
             {
                 Product = getProduct,
@@ -1104,7 +1104,7 @@ namespace ZalneVio.ErpPlugin
                 var productIds = this._stockTakeProductList.Values.Select(s => s.Product.Id).ToList();
                 // Loads all listed products in one query, not just the current page, because rows
                 // are matched by id below.
-                productDetails = IocService.DBOperaion<IBaseDataBLL, List<ProductEntity>>(DatabaseOperationEnum.GetProductEntities, productIds);
+                productDetails = IocService.DBOperaion<IBaseDataBLL, List<ProductEntity>>(DatabaseOperationEnum.GetProductListByProductIds, productIds);
             }
 
             productKeys.Reverse();
@@ -1200,7 +1200,7 @@ namespace ZalneVio.ErpPlugin
             }
 
             decimal newSubQty = item.SubUnitQty ?? 0;
-            ProductEntity product = IocService.DBOperaion<IBaseDataBLL, ProductEntity>(DatabaseOperationEnum.GetProductEntity, item.Product.Id);
+            ProductEntity product = IocService.DBOperaion<IBaseDataBLL, ProductEntity>(DatabaseOperationEnum.GetProductByProductId, item.Product.Id);
             this.dataGrid["erpStockSubUnitQty", rowIndex].Value = newSubQty != 0 ? string.Format("{0:0.###}", newSubQty) : "";
             this.dataGrid["erpStockSubUnitQty", rowIndex].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
         }
@@ -1212,7 +1212,7 @@ namespace ZalneVio.ErpPlugin
         /// </summary>
         private Tuple<VELNOLIAStockTakingProductResponse, decimal> BSEdit(VELNOLIAStockTakingProductResponse temp, decimal qty)
         {
-            ProductEntity productEntity = IocService.DBOperaion<IBaseDataBLL, ProductEntity>(DatabaseOperationEnum.GetProductEntity, temp.Id);
+            ProductEntity productEntity = IocService.DBOperaion<IBaseDataBLL, ProductEntity>(DatabaseOperationEnum.GetProductByProductId, temp.Id);
             BillOrderDetailEntity model = new BillOrderDetailEntity()
             {
                 ProductId = productEntity.Id,

@@ -165,7 +165,7 @@ namespace ZalneVio.MemberPlugin
                      PaymentWayType = ChangeShiftPaymentWayTypeEnum.MemberStorage
                 }
             };
-            IocService.DBOperaion<IUserInfoBLL>(DatabaseOperationEnum.ChangeShiftBill, new object[] { entity });
+            IocService.DBOperaion<IUserInfoBLL>(DatabaseOperationEnum.InsertChangeShiftBill, new object[] { entity });
 
             LogLibrary.DebugLoggerWrite("会员调账成功", string.Format("会员({0}){1}调整：现金 {2:0.00}，赠送 {3:0.00}，支付方式：{4}({5}) {6:0.00}",
                MemberInfo.Id, MemberInfo.PersonName, sMoney, gMoney, paymentway.Name, thirdBillNumber, sMoney));

@@ -385,7 +385,7 @@ namespace ZalneVio.MemberPlugin
                         // The server request failed, so the local NotPosting bill is deleted
                         // again; otherwise a bill would remain for a card the member never
                         // received.
-                        IocService.DBOperaion<IBillBLL, bool>(DatabaseOperationEnum.BillBLL_DeleteClientBillData, masterEntity.BillNumber);
+                        IocService.DBOperaion<IBillBLL, bool>(DatabaseOperationEnum.DeleteBill, masterEntity.BillNumber);
                         return false;
                     }
                     MemberInfo = member;
@@ -395,7 +395,7 @@ namespace ZalneVio.MemberPlugin
                     masterEntity.CounterCardRecordId = MemberInfo.CounterCardRecordId;
                     masterEntity.CounterCardTotal = _currentTallyCard.Total;
                     masterEntity.BillState = BillStateEnum.New;
-                    var updateBillDBResult = IocService.DBOperaion<IBillBLL, bool>(DatabaseOperationEnum.BillBLL_UpdateBillData, masterEntity);
+                    var updateBillDBResult = IocService.DBOperaion<IBillBLL, bool>(DatabaseOperationEnum.UpdateBillMaster, masterEntity);
                     if (!updateBillDBResult)
                     {
                         MessageBoxEx.ShowErrorMassage(@"更新计次卡账单数据出错",
@@ -442,7 +442,7 @@ namespace ZalneVio.MemberPlugin
 
             // Shift totals are written only after the sale succeeded, once per purchase, with the
             // whole amount under the chosen payment way.
-            IocService.DBOperaion<IUserInfoBLL>(DatabaseOperationEnum.UserInfoBLL_ChangeShiftForEarn, wShiftEnt);
+            IocService.DBOperaion<IUserInfoBLL>(DatabaseOperationEnum.InsertChangeShiftBill, wShiftEnt);
 
             // 打印账单
             var billNumberContent = string.Empty;
@@ -1029,7 +1029,7 @@ namespace ZalneVio.MemberPlugin
                 {
                     try
                     {
-                        billNumber = IocService.DBOperaion<ILocalSystemDataBLL, string>(DatabaseOperationEnum.LocalSystemDataBLL_CreateAndUpdateNextBillNumString, CommonBasicData.PosBindInfo.PosCode);
+                        billNumber = IocService.DBOperaion<ILocalSystemDataBLL, string>(DatabaseOperationEnum.GetBillNumber, CommonBasicData.PosBindInfo.PosCode);
                     }
                     catch (Exception ex)
                     {

@@ -104,7 +104,7 @@ namespace ZalneVio.MemberPlugin
             // Records the cancellation in the current shift as one storage entry with negative
             // stored and gift totals, offset by a negative amount on the chosen payment way.
             // Points are only logged, not recorded here.
-            IocService.DBOperaion<IUserInfoBLL>(DatabaseOperationEnum.UpdateMembershipCard, changeShiftBillEntity);
+            IocService.DBOperaion<IUserInfoBLL>(DatabaseOperationEnum.InsertChangeShiftBill, changeShiftBillEntity);
 
             LogLibrary.DebugLoggerWrite("会员退卡成功", $"会员({MemberInfo.Id}){MemberInfo.PersonName}会员卡成功：现金 {storedMoney:0.00}，赠送 {giveMoney:0.00}，积分 {point:0.00}，优惠券 {MemberInfo.CouponNumber:0.00}张，计次卡 {MemberInfo.CounterCardNumber:0.00}张");
 

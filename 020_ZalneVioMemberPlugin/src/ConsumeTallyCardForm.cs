@@ -930,7 +930,7 @@ namespace ZalneVio.MemberPlugin
             {
                 try
                 {
-                    billNumber = IocService.DBOperaion<ILocalSystemDataBLL, string>(DatabaseOperationEnum.QueryBillMasterBillNumberByPosCode, CommonBasicData.PosBindInfo.PosCode);
+                    billNumber = IocService.DBOperaion<ILocalSystemDataBLL, string>(DatabaseOperationEnum.GetBillNumber, CommonBasicData.PosBindInfo.PosCode);
                 }
                 catch (Exception ex)
                 {

@@ -222,7 +222,7 @@ namespace ZalneVio.MemberPlugin
                     MemberAddCount = 1
                 };
                 // Each successful card records one added member against the current shift key.
-                IocService.DBOperaion<IUserInfoBLL>(DatabaseOperationEnum.SaveChangeShift, changeShiftBillEntity);
+                IocService.DBOperaion<IUserInfoBLL>(DatabaseOperationEnum.InsertChangeShiftBill, changeShiftBillEntity);
                 LogLibrary.DebugLoggerWrite("会员办卡成功", string.Format("会员({0}){1}，办卡成功。", MemberInfo.Id, MemberInfo.PersonName));
             }, null);
             if (MemberInfo == null)

@@ -228,7 +228,7 @@ namespace ZalneVio.MemberPlugin
                     Amount = money,
                     PaymentWayType = ChangeShiftPaymentWayTypeEnum.CreditRepay
                 }};
-            IocService.DBOperaion<IUserInfoBLL>(DatabaseOperationEnum.SaveShiftBill, shiftBill);
+            IocService.DBOperaion<IUserInfoBLL>(DatabaseOperationEnum.InsertChangeShiftBill, shiftBill);
             MessageBoxEx.ShowMessage("会员还款成功！");
             // The member returned by the server replaces the old one before closing, so the caller
             // sees the updated member.

@@ -370,7 +370,7 @@ namespace ZalneVio.MemberPlugin
                     Amount = total,
                     PaymentWayType = ChangeShiftPaymentWayTypeEnum.Accounts
                 } };
-            IocService.DBOperaion<IUserInfoBLL>(DatabaseOperationEnum.Org_ZalneVioBusiness_UserInfoBLL_InsertChangeShiftBillIno,
+            IocService.DBOperaion<IUserInfoBLL>(DatabaseOperationEnum.InsertChangeShiftBill,
                  changeShiftBillEntity);
 
             string logOtherInfo = string.Empty;

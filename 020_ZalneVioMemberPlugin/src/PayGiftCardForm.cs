@@ -526,7 +526,7 @@ namespace ZalneVio.MemberPlugin
             };
 
             //插入本地数据库
-            IocService.DBOperaion<IUserInfoBLL>(DatabaseOperationEnum.CreatePayGriftCardBill, changeShiftBillEntity);
+            IocService.DBOperaion<IUserInfoBLL>(DatabaseOperationEnum.InsertChangeShiftBill, changeShiftBillEntity);
 
             #endregion
 

@@ -246,7 +246,7 @@ namespace ZalneVio.MemberPlugin
                 // Every lookup is keyed by the product standard id, which is the dictionary key. A
                 // product whose detail model cannot be built is left out of the bill and out of
                 // the totals.
-                var productDetail = IocService.DBOperaion<IBaseDataBLL, ProductDetailEntity>(DatabaseOperationEnum.GetProductDetailInfoCommon, pointResult.Key);
+                var productDetail = IocService.DBOperaion<IBaseDataBLL, ProductDetailEntity>(DatabaseOperationEnum.GetProductDetailByStandardId, pointResult.Key);
                 var standardDetail = productDetail.Standards.Find(s => s.Id == pointResult.Key);
                 var productBarCode = productDetail.BarCodes.Find(b => b.BaseProductStandardId == pointResult.Key);
                 var productDetailModel = BusinessDataCalculate.CreateProductDetail(productDetail.Category, productDetail.Product, standardDetail, productBarCode);
@@ -728,10 +728,10 @@ namespace ZalneVio.MemberPlugin
 
             //获取账单号(需要等待时间如果不行抛管理员异常，界面需要重试)                
             string newBillNums = string.Empty;
-            var billNumber = IocService.DBOperaion<ILocalSystemDataBLL, string>(DatabaseOperationEnum.GetSaleBillNumber, CommonBasicData.PosBindInfo.PosCode);
+            var billNumber = IocService.DBOperaion<ILocalSystemDataBLL, string>(DatabaseOperationEnum.GetBillNumber, CommonBasicData.PosBindInfo.PosCode);
             if (!string.IsNullOrEmpty(newBillNums))
             {
-                IocService.DBOperaion<ILocalSystemDataBLL>(DatabaseOperationEnum.ReturnSaleBillNumber, billNumber.Substring(billNumber.Length - 5));
+                IocService.DBOperaion<ILocalSystemDataBLL>(DatabaseOperationEnum.RestoreSerialNumber, billNumber.Substring(billNumber.Length - 5));
                 MessageBoxEx.ShowWarning("获取账单号失败，请稍后重试");
                 return null;
             }

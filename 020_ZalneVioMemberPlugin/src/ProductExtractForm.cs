@@ -421,7 +421,7 @@ namespace ZalneVio.MemberPlugin
         {
             DepositOrderRequest bill = new DepositOrderRequest();
             // The bill number comes from the local database and is keyed by this POS's code.
-            bill.BillNumber = IocService.DBOperaion<ILocalSystemDataBLL, string>(DatabaseOperationEnum.CreateWarehouseBillNumber, CommonBasicData.PosBindInfo.PosCode);
+            bill.BillNumber = IocService.DBOperaion<ILocalSystemDataBLL, string>(DatabaseOperationEnum.GetBillNumber, CommonBasicData.PosBindInfo.PosCode);
             bill.ClientDepositBillType = 2;
             bill.ClientPosBindId = CommonBasicData.PosBindInfo.Id;
             bill.MemberUserId = MemberInfo.MemberUser.Id;

@@ -39,7 +39,7 @@ namespace ZalneVio.MemberPlugin
                 this._billMaster = value;
                 //单据明细为空时重新获取单据明细
                 if (this._billMaster.ClientBillOrderDetailList == null || this._billMaster.ClientBillOrderDetailList.Count <= 0)
-                    this._billMaster = IocService.DBOperaion<IBillBLL, BillMasterEntity>(DatabaseOperationEnum.GetHangUpBillMasterDetailsByGuid, this._billMaster);
+                    this._billMaster = IocService.DBOperaion<IBillBLL, BillMasterEntity>(DatabaseOperationEnum.GetBillDetail, this._billMaster);
             }
         }
 

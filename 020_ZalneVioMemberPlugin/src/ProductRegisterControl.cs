@@ -71,7 +71,7 @@ namespace ZalneVio.MemberPlugin
                 return;
             }
 
-            var BarCodeProductDetial = IocService.DBOperaion<IBaseDataBLL, List<ProductDetailEntity>>(DatabaseOperationEnum.可录入销售价的商品使用关键字查询两种模式并且搜索原条编码而不是子条码, new object[] { this.txtSearch.TextBoxText, true });
+            var BarCodeProductDetial = IocService.DBOperaion<IBaseDataBLL, List<ProductDetailEntity>>(DatabaseOperationEnum.GetProductDetailByBarCode, new object[] { this.txtSearch.TextBoxText, true });
             var BarCodeOrderDetails = new List<BillOrderDetailEntity>();
             for (var i = 0; i < BarCodeProductDetial.Count; i++)
             {
@@ -88,7 +88,7 @@ namespace ZalneVio.MemberPlugin
             //如果是自定义条码,产品搜索不到时，当作标准条码处理
             if (BarCodeOrderDetails.Count <= 0)
             {
-                var productDetail = IocService.DBOperaion<IBaseDataBLL, ProductDetailEntity>(DatabaseOperationEnum.通过条码模糊搜索子或原单条商品, new object[] { this.txtSearch.TextBoxText, true });
+                var productDetail = IocService.DBOperaion<IBaseDataBLL, ProductDetailEntity>(DatabaseOperationEnum.GetProductDetailByProductCode, new object[] { this.txtSearch.TextBoxText, true });
                 if (productDetail != null && !productDetail.Product.IsDeleted && productDetail.Product.IsActive && !productDetail.Product.IsHide && productDetail.Product.ProductAttribute == ProductAttributeEnum.普通商品)
                 {
                     var products = new List<BillOrderDetailEntity>();
@@ -129,7 +129,7 @@ namespace ZalneVio.MemberPlugin
                 if (billProduct == null)
                 {
                     //按规格模糊查询
-                    var searchProduct = IocService.DBOperaion<IBaseDataBLL, List<ProductStandardEntity>>(DatabaseOperationEnum.通过条件搜索商品规格可以栏目或类别搜索, new object[] { new ProductCategoryEntity(), this.txtSearch.TextBoxText, true, 0, int.MaxValue });
+                    var searchProduct = IocService.DBOperaion<IBaseDataBLL, List<ProductStandardEntity>>(DatabaseOperationEnum.GetStandardsByCategoryId, new object[] { new ProductCategoryEntity(), this.txtSearch.TextBoxText, true, 0, int.MaxValue });
                     if (searchProduct.Count > 0)
                     {
                         if (searchProduct.Count > 1)
@@ -149,7 +149,7 @@ namespace ZalneVio.MemberPlugin
                             // With a single match, the full detail is loaded by standard id. A
                             // non-plain product leaves billProduct null, which ends in the "not
                             // found" tip.
-                            var productDetailInfo = IocService.DBOperaion<IBaseDataBLL, ProductDetailEntity>(DatabaseOperationEnum.通过规格ID获取商品详细, new object[] { searchProduct[0].Id });
+                            var productDetailInfo = IocService.DBOperaion<IBaseDataBLL, ProductDetailEntity>(DatabaseOperationEnum.GetProductDetailByStandardId, new object[] { searchProduct[0].Id });
 
                             //不是普通商品 终止
                             if (productDetailInfo.Product.ProductAttribute == ProductAttributeEnum.普通商品)

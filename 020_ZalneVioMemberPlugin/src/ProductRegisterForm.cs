@@ -531,7 +531,7 @@ namespace ZalneVio.MemberPlugin
             ZalneVio.Entitys.NetworkEntity.DepositOrderRequest bill = new ZalneVio.Entitys.NetworkEntity.DepositOrderRequest();
 
             // One number is issued per deposit. It is repeated on every detail line below.
-            bill.BillNumber = IocService.DBOperaion<ILocalSystemDataBLL, string>(DatabaseOperationEnum.GetRegisterBillNumber, CommonBasicData.PosBindInfo.PosCode);
+            bill.BillNumber = IocService.DBOperaion<ILocalSystemDataBLL, string>(DatabaseOperationEnum.GetBillNumber, CommonBasicData.PosBindInfo.PosCode);
             bill.ClientDepositBillType = 1;
             bill.ClientPosBindId = CommonBasicData.PosBindInfo.Id;
             bill.MemberUserId = MemberInfo.MemberUser.Id;

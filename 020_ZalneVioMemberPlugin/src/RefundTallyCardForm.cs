@@ -175,7 +175,7 @@ namespace ZalneVio.MemberPlugin
                 }
             };
             // The shift record is written locally only after the server call has returned.
-            IocService.DBOperaion<IUserInfoBLL>(DatabaseOperationEnum.ChangeShiftBillInfoAdd, changeShiftData);
+            IocService.DBOperaion<IUserInfoBLL>(DatabaseOperationEnum.InsertChangeShiftBill, changeShiftData);
             //日志记录
             LogLibrary.DebugLoggerWrite("用户执行次卡退卡业务", $"会员({MemberInfo.Id}){MemberInfo.PersonName}计次卡退卡成功：次卡Id {RefundTallyCardData.Id}，"
                        + $"次卡名称 {RefundTallyCardData.Name}，剩余次数 {lblCount.Text}，支付方式：{CurrentPaymentWayControl.PaymentWay.Name} {txtMoney.Text}"

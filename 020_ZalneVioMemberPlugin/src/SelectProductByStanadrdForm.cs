@@ -61,7 +61,7 @@ namespace ZalneVio.MemberPlugin
                 var product = _productDetail.Find(p => p.Standards[0].Id == standard.Id);
                 if (product == null)
                 {
-                    product = IocService.DBOperaion<IBaseDataBLL, ProductDetailEntity>(DatabaseOperationEnum.GetProductInfo, standard.Id);
+                    product = IocService.DBOperaion<IBaseDataBLL, ProductDetailEntity>(DatabaseOperationEnum.GetProductDetailByStandardId, standard.Id);
                     _productDetail.Add(product);
                 }
 

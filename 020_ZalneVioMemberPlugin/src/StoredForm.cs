@@ -291,7 +291,7 @@ namespace ZalneVio.MemberPlugin
                     }
                 };
 
-            IocService.DBOperaion<IUserInfoBLL>(DatabaseOperationEnum.CashierMemberRecharge, storageShiftBill);
+            IocService.DBOperaion<IUserInfoBLL>(DatabaseOperationEnum.InsertChangeShiftBill, storageShiftBill);
             LogLibrary.DebugLoggerWrite("会员储值成功(" + depositString + ")",
                 string.Format("会员({0}){1}", MemberInfo.Id, MemberInfo.PersonName) +
                 string.Format("储值：现金 {0:0.00}，赠送 {1:0.00}，积分 {2:0.00}，", sMoney, gMoney, point) +

@@ -89,7 +89,7 @@ namespace ZalneVio.MorePlugin
 
             // On a failed save the dialog stays open with the entries kept, so the cashier can
             // retry.
-            if (!IocService.DBOperaion<ILocalSystemDataBLL, bool>(DatabaseOperationEnum.SaveQuickUpdateQtyInfo,
+            if (!IocService.DBOperaion<ILocalSystemDataBLL, bool>(DatabaseOperationEnum.InsertQuickUpdateQtyInfo,
                 new QuickUpdateQtyInfoEntity { Name = txtName.Content, Qty = qty }))
             {
                 txtName.TextBox.Focus();

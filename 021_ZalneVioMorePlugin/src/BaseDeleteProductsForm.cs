@@ -206,7 +206,7 @@ namespace ZalneVio.MorePlugin
 
             LocationTypeConfig sortType = CommonLocationConfigs.GetConfigData<LocationTypeConfig>("SelectProductSortType");
 
-            var standards = IocService.DBOperaion<IBaseDataBLL, List<ProductBriefInfoEntity>>(DatabaseOperationEnum.GetProductBriefInfoByKeyWord, new object[] { txtSearch.TextBoxText, sortType.TypeValue, false, 0, 450 });
+            var standards = IocService.DBOperaion<IBaseDataBLL, List<ProductBriefInfoEntity>>(DatabaseOperationEnum.GetHotProductBriefInfoByKeywords, new Entitys.Inputs.SelectProductKeywordInput { Keywords = txtSearch.TextBoxText, SortType = sortType.TypeValue, IsBusinessScope = false, SkipCount = 0, MaxResultCount = 450 });
 
             if (standards.Count <= 0)
             {
@@ -338,7 +338,7 @@ namespace ZalneVio.MorePlugin
         {
             // Clearing all sends one request that lists every product this query returns. It is
             // not a separate clear-all command.
-            List<ProductBriefInfoEntity> allSelectProduct = IocService.DBOperaion<IBaseDataBLL, List<ProductBriefInfoEntity>>(DatabaseOperationEnum.GetProductBriefInfoByCategoryId, new object[] { new ProductCategoryEntity(), string.Empty, true, 0, Int32.MaxValue });
+            List<ProductBriefInfoEntity> allSelectProduct = IocService.DBOperaion<IBaseDataBLL, List<ProductBriefInfoEntity>>(DatabaseOperationEnum.GetProductBriefInfoByKeywords, new Entitys.Inputs.SelectProductKeywordInput { Category = new ProductCategoryEntity(), Keywords = string.Empty, IsBusinessScope = true, SkipCount = 0, MaxResultCount = Int32.MaxValue });
             return ClearProducts(allSelectProduct, out msg);
         }
     }

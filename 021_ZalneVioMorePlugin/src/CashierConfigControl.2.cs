@@ -65,8 +65,8 @@ namespace ZalneVio.MorePlugin
                     // The flag tied to the old price type is cleared first and then the flag for
                     // the new type is set. If the order were reversed and both values were equal,
                     // the flag would end up cleared.
-                    IocService.DBOperaion<IBaseDataBLL>(DatabaseOperationEnum.更改基础数据批发判断字段, false, oldWatchWholesalePriceType);
-                    IocService.DBOperaion<IBaseDataBLL>(DatabaseOperationEnum.更改基础数据批发判断字段, true, LocationTypeConfigInfo.TypeValue);
+                    IocService.DBOperaion<IBaseDataBLL>(DatabaseOperationEnum.UpdateCashierModeProductPrice, false, oldWatchWholesalePriceType);
+                    IocService.DBOperaion<IBaseDataBLL>(DatabaseOperationEnum.UpdateCashierModeProductPrice, true, LocationTypeConfigInfo.TypeValue);
 
                     // The product search screen is only re-rendered in wholesale mode, since only
                     // then is base data changed.
@@ -556,7 +556,7 @@ namespace ZalneVio.MorePlugin
 
             // Everything above only changed the in-memory configs. This call writes all location
             // configs in one step.
-            if (!IocService.DBOperaion<ILocalSystemDataBLL, bool>(DatabaseOperationEnum.保存本地配置数据, CommonLocationConfigs.LocationConfigs))
+            if (!IocService.DBOperaion<ILocalSystemDataBLL, bool>(DatabaseOperationEnum.InsertLocationConfigList, CommonLocationConfigs.LocationConfigs))
             {
                 // A failed write is only logged. The method still returns true, so the caller
                 // treats the save as successful.

@@ -62,7 +62,7 @@ namespace ZalneVio.MorePlugin
                 }
 
                 //保存
-                IocService.DBOperaion<IBaseDataBLL>(DatabaseOperationEnum.CategoryEntityDataModified, new Object[] { new List<object>() { ZalneVio.CommonData.CommonBasicData.ProductCategorys }, false });
+                IocService.DBOperaion<IBaseDataBLL>(DatabaseOperationEnum.InsertBaseDataAsync, new Object[] { new List<object>() { ZalneVio.CommonData.CommonBasicData.ProductCategorys }, false });
             }
             this.DialogResultOKClose();
         }

@@ -243,7 +243,7 @@ namespace ZalneVio.MorePlugin
                     {
                         // Held bills block the handover only when AreShiftsAllowed is set; any
                         // count above zero stops it.
-                        if (IocService.DBOperaion<IBillBLL, List<BillMasterEntity>>(DatabaseOperationEnum.get_bill_list_hanger, CommonBasicData.PosBindInfo.Id).Count > 0)
+                        if (IocService.DBOperaion<IBillBLL, List<BillMasterEntity>>(DatabaseOperationEnum.GetAllHangUpBill, CommonBasicData.PosBindInfo.Id).Count > 0)
                         {
                             MessageBoxEx.ShowWarning("有挂单数据未结算，禁止交班", "请处理挂单后重试");
                             return;
@@ -276,7 +276,7 @@ namespace ZalneVio.MorePlugin
                         ClientShiftEntity shift = null;
                         try
                         {
-                            shift = IocService.DBOperaion<IUserInfoBLL, ClientShiftEntity>(DatabaseOperationEnum.get_shift_by_shiftkey, _changeShiftBill.ShiftKey);
+                            shift = IocService.DBOperaion<IUserInfoBLL, ClientShiftEntity>(DatabaseOperationEnum.GetShiftDataByShiftKey, _changeShiftBill.ShiftKey);
                             if (shift != null)
                             {
                                 //提前数据
@@ -293,7 +293,7 @@ namespace ZalneVio.MorePlugin
                                 try
                                 {
                                     //修改数据
-                                    IocService.DBOperaion<IUserInfoBLL>(DatabaseOperationEnum.set_shift_end_time_and_blindshift_inputamount, shift);
+                                    IocService.DBOperaion<IUserInfoBLL>(DatabaseOperationEnum.UpdateShiftData, shift);
                                     try
                                     {
                                         //上传云端
@@ -341,7 +341,7 @@ namespace ZalneVio.MorePlugin
                         ActuallyAmount = inputCashPayTotal
                     };
                     // This runs even if the block above failed to update or upload the shift.
-                    IocService.DBOperaion<IUserInfoBLL>(DatabaseOperationEnum.set_current_shift_can_close, closeShift);
+                    IocService.DBOperaion<IUserInfoBLL>(DatabaseOperationEnum.InsertChangeShiftBill, closeShift);
 
 
                     //保存备用金数据
@@ -349,7 +349,7 @@ namespace ZalneVio.MorePlugin
                     {
                         if (_pettyCashData != null)
                         {
-                            IocService.DBOperaion<ILocalSystemDataBLL>(DatabaseOperationEnum.save_or_update, _pettyCashData);
+                            IocService.DBOperaion<ILocalSystemDataBLL>(DatabaseOperationEnum.InsertPettyCash, _pettyCashData);
                         }
                     }
                     catch (Exception ex)
@@ -360,7 +360,7 @@ namespace ZalneVio.MorePlugin
                     // The upload result and the amount used are passed along with the shift key.
                     // If this returns false, the form stays open and btnOk is re-enabled, so
                     // pressing it again repeats every step above.
-                    if (!IocService.DBOperaion<IUserInfoBLL, bool>(DatabaseOperationEnum.handover_hanging_both_use, _changeShiftBill.ShiftKey, upload,
+                    if (!IocService.DBOperaion<IUserInfoBLL, bool>(DatabaseOperationEnum.UpdateShiftDataShiftChangeState, _changeShiftBill.ShiftKey, upload,
                         CommonBasicData.UserInfo.IsBlindShift, inputCashPayTotal))
                     {
                         MessageBoxEx.ShowErrorMassage("交班数据处理失败，请重新交班", CommonBasicData.UserInfo.Name + "交班时，交班数据(" + _changeShiftBill.ShiftKey + ")写入数据库数失败，请重新点击交班，否则当前班次将无法交班成功");
@@ -426,7 +426,7 @@ namespace ZalneVio.MorePlugin
             lblStartTime.Text = CommonBasicData.ShiftData.BeginTime.ToString("yyyy-MM-dd HH:mm");
             lblStopTime.Text = DateTime.Now.ToString("yyyy-MM-dd HH:mm");
             //统计数据
-            _changeShiftBill = IocService.DBOperaion<IUserInfoBLL, ChangeShiftBillEntity>(DatabaseOperationEnum.get_shift_summary, CommonBasicData.ShiftData.ShiftKey);
+            _changeShiftBill = IocService.DBOperaion<IUserInfoBLL, ChangeShiftBillEntity>(DatabaseOperationEnum.GetChangeShiftBill, CommonBasicData.ShiftData.ShiftKey);
             txtCashPayTotal.Text = _changeShiftBill.CashPayTotal.ToString("0.00");
             //最终销售数据
             cirFinalTotal.TextContent = $"实收金额  {_changeShiftBill.FinalTotal:0.00}";
@@ -435,7 +435,7 @@ namespace ZalneVio.MorePlugin
             lblRefundTotal.Text = _changeShiftBill.RefundTotal.ToString("0.00");
             lblQuickCashTotal.Text = _changeShiftBill.QuickCashTotal.ToString("0.00");
             //备用金
-            _pettyCashData = IocService.DBOperaion<ILocalSystemDataBLL, LocalSystemDataEntity>(DatabaseOperationEnum.get_by_key, "PettyCash");
+            _pettyCashData = IocService.DBOperaion<ILocalSystemDataBLL, LocalSystemDataEntity>(DatabaseOperationEnum.GetLocalSystemData, "PettyCash");
             // The stored petty cash value is a string and is shown as is. A missing entry shows
             // "0.00".
             lblPettyCash.Text = _pettyCashData == null ? "0.00" : _pettyCashData.Value;

@@ -80,7 +80,7 @@ namespace ZalneVio.MorePlugin
             }
 
             // The whole LocationConfigs list is written, not only the changed entries.
-            bool result = IocService.DBOperaion<ILocalSystemDataBLL, bool>(DatabaseOperationEnum.系统配置_保存本地配置文件, CommonLocationConfigs.LocationConfigs);
+            bool result = IocService.DBOperaion<ILocalSystemDataBLL, bool>(DatabaseOperationEnum.InsertLocationConfigList, CommonLocationConfigs.LocationConfigs);
             if (!result)
             {
                 // The in-memory list keeps the new entries even when the write fails.
@@ -125,7 +125,7 @@ namespace ZalneVio.MorePlugin
                     LocationGridConfig locationGridConfig = fontConfig.DataJson.JsonToEntity<LocationGridConfig>();
                     // The meal card number column is listed only when the bound industry type is
                     // 餐饮, so otherwise it cannot be changed here.
-                    if (fontConfig.Key == "billListMealCardNumber" && CommonBasicData.PosBindInfo.IndustryType != IndustryTypeEnum.餐饮)
+                    if (fontConfig.Key == "billListMealCardNumber" && CommonBasicData.PosBindInfo.IndustryType != IndustryTypeEnum.Catering)
                     {
                         continue;
                     }

@@ -228,7 +228,7 @@ namespace ZalneVio.MorePlugin
             }
 
             List<PriceLabelPrintEntity> products = new List<PriceLabelPrintEntity>();
-            products = IocService.DBOperaion<InterfaceCore.DatabaseService.IBaseDataBLL, List<PriceLabelPrintEntity>>(InterfaceCore.DatabaseService.DatabaseOperationEnum.ALIKE_GET_LABELPRIN_DATA, txtSearch.TextBoxText, 0, 100);
+            products = IocService.DBOperaion<InterfaceCore.DatabaseService.IBaseDataBLL, List<PriceLabelPrintEntity>>(InterfaceCore.DatabaseService.DatabaseOperationEnum.GetPriceLabelDatasByKeywords, txtSearch.TextBoxText, 0, 100);
 
             if (products.Count() <= 0)
             {

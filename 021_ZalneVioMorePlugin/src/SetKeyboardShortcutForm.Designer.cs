@@ -864,7 +864,7 @@ namespace ZalneVio.MorePlugin
             }
             string fileName = saveFile.FileName;
 
-            List<KeyboardShortcutEntity> datasource = IocService.DBOperaion<IKeyboardBLL, List<KeyboardShortcutEntity>>(DatabaseOperationEnum.GetKeyboardShortcut);
+            List<KeyboardShortcutEntity> datasource = IocService.DBOperaion<IKeyboardBLL, List<KeyboardShortcutEntity>>(DatabaseOperationEnum.GetAllKeyboardShorts);
             string shortcutsJson = datasource.TryToJson();
 
             // 数据写入
@@ -897,7 +897,7 @@ namespace ZalneVio.MorePlugin
             // 查看是否存在数据
             if (keyboardShortList.Count > 0)
             {
-                List<UserInfoEntity> users = IocService.DBOperaion<IUserInfoBLL, List<UserInfoEntity>>(DatabaseOperationEnum.QueryUserInfo);
+                List<UserInfoEntity> users = IocService.DBOperaion<IUserInfoBLL, List<UserInfoEntity>>(DatabaseOperationEnum.SelectList);
                 long userId = (users.Find(u => u.UserName.Equals("admin")) ?? users.FirstOrDefault()).Id;
                 foreach (KeyboardShortcutEntity item in keyboardShortList)
                 {
@@ -905,7 +905,7 @@ namespace ZalneVio.MorePlugin
                 }
                 LoadingWaitForm.ShowLoadingForm(() =>
                 {
-                    IocService.DBOperaion<IKeyboardBLL>(DatabaseOperationEnum.AddKeyboardShortcut, keyboardShortList);
+                    IocService.DBOperaion<IKeyboardBLL>(DatabaseOperationEnum.KeyboardShortsExport, keyboardShortList);
                 });
 
                 // 对基础列表数据赋值

@@ -94,7 +94,7 @@ namespace ZalneVio.MorePlugin
             {
                 LoadingWaitForm.ShowLoadingForm(() =>
                 {
-                    IocService.DBOperaion<IKeyboardBLL>(DatabaseOperationEnum.UpdateKeyboardShortcut, shortcutsList, shortcutsList);
+                    IocService.DBOperaion<IKeyboardBLL>(DatabaseOperationEnum.UpdateKeyboardShorts, shortcutsList, shortcutsList);
                 });
             }
 

@@ -410,7 +410,7 @@ namespace ZalneVio.MorePlugin
                             Key = "ViewFaceCodeVersion",
                             Value = _versonInfo.Version
                         };
-                        IocService.DBOperaion<ILocalSystemDataBLL>(DatabaseOperationEnum.AppendOrUpdateLocalSystemData, new object[] { localSystemInfo });
+                        IocService.DBOperaion<ILocalSystemDataBLL>(DatabaseOperationEnum.InsertSystemData, new object[] { localSystemInfo });
                         DialogResultOKClose();
                     };
                     client.DownloadFileTaskAsync(new Uri(_versonInfo.FilePath), zipPath).Wait();

@@ -280,7 +280,7 @@ namespace ZalneVio.MorePlugin
 
             // All location configs are persisted here in one call. A failure is only logged, and
             // the method still returns true.
-            if (!IocService.DBOperaion<ILocalSystemDataBLL, bool>(DatabaseOperationEnum.CC0501, CommonLocationConfigs.LocationConfigs))
+            if (!IocService.DBOperaion<ILocalSystemDataBLL, bool>(DatabaseOperationEnum.InsertLocationConfigList, CommonLocationConfigs.LocationConfigs))
             {
                 LogLibrary.ErrorLoggerWrite("保存本地配置数据失败", "CashierConfigControl中，保存本地配置文件失败");
             }
@@ -491,22 +491,22 @@ namespace ZalneVio.MorePlugin
             Image image = null;
             switch (type)
             {
-                case CashierTypeEnum.ScanCodeWhite:
+                case CashierTypeEnum.None:
                     image = Theme.GetResToImage("scancode_white");
                     break;
-                case CashierTypeEnum.ProductModelWhite:
+                case CashierTypeEnum.Product:
                     image = Theme.GetResToImage("productmodel_white");
                     break;
-                case CashierTypeEnum.ScanCodeWhiteV2:
+                case CashierTypeEnum.NoneWhite:
                     image = Theme.GetResToImage("scancode_white_v2");
                     break;
-                case CashierTypeEnum.ProductModelWhiteV2:
+                case CashierTypeEnum.ProductWhite:
                     image = Theme.GetResToImage("productmodel_white_v2");
                     break;
-                case CashierTypeEnum.ScanCodeBlack:
+                case CashierTypeEnum.NoneBlack:
                     image = Theme.GetResToImage("scancode_black");
                     break;
-                case CashierTypeEnum.ProductModelBlack:
+                case CashierTypeEnum.ProductBlack:
                     image = Theme.GetResToImage("productmodel_black");
                     break;
             }

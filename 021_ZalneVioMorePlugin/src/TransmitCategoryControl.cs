@@ -54,7 +54,7 @@ namespace ZalneVio.MorePlugin
                 {
                     // The flag asks for the list in the SKU short-code form when the server is set
                     // to that barcode type.
-                    _allDatas = IocService.DBOperaion<ITransmitBLL, System.Collections.Generic.List<ProductCategoryEntity>>(DatabaseOperationEnum.GetBigProductCategoryList, CommonBasicData.ServerConfig.TransmitBarCodeType == (int)TransmitBarcodeType.SkuShortCode);
+                    _allDatas = IocService.DBOperaion<ITransmitBLL, System.Collections.Generic.List<ProductCategoryEntity>>(DatabaseOperationEnum.GetWeighCategorys, CommonBasicData.ServerConfig.TransmitBarCodeType == (int)TransmitBarcodeType.SkuShortCode);
                     // The unnamed "all goods" entry is put at index 0 so it is listed first and is
                     // the default selection.
                     _allDatas.Insert(0, new ProductCategoryEntity() { Name = ResComm.GetString("All_goods") });

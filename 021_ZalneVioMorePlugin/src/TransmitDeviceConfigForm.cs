@@ -81,7 +81,7 @@ namespace ZalneVio.MorePlugin
 
         private void TransmitDeviceConfigForm_Load(object sender, EventArgs e)
         {
-            List<TransmitConfigEntity> allConfigs = IocService.DBOperaion<ITransmitBLL, List<TransmitConfigEntity>>(DatabaseOperationEnum.GetALLTransmitConfig);
+            List<TransmitConfigEntity> allConfigs = IocService.DBOperaion<ITransmitBLL, List<TransmitConfigEntity>>(DatabaseOperationEnum.GetDevicesConfig);
 
             foreach (TransmitConfigEntity config in allConfigs)
             {
@@ -98,7 +98,7 @@ namespace ZalneVio.MorePlugin
                 return;
             }
 
-            if (!IocService.DBOperaion<ITransmitBLL, bool>(DatabaseOperationEnum.DeleteTransmitConfig, this.dataGrid.CurrentRow.Tag as TransmitConfigEntity))
+            if (!IocService.DBOperaion<ITransmitBLL, bool>(DatabaseOperationEnum.DeleteDeviceConfig, this.dataGrid.CurrentRow.Tag as TransmitConfigEntity))
             {
                 MessageBoxEx.ShowWarning("设备信息删除失败，请稍后重试");
 
@@ -128,7 +128,7 @@ namespace ZalneVio.MorePlugin
                 return;
             }
 
-            if (!IocService.DBOperaion<ITransmitBLL, bool>(DatabaseOperationEnum.UpdateTransmitConfig, updateForm.DeviceConfig))
+            if (!IocService.DBOperaion<ITransmitBLL, bool>(DatabaseOperationEnum.UpdateDeviceConfig, updateForm.DeviceConfig))
             {
                 MessageBoxEx.ShowWarning("设备信息修改失败，请稍后重试");
 
@@ -155,7 +155,7 @@ namespace ZalneVio.MorePlugin
                 return;
             }
 
-            if (!IocService.DBOperaion<ITransmitBLL, bool>(DatabaseOperationEnum.AddTransmitConfig, addForm.DeviceConfig))
+            if (!IocService.DBOperaion<ITransmitBLL, bool>(DatabaseOperationEnum.InsertDeviceConfig, addForm.DeviceConfig))
             {
                 MessageBoxEx.ShowWarning("设备信息添加失败，请稍后重试");
 
@@ -212,7 +212,7 @@ namespace ZalneVio.MorePlugin
                 TransmitConfigEntity tConfig = this.dataGrid.CurrentRow.Tag as TransmitConfigEntity;
                 tConfig.IsTransmit = !tConfig.IsTransmit;
 
-                if (!IocService.DBOperaion<ITransmitBLL, bool>(DatabaseOperationEnum.UpdateTransmitConfig, tConfig))
+                if (!IocService.DBOperaion<ITransmitBLL, bool>(DatabaseOperationEnum.UpdateDeviceConfig, tConfig))
                 {
                     MessageBoxEx.ShowWarning("修改是否传秤状态失败，请稍后重试");
 

@@ -179,7 +179,7 @@ namespace ZalneVio.MorePlugin
 
         private void TransmitSetUserControl_Load(object sender, EventArgs e)
         {
-            List<TransmitConfigEntity> allConfigs = IocService.DBOperaion<ITransmitBLL, List<TransmitConfigEntity>>(DatabaseOperationEnum.TransmitConfigQueryList);
+            List<TransmitConfigEntity> allConfigs = IocService.DBOperaion<ITransmitBLL, List<TransmitConfigEntity>>(DatabaseOperationEnum.GetDevicesConfig);
             foreach (var tConfig in allConfigs)
             {
                 AddDataGridDriveRow(tConfig);
@@ -245,7 +245,7 @@ namespace ZalneVio.MorePlugin
             // in-memory list, and any inserted or edited entries survive.
             if (_currentCategory == null || _currentCategory.Id != curCategory.Id)
             {
-                _currentStandards = IocService.DBOperaion<ITransmitBLL, List<TransmitShowEntity>>(DatabaseOperationEnum.TransmitQueryProductStandardsList,
+                _currentStandards = IocService.DBOperaion<ITransmitBLL, List<TransmitShowEntity>>(DatabaseOperationEnum.GetTransmitShowDatas,
                     string.Empty, curCategory.Id, _barCodeType == (int)ProdBarCodeTypeEnum.BarCode, 0, int.MaxValue);
                 LoadingWaitForm.ShowLoadingForm(() =>
                 {
@@ -319,7 +319,7 @@ namespace ZalneVio.MorePlugin
                 return;
             }
             ProductCategoryEntity curCategory = panelCategory.CurrentSelectData;
-            List<TransmitShowEntity> findList = IocService.DBOperaion<ITransmitBLL, List<TransmitShowEntity>>(DatabaseOperationEnum.TransmitQueryProductStandardsList,
+            List<TransmitShowEntity> findList = IocService.DBOperaion<ITransmitBLL, List<TransmitShowEntity>>(DatabaseOperationEnum.GetTransmitShowDatas,
                 txtSearch.TextBoxText, curCategory.Id, _barCodeType == (int)ProdBarCodeTypeEnum.BarCode, 0, 100);
             if (findList.Count <= 0)
             {
@@ -746,7 +746,7 @@ namespace ZalneVio.MorePlugin
                     // The barcode mode may have changed on the server, so it is read again before
                     // the list is reloaded.
                     _barCodeType = CommonBasicData.ServerConfig.TransmitBarCodeType;
-                    _currentStandards = IocService.DBOperaion<ITransmitBLL, List<TransmitShowEntity>>(DatabaseOperationEnum.TransmitQueryProductStandardsList,
+                    _currentStandards = IocService.DBOperaion<ITransmitBLL, List<TransmitShowEntity>>(DatabaseOperationEnum.GetTransmitShowDatas,
                         string.Empty, panelCategory.CurrentSelectData.Id, _barCodeType == (int)ProdBarCodeTypeEnum.BarCode, 0, int.MaxValue);
                     if (IsFilteredData)
                     {
@@ -940,7 +940,7 @@ namespace ZalneVio.MorePlugin
         {
             // The device list is read again from the database and only entries with IsTransmit set
             // are used, so grid rows play no part here.
-            List<TransmitConfigEntity> deviceConfigs = IocService.DBOperaion<ITransmitBLL, List<TransmitConfigEntity>>(DatabaseOperationEnum.TransmitConfigQueryList)
+            List<TransmitConfigEntity> deviceConfigs = IocService.DBOperaion<ITransmitBLL, List<TransmitConfigEntity>>(DatabaseOperationEnum.GetDevicesConfig)
                 .FindAll(d => d.IsTransmit);
             if (deviceConfigs == null || deviceConfigs.Count <= 0)
             {
@@ -1054,7 +1054,7 @@ namespace ZalneVio.MorePlugin
                     // After any success, all standards are queried with no keyword and category 0,
                     // the same query that Save uses, and the result is saved. Edited entries from
                     // the current list replace their matches in that result.
-                    List<TransmitShowEntity> allTs = IocService.DBOperaion<ITransmitBLL, List<TransmitShowEntity>>(DatabaseOperationEnum.TransmitQueryProductStandardsList,
+                    List<TransmitShowEntity> allTs = IocService.DBOperaion<ITransmitBLL, List<TransmitShowEntity>>(DatabaseOperationEnum.GetTransmitShowDatas,
                          string.Empty, 0, _barCodeType == (int)ProdBarCodeTypeEnum.BarCode, 0, int.MaxValue);
                     AutoTask.SaveTransmitDataListTask(GetAllTransmitDatas(allTs));
                 }
@@ -1079,7 +1079,7 @@ namespace ZalneVio.MorePlugin
             {
                 return;
             }
-            List<TransmitShowEntity> allStandards = IocService.DBOperaion<ITransmitBLL, List<TransmitShowEntity>>(DatabaseOperationEnum.TransmitQueryProductStandardsList,
+            List<TransmitShowEntity> allStandards = IocService.DBOperaion<ITransmitBLL, List<TransmitShowEntity>>(DatabaseOperationEnum.GetTransmitShowDatas,
                     string.Empty, 0, _barCodeType == (int)ProdBarCodeTypeEnum.BarCode, 0, int.MaxValue);
             if (allStandards.Count <= 0)
             {
@@ -1124,7 +1124,7 @@ namespace ZalneVio.MorePlugin
                 // The flag is flipped on the entity before the update, and the cell is refreshed
                 // only if the update succeeds.
                 device.IsTransmit = !device.IsTransmit;
-                if (!IocService.DBOperaion<ITransmitBLL, bool>(DatabaseOperationEnum.TransmitConfigUpdate, device))
+                if (!IocService.DBOperaion<ITransmitBLL, bool>(DatabaseOperationEnum.UpdateDeviceConfig, device))
                 {
                     MessageBoxEx.ShowWarning("修改是否传秤状态失败，请稍后重试");
                     return;
@@ -1145,7 +1145,7 @@ namespace ZalneVio.MorePlugin
                 MessageBoxEx.ShowComonTipDisposedHideTip(this, "没有可以删除的设备信息");
                 return;
             }
-            if (!IocService.DBOperaion<ITransmitBLL, bool>(DatabaseOperationEnum.TransmitConfigDelete, dataGridDrive.CurrentRow.Tag as TransmitConfigEntity))
+            if (!IocService.DBOperaion<ITransmitBLL, bool>(DatabaseOperationEnum.DeleteDeviceConfig, dataGridDrive.CurrentRow.Tag as TransmitConfigEntity))
             {
                 MessageBoxEx.ShowWarning("设备信息删除失败，请稍后重试");
                 return;
@@ -1205,7 +1205,7 @@ namespace ZalneVio.MorePlugin
                     return;
                 }
             }
-            if (!IocService.DBOperaion<ITransmitBLL, bool>(DatabaseOperationEnum.TransmitConfigInsert, device))
+            if (!IocService.DBOperaion<ITransmitBLL, bool>(DatabaseOperationEnum.InsertDeviceConfig, device))
             {
                 MessageBoxEx.ShowWarning("设备信息添加失败，请稍后重试");
                 return;
@@ -1222,7 +1222,7 @@ namespace ZalneVio.MorePlugin
             try
             {
                 // A failed delete is only logged, and the category is reset either way.
-                IocService.DBOperaion<ITransmitBLL, bool>(DatabaseOperationEnum.TransmitDataDeleteAll);
+                IocService.DBOperaion<ITransmitBLL, bool>(DatabaseOperationEnum.DeleteAllTransmitDataList);
             }
             catch (Exception ex)
             {
@@ -1248,7 +1248,7 @@ namespace ZalneVio.MorePlugin
             {
                 return;
             }
-            if (!IocService.DBOperaion<ITransmitBLL, bool>(DatabaseOperationEnum.TransmitConfigUpdate, deviceForm.DeviceConfig))
+            if (!IocService.DBOperaion<ITransmitBLL, bool>(DatabaseOperationEnum.UpdateDeviceConfig, deviceForm.DeviceConfig))
             {
                 MessageBoxEx.ShowWarning("设备信息修改失败，请稍后重试");
                 return;
@@ -1301,7 +1301,7 @@ namespace ZalneVio.MorePlugin
         private void UpdatePluLength()
         {
             _pluLenth = 4;
-            List<TransmitConfigEntity> deviceConfigs = IocService.DBOperaion<ITransmitBLL, List<TransmitConfigEntity>>(DatabaseOperationEnum.TransmitConfigQueryList);
+            List<TransmitConfigEntity> deviceConfigs = IocService.DBOperaion<ITransmitBLL, List<TransmitConfigEntity>>(DatabaseOperationEnum.GetDevicesConfig);
             for (int i = 0; i < deviceConfigs.Count; i++)
             {
                 TransmitConfigEntity device = deviceConfigs[i];

@@ -468,7 +468,7 @@ namespace ZalneVio.ReportPlugin
                 // The local query is asked for every row (offset 0, int.MaxValue), and paging is
                 // done in memory below.
                 salesDailies = IocService.DBOperaion<IReportBLL, List<SalesDailyEntity>>(
-                    DatabaseOperationEnum.SalesDaily, CommonBasicData.PosBindInfo.Id,
+                    DatabaseOperationEnum.GetSalesDailyDatas, CommonBasicData.PosBindInfo.Id,
                     startDate, endDate, "CreationTime", true,
                     0, int.MaxValue);
                 dataGrid.DataCountTotal = salesDailies.Count;
@@ -603,7 +603,7 @@ namespace ZalneVio.ReportPlugin
             {
                 salesLeaderboards =
                     IocService.DBOperaion<IReportBLL, List<SalesLeaderboardEntity>>(
-                        DatabaseOperationEnum.SalesLeaderboard,
+                        DatabaseOperationEnum.GetSalesLeaderboardDatas,
                         CommonBasicData.PosBindInfo.Id,
                         startDate, endDate, "CreationTime", true);
                 if (salesLeaderboards != null)
@@ -736,7 +736,7 @@ namespace ZalneVio.ReportPlugin
                 cashierStatistics =
                     IocService
                         .DBOperaion<IReportBLL, List<CashierStatisticsEntity>>(
-                            DatabaseOperationEnum.CashierStatistics,
+                            DatabaseOperationEnum.GetCashierStatisticsDatas,
                             CommonBasicData.PosBindInfo
                                 .Id,
                             startDate, endDate, "CreationTime",

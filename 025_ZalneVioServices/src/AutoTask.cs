@@ -40,7 +40,7 @@ namespace ZalneVio.Services
             {
                 // At most 100 unsynced shifts are taken per round (arguments 0 and 100); any
                 // others wait for later rounds.
-                List<ClientShiftEntity> shifts = IocService.DBOperaion<IUserInfoBLL, List<ClientShiftEntity>>(DatabaseOperationEnum.GetUnsyncShiftInfos, new object[] { 0, 100 });
+                List<ClientShiftEntity> shifts = IocService.DBOperaion<IUserInfoBLL, List<ClientShiftEntity>>(DatabaseOperationEnum.GetShiftDatas, new object[] { 0, 100 });
                 if (shifts != null && shifts.Count > 0)
                 {
                     List<string> idList = new List<string>();
@@ -70,7 +70,7 @@ namespace ZalneVio.Services
                     }
                     if (idList.Count > 0)
                     {
-                        IocService.DBOperaion<IUserInfoBLL>(DatabaseOperationEnum.UpdateUploadStateShift, new object[] { idList });
+                        IocService.DBOperaion<IUserInfoBLL>(DatabaseOperationEnum.UpdateShiftDataUploadState, new object[] { idList });
                     }
                 }
             }
@@ -98,7 +98,7 @@ namespace ZalneVio.Services
                 {
                     // At most 100 unsynced bills for this POS binding per round; the rest are
                     // picked up in later rounds.
-                    bills = IocService.DBOperaion<IBillBLL, List<BillMasterEntity>>(DatabaseOperationEnum.GetUnsyncBillMasterInfos, new object[] { CommonBasicData.PosBindInfo.Id, 100 }); //值的最大范围在100-1000之间
+                    bills = IocService.DBOperaion<IBillBLL, List<BillMasterEntity>>(DatabaseOperationEnum.GetNotUploadedCountBill, new object[] { CommonBasicData.PosBindInfo.Id, 100 }); //值的最大范围在100-1000之间
                 }
 
                 if (bills != null && bills.Count > 0)
@@ -109,7 +109,7 @@ namespace ZalneVio.Services
                         try
                         {
                             //此处应该再对账单信息进行获取，保证支付方式切换后的多次订来你数据都能被上传
-                            var bill = IocService.DBOperaion<IBillBLL, BillMasterEntity>(DatabaseOperationEnum.GetBillMasterInfos, new object[] { bills[i] });
+                            var bill = IocService.DBOperaion<IBillBLL, BillMasterEntity>(DatabaseOperationEnum.GetBillDetail, new object[] { bills[i] });
 
                             //未结账订单不上传
                             if (bill.ClientShiftKey == null) continue;
@@ -178,7 +178,7 @@ namespace ZalneVio.Services
                     }
                     if (tempList.Count > 0)
                     {
-                        bool isSuccess = IocService.DBOperaion<IBillBLL, bool>(DatabaseOperationEnum.UpdateUploadState, new object[] { tempList });
+                        bool isSuccess = IocService.DBOperaion<IBillBLL, bool>(DatabaseOperationEnum.UpdateBill, new object[] { tempList });
                         // On failure the bills keep their unsynced state and are fetched and
                         // uploaded again in a later round.
                         if (!isSuccess) LogLibrary.ErrorLoggerWrite("修改账单本地数据状态时出现错误。", tempList.TryToJson());
@@ -299,7 +299,7 @@ namespace ZalneVio.Services
                         }
 
                         //待发货订单
-                        List<TakeoutDataEntity> tDatas = IocService.DBOperaion<ITakeoutBLL, List<TakeoutDataEntity>>(DatabaseOperationEnum.GetTakeoutData, new object[]
+                        List<TakeoutDataEntity> tDatas = IocService.DBOperaion<ITakeoutBLL, List<TakeoutDataEntity>>(DatabaseOperationEnum.GetTakeoutDataList, new object[]
                         {
                             DateTime.MinValue, DateTime.MaxValue, string.Empty, TakeoutTypeEnum.UnKnown, TakeoutStateTypeEnum.UnShip, TakeoutDeliveryTimesTypeEnum.All, 0, int.MaxValue
                         });
@@ -364,7 +364,7 @@ namespace ZalneVio.Services
                                                         if (res != null)
                                                         {
                                                             tData.TradStatusCode = res.TradeStatus;
-                                                            if (IocService.DBOperaion<ITakeoutBLL, bool>(DatabaseOperationEnum.SaveTakeoutData, new object[] { tData }))
+                                                            if (IocService.DBOperaion<ITakeoutBLL, bool>(DatabaseOperationEnum.InsertTakeoutData, new object[] { tData }))
                                                             {
                                                                 CommonMethodExecution.ExecutionMethod(ZalneVioCommonMethodTypeEnum.StatisticsTakeoutSended, new object[] { tData });
                                                                 LogLibrary.DebugLoggerWrite($"自动完成外卖订单，{item.OrderId}");
@@ -381,7 +381,7 @@ namespace ZalneVio.Services
                                                 {
                                                     //状态有变化则保存
                                                     //20210121 修复送达美团任务单会再次把状态恢复到待送达状态后再送达，造成TradeStatus状态异常（完成发货已完成）/也存在配送订单未送达，但在后台就会提示你送达需要完成发货操作的问题。
-                                                    if (IocService.DBOperaion<ITakeoutBLL, bool>(DatabaseOperationEnum.SaveTakeoutData, new object[] { tData }))
+                                                    if (IocService.DBOperaion<ITakeoutBLL, bool>(DatabaseOperationEnum.InsertTakeoutData, new object[] { tData }))
                                                     {
                                                         // Other state changes are saved without a completion
                                                         // request; statistics are raised only after a
@@ -420,7 +420,7 @@ namespace ZalneVio.Services
             {
                 // Data is saved locally only after the server reports success; a false result
                 // saves nothing.
-                IocService.DBOperaion<ITransmitBLL>(DatabaseOperationEnum.SaveTransmits, new object[] { datas });
+                IocService.DBOperaion<ITransmitBLL>(DatabaseOperationEnum.InsertList, new object[] { datas });
                 return;
             }
         }

@@ -152,7 +152,7 @@ namespace ZalneVio.Services
             // that have no exact saved match are merged with any saved key of the same
             // MethodLocation. Saved entries whose MethodLocation is not among the defaults are
             // dropped. The changes are written back only if something changed.
-            CommonKeyboards.KeyboardShortcuts = IocService.DBOperaion<IKeyboardBLL, List<KeyboardShortcutEntity>>(DatabaseOperationEnum.GetKeyboardShortcutByUserId, userId);
+            CommonKeyboards.KeyboardShortcuts = IocService.DBOperaion<IKeyboardBLL, List<KeyboardShortcutEntity>>(DatabaseOperationEnum.GetKeyboardShorts, userId);
 
             var defaultKeyboardShortcuts = CommonKeyboards.GetDefaultKeyboardShortcut(userId);
             if (CommonKeyboards.KeyboardShortcuts.Count > 0)
@@ -235,14 +235,14 @@ namespace ZalneVio.Services
                 }
                 if (deleteKeyboardShortcuts.Count > 0 || addKeyboardShortcuts.Count > 0)
                 {
-                    IocService.DBOperaion<IKeyboardBLL>(DatabaseOperationEnum.UpdateLoalKeyboards, deleteKeyboardShortcuts, addKeyboardShortcuts);
+                    IocService.DBOperaion<IKeyboardBLL>(DatabaseOperationEnum.UpdateKeyboardShorts, deleteKeyboardShortcuts, addKeyboardShortcuts);
                 }
             }
             else
             {
                 // With nothing saved, the defaults are used and stored as they are.
                 CommonKeyboards.KeyboardShortcuts = defaultKeyboardShortcuts;
-                IocService.DBOperaion<IKeyboardBLL>(DatabaseOperationEnum.AddLocalKeyboards, CommonKeyboards.KeyboardShortcuts);
+                IocService.DBOperaion<IKeyboardBLL>(DatabaseOperationEnum.InsertList, CommonKeyboards.KeyboardShortcuts);
             }
 
             // The cash-pay shortcut shows the cash payment method's name. This needs
@@ -262,7 +262,7 @@ namespace ZalneVio.Services
         public static void LocationConfigDataHandle()
         {
             //固定的界面模块设置数据
-            CommonLocationConfigs.LocationConfigs = IocService.DBOperaion<ILocalSystemDataBLL, List<LocationConfigEntity>>(DatabaseOperationEnum.GetAllLocationConfig);
+            CommonLocationConfigs.LocationConfigs = IocService.DBOperaion<ILocalSystemDataBLL, List<LocationConfigEntity>>(DatabaseOperationEnum.GetLocationConfigList);
             var addDefaultLocationConfigs = CommonLocationConfigs.GetDefaultLocationConfig();
             if (CommonLocationConfigs.LocationConfigs.Count > 0)
             {
@@ -290,7 +290,7 @@ namespace ZalneVio.Services
                 CommonLocationConfigs.LocationConfigs = addDefaultLocationConfigs;
             }
             // The merged list is always written back, even when nothing changed.
-            IocService.DBOperaion<ILocalSystemDataBLL, bool>(DatabaseOperationEnum.UpdateLocalLocationConfigs, CommonLocationConfigs.LocationConfigs);
+            IocService.DBOperaion<ILocalSystemDataBLL, bool>(DatabaseOperationEnum.InsertLocationConfigList, CommonLocationConfigs.LocationConfigs);
         }
 
         /// <summary>
@@ -708,7 +708,7 @@ namespace ZalneVio.Services
                                     else
                                     {
                                         var psIds = pMaster.Combination.ProjectMaster4CombinationDetailList.Select(c => c.ProductStandardId).ToList();
-                                        var queryProductStandards = IocService.DBOperaion<IBaseDataBLL, List<ProductStandardEntity>>(DatabaseOperationEnum.GetBatchProductStandardEntityById, psIds);
+                                        var queryProductStandards = IocService.DBOperaion<IBaseDataBLL, List<ProductStandardEntity>>(DatabaseOperationEnum.GetStandardsByStandardId, psIds);
                                         var detailList = pMaster.Combination.ProjectMaster4CombinationDetailList;
                                         foreach (var s in detailList)
                                         {
@@ -901,7 +901,7 @@ namespace ZalneVio.Services
         public static void ProductDataHandle(List<object> baseDatas)
         {
             //询KSSY快速商品
-            var kssyProductDetail = IocService.DBOperaion<IBaseDataBLL, ProductDetailEntity>(DatabaseOperationEnum.GetProductDetailByCode, "kssy", false);
+            var kssyProductDetail = IocService.DBOperaion<IBaseDataBLL, ProductDetailEntity>(DatabaseOperationEnum.GetProductDetailByProductCode, "kssy", false);
             // This assumes the found product has at least one standard and one barcode; First
             // throws if either list is empty.
             if (kssyProductDetail != null)
@@ -924,7 +924,7 @@ namespace ZalneVio.Services
             // means the first load. A reload after categories exist skips the warm-up.
             var pretreatment = CommonBasicData.ProductCategorys == null || !(CommonBasicData.ProductCategorys.Count > 0);
             //类别
-            CommonBasicData.ProductCategorys = IocService.DBOperaion<IBaseDataBLL, List<ProductCategoryEntity>>(DatabaseOperationEnum.GetAllProductCategoryEntity, true);
+            CommonBasicData.ProductCategorys = IocService.DBOperaion<IBaseDataBLL, List<ProductCategoryEntity>>(DatabaseOperationEnum.GetHaveProductCategorys, true);
 
             //商品
             Task.Run(() =>
@@ -942,16 +942,16 @@ namespace ZalneVio.Services
                     // The same keyword string is passed to every warm-up query so they all run
                     // with one input. Only the calls themselves matter here, not what they match.
                     var keywords = "@#$%^&";
-                    IocService.DBOperaion<IBaseDataBLL, List<ProductDetailEntity>>(DatabaseOperationEnum.GetSuitProductDetails, keywords, false);
+                    IocService.DBOperaion<IBaseDataBLL, List<ProductDetailEntity>>(DatabaseOperationEnum.GetProductDetailByBarCode, keywords, false);
 
                     var inputEntity = new SelectProductKeywordInput { Category = category, Keywords = keywords, IsBusinessScope = false };
 
-                    IocService.DBOperaion<IBaseDataBLL, int>(DatabaseOperationEnum.KeywordProductQuickCount, inputEntity);
+                    IocService.DBOperaion<IBaseDataBLL, int>(DatabaseOperationEnum.GetProductBriefInfoCountByKeywords, inputEntity);
                     // The quick count runs first with no MaxResultCount set. The paged query then
                     // asks for a single row, which keeps the warm-up cheap.
                     inputEntity.MaxResultCount = 1;
-                    IocService.DBOperaion<IBaseDataBLL, List<ProductBriefInfoEntity>>(DatabaseOperationEnum.KeywordProductQueryPage, inputEntity);
-                    IocService.DBOperaion<IBaseDataBLL, List<ProductStandardEntity>>(DatabaseOperationEnum.GetProductStandardEntityByProductId, category, keywords, false, 0, 1);
+                    IocService.DBOperaion<IBaseDataBLL, List<ProductBriefInfoEntity>>(DatabaseOperationEnum.GetProductBriefInfoByKeywords, inputEntity);
+                    IocService.DBOperaion<IBaseDataBLL, List<ProductStandardEntity>>(DatabaseOperationEnum.GetStandardsByCategoryId, category, keywords, false, 0, 1);
                 }
             });
 

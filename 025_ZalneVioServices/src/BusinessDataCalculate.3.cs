@@ -213,7 +213,7 @@ namespace ZalneVio.Services
                 {
                     // For ProcessMode 2 the coupon share data are reloaded from the unfinished
                     // bill record. If none is stored, the data already in memory are used.
-                    var billUnfinished = IocService.DBOperaion<IBillBLL, BillUnfinishedEntity>(DatabaseOperationEnum.QueryBillUnfinished, billMaster.BillNumber);
+                    var billUnfinished = IocService.DBOperaion<IBillBLL, BillUnfinishedEntity>(DatabaseOperationEnum.SelectCouponParameters, billMaster.BillNumber);
                     if (billUnfinished != null)
                     {
                         CouponProductSalesDatas = billUnfinished.CouponProductSalesDatasJson.JsonToEntity<Dictionary<string, Tuple<decimal, List<BillOrderDetailEntity>>>>();
@@ -243,7 +243,7 @@ namespace ZalneVio.Services
             {
                 if (billMaster.ClientBillPayDetailList.Find(b => b.GiftCardPayLog != null && b.GiftCardPayLog.ProcessMode == 2) != null)
                 {
-                    var billUnfinished = IocService.DBOperaion<IBillBLL, BillUnfinishedEntity>(DatabaseOperationEnum.QueryBillUnfinished, billMaster.BillNumber);
+                    var billUnfinished = IocService.DBOperaion<IBillBLL, BillUnfinishedEntity>(DatabaseOperationEnum.SelectCouponParameters, billMaster.BillNumber);
                     if (billUnfinished != null)
                     {
                         // If there is no unfinished bill record, GiftCardShare keeps its current

@@ -264,7 +264,7 @@ namespace ZalneVio.Services
 			// exception ends the loop at once without another try.
 			for (var i = 0; i < 3; i++)
 			{
-				result = DatabaseOperationEnum.Insert.DBOperaion<IBillBLL, bool>(bill, CommonBasicData.PosBindInfo);
+				result = DatabaseOperationEnum.InsertBill.DBOperaion<IBillBLL, bool>(bill, CommonBasicData.PosBindInfo);
 				if (result)
 				{
 					break;

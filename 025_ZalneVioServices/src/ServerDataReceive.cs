@@ -70,7 +70,7 @@ namespace ZalneVio.Services
             var serverDatas = IocService.NetworkRequestAsync<IServerBaseDataAPI, List<UserInfoEntity>>(NetworkRequestEnum.GetUserList, _bindInfoParm).Result;
 
             //修改人员的密码为本地密码
-            var clientDatas = IocService.DBOperaion<IUserInfoBLL, List<UserInfoEntity>>(DatabaseOperationEnum.GetAll);
+            var clientDatas = IocService.DBOperaion<IUserInfoBLL, List<UserInfoEntity>>(DatabaseOperationEnum.SelectList);
             if (clientDatas != null && clientDatas.Count > 0)
             {
                 // Each server user keeps the locally stored password when a local user with the
@@ -106,7 +106,7 @@ namespace ZalneVio.Services
             var serverDatas = IocService.NetworkRequestAsync<IServerBaseDataAPI, List<ProductCategoryEntity>>(NetworkRequestEnum.GetBaseProductCategoryList, _bindInfoParm).Result;
 
             //修改商品品类是否显示在收银界面为本地记录值
-            var clientDatas = IocService.DBOperaion<IBaseDataBLL, List<ProductCategoryEntity>>(DatabaseOperationEnum.GetProductCategoryData);
+            var clientDatas = IocService.DBOperaion<IBaseDataBLL, List<ProductCategoryEntity>>(DatabaseOperationEnum.GetAllCategory);
 
             // The cashier-screen display flag of each category is kept from the local record with
             // the matching Id.
@@ -247,7 +247,7 @@ namespace ZalneVio.Services
             }
 
             //修改每个收款类型是否快速收银，是否显示在收银界面为本地记录值
-            var clientDatas = IocService.DBOperaion<IBaseDataBLL, List<PaymentWayEntity>>(DatabaseOperationEnum.GetPaymentWay);
+            var clientDatas = IocService.DBOperaion<IBaseDataBLL, List<PaymentWayEntity>>(DatabaseOperationEnum.GetAllPaymentWay);
             // The fast-cashier and cashier-screen flags are local settings, so they replace the
             // server values for payment ways with the same Id.
             foreach (var cData in clientDatas)
@@ -739,13 +739,13 @@ namespace ZalneVio.Services
             if (CommonBasicData.PosBindInfo != null && CommonBasicData.PosBindInfo.IsGetBaseData)
             {
                 //添加参数
-                var localProductMaxIndex = IocService.DBOperaion<ILocalSystemDataBLL, LocalSystemDataEntity>(DatabaseOperationEnum.Get, "IdentificationIndex");
+                var localProductMaxIndex = IocService.DBOperaion<ILocalSystemDataBLL, LocalSystemDataEntity>(DatabaseOperationEnum.GetLocalSystemData, "IdentificationIndex");
                 // On a successful parse, TryParse writes the stored index straight into
                 // _maxProductIndex. The comparisons below start from this local version.
                 if (localProductMaxIndex != null && int.TryParse(localProductMaxIndex.Value, out _maxProductIndex))
                 {
                     // 先看是否设置经营范围，如果设置了经营范围，那么就全量增量
-                    var localValue = IocService.DBOperaion<ILocalSystemDataBLL, LocalSystemDataEntity>(DatabaseOperationEnum.Get, "IsSetBusinessScope");
+                    var localValue = IocService.DBOperaion<ILocalSystemDataBLL, LocalSystemDataEntity>(DatabaseOperationEnum.GetLocalSystemData, "IsSetBusinessScope");
 
                     if (localValue != null && bool.TryParse(localValue.Value, out bool isSetBusinessScope))
                     {
@@ -776,9 +776,9 @@ namespace ZalneVio.Services
                             // their own as the full set.
                             if (_maxProductIndex != -1 && !productDetails.IsSetBusinessScope)
                             {
-                                baseProductList = IocService.DBOperaion<IBaseDataBLL, List<ProductEntity>>(DatabaseOperationEnum.GetProduct);
-                                baseStandardList = IocService.DBOperaion<IBaseDataBLL, List<ProductStandardEntity>>(DatabaseOperationEnum.GetProductStandard);
-                                baseBarCodeList = IocService.DBOperaion<IBaseDataBLL, List<ProductStandardBarCodeEntity>>(DatabaseOperationEnum.GetProductStandardBarCode);
+                                baseProductList = IocService.DBOperaion<IBaseDataBLL, List<ProductEntity>>(DatabaseOperationEnum.GetAllProduct);
+                                baseStandardList = IocService.DBOperaion<IBaseDataBLL, List<ProductStandardEntity>>(DatabaseOperationEnum.GetAllStandard);
+                                baseBarCodeList = IocService.DBOperaion<IBaseDataBLL, List<ProductStandardBarCodeEntity>>(DatabaseOperationEnum.GetAllBarCode);
                             }
 
                             //开始进行数据处理
@@ -793,7 +793,7 @@ namespace ZalneVio.Services
 
                                 // The business-scope flag from the response is saved so that the
                                 // next run sends it back.
-                                IocService.DBOperaion<ILocalSystemDataBLL>(DatabaseOperationEnum.Add, localValue1);
+                                IocService.DBOperaion<ILocalSystemDataBLL>(DatabaseOperationEnum.InsertBusinessScopeState, localValue1);
 
                                 //云端商品数据
                                 var serverProductList = new List<ProductEntity>();
@@ -978,7 +978,7 @@ namespace ZalneVio.Services
                 File.Copy(baseDatabaseFilePath, overrideFilePath);
 
                 //确认是否为批发模式
-                var localData = IocService.DBOperaion<ILocalSystemDataBLL, LocalSystemDataEntity>(DatabaseOperationEnum.Get, "CashierMode");
+                var localData = IocService.DBOperaion<ILocalSystemDataBLL, LocalSystemDataEntity>(DatabaseOperationEnum.GetLocalSystemData, "CashierMode");
                 // In wholesale mode the wholesale price type is written first with false. After
                 // the bulk write, it is written again with true, but only when IsLoadCompleted is
                 // set.
@@ -986,7 +986,7 @@ namespace ZalneVio.Services
                 {
                     //先获取批发模式的最小进价
                     var pircecTypeData = CommonLocationConfigs.GetConfigData<LocationTypeConfig>("SelectWholesalePriceType");
-                    IocService.DBOperaion<IBaseDataBLL>(DatabaseOperationEnum.AddPrictType, false, pircecTypeData.TypeValue);
+                    IocService.DBOperaion<IBaseDataBLL>(DatabaseOperationEnum.UpdateCashierModeProductPrice, false, pircecTypeData.TypeValue);
 
                     //更新到零售模式
                     if (!CommonBasicData.IsLoadCompleted)
@@ -1276,7 +1276,7 @@ namespace ZalneVio.Services
 
                     // This runs only when at least one product was collected. With an empty
                     // product list, the previous IdentificationIndex is left unchanged.
-                    IocService.DBOperaion<ILocalSystemDataBLL>(DatabaseOperationEnum.AddOrUpdate, localData1);
+                    IocService.DBOperaion<ILocalSystemDataBLL>(DatabaseOperationEnum.InsertProductVersion, localData1);
                 }
 
 
@@ -1325,11 +1325,11 @@ namespace ZalneVio.Services
                 ServerBaseDataUpdateProgressChanged?.Invoke(null, new ProgressChangedEventArgs(110, "写入基础数据到本地数据文件..."));
                 // All collected lists are written in one call. The true argument is passed through
                 // to the bulk add operation.
-                IocService.DBOperaion<IBaseDataBLL>(DatabaseOperationEnum.AddAll, _baseDatas, true);
+                IocService.DBOperaion<IBaseDataBLL>(DatabaseOperationEnum.InsertBaseDataAsync, _baseDatas, true);
                 if (localData != null && localData.Value.Equals("批发模式") && CommonBasicData.IsLoadCompleted)
                 {
                     var time = CommonLocationConfigs.GetConfigData<LocationTypeConfig>("SelectWholesalePriceType");
-                    IocService.DBOperaion<IBaseDataBLL>(DatabaseOperationEnum.AddPrictType, true, time.TypeValue);
+                    IocService.DBOperaion<IBaseDataBLL>(DatabaseOperationEnum.UpdateCashierModeProductPrice, true, time.TypeValue);
                 }
 
                 // These ERP category caches are cleared so they are rebuilt from the newly written

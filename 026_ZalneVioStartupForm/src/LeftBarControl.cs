@@ -91,7 +91,7 @@ namespace ZalneVio.StartupForm
 
                 string tagText = "零售";
                 // Every industry type other than FoodAndBeverage shows the retail tag.
-                if (CommonBasicData.PosBindInfo.IndustryType == IndustryTypeEnum.FoodAndBeverage)
+                if (CommonBasicData.PosBindInfo.IndustryType == IndustryTypeEnum.Catering)
                 {
                     tagText = "餐饮";
                 }

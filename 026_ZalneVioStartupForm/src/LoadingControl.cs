@@ -104,7 +104,7 @@ namespace ZalneVio.StartupForm
 
                 // The spaces widen the two characters to fill the larger tag.
                 string tagText = "零  售";
-                if (CommonBasicData.PosBindInfo.IndustryType == IndustryTypeEnum.FoodAndBeverage)
+                if (CommonBasicData.PosBindInfo.IndustryType == IndustryTypeEnum.Catering)
                 {
                     tagText = "餐  饮";
                 }

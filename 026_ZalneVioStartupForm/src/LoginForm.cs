@@ -140,7 +140,7 @@ namespace ZalneVio.StartupForm
                 var detailPoint = new Point(logopoint.X + logo.Width + 15, logopoint.Y + logo.Height - 37);
                 graphics.FillPath(new SolidBrush(Color.White), new Rectangle(detailPoint, detailSize).RoundPath(new Padding(), 14));
                 var detailContent = "零  售";
-                if (CommonBasicData.PosBindInfo.IndustryType == IndustryTypeEnum.RestType) detailContent = "餐  饮";
+                if (CommonBasicData.PosBindInfo.IndustryType == IndustryTypeEnum.Catering) detailContent = "餐  饮";
                 var detailFont = new Font("微软雅黑", 14.5f, FontStyle.Bold | FontStyle.Italic);
                 var detailContentsize = graphics.MeasureString(detailContent, detailFont).ToSize();
                 var detailContentPoint = new Point(detailPoint.X + (detailSize.Width - detailContentsize.Width) / 2, detailPoint.Y + (detailSize.Height - detailContentsize.Height) / 2);

@@ -283,16 +283,16 @@ namespace ZalneVio.StartupForm
             //门店类型变为生鲜
             if (industryType != _oldIndustryType)
             {
-                if (industryType == IndustryTypeEnum.FreshIndustry && cashierType != CashierTypeEnum.FreshFood && cashierType != CashierTypeEnum.DarkColorFreshFood)
+                if (industryType == IndustryTypeEnum.FreshIndustry && cashierType != CashierTypeEnum.ProductWhite && cashierType != CashierTypeEnum.ProductBlack)
                 {
                     //快捷模式
-                    if (cashierType == CashierTypeEnum.QuickMode || cashierType == CashierTypeEnum.DarkColorQuickMode)
+                    if (cashierType == CashierTypeEnum.NoneWhite || cashierType == CashierTypeEnum.NoneBlack)
                     {
-                        CommonBasicData.AppConfig.CashierType = CashierTypeEnum.FreshFood;
+                        CommonBasicData.AppConfig.CashierType = CashierTypeEnum.ProductWhite;
                     }
-                    else if (cashierType == CashierTypeEnum.WholesaleMode)
+                    else if (cashierType == CashierTypeEnum.Product)
                     {
-                        CommonBasicData.AppConfig.CashierType = CashierTypeEnum.DarkColorFreshFood;
+                        CommonBasicData.AppConfig.CashierType = CashierTypeEnum.ProductBlack;
                     }
                     ExtensionLibrary.SaveConfig(CommonBasicData.AppConfig, GlobalField.AppConfigFilePath);
                     CommonMethodExecution.ExecutionMethod(ZalneVioCommonMethodTypeEnum.SetDefaultStyle, false);
@@ -1290,10 +1290,10 @@ namespace ZalneVio.StartupForm
                     IocService.DBOperaion<IStorePosBLL>(DatabaseOperationEnum.Insert, CommonBasicData.PosBindInfo);
                     //生鲜版设置
                     if (CommonBasicData.PosBindInfo.IndustryType == IndustryTypeEnum.FreshIndustry
-                        && CommonBasicData.AppConfig.CashierType != CashierTypeEnum.FreshFood
-                        && CommonBasicData.AppConfig.CashierType != CashierTypeEnum.DarkColorFreshFood)
+                        && CommonBasicData.AppConfig.CashierType != CashierTypeEnum.ProductWhite
+                        && CommonBasicData.AppConfig.CashierType != CashierTypeEnum.ProductBlack)
                     {
-                        CommonBasicData.AppConfig.CashierType = CashierTypeEnum.FreshFood;
+                        CommonBasicData.AppConfig.CashierType = CashierTypeEnum.ProductWhite;
                         ExtensionLibrary.SaveConfig(CommonBasicData.AppConfig, GlobalField.AppConfigFilePath);
                     }
                 }

@@ -64,7 +64,7 @@ namespace ZalneVio.Entitys.ClientEntity
         /// <summary>
         /// 结算方式
         /// </summary>
-        public CashierTypeEnum CashierType { get; set; } = CashierTypeEnum.Free;
+        public CashierTypeEnum CashierType { get; set; } = CashierTypeEnum.NoneWhite;
         /// <summary>
         /// 多单上传开关，开启后将多单批量上传至服务器，提高高峰期响应比例
         /// </summary>

@@ -25,6 +25,17 @@ namespace ZalneVio.Entitys.ClientEntity
         /// 管家婆
         /// </summary>
         [Description("管家婆")]
-        GuanJiaPo = 2
+        GuanJiaPo = 2,
+
+        // Other names, as the ERP plugin (017) uses them for the bills it makes: each is the
+        // value 0 that those bills carry (the plugin reads any other value back as a retail bill).
+        [Description("批发")]
+        CommonOrder = Wholesale,
+        [Description("批发")]
+        RetailBill = Wholesale,
+        [Description("批发")]
+        AlwaysBusiness = Wholesale,
+        [Description("批发")]
+        Normal = Wholesale
     }
 }

@@ -9,6 +9,13 @@ namespace ZalneVio.Entitys.ClientEntity
         Dime = 1,
         Yuan = 2,
         DimeRounding = 3,
-        YuanRounding = 4
+        YuanRounding = 4,
+
+        // Other names, as the settle-accounts form (010) uses them: drop the fen / the jiao and fen,
+        // or round half up to the jiao / the yuan.
+        DropFenRemains = Dime,
+        DropJiaoRemains = Yuan,
+        DropFenBy4ComeOn6 = DimeRounding,
+        DropJiaoBy4ComeOn6 = YuanRounding
     }
 }

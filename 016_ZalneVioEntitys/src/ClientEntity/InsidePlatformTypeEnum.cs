@@ -80,6 +80,36 @@ namespace ZalneVio.Entitys.ClientEntity
         /// 美团闪购
         /// </summary>
         [Description("美团闪购")]
-        MeituanShangou = 100
+        MeituanShangou = 100,
+        /// <summary>
+        /// 京东
+        /// </summary>
+        [Description("京东")]
+        京东 = 10,
+        /// <summary>
+        /// 京东到家
+        /// </summary>
+        [Description("京东到家")]
+        京东到家 = 11,
+        /// <summary>
+        /// 百度
+        /// </summary>
+        [Description("百度")]
+        百度 = 13,
+        /// <summary>
+        /// 百度外卖
+        /// </summary>
+        [Description("百度外卖")]
+        百度外卖 = 14,
+        /// <summary>
+        /// 支付宝
+        /// </summary>
+        [Description("支付宝")]
+        支付宝 = 15,
+        /// <summary>
+        /// 自建外卖（其订单按美团外卖的平台值存储）
+        /// </summary>
+        [Description("自建外卖")]
+        QuClick = 16
     }
 }

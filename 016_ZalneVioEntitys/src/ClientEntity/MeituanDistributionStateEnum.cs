@@ -26,5 +26,23 @@ namespace ZalneVio.Entitys.ClientEntity
 
         [Description("已取消")]
         Cancel = 99,
+
+        // Other names, as the takeout plugin (005) and the auto task (025) use them.
+        [Description("待配送")]
+        未知状态 = None,
+        [Description("待调度")]
+        配送发单中 = WaitScheduling,
+        [Description("已接单")]
+        骑手已接单 = AlreadyReceive,
+        [Description("已取货")]
+        骑手配送中 = TakeAway,
+        [Description("已送达")]
+        骑手已完成 = HaveBeenSent,
+        [Description("已送达")]
+        AlreadySendWaiter = HaveBeenSent,
+        [Description("已取消")]
+        配送单已取消 = Cancel,
+        [Description("已取消")]
+        配送单取消中 = Cancel
     }
 }

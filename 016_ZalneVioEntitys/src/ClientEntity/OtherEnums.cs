@@ -78,7 +78,11 @@ namespace ZalneVio.Entitys.ClientEntity
         /// <summary>
         /// AI
         /// </summary>
-        [Description("AI服务")] AIDrive
+        [Description("AI服务")] AIDrive,
+
+        // Other names, as the services (025) and network core (022) use them.
+        [Description("本地数据操作")] DatabaseAccess = DataBase,
+        [Description("网络请求")] HttpRequestNotice = Network
     }
 
     #region 配重服务
@@ -132,6 +136,12 @@ namespace ZalneVio.Entitys.ClientEntity
         /// </remarks>
         [Description("金额重量码(20位)|标识(2)+商品码(5)+金额(6)+重量(6)+标识位(1)")]
         MoneyWeight20 = 4,
+
+        /// <summary>
+        /// 未设置条码赋码
+        /// </summary>
+        [Description("未设置")]
+        None = 5,
     }
 
     #endregion

@@ -287,5 +287,123 @@ namespace ZalneVio.Entitys.ClientEntity
         /// </summary>
         [Description("未知消息")]
         MallMsg4Undefined = 50099,
+
+        /// <summary>
+        /// 已出餐
+        /// </summary>
+        [Description("已出餐")]
+        已出餐 = 20013,
+
+        // Other names, as the takeout plugin (005) uses them, grouped by platform: Meituan and Eleme takeout
+        // (20000 codes), ZhaoEvtaNix (30000), Eleme retail (40000) and the own mall (50000). Each repeats the
+        // Description of the member it stands for, since TradeStatus is read from it by the printed name.
+        [Description("待接单")]
+        WaiMaiOrderCreated = TakeoutMsg4NewOrder,
+        [Description("处理中")]
+        WaiMaiOrderVerified = TakeoutMsg4ConfirmedOrder,
+        [Description("已退单")]
+        WaiMaiOrderCancelResult = TakeoutMsg4Cancel,
+        [Description("已退单")]
+        WaiMaiOrderRefundPasswordResult = TakeoutMsg4Refund,
+        [Description("已退单")]
+        WaiMaiOrderCanceled = TakeoutMsg4InvalidOrder,
+        [Description("已完成")]
+        WaiMaiOrderComplete = TakeoutMsg4CompleteOrder,
+        [Description("配送中")]
+        WaiMaiOrderPromiseDelivery = TakeoutMsg4Deliver,
+        [Description("隐私号降级")]
+        WaiMaiOrderOfflineRefundAgree = TakeoutMsg4YSH,
+        [Description("待接单")]
+        美团_已支付 = TakeoutMsg4NewOrder,
+        [Description("处理中")]
+        美团_已确认 = TakeoutMsg4ConfirmedOrder,
+        [Description("配送中")]
+        美团_等待配送 = TakeoutMsg4Deliver,
+        [Description("已完成")]
+        美团_确认收货 = TakeoutMsg4CompleteOrder,
+        [Description("已退单")]
+        美团_退款申请 = TakeoutMsg4Refund,
+        [Description("处理中")]
+        饿百_订单已确认 = TakeoutMsg4ConfirmedOrder,
+        [Description("配送中")]
+        饿百_商家已发货 = TakeoutMsg4Deliver,
+        [Description("已完成")]
+        饿百_订单已完成 = TakeoutMsg4CompleteOrder,
+        [Description("已退单")]
+        饿百_用户申请退款 = TakeoutMsg4Refund,
+        [Description("已退单")]
+        饿百_用户申请取消 = TakeoutMsg4Cancel,
+        [Description("待退单")]
+        申请退单 = TakeoutMsg4IndeterminateRefund,
+        [Description("已退单")]
+        已退单 = TakeoutMsg4Cancel,
+        [Description("已退单")]
+        退单处理中 = TakeoutMsg4Refund,
+        [Description("已退单")]
+        退款成功 = TakeoutMsg4InvalidOrder,
+        [Description("已退单")]
+        OrderRefunded = TakeoutMsg4Refund,
+        [Description("已退单")]
+        OrderCanceled = TakeoutMsg4Cancel,
+        [Description("已退单")]
+        OrderRefundRejected = TakeoutMsg4InvalidOrder,
+        [Description("已退单")]
+        OrderReject = MallMsg4RejectOrder,
+        [Description("订单退款")]
+        OrderAutoRefunded = RetailRefund,
+        [Description("待退单")]
+        OrderPartRefunded = TakeoutMsg4Partrefund,
+        [Description("新订单")]
+        ZhaoEvtaNixOrderCreated = QctMsg4NewOrder,
+        [Description("已取消")]
+        ZhaoEvtaNixOrderCanceled = QctMsg4Cancel,
+        [Description("已完成")]
+        ZhaoEvtaNixOrderComplete = QctMsg4Finished,
+        [Description("待接单")]
+        ElemeRetailOrderCreated = TakeoutMsg4Create,
+        [Description("待退单")]
+        ElemeRetailOrderCancelResult = TakeoutMsg4UserCancel,
+        [Description("待退单")]
+        ElemeRetailOrderRefundPasswordResult = TakeoutMsg4Partrefund,
+        [Description("订单退款")]
+        ElemeRetailOrderVerified = RetailRefund,
+        [Description("处理中")]
+        ElemeRetailOrderPromiseDelivery = RetailOk,
+        [Description("已退单")]
+        ElemeRetailOrderOfflineRefundAgree = RetailCancel,
+        [Description("待接单")]
+        饿了么_零售_等待商家处理 = TakeoutMsg4Create,
+        [Description("配送中")]
+        饿了么_零售_订单送货中 = TakeoutMsg4DeliveryStatus,
+        [Description("已完成")]
+        饿了么_零售_订单已完成 = RetailComplete,
+        [Description("待退单")]
+        饿了么_零售_售后取消 = TakeoutMsg4UserCancel,
+        [Description("待退单")]
+        饿了么_零售_仅退款 = TakeoutMsg4Partrefund,
+        [Description("新订单")]
+        WaiMailibraryOrderCreated = MallMsg4NewOrder,
+        [Description("待退单")]
+        WaiMailibraryRefundStatus = MallMsg4BackOrder,
+        [Description("已退单")]
+        WaiMailibraryCancelOrderAgree = MallMsg4CancelOrder,
+        [Description("已退单")]
+        WaiMailibraryRefuseOrder = MallMsg4RejectOrder,
+        [Description("已完成")]
+        WaiMailibraryOrderComplete = MallMsg4FinishedOrder,
+        [Description("新订单")]
+        WaitAccept = MallMsg4NewOrder,
+        [Description("新订单")]
+        自营_已支付 = MallMsg4NewOrder,
+        [Description("新订单")]
+        自营_已接单 = MallMsg4NewOrder,
+        [Description("拣货完成")]
+        自营_等待配送 = MallMsg4DeliveryOrder,
+        [Description("已完成")]
+        自营_已完成 = MallMsg4FinishedOrder,
+        [Description("已完成")]
+        微信订单_已完成 = MallMsg4FinishedOrder,
+        [Description("待退单")]
+        自营_售后取消 = MallMsg4BackOrder
     }
 }

@@ -36,5 +36,17 @@ namespace ZalneVio.Entitys.ClientEntity
         ///</summary>
         [Description("预约配送")]
         TargetDate = 4 ,
+
+        // Other names, as the takeout queries of 014 use them.
+        [Description("全部配送")]
+        All = None,
+        [Description("普通配送")]
+        Standard = General,
+        [Description("加急配送")]
+        Express = Expedited,
+        [Description("预约配送")]
+        Preorder = TargetDate,
+        [Description("选择时段配送")]
+        SendSelf = SelectTimes
     }
 }

@@ -52,5 +52,11 @@ namespace ZalneVio.Entitys.ClientEntity
         /// </summary>
         [TakeoutState(TakeoutStateTypeEnum.Refund, "已退单", "30004,20009,20001,20006,50003,50006,40016")]
         Refund = 6,
+
+        // Other names, as 014 and the auto task (025) use them: all states, and orders not yet shipped.
+        [TakeoutState(TakeoutStateTypeEnum.None, "全部", "")]
+        ALL = None,
+        [TakeoutState(TakeoutStateTypeEnum.Handing, "处理中", "30001,20010,50000,40012")]
+        UnShip = Handing
     }
 }

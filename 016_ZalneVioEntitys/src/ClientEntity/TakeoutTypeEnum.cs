@@ -69,6 +69,27 @@ namespace ZalneVio.Entitys.ClientEntity
         /// 订货商城配送
         /// </summary>
         [TakeoutType(InsidePlatformTypeEnum.OrderingMall, "订货商城配送", TakeoutTypeEnum.BWeiXinMiniDispatch)]
-        BWeiXinMiniDispatch = 10
+        BWeiXinMiniDispatch = 10,
+
+        // Other names, as the takeout filters of 014 and the auto task (025) use them; each repeats the
+        // attribute of the member it stands for, since GetEnumAttribute looks the field up by its printed name.
+        // All/unknown platform = None; pickup and delivery of the two malls (MallType 0 and 1); the
+        // ZhaoEvtaNix delivery types (QCTShop DistributionTypeID 1 = dispatch, 2 = pickup).
+        [TakeoutType(InsidePlatformTypeEnum.None, "全部", TakeoutTypeEnum.None)]
+        ALLMallTakeout = None,
+        [TakeoutType(InsidePlatformTypeEnum.None, "全部", TakeoutTypeEnum.None)]
+        UnKnown = None,
+        [TakeoutType(InsidePlatformTypeEnum.WeiXinMiniProgram, "零售商城自提", TakeoutTypeEnum.WeiXinSelf)]
+        MeiTuanTakeout = WeiXinSelf,
+        [TakeoutType(InsidePlatformTypeEnum.WeiXinMiniProgram, "零售商城配送", TakeoutTypeEnum.WeiXinMiniDispatch)]
+        MeiTuanHomeDelivery = WeiXinMiniDispatch,
+        [TakeoutType(InsidePlatformTypeEnum.OrderingMall, "订货商城自提", TakeoutTypeEnum.BWeiXinSelf)]
+        EleTakeout = BWeiXinSelf,
+        [TakeoutType(InsidePlatformTypeEnum.OrderingMall, "订货商城配送", TakeoutTypeEnum.BWeiXinMiniDispatch)]
+        EleHomeDelivery = BWeiXinMiniDispatch,
+        [TakeoutType(InsidePlatformTypeEnum.ZhaoEvtaNix, "招财猫配送", TakeoutTypeEnum.ZhaocaimaoDispatch)]
+        JDNormal = ZhaocaimaoDispatch,
+        [TakeoutType(InsidePlatformTypeEnum.ZhaoEvtaNix, "招财猫自提", TakeoutTypeEnum.ZhaocaimaoSelf)]
+        JDRush = ZhaocaimaoSelf
     }
 }

@@ -524,6 +524,15 @@ namespace ZalneVio.InterfaceCore.DatabaseService
         /// 修改POS客户端商城外卖数据方法
         /// </summary>
         UpdateTipMallTakeoutData,
+
+        /// <summary>
+        /// 刷新缓存（此操作不记录调试日志）
+        /// </summary>
+        FlashCache,
+        /// <summary>
+        /// 查询商品分类的各级子分类方法
+        /// </summary>
+        GetChildProductCategoryEntityById,
     }
 
     /// <summary>
@@ -633,6 +642,10 @@ namespace ZalneVio.InterfaceCore.DatabaseService
         /// 查询本地商品分类快捷方法
         /// </summary>
         List<ProductCategoryEntity> GetQuickCategorys(long categoryId);
+        /// <summary>
+        /// 查询商品分类的各级子分类方法
+        /// </summary>
+        List<ProductCategoryEntity> GetChildProductCategoryEntityById(long categoryId);
         /// <summary>
         /// 查询商品标准方法
         /// </summary>
