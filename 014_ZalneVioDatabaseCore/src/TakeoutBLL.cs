@@ -162,7 +162,7 @@ namespace ZalneVio.DatabaseCore
                 switch (platform)
                 {
                     //美团
-                    case InsidePlatformTypeEnum.MeiTuan:
+                    case InsidePlatformTypeEnum.WeiXinMiniProgram:
                         // Only MeiTuan orders get MallExtend and delivery times loaded. Only
                         // JDMall orders get QctExtend and shop loaded. Any other platform returns
                         // the main row alone.
@@ -174,7 +174,7 @@ namespace ZalneVio.DatabaseCore
                         }
                         break;
                     //京东
-                    case InsidePlatformTypeEnum.JDMall:
+                    case InsidePlatformTypeEnum.ZhaoEvtaNix:
                         //查询门市端口
                         entity.QctExtend = CommonQuery<QCTExetendEntity>("select * from QCTExetend where OrderID = @orderId", new { orderId }).FirstOrDefault();
                         if (entity.QctExtend != null)
@@ -260,7 +260,7 @@ namespace ZalneVio.DatabaseCore
                 //如果上面自建外卖
                 if (pType == InsidePlatformTypeEnum.QuClick)
                 {
-                    pType = InsidePlatformTypeEnum.MeiTuan;
+                    pType = InsidePlatformTypeEnum.WeiXinMiniProgram;
                 }
                 // The platform is appended as an integer literal taken from the enum, not as a
                 // parameter.
@@ -408,7 +408,7 @@ select CASE
                 //如果上面自建外卖
                 if (pType == InsidePlatformTypeEnum.QuClick)
                 {
-                    pType = InsidePlatformTypeEnum.MeiTuan;
+                    pType = InsidePlatformTypeEnum.WeiXinMiniProgram;
                 }
                 sql += $" and t.Platform = {((int)pType).ToString()}";
                 switch (platform)

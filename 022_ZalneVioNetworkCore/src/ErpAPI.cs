@@ -926,7 +926,7 @@ namespace ZalneVio.NetworkCore
                     whsId = CommonBasicData.XZGERPSetting.WhsId.ToString(),
                     isTop = true,
                     keyword = keyword,
-                    billType = ErpBillTypeEnum.StocktakingBill,
+                    billType = ErpBillTypeEnum.PDD,
                     productIds = productIds,
                     originalOrgIds = new List<long> { CommonBasicData.PosBindInfo.StoreId },
                     skipCount = skipCount,
