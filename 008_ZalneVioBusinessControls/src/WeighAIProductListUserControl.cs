@@ -578,7 +578,7 @@ namespace ZalneVio.BusinessControls
 
             switch (aiDrive.AIType)
             {
-                case PluginAITypeEnum.ShifangNangu:
+                case PluginAITypeEnum.Shifang:
                     var shifang = aiDrive.Send<ShifangGetProductRequestEntity, ShifangGetProductResponseEntity>(new ShifangGetProductRequestEntity());
                     // Status 0 counts as success. An empty result is still passed on so the list
                     // is cleared, and then the tip is shown.
@@ -595,7 +595,7 @@ namespace ZalneVio.BusinessControls
                         MessageBoxEx.ShowCommonTip(this, "识别失败");
                     }
                     break;
-                case PluginAITypeEnum.ObnorioAI:
+                case PluginAITypeEnum.Obnorio:
                     // Weight is sent in thousandths, so 0.352 becomes 352. At most 5 candidates
                     // are requested.
                     var aiRequest = new AiMatchingRequest() { RequestType = ObnorioRequestTypeEnum.AiMatching, MaxNum = 5, Weight = Convert.ToInt32(_weight * 1000), Stable = WeightStatusType.Stable, MatchType = MatchingType.Recognition };
@@ -613,7 +613,7 @@ namespace ZalneVio.BusinessControls
                         MessageBoxEx.ShowCommonTip(this, "识别失败");
                     }
                     break;
-                case PluginAITypeEnum.ObnorioAI5:
+                case PluginAITypeEnum.Obnorio5:
                     var matchRequest = new BaseObnorio5Input<object>() { RequestType = ObnorioRequestTypeEnum.AiMatching };
                     var matchReply = aiDrive.Send<BaseObnorio5Input<object>, BaseObnorio5Dto<Obnorio5MatchingDto>>(matchRequest);
                     if (matchReply?.Code == 0)
@@ -656,7 +656,7 @@ namespace ZalneVio.BusinessControls
                 {
                     switch (aiDrive.AIType)
                     {
-                        case PluginAITypeEnum.ShifangNangu:
+                        case PluginAITypeEnum.Shifang:
                             if (CurrentAIData is ShifangGetProductResponseEntity shifang)
                             {
                                 var shifangReply = aiDrive.Send<ShifangSetProductRequestEntity, ShifangResponseEntity>(new ShifangSetProductRequestEntity() { requestId = shifang.requestId, data = new ShifangSetProductEntity() { code = $"{pDetail.ProductStandardId}", name = pDetail.ProductName } });
@@ -670,7 +670,7 @@ namespace ZalneVio.BusinessControls
                                 }
                             }
                             break;
-                        case PluginAITypeEnum.ObnorioAI:
+                        case PluginAITypeEnum.Obnorio:
                             if (CurrentAIData is AiMatchingReply ymr)
                             {
                                 // Money is sent ×100 and quantity ×1000. For example, RetailPrice
@@ -711,7 +711,7 @@ namespace ZalneVio.BusinessControls
                                 }
                             }
                             break;
-                        case PluginAITypeEnum.ObnorioAI5:
+                        case PluginAITypeEnum.Obnorio5:
                             if (CurrentAIData is Obnorio5MatchingDto yMatching)
                             {
                                 var setRequest = new Obnorio5MarkInput() { transaction_id = (long)yMatching.Transaction_Id, marked_plu = new MarkedPluInfo() { plu_code = $"{pDetail.ProductStandardId}", plu_name = pDetail.ProductName.FiltrationSpecialCharacter() }, user_op = "Matchout" };
@@ -750,7 +750,7 @@ namespace ZalneVio.BusinessControls
         private void SaveAILearnImg(BillOrderDetailEntity pDetail, BaseWeighAIResponseEntity curAIData = null)
         {
             string AILearnImageDirectoryName = "ObnorioLearnImages";
-            if (WeighPluginAIDrive.AIDrive?.AIType == PluginAITypeEnum.ShifangNangu)
+            if (WeighPluginAIDrive.AIDrive?.AIType == PluginAITypeEnum.Shifang)
             {
                 AILearnImageDirectoryName = "ShifangLearnImages";
             }
@@ -759,8 +759,8 @@ namespace ZalneVio.BusinessControls
             string subDirectory = $"{pDetail.ProductStandardId}";
             string tempPath = Path.Combine(AILearnImageDirectory, subDirectory);
             // An image is saved only when this standard's folder is first created, so later
-            // learnings of the same standard add no image. Types other than ShifangNangu and
-            // ObnorioAI only create the folder.
+            // learnings of the same standard add no image. Types other than Shifang and
+            // Obnorio only create the folder.
             if (!Directory.Exists(tempPath))
             {
                 Directory.CreateDirectory(tempPath);
@@ -768,16 +768,16 @@ namespace ZalneVio.BusinessControls
                 Image curImage = null;
                 switch (WeighPluginAIDrive.AIDrive?.AIType)
                 {
-                    case PluginAITypeEnum.ShifangNangu:
-                        var imgReply = WeighPluginAIDrive.AIDrive?.Send<ShifangRequestEntity, ShifangGetImageResponseEntity>(new ShifangRequestEntity() { cmd = CommandTypeEnum.GetImg });
+                    case PluginAITypeEnum.Shifang:
+                        var imgReply = WeighPluginAIDrive.AIDrive?.Send<ShifangRequestEntity, ShifangGetImageResponseEntity>(new ShifangRequestEntity() { cmd = CommandTypeEnum.shifang_command_get_image });
                         if (imgReply?.status == 0)
                         {
                             var img = imgReply.img.Base64ToBitemap();
                             img.Save(Path.Combine(tempPath, $"CashierLearnImg_{CommonBasicData.AppDateTime:yyyyMMddHHmmss}.jpg"));
                         }
                         break;
-                    case PluginAITypeEnum.ObnorioAI:
-                        var getImgReuest = new EmptyRequest() { RequestType = ObnorioRequestTypeEnum.GetCameraStream };
+                    case PluginAITypeEnum.Obnorio:
+                        var getImgReuest = new EmptyRequest() { RequestType = ObnorioRequestTypeEnum.GetCameraStreamRequest };
                         var getImgReply = WeighPluginAIDrive.AIDrive?.Send<EmptyRequest, GetCameraStreamReply>(getImgReuest);
                         if (getImgReply?.Status?.Code == ReplyCodeType.Success)
                         {

@@ -23,7 +23,12 @@ namespace ZalneVio.Controls
         IconAutoLeft = None, DrawOrigin = None, FormerAndLater = None, FillImage = None, FillIcon = None,
         CentreIcon = None, BestQuality = None, WH = None, ImageReal = None, IconReadonly = None, FixedSize = None,
         CenterLocation = None, Up = None, OnlyShowIcon = None, IconBeforeText = None, Graph = None, FitSize = None,
-        DoubleCenter = None, ZoomIcon = None, WHOLDICON = None, IconBeforeContent = None, Position = None, LeftSide = None
+        DoubleCenter = None, ZoomIcon = None, WHOLDICON = None, IconBeforeContent = None, Position = None, LeftSide = None,
+        都不要 = None,
+        // The member plugin's forms name "no drawing" in Chinese.
+        不绘制 = None,
+        // The ERP plugin's designers.
+        无 = None, 段位图绘制 = None, 微软风格 = None, 正常显示 = None
     }
 
 }

@@ -104,13 +104,13 @@ namespace ZalneVio.Controls
             switch (_reportType)
             {
                 case "SalesDaily":
-                    SetCurIndex(PrintTypeEnum.SalesDaily, out styleNames, out curStyleIndex);
+                    SetCurIndex(PrintTypeEnum.DayReport, out styleNames, out curStyleIndex);
                     break;
                 case "SalesLeaderboard":
-                    SetCurIndex(PrintTypeEnum.SalesLeaderboard, out styleNames, out curStyleIndex);
+                    SetCurIndex(PrintTypeEnum.RankingList, out styleNames, out curStyleIndex);
                     break;
                 case "CashierStatistics":
-                    SetCurIndex(PrintTypeEnum.CashierStatistics, out styleNames, out curStyleIndex);
+                    SetCurIndex(PrintTypeEnum.CashReport, out styleNames, out curStyleIndex);
                     break;
                 // This also handles ChangeShiftProductStatistical. If TryParse fails,
                 // printTypeEnum keeps the enum's default value.
@@ -174,7 +174,7 @@ namespace ZalneVio.Controls
                         {
                             // The chosen style is stored before the report is built, so the report
                             // prints with it.
-                            PrintManager.SetCurStyleIndex(PrintTypeEnum.SalesDaily, _dicStyleNames[selectedItem]);
+                            PrintManager.SetCurStyleIndex(PrintTypeEnum.DayReport, _dicStyleNames[selectedItem]);
                         }
                         new DayReport(_reportData as List<SalesDailyEntity>,type).Print();
                     break;
@@ -182,7 +182,7 @@ namespace ZalneVio.Controls
                 case "SalesLeaderboard":
                     if (!string.IsNullOrEmpty(selectedItem))
                     {
-                        PrintManager.SetCurStyleIndex(PrintTypeEnum.SalesLeaderboard,
+                        PrintManager.SetCurStyleIndex(PrintTypeEnum.RankingList,
                             _dicStyleNames[selectedItem]);
                     }
                     new SalesReport(_reportData as List<SalesLeaderboardEntity>,type).Print();
@@ -192,7 +192,7 @@ namespace ZalneVio.Controls
                     
                     if (!string.IsNullOrEmpty(selectedItem))
                     {
-                        PrintManager.SetCurStyleIndex(PrintTypeEnum.CashierStatistics, _dicStyleNames[selectedItem]);
+                        PrintManager.SetCurStyleIndex(PrintTypeEnum.CashReport, _dicStyleNames[selectedItem]);
                     }
                     new CashReport(_reportData as List<CashierStatisticsEntity>, IsNetworkState,type).Print();
                     break;

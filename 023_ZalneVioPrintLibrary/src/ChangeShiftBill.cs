@@ -75,7 +75,7 @@ namespace ZalneVio.PrintLibrary
                                 CashPayCount = shiftItem.OrderCount.ToString()
                             });
                             break;
-                        case ChangeShiftPaymentWayTypeEnum.Member:
+                        case ChangeShiftPaymentWayTypeEnum.MemberPayment:
                             printEntity.MemberPaymentWayList.Add(new ChangeShiftMemberPaymentWay
                             {
                                 MemberPaymentWay = shiftItem.PaymentWayName,
@@ -165,7 +165,7 @@ namespace ZalneVio.PrintLibrary
                                     CashPayCount = shiftItem.OrderCount.ToString()
                                 });
                                 break;
-                            case ChangeShiftPaymentWayTypeEnum.Member:
+                            case ChangeShiftPaymentWayTypeEnum.MemberPayment:
                                 printEntity.MemberPaymentWayList.Add(new ChangeShiftMemberPaymentWay
                                 {
                                     MemberPaymentWay = shiftItem.PaymentWayName,

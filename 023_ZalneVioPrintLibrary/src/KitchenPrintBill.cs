@@ -34,7 +34,7 @@ namespace ZalneVio.PrintLibrary
             }
             else
             {
-                if (bill.BillState == BillStateEnum.HangUp)
+                if (bill.BillState == BillStateEnum.Hangup)
                 {
                     PrintInfo.StoreName += "【挂单】";
                 }

@@ -27,7 +27,7 @@ namespace ZalneVio.PrintLibrary
             // held-bill mark is not added.
             if (CommonBasicData.IsPracticeMode)//练习模式
                 headerDatas.StoreName = "零售单【练习模式】";
-            else if (bill.BillState == BillStateEnum.HangUp)
+            else if (bill.BillState == BillStateEnum.Hangup)
                 headerDatas.StoreName = headerDatas.StoreName + "【挂单】";
             headerDatas.BillPoint = bill.ObtainMemberPoint?.ToString("F0");
             MemberPersonEntity memberDatas = null;
@@ -44,7 +44,7 @@ namespace ZalneVio.PrintLibrary
             // always shows 0 receivable, while FinalTotal is still printed.
             string str1 = (bill.FinalTotal + bill.OddChangePrice).ToString("0.##");
             string str2 = bill.FinalTotal.ToString("0.##");
-            if (bill.BillState == BillStateEnum.HangUp)
+            if (bill.BillState == BillStateEnum.Hangup)
                 str1 = "0";
             headerDatas.ReceivableTotal = str1;
             headerDatas.FinalTotal = str2;

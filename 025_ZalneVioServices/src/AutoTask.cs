@@ -312,10 +312,10 @@ namespace ZalneVio.Services
                             {
                                 if (dSetting != null)
                                 {
-                                    if ((dSetting.IsMall && tData.MallExtend != null && tData.MallExtend.DeliveryMode == 1 && tData.Platform == InsidePlatformTypeEnum.MeiTuanWaiMai)
-                                        || (dSetting.IsMeiTuan && tData.Platform == InsidePlatformTypeEnum.MeiTuan)
-                                        || (dSetting.IsMeiTuanShanGou && tData.Platform == InsidePlatformTypeEnum.MeiTuanShanGou)
-                                        || (dSetting.IsEleme && tData.Platform == InsidePlatformTypeEnum.Ele)
+                                    if ((dSetting.IsMall && tData.MallExtend != null && tData.MallExtend.DeliveryMode == 1 && tData.Platform == InsidePlatformTypeEnum.WeiXinMiniProgram)
+                                        || (dSetting.IsMeiTuan && tData.Platform == InsidePlatformTypeEnum.Meituan)
+                                        || (dSetting.IsMeiTuanShanGou && tData.Platform == InsidePlatformTypeEnum.MeituanShangou)
+                                        || (dSetting.IsEleme && tData.Platform == InsidePlatformTypeEnum.Eleme)
                                         || (dSetting.IsElemeRetail && tData.Platform == InsidePlatformTypeEnum.ElemeRetail))
                                     {
                                         return true;

@@ -196,6 +196,11 @@ namespace ZalneVio.Stubs.PosServer
         public string Body { get; set; }
 
         /// <summary>
+        /// A binary body (a file); when set it is sent instead of Body.
+        /// </summary>
+        public byte[] BodyBytes { get; set; }
+
+        /// <summary>
         /// A JSON body of any value, sent as it is (no envelope).
         /// </summary>
         public static ApiReply RawJson(object value)

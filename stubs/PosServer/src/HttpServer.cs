@@ -102,7 +102,7 @@ namespace ZalneVio.Stubs.PosServer
             _store.LogRequest(string.Format("{0:yyyy-MM-dd HH:mm:ss} {1} {2} -> {3}", DateTime.Now, context.Request.HttpMethod, context.Request.Url.PathAndQuery, reply.StatusCode));
             try
             {
-                var bytes = Encoding.UTF8.GetBytes(reply.Body ?? string.Empty);
+                var bytes = reply.BodyBytes ?? Encoding.UTF8.GetBytes(reply.Body ?? string.Empty);
                 context.Response.StatusCode = reply.StatusCode;
                 context.Response.ContentType = reply.ContentType;
                 context.Response.ContentLength64 = bytes.Length;

@@ -70,7 +70,10 @@ namespace ZalneVio.Stubs.PosServer
             BaseDataRoutes.Register(routes);
             BillRoutes.Register(routes);
             MemberRoutes.Register(routes);
+            MemberPluginRoutes.Register(routes);
             PayRoutes.Register(routes);
+            MoreRoutes.Register(routes);
+            ErpRoutes.Register(routes);
 
             var server = new HttpServer(port == 0 ? FreePort() : port, routes, store, testRoutes);
             server.Start();

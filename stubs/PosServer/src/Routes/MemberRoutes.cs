@@ -28,8 +28,9 @@ namespace ZalneVio.Stubs.PosServer.Routes
         }
 
         /// <summary>
-        /// Keyword (card number, phone or card Id) -> MemberPersonEntity, or null when no member
-        /// of the tenant matches.
+        /// Keyword (card number, phone, card Id or member Id) -> MemberPersonEntity (with its card
+        /// type, level and labels, see MemberPluginRoutes.View), or null when no member of the
+        /// tenant matches.
         /// </summary>
         private static object GetMemberInfo(ApiRequest r)
         {
@@ -42,9 +43,9 @@ namespace ZalneVio.Stubs.PosServer.Routes
             var member = r.Store.OfTenant("members", session.Long("TenantId")).FirstOrDefault(m =>
             {
                 var card = (JObject)m["MemberUser"];
-                return card.Str("CardNumber") == keyword || m.Str("PersonPhone") == keyword || card.Long("Id").ToString() == keyword;
+                return card.Str("CardNumber") == keyword || m.Str("PersonPhone") == keyword || card.Long("Id").ToString() == keyword || m.Long("Id").ToString() == keyword;
             });
-            return member == null ? null : DataStore.Public(member);
+            return member == null ? null : MemberPluginRoutes.View(r.Store, member);
         }
 
         /// <summary>

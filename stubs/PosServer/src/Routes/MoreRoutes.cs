@@ -1,0 +1,159 @@
+// Part of PosServer, a stand-in for the cashier client's back end and payment providers (see Program.cs).
+using System;
+using System.Linq;
+using Newtonsoft.Json.Linq;
+
+namespace ZalneVio.Stubs.PosServer.Routes
+{
+    /// <summary>
+    /// Routes of the More page (021): the shift records and their statistics computed from the
+    /// uploaded shifts and bills, the signed-in user's password change, and the print template
+    /// file a store uploads and downloads.
+    /// </summary>
+    public static class MoreRoutes
+    {
+        private const string Checkout = "/api/services/app/Checkout/";
+
+        public static void Register(RouteTable routes)
+        {
+            routes.Api(Checkout + "GetShiftList", GetShiftList);
+            routes.Api(Checkout + "GetShiftStatistic", GetShiftStatistic);
+            routes.Api("/api/services/app/Auth/ChangePassword4Me", ChangePassword4Me);
+            routes.Api("/api/services/app/Upload/UploadFileByBase64", UploadFile);
+            routes.Api("/api/services/app/Upload/GetFileUrl", GetFileUrl);
+            routes.Raw("/files/print-template", DownloadFile);
+        }
+
+        /// <summary>
+        /// (token) -> UserChangeShiftTimesResponse[]: the shifts the session's POS uploaded, newest
+        /// first.
+        /// </summary>
+        private static object GetShiftList(ApiRequest r)
+        {
+            var session = r.RequireSession();
+            return r.Store.OfTenant("shifts", session.Long("TenantId"))
+                .Where(s => s.Long("ClientPosBindId") == session.Long("ClientPosBindId"))
+                .OrderByDescending(s => JsonUtil.Date(s.Str("BeginTime")) ?? DateTime.MinValue)
+                .Select(s => new JObject { ["ShiftKey"] = s.Str("ShiftKey"), ["BeginTime"] = s.Get("BeginTime"), ["EndTime"] = s.Get("EndTime") })
+                .ToList();
+        }
+
+        /// <summary>
+        /// ShiftKey -> ShiftStatisticResponse: totals of the bills uploaded with that shift key
+        /// (sales and refunds apart, fast-cash bills apart) and their payments per payment way.
+        /// An unknown shift is refused.
+        /// </summary>
+        private static object GetShiftStatistic(ApiRequest r)
+        {
+            var session = r.RequireSession();
+            var key = r.Q("ShiftKey");
+            var shift = r.Store.OfTenant("shifts", session.Long("TenantId")).FirstOrDefault(s => s.Str("ShiftKey") == key);
+            if (shift == null)
+            {
+                throw new ApiException(0, "班次不存在：" + key);
+            }
+            var bills = r.Store.OfTenant("bills", session.Long("TenantId")).Where(b => b.Str("ClientShiftKey") == key).ToList();
+            // BillType 1 is a sale; return bills (2 return, 3 whole return) count as refunds.
+            var sales = bills.Where(b => b.Long("BillType") == 1 && !b.Bool("IsFastCash")).ToList();
+            var refunds = bills.Where(b => b.Long("BillType") != 1 && !b.Bool("IsFastCash")).ToList();
+            var user = r.Store.OfTenant("users", session.Long("TenantId")).FirstOrDefault(u => u.Long("Id") == shift.Long("UserId"));
+            var pays = bills.Where(b => !b.Bool("IsFastCash"))
+                .SelectMany(b => (b["ClientBillPayDetailList"] as JArray ?? new JArray()).Cast<JObject>())
+                .GroupBy(p => p.Str("PaymentWayName"))
+                .Select(g => new JObject { ["PayWayName"] = g.Key, ["Amount"] = g.Sum(p => p.Dec("Amount")), ["Count"] = g.Count() });
+            return new JObject
+            {
+                ["ShiftKey"] = key,
+                ["UserName"] = user?.Str("Name"),
+                ["PettyCash"] = shift.Dec("PettyCash"),
+                ["ClientBillNum"] = bills.Count,
+                ["ClientSellNum"] = sales.Count,
+                ["OriginalTotal"] = sales.Sum(b => b.Dec("OriginalTotal")),
+                ["DiscountTotal"] = sales.Sum(b => b.Dec("DiscountTotal")),
+                ["FinalTotal"] = sales.Sum(b => b.Dec("FinalTotal")),
+                ["RefundTotal"] = refunds.Sum(b => Math.Abs(b.Dec("FinalTotal"))),
+                ["QuickCashTotal"] = bills.Where(b => b.Bool("IsFastCash")).Sum(b => b.Dec("FinalTotal")),
+                ["PayDetailList"] = new JArray(pays),
+                ["DiscountDetailList"] = new JArray(),
+                ["RechargeDetailList"] = new JArray()
+            };
+        }
+
+        /// <summary>
+        /// UpdatePasswordRequest -> bool: the signed-in user's password is changed when the old
+        /// one is right (the offline login hash is renewed with it); a wrong old password is refused.
+        /// </summary>
+        private static object ChangePassword4Me(ApiRequest r)
+        {
+            var session = r.RequireSession();
+            var body = r.JsonObject;
+            var user = r.Store.OfTenant("users", session.Long("TenantId")).FirstOrDefault(u => u.Long("Id") == session.Long("UserId"));
+            if (user == null || user.Str("Password") != body.Str("OldPassword"))
+            {
+                throw new ApiException(0, "原密码错误");
+            }
+            var password = body.Str("Password");
+            if (string.IsNullOrWhiteSpace(password))
+            {
+                throw new ApiException(0, "新密码不能为空");
+            }
+            user["Password"] = password;
+            user["PosClientPassword"] = DataStore.HashPassword(user.Str("PosClientSalt"), password);
+            r.Store.Dirty = true;
+            return true;
+        }
+
+        /// <summary>
+        /// { strBuffer: base64 } -> UploadFileInfoResponse: the store's print template file is kept.
+        /// </summary>
+        private static object UploadFile(ApiRequest r)
+        {
+            var session = r.RequireSession();
+            var body = r.JsonObject;
+            var text = body.Str("strBuffer");
+            byte[] bytes;
+            try
+            {
+                bytes = Convert.FromBase64String(text ?? string.Empty);
+            }
+            catch (FormatException)
+            {
+                return new JObject { ["IsSuccess"] = false, ["ReturnData"] = "文件内容不是Base64" };
+            }
+            if (bytes.Length == 0)
+            {
+                return new JObject { ["IsSuccess"] = false, ["ReturnData"] = "文件内容为空" };
+            }
+            var files = r.Store.Table("printTemplates");
+            files.RemoveAll(f => f.Long("StoreId") == session.Long("StoreId"));
+            files.Add(new JObject { ["TenantId"] = session.Long("TenantId"), ["StoreId"] = session.Long("StoreId"), ["Content"] = text, ["UploadTime"] = JsonUtil.DateText(DateTime.Now) });
+            r.Store.Dirty = true;
+            return new JObject { ["IsSuccess"] = true, ["ReturnData"] = "上传成功" };
+        }
+
+        /// <summary>
+        /// (token) -> the URL of the store's uploaded print template, empty when none was uploaded.
+        /// </summary>
+        private static object GetFileUrl(ApiRequest r)
+        {
+            var session = r.RequireSession();
+            var file = r.Store.Table("printTemplates").FirstOrDefault(f => f.Long("StoreId") == session.Long("StoreId"));
+            if (file == null)
+            {
+                return string.Empty;
+            }
+            var host = r.Headers["Host"] ?? "127.0.0.1";
+            return $"http://{host}/files/print-template?storeId={session.Long("StoreId")}";
+        }
+
+        private static ApiReply DownloadFile(ApiRequest r)
+        {
+            var file = r.Store.Table("printTemplates").FirstOrDefault(f => f.Long("StoreId") == r.QLong("storeId"));
+            if (file == null)
+            {
+                return ApiReply.Text("not found", 404);
+            }
+            return new ApiReply { ContentType = "application/octet-stream", BodyBytes = Convert.FromBase64String(file.Str("Content")) };
+        }
+    }
+}
