@@ -72,6 +72,7 @@ namespace ZalneVio.Stubs.PosServer
             MemberRoutes.Register(routes);
             MemberPluginRoutes.Register(routes);
             PayRoutes.Register(routes);
+            PrintControlRoutes.Register(routes);
             MoreRoutes.Register(routes);
             ErpRoutes.Register(routes);
 
