@@ -7,7 +7,6 @@ using ZalneVio.Entitys.NetworkEntity;
 using ZalneVio.InterfaceCore.DatabaseService;
 using ZalneVio.InterfaceCore.NetworkService;
 using ZalneVio.Services;
-using ZalneVio.Services.NetworkAPI;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -25,45 +24,6 @@ namespace ZalneVio.CashierPlugin
         private ProductDetailEntity _productDetail;
         private bool _isUpdate;
         private AutoCodeOutDto autoCode;
-
-        private IContainer components;
-        private InputTitleComboBox cmbBrand;
-        private InputTitleComboBox cmbPricingMode;
-        private InputTitleComboBox cmbProductCategory;
-        private InputTitleReadCardTextBox txtUnit;
-        private LetterEnterKeyboardControl keyboard;
-        private Controls.TextBoxEx txtSubstitute;
-        private EnterKeyboardControl numberKeyboard;
-        private CommonPanel panelProperties;
-        private InputTitleReadCardTextBox txtMinWholesalePrice;
-        private InputTitleReadCardTextBox txtMaxBuyingPrice;
-        private InputTitleReadCardTextBox txtWholesalePrice;
-        private InputTitleReadCardTextBox txtBuyingPrice;
-        private InputTitleReadCardTextBox txtMemberPrice;
-        private InputTitleMoreTextBox txtSpec;
-        private InputTitleReadCardTextBox txtPrice;
-        private InputTitleReadCardTextBox txtProductName;
-        private InputTitleReadCardTextBox txtBarCode;
-        private InputTitleReadCardTextBox txtShelfLifeWarning;
-        private InputTitleReadCardTextBox txtProductShelfLife;
-        private CommonPanel panelAttribute;
-        private MultiCheckButton IsAllowKitchenPrint;
-        private MultiCheckButton IsEnableSerialNumber;
-        private MultiCheckButton IsHide;
-        private MultiCheckButton IsAllowGive;
-        private MultiCheckButton IsAllowPointDeduction;
-        private MultiCheckButton IsAllowBargain;
-        private MultiCheckButton IsDoublePoint;
-        private MultiCheckButton IsJoinProject;
-        private MultiCheckButton IsAllowLabelPrint;
-        private MultiCheckButton IsAllowDiscount;
-        private MultiCheckButton IsPoint;
-        private MultiCheckButton IsJoinMemberDiscount;
-        private MultiCheckButton IsShelfLife;
-        private MultiCheckButton IsBatchNo;
-        private CommonPanel panelProductCode;
-        private InputTitleReadCardTextBox txtProductCode;
-        private CommonPanel btnAutoCode;
 
         #region 构造函数
 

@@ -9,7 +9,6 @@ namespace ZalneVio.CashierPlugin
     using InterfaceCore.DatabaseService;
     using InterfaceCore.NetworkService;
     using Services;
-    using Services.LoadPluginService;
     using System.Drawing;
     using System.Drawing.Drawing2D;
     using System.Windows.Forms;

@@ -15,7 +15,6 @@ namespace ZalneVio.CashierPlugin
     using Services;
     using System.Linq;
     using CommonLibrary;
-    using Services.MemberModelService;
 
     // 收银区下部分会员信息区域
     public class BaseMemberInfoControl : CommonPanel

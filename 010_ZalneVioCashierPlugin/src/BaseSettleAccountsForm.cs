@@ -225,7 +225,7 @@ namespace ZalneVio.CashierPlugin
             {
                 if (billPay == null)
                 {
-                    billPay = BusinessDataCalculate.CreateBillPayDetail(_nowBill, CommonBasicData.GotRidOfPaymentWay, _gotRidOfMoney);
+                    billPay = BusinessDataCalculate.CreateBillPayDetail(_nowBill, CommonBasicData.GotRidOfPaymentWay, _gotRidOfMoney, null);
                     _nowBill.ClientBillPayDetailList.Add(billPay);
                 }
                 else

@@ -558,6 +558,30 @@ namespace ZalneVio.CashierPlugin
         }
 
         /// <summary>
+        /// 创建购物车商品项：每页 PageCount 项，按行列排布
+        /// </summary>
+        /// <param name="controlSize">商品项大小</param>
+        /// <param name="colCount">列数</param>
+        /// <param name="rowCount">行数</param>
+        protected virtual void CreateChildControls(Size controlSize, int colCount, int rowCount)
+        {
+            // Rows are laid out later by RefreshControlLayout, which uses this size.
+            ChildControlDefaultSize = controlSize;
+            colCount = Math.Max(1, colCount);
+            for (int i = 0; i < PageCount; i++)
+            {
+                Product2ShoppingCartControl control = new Product2ShoppingCartControl();
+                control.Size = controlSize;
+                control.Visible = false;
+                control.Click += P_Click;
+                control.ProductAssistQtyChanged += P_ProductAssistQtyChanged;
+                control.Location = new Point((i % colCount) * (controlSize.Width + this.ContentPagingPadding.Right) + this.ContentPagingPadding.Left,
+                    (i / colCount) * (controlSize.Height + this.ContentPagingPadding.Bottom) + this.ContentPagingPadding.Top);
+                this.Controls.Add(control);
+            }
+        }
+
+        /// <summary>
         /// 添加商品到购物车
         /// </summary>
         /// <param name="oProduct">要添加到购物车的商品</param>

@@ -136,15 +136,15 @@ namespace ZalneVio.CashierPlugin
 
             // This local function also sets the shared refresh flag. That flag is overwritten
             // before the cart check.
-            void StockIconUpdate(BaseProductControls baseProductControls)
+            void StockIconUpdate(Control baseProductControls)
             {
-                foreach (var item in baseProductControls.Datas)
+                foreach (var item in GetProductStandardControls(baseProductControls))
                 {
-                    if (item.StandardId == pStockData.StandardId && item.ProductStandardStock != null)
+                    if (item.Product?.StandardId == pStockData.StandardId)
                     {
-                        item.ProductStandardStock.StockQty = pStockData.StockQty;
+                        item.Product.AssistQty = GetProductStandardAssistQty(item.Product.ProductId, item.Product.StandardId, pStockData.StockQty);
                         refresh = true;
-                        CommonMethodExecution.ExecutionMethod(ZalneVioCommonMethodTypeEnum.CUSTOMCONTROL_UpdateStockIcon, item.ProductStandardStock.Icon, pStockData.StockQty);
+                        CommonMethodExecution.ExecutionMethod(ZalneVioCommonMethodTypeEnum.CUSTOMCONTROL_UpdateStockIcon, item, pStockData.StockQty);
                     }
                 }
             }

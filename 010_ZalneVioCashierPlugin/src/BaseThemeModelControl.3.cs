@@ -528,51 +528,44 @@ namespace ZalneVio.CashierPlugin
             var exitApp = false;
             var isComplete = LoadingWaitForm.ShowLoadingForm((waitForm =>
             {
-                // The warehouse permission data is fetched first because it is passed into the
-                // persistence call together with the downloaded data.
-                var checkPermissionData = IocService.NetworkRequestAsync<IBaseDataAPI, CheckPermissionForWarehouseEntity>(NetworkRequestEnum.GetWarehouseIncrementalData).Result;
-                //增量基础数据
-                var resultInfo = IocService.NetworkRequestAsync<IBaseDataAPI, ResultInfoEntity>(NetworkRequestEnum.GetAllDataProcess, new object[] { true, 1 }).Result;
-                if (resultInfo == null || !resultInfo.State)
+                // The incremental base data is pulled and written to the local database by
+                // ServerDataReceive; its progress is shown on the wait form.
+                EventHandler<System.ComponentModel.ProgressChangedEventArgs> progressChanged = (sender, e) =>
                 {
-                    MessageBoxEx.ShowMessage(resultInfo?.Message ?? "下载服务器数据时发生错误；", "无法获取服务器数据");
-                    return false;
-                }
-
-                //调用基础数据全量更新接口
-                IocService.DBOperaion<IBaseDataBLL, AllBaseDataEntity>(DatabaseOperationEnum.PosBaseDataPersistence, new object[] { resultInfo.ObjectData,checkPermissionData, 1, false, new Action<LocalSystemEntity.InitializationStatusEnum, string, double?>((status, msg, persent) =>
-                {
-                    progressMsg = msg;
-                    if (status == LocalSystemEntity.InitializationStatusEnum.Complate)
-                        progressValue = 100;
-                    else if (persent != null)
-                        progressValue = ((int)(persent * 95)) + 5;
-                    else
-                        progressValue = 0;
+                    progressMsg = string.Format("{0}", e.UserState);
+                    progressValue = Math.Min(100, e.ProgressPercentage * 95 / 110 + 5);
                     waitForm.ProgressRefresh(progressMsg, progressValue);
-                    if (status == LocalSystemEntity.InitializationStatusEnum.Error)
+                };
+                ServerDataReceive.ServerBaseDataUpdateProgressChanged += progressChanged;
+                try
+                {
+                    var basedatas = ServerDataReceive.BaseDataHandle(false);
+                    if (basedatas == null || basedatas.Count <= 0)
                     {
-                        // On an error the user chooses to retry. The answer is passed to the wait
-                        // form, and a "no" marks the app for exit whether or not the second
-                        // question is confirmed.
-                        var reDialogResult = MessageBoxEx.ShowQuestion(msg + System.Environment.NewLine + "要重新下载吗?", "下载服务器基础数据时发生错误");
-                        waitForm.InvokeAffterActionResult(reDialogResult);
-                        if (!reDialogResult)
+                        // On an error the user chooses to retry. A "no" marks the app for exit
+                        // when the data was never initialised.
+                        if (MessageBoxEx.ShowQuestion("下载服务器数据时发生错误；" + System.Environment.NewLine + "要重新下载吗?", "下载服务器基础数据时发生错误"))
                         {
-                            exitApp = true;
-                            var isTrue = MessageBoxEx.ShowQuestion("您尚未成功初始化数据，是否退出程序？", "下载基础数据停止");
-                            if (isTrue)
-                            {
-                                waitForm.Cancel();
-                            }
+                            basedatas = ServerDataReceive.BaseDataHandle(false);
+                        }
+                        else if (!CommonBasicData.PosBindInfo.IsGetBaseData)
+                        {
+                            exitApp = MessageBoxEx.ShowQuestion("您尚未成功初始化数据，是否退出程序？", "下载基础数据停止");
                         }
                     }
-                }), true });
-                // exitApp is set inside the progress callback. It is read after the persistence
-                // call returns so that a declined retry is reported as failure.
-                if (exitApp)
-                    return false;
-                return true;
+                    if (exitApp || basedatas == null || basedatas.Count <= 0)
+                        return false;
+                    BaseDataHandle.ServerConfigDataHandle(BaseDataHandle.GetBaseData<List<PosSettingEntity>>(basedatas));
+                    BaseDataHandle.ProjectDataHandle(basedatas);
+                    BaseDataHandle.PaymentWayDataHandle(basedatas);
+                    BaseDataHandle.ProductDataHandle(basedatas);
+                    waitForm.ProgressRefresh("基础数据更新完成", 100);
+                    return true;
+                }
+                finally
+                {
+                    ServerDataReceive.ServerBaseDataUpdateProgressChanged -= progressChanged;
+                }
             }), null);
             // This check runs before isComplete, so a declined retry closes the application even
             // when the loading form reports completion.

@@ -136,7 +136,7 @@ namespace ZalneVio.CashierPlugin
                         // A package line is checked through its parts. Each part's quantity is
                         // multiplied by its standard relation; for example, 2 packages of a part
                         // with relation 3 gives 6.
-                        if (p.ProductAttribute == ProductAttributeEnum.组合)
+                        if (p.ProductAttribute == (int)ProductAttributeEnum.组合)
                         {
                             foreach (BillOrderDetail4PackageEntity item in p.PackageProducts)
                             {
@@ -153,7 +153,7 @@ namespace ZalneVio.CashierPlugin
                         // Quantity is converted to base units. Whole-logistics and weighed goods
                         // keep their quantity as entered, with no conversion.
                         var tempqty = p.Qty * p.StandardRelation;
-                        if (p.ProductAttribute == ProductAttributeEnum.整物流商品 || p.ProductAttribute == ProductAttributeEnum.称重商品)
+                        if (p.ProductAttribute == (int)ProductAttributeEnum.整物流商品 || p.ProductAttribute == (int)ProductAttributeEnum.称重商品)
                         {
                             tempqty = p.Qty;
                         }

@@ -123,7 +123,7 @@ namespace ZalneVio.CashierPlugin
                          {
                              var parameters = new ForRequestGiftCouponDTO();
                              parameters.giftCouponParameters = new List<GiftCouponDTO>();
-                             var couponProductGiveDatas = BusinessDataCalculate.HandleCouponActivity(billMaster, CommonBasicData.CouponSalesPromotion);
+                             var couponProductGiveDatas = BusinessDataCalculate.HandleCouponActivity<ProjectProductStandard4CouponGiftsEntity>(billMaster, CommonBasicData.CouponSalesPromotion);
                              // The spec, category and brand promotions all add to the same request
                              // list, so a single network call covers every coupon the bill
                              // qualifies for.
@@ -134,7 +134,7 @@ namespace ZalneVio.CashierPlugin
                                  LogLibrary.DebugLoggerWrite("买满规格赠券不满足条件，不赠送优惠券", CommonBasicData.CouponSalesPromotion.TryToJson());
                              }
 
-                             var couponCategoryProductGiveDatas = BusinessDataCalculate.HandleCouponActivity(billMaster, CommonBasicData.CouponCategorySalesPromotion);
+                             var couponCategoryProductGiveDatas = BusinessDataCalculate.HandleCouponActivity<ProjectProductCategoryEntity>(billMaster, CommonBasicData.CouponCategorySalesPromotion);
                              SetGiftCouponRequestData(couponCategoryProductGiveDatas, ref parameters);
                              //没有满足买赠分类条件的记录日志
                              if (CommonBasicData.CouponCategorySalesPromotion.Any() && !couponCategoryProductGiveDatas.Any())
@@ -142,7 +142,7 @@ namespace ZalneVio.CashierPlugin
                                  LogLibrary.DebugLoggerWrite("买满分类赠券不满足条件，不赠送优惠券", CommonBasicData.CouponCategorySalesPromotion.TryToJson());
                              }
 
-                             var couponBrandProductGiveDatas = BusinessDataCalculate.HandleCouponActivity(billMaster, CommonBasicData.CouponBrandSalesPromotion);
+                             var couponBrandProductGiveDatas = BusinessDataCalculate.HandleCouponActivity<ProjectProductBrandEntity>(billMaster, CommonBasicData.CouponBrandSalesPromotion);
                              SetGiftCouponRequestData(couponBrandProductGiveDatas, ref parameters);
                              //没有满足买赠品牌条件的记录日志
                              if (CommonBasicData.CouponBrandSalesPromotion.Any() && !couponBrandProductGiveDatas.Any())

@@ -351,7 +351,7 @@ namespace ZalneVio.CashierPlugin
 
             InitEvent();
 
-            bool isWeight = weightControl.InitWeightDrive();
+            weightControl.InitWeightDrive();
 
             RefreshLayout();
 

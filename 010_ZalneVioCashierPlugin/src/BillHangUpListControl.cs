@@ -7,6 +7,7 @@ using ZalneVio.InterfaceCore.DatabaseService;
 using ZalneVio.Services;
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace ZalneVio.CashierPlugin
@@ -188,6 +189,49 @@ namespace ZalneVio.CashierPlugin
                 return;
             }
             CreateChildControls();
+        }
+        /// <summary>
+        /// 创建挂单子控件：按分页方向排满，最后一格为翻页按钮
+        /// </summary>
+        private void CreateChildControls()
+        {
+            int colCount = 1;
+            int rowCount = 1;
+            Size size = ContentControlSize;
+            if (ContentPagingType != ContentPagingTypeEnum.Vertical)
+            {
+                colCount = Math.Max(1, (Width - ContentPagingPadding.Left * 2) / (size.Width + ContentPagingPadding.Right));
+            }
+            if (ContentPagingType != ContentPagingTypeEnum.Horizontal)
+            {
+                rowCount = Math.Max(1, (Height - ContentPagingPadding.Top * 2) / (size.Height + ContentPagingPadding.Bottom));
+            }
+            if (AutoContentControlSize)
+            {
+                size = new Size((Width - ContentPagingPadding.Left * 2 + ContentPagingPadding.Right) / colCount - ContentPagingPadding.Right,
+                    ContentPagingType == ContentPagingTypeEnum.Horizontal ? size.Height : (Height - ContentPagingPadding.Top * 2 + ContentPagingPadding.Bottom) / rowCount - ContentPagingPadding.Bottom);
+            }
+            // One cell is kept for the page button.
+            PageCount = Math.Max(1, colCount * rowCount - 1);
+            for (int i = 0; i < PageCount; i++)
+            {
+                HangUpBillControl control = new HangUpBillControl();
+                control.Size = size;
+                control.BorderWidth = 1;
+                control.Click += P_Click;
+                control.DoubleClick += P_DoubleClick;
+                control.Location = new Point((i % colCount) * (size.Width + ContentPagingPadding.Right) + ContentPagingPadding.Left,
+                    (i / colCount) * (size.Height + ContentPagingPadding.Bottom) + ContentPagingPadding.Top);
+                Controls.Add(control);
+            }
+            DirectionPageButton pageButton = new DirectionPageButton();
+            pageButton.Size = size;
+            pageButton.PageUp += PageButton_PageUp;
+            pageButton.PageDown += PageButton_PageDown;
+            pageButton.Location = new Point(((PageCount) % colCount) * (size.Width + ContentPagingPadding.Right) + ContentPagingPadding.Left,
+                (PageCount / colCount) * (size.Height + ContentPagingPadding.Bottom) + ContentPagingPadding.Top);
+            Controls.Add(pageButton);
+            PageButton = pageButton;
         }
         #region 外部操作
         /// <summary>

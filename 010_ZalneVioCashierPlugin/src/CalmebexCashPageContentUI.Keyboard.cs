@@ -21,7 +21,7 @@ namespace ZalneVio.CashierPlugin
         /// <summary>
         /// 购物车商品操作快捷键 - 商品折扣(F1)
         /// </summary>
-        [KeyboardMethod("CalmebexCashPage." + nameof(CalmebexCashPageContentUI) + "." + nameof(KeyboardProductDiscount))]
+        [KeyboardMethod("CalmebexCashPage.CalmebexCashPageContentUI." + nameof(KeyboardProductDiscount))]
         protected bool KeyboardProductDiscount()
         {
             if (panelShoppingCart.CurrentSelectData == null)
@@ -41,7 +41,7 @@ namespace ZalneVio.CashierPlugin
                 // The hint about changing the attribute on the server is left out for combination
                 // SKUs. For those, the discount flag is not shown as something that can be changed
                 // there.
-                if (info.ProductAttribute == (int)ProductAttributeTypeEnum.CombinationSKU)
+                if (info.ProductAttribute == (int)ProductAttributeEnum.Package)
                 {
                     sReason = string.Empty;
                 }
@@ -101,7 +101,7 @@ namespace ZalneVio.CashierPlugin
         /// <summary>
         /// 购物车商品操作快捷键 - 商品赠送(F2)
         /// </summary>
-        [KeyboardMethod("CalmebexCashPage." + nameof(CalmebexCashPageContentUI) + "." + nameof(KeyboardLargess))]
+        [KeyboardMethod("CalmebexCashPage.CalmebexCashPageContentUI." + nameof(KeyboardLargess))]
         protected bool KeyboardLargess()
         {
             if (panelShoppingCart.CurrentSelectData == null)
@@ -155,7 +155,7 @@ namespace ZalneVio.CashierPlugin
         /// <summary>
         /// 购物车商品操作快捷键 - 修改数量(F3)
         /// </summary>
-        [KeyboardMethod("CalmebexCashPage." + nameof(CalmebexCashPageContentUI) + "." + nameof(KeyboardUpdateCount))]
+        [KeyboardMethod("CalmebexCashPage.CalmebexCashPageContentUI." + nameof(KeyboardUpdateCount))]
         protected bool KeyboardUpdateCount()
         {
             if (panelShoppingCart.CurrentSelectData == null)
@@ -180,7 +180,7 @@ namespace ZalneVio.CashierPlugin
             // the original bill. Those nested checks together reject both cases.
             if (_billState == BillStateEnum.RefundProduct)
             {
-                if (info.ProductAttribute != (int)ProductAttributeTypeEnum.CombinationSKU)
+                if (info.ProductAttribute != (int)ProductAttributeEnum.Package)
                 {
                     if (info.Tastes?.Count > 0)
                     {
@@ -189,7 +189,7 @@ namespace ZalneVio.CashierPlugin
                     }
                 }
 
-                if (info.ProductAttribute == (int)ProductAttributeTypeEnum.CombinationSKU)
+                if (info.ProductAttribute == (int)ProductAttributeEnum.Package)
                 {
                     MessageBoxEx.ShowCommonTip(this, "退套餐商品禁止修改数量");
                     return false;
@@ -270,7 +270,7 @@ namespace ZalneVio.CashierPlugin
             info.DiscountTotal = (info.OriginalTotal - info.FinalTotal).Total();
             // When returning against an integral bill, the cash and points refunded follow the new
             // quantity. For example, Qty 2 with IntegralAvg 50 gives ConsumeIntegral 100.
-            if (panelShoppingCart.OldBillMaster != null && panelShoppingCart.OldBillMaster.BillType == (int)BillMasterTypeEnum.Integral)
+            if (panelShoppingCart.OldBillMaster != null && panelShoppingCart.OldBillMaster.BillType == (int)BillTypeEnum.ScorePay)
             {
                 info.ConsumeAmount = info.FinalTotal;//实际消费现金=商品价值
                 info.ConsumeIntegral = (info.Qty * info.IntegralAvg).Total();
@@ -302,7 +302,7 @@ namespace ZalneVio.CashierPlugin
         /// <summary>
         /// 购物车商品操作快捷键 - 商品删除(F4)
         /// </summary>
-        [KeyboardMethod("CalmebexCashPage." + nameof(CalmebexCashPageContentUI) + "." + nameof(KeyboardDelete))]
+        [KeyboardMethod("CalmebexCashPage.CalmebexCashPageContentUI." + nameof(KeyboardDelete))]
         protected bool KeyboardDelete()
         {
             if (panelShoppingCart.CurrentSelectData == null)
@@ -369,8 +369,8 @@ namespace ZalneVio.CashierPlugin
                 // OnShoppingCartChanged alone.
                 if (pDetail.IsEnableSerialNumber ||
                     (CommonBasicData.AppConfig.ShowCompositionProduct && _billState == BillStateEnum.OriginalBill) ||//原单拆分套餐展示时，套餐模式下系统无法感知原套餐，只有以前都是套餐的情况下，才进行重绘
-                    pDetail.ProductAttribute == (int)ProductAttributeTypeEnum.CombinationSKU ||
-                    (CommonBasicData.PosBindInfo.IndustryType == IndustryTypeEnum.Electronics && panelShoppingCart.Datas.Find(p => p.ProductAttribute == (int)ProductAttributeTypeEnum.CombinationSKU) != null))
+                    pDetail.ProductAttribute == (int)ProductAttributeEnum.Package ||
+                    (CommonBasicData.PosBindInfo.IndustryType == IndustryTypeEnum.Electronics && panelShoppingCart.Datas.Find(p => p.ProductAttribute == (int)ProductAttributeEnum.Package) != null))
                 {
                     RefreshShoppingCartControlLayout();
                 }
@@ -387,7 +387,7 @@ namespace ZalneVio.CashierPlugin
         /// <summary>
         /// 购物车商品操作快捷键 - 商品加一(+)
         /// </summary>
-        [KeyboardMethod("CalmebexCashPage." + nameof(CalmebexCashPageContentUI) + "." + nameof(KeyboardProductAdd))]
+        [KeyboardMethod("CalmebexCashPage.CalmebexCashPageContentUI." + nameof(KeyboardProductAdd))]
         protected bool KeyboardProductAdd()
         {
             if (panelShoppingCart.CurrentSelectData == null)
@@ -409,7 +409,7 @@ namespace ZalneVio.CashierPlugin
             }
             if (_billState == BillStateEnum.RefundProduct)
             {
-                if (info.ProductAttribute != (int)ProductAttributeTypeEnum.CombinationSKU)
+                if (info.ProductAttribute != (int)ProductAttributeEnum.Package)
                 {
                     if (info.Tastes?.Count > 0)
                     {
@@ -418,7 +418,7 @@ namespace ZalneVio.CashierPlugin
                     }
                 }
 
-                if (info.ProductAttribute == (int)ProductAttributeTypeEnum.CombinationSKU)
+                if (info.ProductAttribute == (int)ProductAttributeEnum.Package)
                 {
                     MessageBoxEx.ShowCommonTip(this, "退套餐商品禁止修改数量");
                     return false;
@@ -467,7 +467,7 @@ namespace ZalneVio.CashierPlugin
         /// <summary>
         /// 购物车商品操作快捷键 - 商品减一(-)
         /// </summary>
-        [KeyboardMethod("CalmebexCashPage." + nameof(CalmebexCashPageContentUI) + "." + nameof(KeyboardProductRemove))]
+        [KeyboardMethod("CalmebexCashPage.CalmebexCashPageContentUI." + nameof(KeyboardProductRemove))]
         protected bool KeyboardProductRemove()
         {
             if (panelShoppingCart.CurrentSelectData == null)
@@ -490,7 +490,7 @@ namespace ZalneVio.CashierPlugin
 
             if (_billState == BillStateEnum.RefundProduct)
             {
-                if (info.ProductAttribute != (int)ProductAttributeTypeEnum.CombinationSKU)
+                if (info.ProductAttribute != (int)ProductAttributeEnum.Package)
                 {
                     if (info.Tastes?.Count > 0)
                     {
@@ -499,7 +499,7 @@ namespace ZalneVio.CashierPlugin
                     }
                 }
 
-                if (info.ProductAttribute == (int)ProductAttributeTypeEnum.CombinationSKU)
+                if (info.ProductAttribute == (int)ProductAttributeEnum.Package)
                 {
                     MessageBoxEx.ShowCommonTip(this, "退套餐商品禁止修改数量");
                     return false;
@@ -555,7 +555,7 @@ namespace ZalneVio.CashierPlugin
         /// <summary>
         /// 购物车商品操作快捷键 - 修改营业员
         /// </summary>
-        [KeyboardMethod("CalmebexCashPage." + nameof(CalmebexCashPageContentUI) + "." + nameof(KeyboardAssistant))]
+        [KeyboardMethod("CalmebexCashPage.CalmebexCashPageContentUI." + nameof(KeyboardAssistant))]
         protected bool KeyboardAssistant()
         {
             if (panelShoppingCart.CurrentSelectData == null)
@@ -617,7 +617,7 @@ namespace ZalneVio.CashierPlugin
         /// <summary>
         /// 购物车商品操作快捷键 - 选收银员
         /// </summary>
-        [KeyboardMethod("CalmebexCashPage." + nameof(CalmebexCashPageContentUI) + "." + nameof(KeyboardHandler))]
+        [KeyboardMethod("CalmebexCashPage.CalmebexCashPageContentUI." + nameof(KeyboardHandler))]
         protected bool KeyboardHandler()
         {
             // The handler can be picked only when the server config enables retail bill handlers.
@@ -634,7 +634,7 @@ namespace ZalneVio.CashierPlugin
         /// <summary>
         /// 购物车商品操作快捷键 - 备注
         /// </summary>
-        [KeyboardMethod("CalmebexCashPage." + nameof(CalmebexCashPageContentUI) + "." + nameof(KeyboardRemark))]
+        [KeyboardMethod("CalmebexCashPage.CalmebexCashPageContentUI." + nameof(KeyboardRemark))]
         protected bool KeyboardRemark()
         {
             // A bill remark needs at least one item in the cart. The dialog opens with the current
@@ -662,7 +662,7 @@ namespace ZalneVio.CashierPlugin
         /// <summary>
         /// 购物车商品操作快捷键 - 商品添加(F9)
         /// </summary>
-        [KeyboardMethod("CalmebexCashPage." + nameof(CalmebexCashPageContentUI) + "." + nameof(KeyboardAddProduct))]
+        [KeyboardMethod("CalmebexCashPage.CalmebexCashPageContentUI." + nameof(KeyboardAddProduct))]
         protected bool KeyboardAddProduct()
         {
             // The shared add-product permission check runs first. The method name is passed for

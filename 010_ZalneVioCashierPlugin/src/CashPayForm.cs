@@ -1,4 +1,3 @@
-using ZalneVio.CashierPlugin.Properties;
 using ZalneVio.CommonData;
 using ZalneVio.CommonEntitys;
 using ZalneVio.CommonLibrary;
@@ -205,7 +204,7 @@ namespace ZalneVio.CashierPlugin
             // appending the key.
             txtPayMoney.SelectionStart = txtPayMoney.Text.Length;
             // Recharge bills skip the discount calculation and the pay-info notification.
-            if (_nowBill.BillType != BillTypeEnum.会员卡充值 && _nowBill.BillType != BillTypeEnum.微信支付宝余额充值)
+            if (_nowBill.BillType != (int)BillTypeEnum.会员卡充值 && _nowBill.BillType != (int)BillTypeEnum.微信支付宝余额充值)
             {
                 //计算优惠金额
                 CommonMethodExecution.ExecutionMethod(ZalneVioCommonMethodTypeEnum.折扣计算, _nowBill.ClientBillOrderDetailList, false);

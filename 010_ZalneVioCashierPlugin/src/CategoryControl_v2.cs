@@ -6,11 +6,9 @@ using System.Drawing;
 using ZalneVio.CommonEntitys;
 using ZalneVio.Entitys;
 using ZalneVio.CommonData;
-using XP.Printing;
 using ZalneVio.Controls;
 using ZalneVio.CommonLibrary;
 using ZalneVio.Entitys.ClientEntity;
-using PublicInterface;
 
 namespace ZalneVio.CashierPlugin
 {

@@ -5,7 +5,6 @@ using ZalneVio.CommonLibrary;
 using ZalneVio.Controls;
 using ZalneVio.Entitys.ClientEntity;
 using ZalneVio.Entitys.NetworkEntity;
-using ZalneVio.Entitys.ServiceEntity;
 using ZalneVio.CardReaderDevice;
 using ZalneVio.IOSerialDevice;
 using ZalneVio.Resources;
@@ -112,8 +111,8 @@ namespace ZalneVio.CashierPlugin
             // The config Height is read as seconds, so 3 gives 3000 ms.
             _delayTimes = CommonLocationConfigs.GetConfigData<LocationSizeConfig>("CollectDelayTimes").Height * 1000;
             cirContent.ProcessingTextContent = false;
-            // A missing config gives null here, which is not NoRecog, so the face branch runs.
-            if (CommonBasicData.IOSerialDEviceConfig?.FaceRecogType != FaceRecogTypeEnum.NoRecog)
+            // A missing config gives null here, which is not None, so the face branch runs.
+            if (CommonBasicData.IOSerialDEviceConfig?.FaceRecogType != FaceRecogEnum.None)
             {
                 if (_isAutoFaceRecog)
                 {
@@ -214,7 +213,7 @@ namespace ZalneVio.CashierPlugin
                 // Each device type cancels differently. Zentaria gets a reversal only when a
                 // deduction is in progress, PZ needs the same amount and serial used for the
                 // consume, and other devices get a plain cancel.
-                if (this._deviceType == IOSerialDeviceTypeEnum.ZentariaSmartcard)
+                if (this._deviceType == IOSerialDeviceTypeEnum.ZENTARIA_Device)
                 {
                     if (this.isRevokable)
                     {
@@ -230,7 +229,7 @@ namespace ZalneVio.CashierPlugin
                         GetPushDataRequest(requestRevoke.uid);//处理主动推送
                     }
                 }
-                else if (this._deviceType == IOSerialDeviceTypeEnum.PZSmartcard)
+                else if (this._deviceType == IOSerialDeviceTypeEnum.PZ_POS_Device)
                 {
                     IOSerialDeviceManager.WriteDatas<object>(POSDeviveOperationTypeEnum.CancelRecive, this._nowPayMoney, this._nowSerial);//发送写入取消信息
                 }
@@ -255,7 +254,7 @@ namespace ZalneVio.CashierPlugin
             // The moire effect shows only for a non-zero amount.
             this.lblPayMoney.ShowMoire = (this.PayMoney != 0);
             this.lblPayMoney.TextContent = this.PayMoney.ToString("0.00");
-            if (CommonBasicData.IOSerialDEviceConfig?.FaceRecogType != FaceRecogTypeEnum.NoRecog)
+            if (CommonBasicData.IOSerialDEviceConfig?.FaceRecogType != FaceRecogEnum.None)
             {
                 if (_isAutoFaceRecog)
                 {
@@ -293,7 +292,7 @@ namespace ZalneVio.CashierPlugin
             // stays open. Every type other than Zentaria goes through PZ_POSPay.
             if (Enum.TryParse(CommonBasicData.IOSerialDEviceConfig?.DeviceName, out this._deviceType))
             {
-                if (this._deviceType == IOSerialDeviceTypeEnum.ZentariaSmartcard)
+                if (this._deviceType == IOSerialDeviceTypeEnum.ZENTARIA_Device)
                 {
                     success = await Zentaria_POSPay();
                 }
@@ -482,7 +481,7 @@ namespace ZalneVio.CashierPlugin
             // The device amount is in hundredths, so 12.34 becomes 1234.
             _nowPayMoney = this.PayMoney * 100;
             _nowSerial = SerialNumber;
-            if (this._deviceType == IOSerialDeviceTypeEnum.PZSmartcard)
+            if (this._deviceType == IOSerialDeviceTypeEnum.PZ_POS_Device)
             {
                 // The PZ serial is whole seconds since 1970 UTC plus SerialNumber, so 1700000000
                 // seconds and serial 25 give 1700000025. The same value is reused for the cancel.
@@ -510,7 +509,7 @@ namespace ZalneVio.CashierPlugin
                 //指纹锁循环20次太快，需要等待一卡通响应通讯，故120次，大约2分钟
                 int count = 120;
                 // YZFinger gets only 20 reads, and other devices get 120 at about one second each.
-                if (this._deviceType == IOSerialDeviceTypeEnum.YZFinger)
+                if (this._deviceType.ToString() == "YZFinger")
                 {
                     count = 20;
                 }
@@ -540,7 +539,7 @@ namespace ZalneVio.CashierPlugin
                         }
                         // This exact reply asks for the request to be sent again. Shown retries
                         // PZ_POSPay once when _restartpay is set.
-                        if (this._deviceType == IOSerialDeviceTypeEnum.PZSmartcard && rString.Equals($"{IOSerialDeviceTypeEnum.PZSmartcard}_0x97"))
+                        if (this._deviceType == IOSerialDeviceTypeEnum.PZ_POS_Device && rString.Equals($"{IOSerialDeviceTypeEnum.PZ_POS_Device}_0x97"))
                         {
                             _restartpay = true;//普倬指纹锁上\下班时重发请求
                             break;

@@ -7,7 +7,6 @@ using ZalneVio.Entitys;
 using ZalneVio.CommonData;
 using ZalneVio.Entitys.ClientEntity;
 using ZalneVio.Controls;
-using PublicInterface;
 
 namespace ZalneVio.CashierPlugin
 {

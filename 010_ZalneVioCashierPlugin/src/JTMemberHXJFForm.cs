@@ -3,7 +3,6 @@ using ZalneVio.CommonLibrary;
 using ZalneVio.Controls;
 using ZalneVio.Entitys.NetworkEntity;
 using ZalneVio.InterfaceCore.NetworkService;
-using ZalneVio.Resources.PlatFormTheme;
 using ZalneVio.Services;
 using System;
 using System.Drawing.Drawing2D;

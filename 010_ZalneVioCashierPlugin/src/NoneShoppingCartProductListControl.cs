@@ -29,7 +29,7 @@ namespace ZalneVio.CashierPlugin
             {
                 var cell = this.Controls[i] as Product2ShoppingCartControl;
                 //套餐商品或加购商品
-                if (cell.ProductDetail != null && (cell.ProductDetail.ProductAttribute == CoreEntity.P_ProductAttribute.PackageMain || cell.ProductDetail.IsEnableSerialNumber || cell.ProductDetail.Tastes?.Count > 0 || cell.ProductDetail.ProductAttribute == CoreEntity.P_ProductAttribute.Gift)) //--套餐或启用序列号
+                if (cell.ProductDetail != null && (cell.ProductDetail.ProductAttribute == (int)ProductAttributeEnum.Package || cell.ProductDetail.IsEnableSerialNumber || cell.ProductDetail.Tastes?.Count > 0 || cell.ProductDetail.ProductAttribute == (int)ProductAttributeEnum.Package)) //--套餐或启用序列号
                 {
                     int count = 0; //的商品数量
 
@@ -46,7 +46,7 @@ namespace ZalneVio.CashierPlugin
                     }
                     // A gift line gets no add-on sub-line. Any other line gets one sub-line for
                     // all of its add-ons together.
-                    if (cell.ProductDetail.ProductAttribute != CoreEntity.P_ProductAttribute.Gift)
+                    if (cell.ProductDetail.ProductAttribute != (int)ProductAttributeEnum.Package)
                     {
                         if (cell.ProductDetail.Tastes?.Count > 0)//--子商品含有加购品
                         {

@@ -37,7 +37,7 @@ namespace ZalneVio.CashierPlugin
         {
             System.ComponentModel.ComponentResourceManager resourceManager = new System.ComponentModel.ComponentResourceManager(typeof(NoneThemeControl));
             this.noneWeightControl = new ZalneVio.BusinessControls.BaseWeightControl();
-            this.memberControl = new ZalneVio.CashierPlugin.NoneMemberInfoControl();
+            this.memberControl = new ZalneVio.CashierPlugin.ProductMemberInfoControl();
             this.categoryControl = new ZalneVio.CashierPlugin.NoneCategoryControl();
             this.standardControl = new ZalneVio.CashierPlugin.NoneProductStandardListControl();
             this.panelDynamicControl = new ZalneVio.Controls.BasePanel();
@@ -624,7 +624,7 @@ namespace ZalneVio.CashierPlugin
         #endregion
 
         private BaseWeightControl noneWeightControl;
-        private NoneMemberInfoControl memberControl;
+        private ProductMemberInfoControl memberControl;
         private NoneCategoryControl categoryControl;
         private NoneProductStandardListControl standardControl;
         private BasePanel panelDynamicControl;

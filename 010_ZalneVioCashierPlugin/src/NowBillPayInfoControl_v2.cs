@@ -4,7 +4,6 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using ZalneVio.CommonEntitys;
 using ZalneVio.Entitys.ClientEntity;
-using XP.Printing;
 using ZalneVio.Controls;
 using ZalneVio.CommonLibrary;
 using ZalneVio.Entitys;

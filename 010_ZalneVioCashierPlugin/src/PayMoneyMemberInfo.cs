@@ -1,7 +1,6 @@
 using ZalneVio.CommonData;
 using ZalneVio.CommonEntitys;
 using ZalneVio.Entitys;
-using ZalneVio.Entitys.CashEntity;
 using ZalneVio.Entitys.ClientEntity;
 using ZalneVio.Controls;
 using System.Drawing;

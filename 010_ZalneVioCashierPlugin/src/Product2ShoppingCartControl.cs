@@ -378,7 +378,7 @@ namespace ZalneVio.CashierPlugin
             }
             // Any sub-row (components, serial numbers, flavours or add-ons) makes the row pin the
             // name and every money column to y = 10, so the extra lines can stack beneath them.
-            var hasSub = ((CommonBasicData.AppConfig.ShowCompositionProduct && ProductDetail.ProductAttribute == (int)ProductAttrEnum.Combination && ProductDetail.CompositionOfGoods != null)
+            var hasSub = ((CommonBasicData.AppConfig.ShowCompositionProduct && ProductDetail.ProductAttribute == (int)ProductAttributeEnum.Combination && ProductDetail.CompositionOfGoods != null)
                 || (ProductDetail.IsEnableSerialNumber && !string.IsNullOrWhiteSpace(ProductDetail.SequenceNumber))
                 || ProductDetail.Tastes?.Count > 0
                 || ProductDetail.PackageProducts?.Count > 0);
@@ -396,7 +396,7 @@ namespace ZalneVio.CashierPlugin
                 var priceIndex = 0;
                 // Flavours of an add-on product are drawn under each add-on instead, so the
                 // whole-line flavour row is skipped for Package items.
-                if (ProductDetail.ProductAttribute != (int)ProductAttrEnum.Package && ProductDetail.Tastes?.Count > 0)
+                if (ProductDetail.ProductAttribute != (int)ProductAttributeEnum.Package && ProductDetail.Tastes?.Count > 0)
                 {
                     point.Y = 10 + productNameSize.Height + 2;
                     productNameSize = new Size(this.Width * 65 / 100, 23);
@@ -460,7 +460,7 @@ namespace ZalneVio.CashierPlugin
                 }
 
                 //加料
-                if (ProductDetail.ProductAttribute == (int)ProductAttrEnum.Package)
+                if (ProductDetail.ProductAttribute == (int)ProductAttributeEnum.Package)
                 {
                     // This loop assumes PackageProducts is not null for Package items. A null list
                     // throws here and the paint stops.
@@ -680,7 +680,7 @@ namespace ZalneVio.CashierPlugin
 
             // As in the other style, Package items show flavours under each add-on and not for the
             // whole line.
-            if (ProductDetail.ProductAttribute != (int)ProductAttrEnum.Package)
+            if (ProductDetail.ProductAttribute != (int)ProductAttributeEnum.Package)
             {
                 if (ProductDetail.Tastes?.Count > 0)
                 {
@@ -691,7 +691,7 @@ namespace ZalneVio.CashierPlugin
             }
 
             //绘制组合商品
-            if (CommonBasicData.AppConfig.ShowCompositionProduct && ProductDetail.ProductAttribute == (int)ProductAttrEnum.Combination
+            if (CommonBasicData.AppConfig.ShowCompositionProduct && ProductDetail.ProductAttribute == (int)ProductAttributeEnum.Combination
                 && ProductDetail.CompositionOfGoods != null)
             {
                 for (int i = 0; i < ProductDetail.CompositionOfGoods.Count; i++)
@@ -735,7 +735,7 @@ namespace ZalneVio.CashierPlugin
             }
 
             //加料
-            if (ProductDetail.ProductAttribute == (int)ProductAttrEnum.Package)
+            if (ProductDetail.ProductAttribute == (int)ProductAttributeEnum.Package)
             {
                 for (int i = 0; i < ProductDetail.PackageProducts.Count; i++)
                 {

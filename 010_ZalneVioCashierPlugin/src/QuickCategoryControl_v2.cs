@@ -1,7 +1,6 @@
 using ZalneVio.CommonData;
 using ZalneVio.Controls;
 using ZalneVio.Entitys.ClientEntity;
-using ZalneVio.TranslationService;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -1,4 +1,4 @@
-using ZalneVio.BusinessControls.CustomerGoodsControl.CustomerGoodsControl;
+using ZalneVio.CommonLibrary;
 using ZalneVio.Controls;
 using ZalneVio.Entitys.ClientEntity;
 using ZalneVio.Entitys.NetworkEntity;

@@ -9,7 +9,6 @@ using ZalneVio.CommonLibrary;
 using ZalneVio.Controls;
 using ZalneVio.Entitys.ClientEntity;
 using ZalneVio.Entitys.Inputs;
-using ZalneVio.InterfaceCore.CashierService;
 using ZalneVio.Services;
 
 namespace ZalneVio.CashierPlugin

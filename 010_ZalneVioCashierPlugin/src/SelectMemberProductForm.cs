@@ -18,8 +18,8 @@ namespace ZalneVio.CashierPlugin
         /// Stays null until the first tap, so readers of CurrentStandardControl must allow for no
         /// selection.
         /// </summary>
-        private ProductStandard4RetailPriceControl _currentStandardControl;
-        public ProductStandard4RetailPriceControl CurrentStandardControl { get { return _currentStandardControl; } }
+        private ProductStandardControl _currentStandardControl;
+        public ProductStandardControl CurrentStandardControl { get { return _currentStandardControl; } }
 
         /// <summary>
         /// Must be set before the form is shown, because Load reads these ids.
@@ -75,7 +75,7 @@ namespace ZalneVio.CashierPlugin
 
         private void StandardList_ContentControlClick(object sender, EventArgs e)
         {
-            ProductStandard4RetailPriceControl control = sender as ProductStandard4RetailPriceControl;
+            ProductStandardControl control = sender as ProductStandardControl;
 
             // A tap on the variant that is already highlighted matches neither branch, so it stays
             // selected; a tap never clears the selection.

@@ -23,11 +23,11 @@ namespace ZalneVio.CashierPlugin
         /// </summary>
         protected ProductCategoryEntity _currentCategory;
 
-        private ProductStandard4RetailPriceControl _currentStandardControl;
+        private ProductStandardControl _currentStandardControl;
         /// <summary>
         /// The highlighted product control. It stays null until a product is clicked.
         /// </summary>
-        public ProductStandard4RetailPriceControl CurrentStandardControl
+        public ProductStandardControl CurrentStandardControl
         {
             get { return _currentStandardControl; }
         }
@@ -102,7 +102,7 @@ namespace ZalneVio.CashierPlugin
         /// </summary>
         private void StandardList_ContentControlClick(object sender, EventArgs e)
         {
-            ProductStandard4RetailPriceControl chl = sender as ProductStandard4RetailPriceControl;
+            ProductStandardControl chl = sender as ProductStandardControl;
             if (_currentStandardControl == null)
             {
                 chl.BorderWidth = 3;

@@ -28,7 +28,9 @@ namespace ZalneVio.Controls
         // The member plugin's forms name "no drawing" in Chinese.
         不绘制 = None,
         // The ERP plugin's designers.
-        无 = None, 段位图绘制 = None, 微软风格 = None, 正常显示 = None
+        无 = None, 段位图绘制 = None, 微软风格 = None, 正常显示 = None,
+        // The cashier plugin's designers.
+        原图显示 = None, 提示图标 = None
     }
 
 }

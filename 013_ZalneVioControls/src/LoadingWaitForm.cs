@@ -10,7 +10,7 @@ namespace ZalneVio.Controls
     /// 加载等待窗体
     /// ShowLoadingForm runs the given work on a worker thread while this borderless dialog shows
     /// the loading animation, and returns once the work has finished. An exception thrown by the
-    /// work is thrown again to the caller after the dialog has closed.
+    /// work is shown in the error box after the dialog has closed, and the caller gets no result.
     /// </summary>
     public class LoadingWaitForm : BaseForm
     {
@@ -264,7 +264,11 @@ namespace ZalneVio.Controls
             {
                 form.IsCanceled = true;
             }
-            form._workException?.Throw();
+            if (form._workException != null)
+            {
+                form.IsCanceled = true;
+                MessageBoxEx.ShowException("执行出现异常", form._workException.SourceException);
+            }
             return form;
         }
 

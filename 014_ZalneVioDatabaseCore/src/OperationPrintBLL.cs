@@ -3,6 +3,7 @@ using System.Data;
 using System.Data.SQLite;
 using System.IO;
 using System.Linq;
+using Dapper;
 using Dapper.Contrib.Extensions;
 using ZalneVio.CommonLibrary;
 using ZalneVio.Entitys.ClientEntity;
@@ -48,9 +49,9 @@ namespace ZalneVio.DatabaseCore
 
         private IDbConnection GetSQLiteConnection()
         {
-            // Creates the print database and its folder on first use so the connection can be
-            // opened.
-            if (!File.Exists(GlobalField.PrintDataBasePath))
+            // Creates the print database, its folder and its template table on first use.
+            bool create = !File.Exists(GlobalField.PrintDataBasePath);
+            if (create)
             {
                 Directory.CreateDirectory(Path.GetDirectoryName(GlobalField.PrintDataBasePath));
                 SQLiteConnection.CreateFile(GlobalField.PrintDataBasePath);
@@ -58,6 +59,10 @@ namespace ZalneVio.DatabaseCore
             var _conn = new SQLiteConnection();
             var connStr = new SQLiteConnectionStringBuilder { DataSource = GlobalField.PrintDataBasePath };
             _conn.ConnectionString = connStr.ToString();
+            if (create)
+            {
+                _conn.Execute("CREATE TABLE PrintMaster (ID INTEGER PRIMARY KEY, TemplateName TEXT, PreStream BLOB, CurStyleIndex INTEGER, StyleContent TEXT)");
+            }
             return _conn;
         }
     }

@@ -5,7 +5,6 @@ using ZalneVio.Controls;
 using ZalneVio.Controls.BusinessForms;
 using ZalneVio.Entitys.ClientEntity;
 using ZalneVio.Entitys.NetworkEntity;
-using ZalneVio.InterfaceCore.Interfaces;
 using ZalneVio.InterfaceCore.NetworkService;
 using ZalneVio.PrintLibrary;
 using ZalneVio.Resources;
@@ -36,7 +35,7 @@ namespace ZalneVio.ErpPlugin
         /// Subclasses override this default before Load, because both _allowEditBSData and the
         /// batch dialogs depend on it.
         /// </summary>
-        protected ErpBillTypeEnum billType = ErpBillTypeEnum.SaleBill;
+        protected ErpBillTypeEnum billType = ErpBillTypeEnum.XSD;
         #endregion
 
         #region 构造函数
@@ -80,7 +79,7 @@ namespace ZalneVio.ErpPlugin
             // This is computed once on Load, so a subclass must set billType before the control
             // loads. A later change does not update it. When true, batch and shelf-life data is
             // typed in; otherwise it is picked from a list.
-            _allowEditBSData = new List<ErpBillTypeEnum>() { ErpBillTypeEnum.PurchaseBill, ErpBillTypeEnum.SaleReturnBill, ErpBillTypeEnum.CheckOutBill, ErpBillTypeEnum.CheckInBill }.Any(b => b == this.billType);
+            _allowEditBSData = new List<ErpBillTypeEnum>() { ErpBillTypeEnum.CGD, ErpBillTypeEnum.XSTH, ErpBillTypeEnum.XSCK, ErpBillTypeEnum.CGRK }.Any(b => b == this.billType);
         }
         #endregion
 
@@ -248,12 +247,12 @@ namespace ZalneVio.ErpPlugin
                 string baseMsg = "";
                 switch (billType)
                 {
-                    case ErpBillTypeEnum.SaleReturnBill:
-                    case ErpBillTypeEnum.SaleBill:
+                    case ErpBillTypeEnum.XSTH:
+                    case ErpBillTypeEnum.XSD:
                         baseMsg = "销售单数量{0}源订单数量，不允许操作";
                         break;
-                    case ErpBillTypeEnum.PurchaseReturnBill:
-                    case ErpBillTypeEnum.PurchaseBill:
+                    case ErpBillTypeEnum.CGTH:
+                    case ErpBillTypeEnum.CGD:
                         baseMsg = "采购单数量{0}源订单数量，不允许操作";
                         break;
                     default:
@@ -436,7 +435,7 @@ namespace ZalneVio.ErpPlugin
                 bf.ShowSubUnitQty = CommonBasicData.ServerConfig.EnableSubUnit;
                 // Zero is allowed only when sub units are enabled and the bill is a PreCheckInBill
                 // or CheckInBill.
-                bf.AllowZero = bf.ShowSubUnitQty && new List<ErpBillTypeEnum>() { ErpBillTypeEnum.PreCheckInBill, ErpBillTypeEnum.CheckInBill }.Any(s => s == this.billType);
+                bf.AllowZero = bf.ShowSubUnitQty && new List<ErpBillTypeEnum>() { ErpBillTypeEnum.PSYS, ErpBillTypeEnum.CGRK }.Any(s => s == this.billType);
                 if (bf.ShowDialog() != DialogResult.OK)
                 {
                     return false;
@@ -450,7 +449,7 @@ namespace ZalneVio.ErpPlugin
                 bf.WhsId = whsId;
                 // The due-date check applies only to sale bills when the server setting
                 // SaleBillShelfLifeControl equals 3.
-                bf.IsCheckDut = this.billType == ErpBillTypeEnum.SaleBill && CommonBasicData.ServerConfig.SaleBillShelfLifeControl == 3;
+                bf.IsCheckDut = this.billType == ErpBillTypeEnum.XSD && CommonBasicData.ServerConfig.SaleBillShelfLifeControl == 3;
                 if (bf.ShowDialog() != DialogResult.OK)
                 {
                     return false;

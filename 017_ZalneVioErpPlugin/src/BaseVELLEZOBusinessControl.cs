@@ -8,7 +8,7 @@ using System.Windows.Forms;
 
 namespace ZalneVio.ErpPlugin
 {
-    public partial class BaseVELLEZOBusinessControl : ZalneVio.ErpPlugin.BaseBusinessUserControl
+    public partial class BaseVELLEZOBusinessControl : ZalneVio.Controls.BaseBusinessUserControl
     {
         public BaseVELLEZOBusinessControl()
         {

@@ -7,7 +7,6 @@ using ZalneVio.Entitys.NetworkEntity;
 using ZalneVio.PrintLibrary;
 using ZalneVio.InterfaceCore.NetworkService;
 using ZalneVio.Services;
-using ZalneVio.Resources.Properties;
 using System;
 using System.Linq;
 using System.Collections.Generic;
@@ -140,7 +139,7 @@ namespace ZalneVio.ErpPlugin
             pageButton.Location = new Point((cirContent.Width - pageButton.Width) / 2, (cirContent.Height - pageButton.Height + panConditions.Height + splitLine.Height) / 2);
 
             // The designer headers say "received", so sales orders relabel them as "shipped".
-            if (this.BillType == ErpBillTypeEnum.销售出库单)
+            if (this.BillType == ErpBillTypeEnum.XSCK)
             {
                 dataGridProductList.Columns["callQty"].HeaderText = "已出库数量";
                 dataGridProductList.Columns["realSubUnitQty"].HeaderText = "已出库副单位数量";
@@ -291,7 +290,7 @@ namespace ZalneVio.ErpPlugin
                 // then keeps its previous value.
                 switch (BillType)
                 {
-                    case ErpBillTypeEnum.采购入库单:
+                    case ErpBillTypeEnum.CGRK:
                         {
                             showPrice = CommonBasicData.UserInfo.IsVisibleCostPrice;
                             PagedResultDto<BuyOrderBillDto> orderResult = IocService.NetworkRequestAsync<IErpAPI, PagedResultDto<BuyOrderBillDto>>(NetworkRequestEnum.BuyOrderBrowse, input).Result;
@@ -300,7 +299,7 @@ namespace ZalneVio.ErpPlugin
                             orderList.AddRange(orderResult.Items);
                         }
                         break;
-                    case ErpBillTypeEnum.销售出库单:
+                    case ErpBillTypeEnum.XSCK:
                         {
                             showPrice = CommonBasicData.UserInfo.IsVisibleWholePrice;
                             PagedResultDto<SaleOrderBillDto> orderResult = IocService.NetworkRequestAsync<IErpAPI, PagedResultDto<SaleOrderBillDto>>(NetworkRequestEnum.SaleOrderBrowse, input).Result;
@@ -356,7 +355,7 @@ namespace ZalneVio.ErpPlugin
 
             switch (BillType)
             {
-                case ErpBillTypeEnum.采购入库单:
+                case ErpBillTypeEnum.CGRK:
                     {
                         showPrice = CommonBasicData.UserInfo.IsVisibleCostPrice;
                         List<BuyOrderBillSerialDto> orderItems = IocService.NetworkRequestAsync<IErpAPI, List<BuyOrderBillSerialDto>>(NetworkRequestEnum.BuyOrderBrowseDetail, billId).Result;
@@ -367,7 +366,7 @@ namespace ZalneVio.ErpPlugin
                         products.AddRange(orderItems);
                     }
                     break;
-                case ErpBillTypeEnum.销售出库单:
+                case ErpBillTypeEnum.XSCK:
                     {
                         showPrice = CommonBasicData.UserInfo.IsVisibleWholePrice;
                         // Only sales order lines are filtered by this form's warehouse.

@@ -71,11 +71,11 @@ namespace ZalneVio.ErpPlugin
             // for the totals when cost price is hidden.
             _showWeightFormPriceString = "***";
             //设置单据类型为配送单
-            billType = ErpBillTypeEnum.Send_OutSide;
+            billType = ErpBillTypeEnum.PSD;
             //允许操作的商品分类（不含服务类）
             _appCategorys = CommonBasicData.ProductCategorys4ERPNoService;
             //拥有自寻属性的商品属性
-            _productAttributeList = new List<int>() { (int)ProductAttributeEnum.Normal, (int)ProductAttributeEnum.Weighing, (int)ProductAttributeEnum.Time };
+            _productAttributeList = new List<int>() { 0, 1, 2 };
             //查询参数
             txtWarehouse.ProcessingTextContent = false;
             // Both selector boxes are read-only and skipped by Tab; a value can only be set
@@ -165,7 +165,7 @@ namespace ZalneVio.ErpPlugin
         protected override bool CheckServiceProduct(ProductEntity product)
         {
             // Service and virtual products both count as service products here.
-            return product.ProductAttribute == (int)ProductAttributeEnum.Service || product.ProductAttribute == (int)ProductAttributeEnum.VirtualProduct;
+            return product.ProductAttribute == 3 || product.ProductAttribute == 4;
         }
 
         /// <summary>
@@ -983,7 +983,7 @@ namespace ZalneVio.ErpPlugin
                 {
                     //请求新代码
                     var code = IocService.NetworkRequestAsync<IErpAPI, ErpBillCodeResponse>(NetworkRequestEnum.CreateBillCode,
-                        CommonBasicData.PosBindInfo.StoreId, ErpBillTypeEnum.Send_OutSide, CommonBasicData.AppDateTime.Date).Result;
+                        CommonBasicData.PosBindInfo.StoreId, ErpBillTypeEnum.PSD, CommonBasicData.AppDateTime.Date).Result;
                     post.BillCode = code.Code;
                     //新增单据默认信息
                     post.BillDate = CommonBasicData.AppDateTime.Date;

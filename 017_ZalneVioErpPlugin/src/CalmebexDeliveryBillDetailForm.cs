@@ -24,7 +24,7 @@ namespace ZalneVio.ErpPlugin
         /// <summary>
         /// This bill type is what the stock check before posting is sent with.
         /// </summary>
-        private ErpBillTypeEnum _billType = ErpBillTypeEnum.DeliveryBill;
+        private ErpBillTypeEnum _billType = ErpBillTypeEnum.PSD;
         public CalmebexDeliveryBillDetailForm()
         {
             InitializeComponent();
@@ -281,7 +281,7 @@ namespace ZalneVio.ErpPlugin
                     OutShopName = detail.OutShopName,
                     OutWhsId = detail.OutWhsId,
                     Total = detail.Total,
-                    BillType = ErpBillTypeEnum.TransfersOrder,
+                    BillType = ErpBillTypeEnum.TJDB,
                     Maker = CommonBasicData.UserInfo.Id,
                     MakeTime = CommonBasicData.AppDateTime,
                     Draft = false,

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing;
 using ZalneVio.Entitys.NetworkEntity;
+using ZalneVio.CommonEntitys;
 using ZalneVio.Controls;
 using ZalneVio.CommonLibrary;
 using ZalneVio.CommonData;

@@ -369,7 +369,7 @@ namespace ZalneVio.ErpPlugin
                     //服务器获取单号
                     ErpBillCodeResponse tempCodeEntity = IocService.NetworkRequestAsync<IErpAPI, ErpBillCodeResponse>(
                         NetworkRequestEnum.CreateBillCode,
-                        CommonBasicData.PosBindInfo.StoreId, ErpBillTypeEnum.RequestOrder, CommonBasicData.AppDateTime.Date).Result;
+                        CommonBasicData.PosBindInfo.StoreId, ErpBillTypeEnum.YHD, CommonBasicData.AppDateTime.Date).Result;
                     // Only the date part of AppDateTime is used, for both the code request and
                     // BillDate.
                     request.BillCode = tempCodeEntity.Code;

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using ZalneVio.CommonBasicForms;
 using ZalneVio.CommonData;
 using ZalneVio.Entitys;
 using ZalneVio.Entitys.NetworkEntity;

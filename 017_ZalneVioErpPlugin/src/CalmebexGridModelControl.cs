@@ -10,7 +10,7 @@ using System.Windows.Forms;
 
 namespace ZalneVio.ErpPlugin
 {
-    public partial class CalmebexGridModelControl : ZalneVio.Controls.BaseCalmebexBusinessControl
+    public partial class CalmebexGridModelControl : ZalneVio.ErpPlugin.BaseCalmebexBusinessControl
     {
 
 

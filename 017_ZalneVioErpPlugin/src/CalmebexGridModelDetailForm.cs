@@ -100,29 +100,29 @@ namespace ZalneVio.ErpPlugin
             // skips that check even when the server flags a failure.
             List<ErpBillTypeEnum> zeroPriceControlBillType = new List<ErpBillTypeEnum>
             {
-                ErpBillTypeEnum.订货单,
-                ErpBillTypeEnum.销售调,
-                ErpBillTypeEnum.采购调
+                ErpBillTypeEnum.XSD,
+                ErpBillTypeEnum.CGD,
+                ErpBillTypeEnum.CGTH
             };
             List<ErpBillTypeEnum> originalOrderQtyControlBillType = new List<ErpBillTypeEnum>()
             {
-                ErpBillTypeEnum.订货单,
-                ErpBillTypeEnum.应付单,
-                ErpBillTypeEnum.销售调,
-                ErpBillTypeEnum.采购调,
+                ErpBillTypeEnum.XSD,
+                ErpBillTypeEnum.XSTH,
+                ErpBillTypeEnum.CGD,
+                ErpBillTypeEnum.CGTH,
             };
             List<ErpBillTypeEnum> zeroCostControlBillType = new List<ErpBillTypeEnum>()
             {
-                ErpBillTypeEnum.订货单,
-                ErpBillTypeEnum.应付单,
-                ErpBillTypeEnum.进价调,
-                ErpBillTypeEnum.采购调,
+                ErpBillTypeEnum.XSD,
+                ErpBillTypeEnum.XSTH,
+                ErpBillTypeEnum.CGRK,
+                ErpBillTypeEnum.CGTH,
             };
             List<ErpBillTypeEnum> stockQytControlBillType = new List<ErpBillTypeEnum>()
             {
-                ErpBillTypeEnum.订货单,
-                ErpBillTypeEnum.进价调,
-                ErpBillTypeEnum.采购调,
+                ErpBillTypeEnum.XSD,
+                ErpBillTypeEnum.CGRK,
+                ErpBillTypeEnum.CGTH,
             };
 
             // The checks run in a fixed order: price, original quantity, cost, stock. The first
@@ -169,11 +169,11 @@ namespace ZalneVio.ErpPlugin
                 // The template's {0} is filled per line with the comparison word below.
                 switch (billType)
                 {
-                    case ErpBillTypeEnum.订货单:
-                    case ErpBillTypeEnum.应付单:
+                    case ErpBillTypeEnum.XSD:
+                    case ErpBillTypeEnum.XSTH:
                         errorMessage = "销售单数量{0}源订单数量，不允许操作"; break;
-                    case ErpBillTypeEnum.销售调:
-                    case ErpBillTypeEnum.采购调:
+                    case ErpBillTypeEnum.CGD:
+                    case ErpBillTypeEnum.CGTH:
                         errorMessage = "采购单数量{0}源订单数量，不允许操作"; break;
                     default:
                         break;

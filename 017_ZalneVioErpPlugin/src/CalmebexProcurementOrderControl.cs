@@ -66,7 +66,7 @@ namespace ZalneVio.ErpPlugin
         private void InitControl()
         {
             // BuyBill drives the bill code, stock check and payment methods used on this screen.
-            this.billType = ErpBillTypeEnum.BuyBill; //设置单据类型
+            this.billType = ErpBillTypeEnum.CGD; //设置单据类型
             // Purchase prices are shown only to users who may see cost prices; others see "***".
             this._showWeightFormPrice = CommonBasicData.UserInfo.IsVisibleCostPrice;
             this._showWeightFormPriceString = "***";
@@ -850,7 +850,7 @@ namespace ZalneVio.ErpPlugin
                 if (_procurementBill == null)
                 {
                     //新开单
-                    var billCode = IocService.NetworkRequestAsync<IErpAPI, ErpBillCodeResponse>(NetworkRequestEnum.CreateBillCode, CommonBasicData.PosBindInfo.StoreId, ErpBillTypeEnum.BuyBill, CommonBasicData.AppDateTime.Date).Result;
+                    var billCode = IocService.NetworkRequestAsync<IErpAPI, ErpBillCodeResponse>(NetworkRequestEnum.CreateBillCode, CommonBasicData.PosBindInfo.StoreId, ErpBillTypeEnum.CGD, CommonBasicData.AppDateTime.Date).Result;
                     billInfo.BillCode = billCode.Code;
                     billInfo.BillDate = CommonBasicData.AppDateTime.Date;
                     billInfo.ShopId = CommonBasicData.PosBindInfo.StoreId.ToString();
@@ -1174,7 +1174,7 @@ namespace ZalneVio.ErpPlugin
             //调取XZG订单支付方式
             var erpPaymentWay = LoadingWaitForm.ShowLoadingForm(() =>
             {
-                var result = IocService.NetworkRequestAsync<IErpAPI, List<VELNOLIAErpPaymentWayResponse>>(NetworkRequestEnum.GetErpPaymentWayList, ErpBillTypeEnum.BuyBill).Result;
+                var result = IocService.NetworkRequestAsync<IErpAPI, List<VELNOLIAErpPaymentWayResponse>>(NetworkRequestEnum.GetErpPaymentWayList, ErpBillTypeEnum.CGD).Result;
                 return new Tuple<Func<List<VELNOLIAErpPaymentWayResponse>>, List<VELNOLIAErpPaymentWayResponse>>(null, result);
             });
             if (erpPaymentWay == null || erpPaymentWay.Count <= 0)

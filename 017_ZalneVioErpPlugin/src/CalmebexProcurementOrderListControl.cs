@@ -2,9 +2,7 @@ using ZalneVio.CommonEntitys;
 using ZalneVio.CommonLibrary;
 using ZalneVio.Controls;
 using ZalneVio.Entitys.NetworkEntity;
-using ZalneVio.ErpPlugin.Form;
 using ZalneVio.InterfaceCore.NetworkService;
-using ZalneVio.Resources.Language;
 using ZalneVio.Services;
 using System;
 using System.Collections.Generic;
@@ -98,7 +96,7 @@ namespace ZalneVio.ErpPlugin
             // never runs.
             if (!UserPermission.PosRight_Erp_PosBuyBill_Create)
             {
-                this.Theme.GetResToString("permission_tip_string").ShowWarning("采购入库创建(ProcurementOrderList)");
+                MessageBoxEx.ShowWarning(this.Theme.GetResToString("permission_tip_string"), "采购入库创建(ProcurementOrderList)");
                 return;
             }
             base.BtnAdd_Click(sender, e);
@@ -214,7 +212,7 @@ namespace ZalneVio.ErpPlugin
             // appears on bills awaiting confirmation.
             if (!UserPermission.PosRight_Erp_PosBuyBillList_Delete)
             {
-                this.Theme.GetResToString("permission_tip_string").ShowWarning("采购入库删除(ProcurementOrderList)");
+                MessageBoxEx.ShowWarning(this.Theme.GetResToString("permission_tip_string"), "采购入库删除(ProcurementOrderList)");
                 return;
             }
             // The passed operation and billId are replaced by the purchase receipt delete request

@@ -64,7 +64,7 @@ namespace ZalneVio.ErpPlugin
         /// </summary>
         private void InitControl()
         {
-            billType = ErpBillTypeEnum.REFUND_ORDER;
+            billType = ErpBillTypeEnum.CGTH;
             // Prices are shown only to users with cost permission, and "***" is the mask used
             // otherwise.
             _showWeightFormPrice = CommonBasicData.UserInfo.IsVisibleCostPrice;
@@ -210,7 +210,7 @@ namespace ZalneVio.ErpPlugin
             if (!SetProductQty(productDetail)) return;
 
             //检查默认数量是否为0
-            if (otherData is string && (string)otherData == "NewAddProduct" && productDetail.PricingMode != PricingModeEnum.Weight)
+            if (otherData is string && (string)otherData == "NewAddProduct" && productDetail.PricingMode != (int)ProductPricingModeEnum.Weight)
             {
                 productDetail.Qty = CommonBasicData.ServerConfig.BuyBillDefaultQty;
             }
@@ -738,7 +738,7 @@ namespace ZalneVio.ErpPlugin
                 if (this._refundBill == null)
                 {
                     var billCodeResult = IocService.NetworkRequestAsync<IErpAPI, ErpBillCodeResponse>(
-                        NetworkRequestEnum.CreateBillCode, CommonBasicData.PosBindInfo.StoreId, ErpBillTypeEnum.REFUND_ORDER, CommonBasicData.AppDateTime.Date).Result;
+                        NetworkRequestEnum.CreateBillCode, CommonBasicData.PosBindInfo.StoreId, ErpBillTypeEnum.CGTH, CommonBasicData.AppDateTime.Date).Result;
                     order.BillCode = billCodeResult.Code;
                     order.BillDate = CommonBasicData.AppDateTime.Date;
                     order.ShopId = CommonBasicData.PosBindInfo.StoreId.ToString();
@@ -1022,7 +1022,7 @@ namespace ZalneVio.ErpPlugin
             var payWays = LoadingWaitForm.ShowLoadingForm(() =>
             {
                 var payWs = IocService.NetworkRequestAsync<IErpAPI, List<VELNOLIAErpPaymentWayResponse>>(
-                    NetworkRequestEnum.GetErpPaymentWayList, ErpBillTypeEnum.REFUND_ORDER).Result;
+                    NetworkRequestEnum.GetErpPaymentWayList, ErpBillTypeEnum.CGTH).Result;
                 return new Tuple<Func<List<VELNOLIAErpPaymentWayResponse>>, List<VELNOLIAErpPaymentWayResponse>>(null, payWs);
             });
             if (payWays == null || payWays.Count <= 0)

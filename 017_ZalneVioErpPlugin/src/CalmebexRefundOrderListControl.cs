@@ -2,9 +2,7 @@ using ZalneVio.CommonEntitys;
 using ZalneVio.CommonLibrary;
 using ZalneVio.Controls;
 using ZalneVio.Entitys.NetworkEntity;
-using ZalneVio.ErpPlugin.Form;
 using ZalneVio.InterfaceCore.NetworkService;
-using ZalneVio.Resources.Language;
 using ZalneVio.Services;
 using System;
 using System.Collections.Generic;
@@ -97,7 +95,7 @@ namespace ZalneVio.ErpPlugin
             // never runs.
             if (!UserPermission.PosRight_Erp_PosBuyBackBill_Create)
             {
-                this.Theme.GetResToString("permission_tip_string").ShowWarning("采购退货创建(RefundOrder)");
+                MessageBoxEx.ShowWarning(this.Theme.GetResToString("permission_tip_string"), "采购退货创建(RefundOrder)");
                 return;
             }
             base.BtnAdd_Click(sender, e);
@@ -213,7 +211,7 @@ namespace ZalneVio.ErpPlugin
             // appears on bills awaiting confirmation.
             if (!UserPermission.PosRight_Erp_PosBuyBackBillList_Delete)
             {
-                this.Theme.GetResToString("permission_tip_string").ShowWarning("采购退货删除(RefundOrderList)");
+                MessageBoxEx.ShowWarning(this.Theme.GetResToString("permission_tip_string"), "采购退货删除(RefundOrderList)");
                 return;
             }
             // The passed operation and billId are replaced by the purchase return delete request

@@ -38,7 +38,7 @@ namespace ZalneVio.ErpPlugin
         private void InitControl()
         {
             // billType is sent with server validation and passed to the result handler.
-            billType = Entitys.ClientEntity.ErpBillTypeEnum.SaleBackBill;
+            billType = Entitys.ClientEntity.ErpBillTypeEnum.XSTH;
             _showWeightFormPrice = CommonData.CommonBasicData.UserInfo.IsVisibleWholePrice;
             _showWeightFormPriceString = "***";
             _showSerialNumberControl = false;
@@ -805,7 +805,7 @@ namespace ZalneVio.ErpPlugin
                     {
                         #region 新开单
                         //请求单据编号
-                        var codeResult = Services.IocService.NetworkRequestAsync<InterfaceCore.NetworkService.IErpAPI, Entitys.NetworkEntity.ErpBillCodeResponse>(InterfaceCore.NetworkService.NetworkRequestEnum.CreateBillCode, CommonData.CommonBasicData.PosBindInfo.StoreId, Entitys.ClientEntity.ErpBillTypeEnum.SaleBackBill, CommonData.CommonBasicData.AppDateTime.Date).Result;
+                        var codeResult = Services.IocService.NetworkRequestAsync<InterfaceCore.NetworkService.IErpAPI, Entitys.NetworkEntity.ErpBillCodeResponse>(InterfaceCore.NetworkService.NetworkRequestEnum.CreateBillCode, CommonData.CommonBasicData.PosBindInfo.StoreId, Entitys.ClientEntity.ErpBillTypeEnum.XSTH, CommonData.CommonBasicData.AppDateTime.Date).Result;
                         //单据编号
                         procurementBill.BillCode = codeResult.Code;
                         //单据日期
@@ -949,7 +949,7 @@ namespace ZalneVio.ErpPlugin
                 return;
             }
             // _isRetailBill is set from the loaded bill's business type.
-            _isRetailBill = _procurementBill.BusinessType != Entitys.ClientEntity.ErpBillBusinessType.RetailBill;
+            _isRetailBill = _procurementBill.BusinessType != (int)Entitys.ClientEntity.ErpBillBusinessType.RetailBill;
             this.GoBackModelName = "CalmebexSaleBackBillListControl";
             // The customer is rebuilt from the bill fields. CustomerPresetWholePrice is -1 when
             // the bill has none.
@@ -1173,7 +1173,7 @@ namespace ZalneVio.ErpPlugin
                 //请求付款方式结果
                 var result = ZalneVio.Controls.LoadingWaitForm.ShowLoadingForm<List<Entitys.NetworkEntity.VELNOLIAErpPaymentWayResponse>>(new Controls.LoadingWaitForm.LoadingWaitResult<List<Entitys.NetworkEntity.VELNOLIAErpPaymentWayResponse>>(() =>
                 {
-                    var results = Services.IocService.NetworkRequestAsync<InterfaceCore.NetworkService.IErpAPI, List<Entitys.NetworkEntity.VELNOLIAErpPaymentWayResponse>>(InterfaceCore.NetworkService.NetworkRequestEnum.GetErpPaymentWayList, Entitys.ClientEntity.ErpBillTypeEnum.SaleBackBill).Result;
+                    var results = Services.IocService.NetworkRequestAsync<InterfaceCore.NetworkService.IErpAPI, List<Entitys.NetworkEntity.VELNOLIAErpPaymentWayResponse>>(InterfaceCore.NetworkService.NetworkRequestEnum.GetErpPaymentWayList, Entitys.ClientEntity.ErpBillTypeEnum.XSTH).Result;
                     return new Tuple<Func<List<Entitys.NetworkEntity.VELNOLIAErpPaymentWayResponse>>, List<Entitys.NetworkEntity.VELNOLIAErpPaymentWayResponse>>(null, results);
                 }));
                 if (result == null || result.Count <= 0)

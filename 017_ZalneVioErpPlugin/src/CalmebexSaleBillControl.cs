@@ -526,7 +526,7 @@ namespace ZalneVio.ErpPlugin
         private void CalmebexSaleBillControl_Load(object sender, EventArgs e)
         {
             // billType is used by the server check and by VerifyBillHandle when posting.
-            this.billType = ErpBillTypeEnum.XXCKD;
+            this.billType = ErpBillTypeEnum.XSCK;
             LoadingWaitForm.ShowLoadingForm(() =>
             {
                 var warehouses = IocService.NetworkRequestAsync<IErpAPI,
@@ -1100,7 +1100,7 @@ namespace ZalneVio.ErpPlugin
             if (this._saleBill == null)
             {
                 var billCode = IocService.NetworkRequestAsync<IErpAPI, ErpBillCodeResponse>(NetworkRequestEnum.CreateBillCode,
-                        CommonBasicData.PosBindInfo.StoreId, ErpBillTypeEnum.XXCKD, CommonBasicData.AppDateTime.Date).Result;
+                        CommonBasicData.PosBindInfo.StoreId, ErpBillTypeEnum.XSCK, CommonBasicData.AppDateTime.Date).Result;
                 procurementBill.BillCode = billCode.Code;
                 procurementBill.BillDate = CommonBasicData.AppDateTime.Date;
                 procurementBill.ShopId = CommonBasicData.PosBindInfo.StoreId.ToString();
@@ -1151,7 +1151,7 @@ namespace ZalneVio.ErpPlugin
             if (this._saleBill == null)
                 return;
             // Any business type other than CommonOrder marks the bill as a retail bill.
-            this._isRetailBill = this._saleBill.BusinessType == ErpBillBusinessType.CommonOrder ? false : true;
+            this._isRetailBill = this._saleBill.BusinessType == (int)ErpBillBusinessType.CommonOrder ? false : true;
             //为门店直购单时要调整
             GoBackModelName = "CalmebexSaleBillListControl";
 
@@ -1404,7 +1404,7 @@ namespace ZalneVio.ErpPlugin
                 List<VELNOLIAErpPaymentWayResponse> datas = LoadingWaitForm.ShowLoadingForm(() =>
                 {
                     var result = IocService.NetworkRequestAsync<IErpAPI, List<VELNOLIAErpPaymentWayResponse>>(
-                        NetworkRequestEnum.GetErpPaymentWayList, ErpBillTypeEnum.XXCKD).Result;
+                        NetworkRequestEnum.GetErpPaymentWayList, ErpBillTypeEnum.XSCK).Result;
                     return new Tuple<Func<List<VELNOLIAErpPaymentWayResponse>>, List<VELNOLIAErpPaymentWayResponse>>(null, result);
                 });
                 if (datas == null || datas.Count <= 0)

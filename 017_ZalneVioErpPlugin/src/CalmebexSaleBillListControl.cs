@@ -10,7 +10,6 @@ using ZalneVio.Entitys.NetworkEntity;
 using ZalneVio.InterfaceCore.NetworkService;
 using ZalneVio.Services;
 using ZalneVio.Resources;
-using ZalneVio.CommonEntitys.Request;
 using System.Drawing;
 
 namespace ZalneVio.ErpPlugin

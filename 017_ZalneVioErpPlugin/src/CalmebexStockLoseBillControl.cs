@@ -9,7 +9,6 @@ using ZalneVio.Entitys.NetworkEntity;
 using ZalneVio.InterfaceCore.DatabaseService;
 using ZalneVio.InterfaceCore.NetworkService;
 using ZalneVio.CommonData;
-using ZalneVio.CommonData.PrintModel;
 using ZalneVio.CommonEntitys;
 using ZalneVio.CommonLibrary;
 using ZalneVio.PrintLibrary;
@@ -53,12 +52,12 @@ namespace ZalneVio.ErpPlugin
         /// </summary>
         private void InitControl()
         {
-            billType = ErpBillTypeEnum.报损单;
+            billType = ErpBillTypeEnum.BSD;
 
             // Only ERP categories, and only normal, heavy and zero-sale products, can be picked
             // for a loss bill.
             _appCategorys = CommonBasicData.ProductCategorys4ERPNoService;
-            _productAttributeList = new List<int>() { (int)ProductAttributeEnum.NormalProduct, (int)ProductAttributeEnum.HeavyProduct, (int)ProductAttributeEnum.ZeroSaleProduct };
+            _productAttributeList = new List<int>() { 0, 1, 2 };
             _showWeightControl = false;
             _allowAIIdentify = false;
             // The price shown in the weight form follows the user's cost-price permission, because
@@ -115,7 +114,7 @@ namespace ZalneVio.ErpPlugin
         /// </summary>
         protected override bool CheckServiceProduct(ProductEntity product)
         {
-            return product.ProductAttribute == (int)ProductAttributeEnum.MaintainenceProduct || product.ProductAttribute == (int)ProductAttributeEnum.IDCardProduct;
+            return product.ProductAttribute == 3 || product.ProductAttribute == 4;
         }
 
         protected override BaseShowProductEntity CreateShowProductInfo(ProductStandardEntity standard, ProductEntity product, ProductStandardBarCodeEntity barCode)

@@ -1,6 +1,5 @@
 using ZalneVio.CommonData;
 using ZalneVio.CommonLibrary;
-using ZalneVio.CommonSource;
 using ZalneVio.Controls;
 using ZalneVio.Entitys.ClientEntity;
 using ZalneVio.Entitys.NetworkEntity;
@@ -51,14 +50,14 @@ namespace ZalneVio.ErpPlugin
 
 		private void InitControl()
 		{
-			this.billType = ErpBillTypeEnum.StockOverflowOrder;
+			this.billType = ErpBillTypeEnum.BYD;
 			this._appCategorys = CommonBasicData.ProductCategorys4ERPNoService;
 
 			this._productAttributeList = new List<int>
 			{
-				(int)ProductAttributeEnum.SingleProduct,
-				(int)ProductAttributeEnum.CombinationProduct,
-				(int)ProductAttributeEnum.StockPart
+				0,
+				1,
+				2
 			};
 
 			this._showWeightControl = false;
@@ -115,10 +114,10 @@ namespace ZalneVio.ErpPlugin
 
 		protected override bool CheckServiceProduct(ProductEntity product)
 		{
-			// Service and weighing products are treated as service items for this bill and kept
+			// Service products (attributes 3 and 4) are treated as service items for this bill and kept
 			// out of the stock-surplus flow.
-			return product.ProductAttribute == (int)ProductAttributeEnum.ServiceProduct ||
-				product.ProductAttribute == (int)ProductAttributeEnum.Weighing;
+			return product.ProductAttribute == 3 ||
+				product.ProductAttribute == 4;
 		}
 
 		protected override BaseShowProductEntity CreateShowProductInfo(ProductStandardEntity standard, ProductEntity product, ProductStandardBarCodeEntity barCode)
@@ -398,10 +397,10 @@ namespace ZalneVio.ErpPlugin
 			// path edits through the sub-unit dialog and returns early.
 			if (!(pDetail is ShoppingCartProduct4VELNOLIANoPriceEntity))
 				productDetail = pDetail as ShoppingCartProduct4VELNOLIAWholeEntity;
-			var funcUpdate = (int)UpdateProductQtyEnum.AllowZero;
+			var funcUpdate = 3;
 			// Serial-numbered products accept only whole-number quantities.
 			if (productDetail.ProductDetail.IsEnableSerialNumber)
-				funcUpdate = (int)UpdateProductQtyEnum.OnlyNumber;
+				funcUpdate = 0;
 
 			if (pDetail is ShoppingCartProduct4VELNOLIANoPriceEntity p)
 				return ShowInputQtyWithSubUnit(pDetail, p, funcUpdate, false, false);
@@ -708,7 +707,7 @@ namespace ZalneVio.ErpPlugin
 					stockOverflowBill.Id = res.Id;
 					// Comment and Id are taken from the server response so the printed bill shows
 					// the saved values.
-					new object[] { stockOverflowBill }.PrintBillService<ErpOverflowOrder>();
+					PrintManager.PrintBillService<ErpOverflowOrder>(stockOverflowBill);
 				}
 				return new Tuple<Func<bool>, bool>(null, true);
 			}), null)) { MessageBoxEx.ShowComonTipDisposedHideTip(this, "报溢失败"); return; }

@@ -49,7 +49,7 @@ namespace ZalneVio.ErpPlugin
 
         private void InitControl()
         {
-            billType = ErpBillTypeEnum.SameMoveBill;
+            billType = ErpBillTypeEnum.TJDB;
             _appCategorys = CommonBasicData.ProductCategorys4ERPNoService;
             _productAttributeList = new List<int>() { 0, 1, 2 };
             txtWarehouse.ProcessingTextContent = false;
@@ -241,7 +241,7 @@ namespace ZalneVio.ErpPlugin
                     // formats as "6" and passes, but 12 × 0.1 = 1.2 formats as "1.2" and is
                     // rejected in Strict mode. A product beyond int range is also rejected.
                     int.TryParse(qtty.ToString("0.###"), out int newQty);
-                    if ((qtty - newQty) != 0 && CommonBasicData.ServerConfig.SerialNumberManageType == CoreEnum.SerialNumberManageTypeEnum.Strict.ToString())
+                    if ((qtty - newQty) != 0 && CommonBasicData.ServerConfig.SerialNumberManageType == "Strict")
                     {
                         MessageBoxEx.ShowMessage("商品数量与序列号数量不一致，无法加入购物退货");
                         return false;
@@ -276,7 +276,7 @@ namespace ZalneVio.ErpPlugin
                         return null;
                     }
                 });
-                bool isStrict = CommonBasicData.ServerConfig.SerialNumberManageType == CoreEnum.SerialNumberManageTypeEnum.Strict.ToString();
+                bool isStrict = CommonBasicData.ServerConfig.SerialNumberManageType == "Strict";
                 // Outside Strict mode, an empty or failed serial lookup still continues to the
                 // picker.
                 if ((result == null || result.TotalCount <= 0) && isStrict)
@@ -693,7 +693,7 @@ namespace ZalneVio.ErpPlugin
                     InShopName = _organization.Name,
                     InWhsId = _inWarehouses.Id,
                     Total = _selectProducts.Sum(p => p.Total),
-                    BillType = ErpBillTypeEnum.SameMoveBill,
+                    BillType = ErpBillTypeEnum.TJDB,
                     Draft = isDraft,
                     Maker = CommonBasicData.UserInfo.Id,
                     MakeTime = CommonBasicData.AppDateTime,
@@ -705,7 +705,7 @@ namespace ZalneVio.ErpPlugin
                 // date, out side, handler and remarks.
                 if (_transfersData == null)
                 {
-                    ErpBillCodeResponse billCodeResponse = IocService.NetworkRequestAsync<IErpAPI, ErpBillCodeResponse>(NetworkRequestEnum.CreateBillCode, new object[] { CommonBasicData.PosBindInfo.StoreId, ErpBillTypeEnum.SameMoveBill, CommonBasicData.AppDateTime.Date }).Result;
+                    ErpBillCodeResponse billCodeResponse = IocService.NetworkRequestAsync<IErpAPI, ErpBillCodeResponse>(NetworkRequestEnum.CreateBillCode, new object[] { CommonBasicData.PosBindInfo.StoreId, ErpBillTypeEnum.TJDB, CommonBasicData.AppDateTime.Date }).Result;
                     transfersOrderRequest.BillCode = billCodeResponse.Code;
                     transfersOrderRequest.BillDate = CommonBasicData.AppDateTime.Date;
                     transfersOrderRequest.OutShopId = CommonBasicData.PosBindInfo.StoreId;

@@ -18,7 +18,7 @@ namespace ZalneVio.ErpPlugin
 {
     public partial class CalmebexTransfersOrderListDetailForm : CalmebexGridModelDetailForm
     {        
-        private ErpBillTypeEnum _billType = ErpBillTypeEnum.TJMoveOrder;
+        private ErpBillTypeEnum _billType = ErpBillTypeEnum.TJDB;
         public CalmebexTransfersOrderListDetailForm()
         {
             InitializeComponent();
@@ -245,7 +245,7 @@ namespace ZalneVio.ErpPlugin
                     OutShopName = detail.OutShopName,
                     OutWhsId = detail.OutWhsId,
                     Total = detail.Total,
-                    BillType = ErpBillTypeEnum.TJMoveOrder,
+                    BillType = ErpBillTypeEnum.TJDB,
                     Maker = CommonBasicData.UserInfo.Id,
                     MakeTime = CommonBasicData.AppDateTime,
                     Draft = false,

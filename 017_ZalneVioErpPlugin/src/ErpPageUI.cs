@@ -240,7 +240,7 @@ namespace ZalneVio.ErpPlugin
                                     ModelTypeEnum.DemandGoodsOrder
                                 };
                                 //配送中心禁用要货单
-                                if (CommonBasicData.PosBindInfo.AgencyAttribute == (int)DeviceAgencyAttributeEnum.DeliveryCenter
+                                if (CommonBasicData.PosBindInfo.AgencyAttribute == (int)AgencyAttributeEnum.DistributionCenter
                                     && modelTypeList.Any(m => m == modelType))
                                 {
                                     // Only the demand goods create button is hidden at a delivery
@@ -253,7 +253,7 @@ namespace ZalneVio.ErpPlugin
                                     ModelTypeEnum.DeliveryBillList
                                 };
                                 //非配送中心禁用配送单
-                                if (CommonBasicData.PosBindInfo.AgencyAttribute != (int)DeviceAgencyAttributeEnum.DeliveryCenter
+                                if (CommonBasicData.PosBindInfo.AgencyAttribute != (int)AgencyAttributeEnum.DistributionCenter
                                     && modelTypeList.Any(m => m == modelType))
                                 {
                                     // Delivery bills and their list show only at a delivery
@@ -630,7 +630,7 @@ namespace ZalneVio.ErpPlugin
             switch (CommonBasicData.PosBindInfo.ErpType)
             {
                 case ErpTypeEnum.VELLEZO:
-                    if (!UserPermission.PosRight_Erp_GjpBuyOrder_Create)
+                    if (!UserPermission.PosRight_Erp_ObneniaBuyOrder_Create)
                     {
                         MessageBoxEx.ShowWarning(Theme.GetResToString("permission_tip_string"), "采购订单创建(BuyOrder)");
                         break;
@@ -662,7 +662,7 @@ namespace ZalneVio.ErpPlugin
                     CreateBusinessControl<CalmebexProcurementOrderControl>();
                     break;
                 case ErpTypeEnum.VELLEZO:
-                    if (!UserPermission.PosRight_Erp_GjpBuyBill_Create)
+                    if (!UserPermission.PosRight_Erp_ObneniaBuyBill_Create)
                     {
                         MessageBoxEx.ShowWarning(Theme.GetResToString("permission_tip_string"), "采购入库创建(ProcurementOrder)");
                         break;
@@ -691,7 +691,7 @@ namespace ZalneVio.ErpPlugin
                     CreateBusinessControl<CalmebexRefundOrderControl>();
                     break;
                 case ErpTypeEnum.VELLEZO:
-                    if (!UserPermission.PosRight_Erp_GjpPosBuyBackBill_Create)
+                    if (!UserPermission.PosRight_Erp_ObneniaPosBuyBackBill_Create)
                     {
                         MessageBoxEx.ShowWarning(Theme.GetResToString("permission_tip_string"), "采购退货创建(RefundOrder)");
                         break;
@@ -721,7 +721,7 @@ namespace ZalneVio.ErpPlugin
                     CreateBusinessControl<CalmebexTransfersOrderControl>();
                     break;
                 case ErpTypeEnum.VELLEZO:
-                    if (!UserPermission.PosRight_Erp_GjpPosTJMoveBill_Create)
+                    if (!UserPermission.PosRight_Erp_ObneniaPosTJMoveBill_Create)
                     {
                         MessageBoxEx.ShowWarning(Theme.GetResToString("permission_tip_string"), "同价调拨创建(BillRefund)");
                         break;
@@ -751,7 +751,7 @@ namespace ZalneVio.ErpPlugin
                     CreateBusinessControl<CalmebexStockTakingOrderControl>();
                     break;
                 case ErpTypeEnum.VELLEZO:
-                    if (!UserPermission.PosRight_Erp_GjpStockCheckBill_Create)
+                    if (!UserPermission.PosRight_Erp_ObneniaStockCheckBill_Create)
                     {
                         MessageBoxEx.ShowWarning(Theme.GetResToString("permission_tip_string"), "盘点单创建(StockTaking)");
                         break;
@@ -781,7 +781,7 @@ namespace ZalneVio.ErpPlugin
                     CreateBusinessControl<CalmebexDemandGoodsOrderControl>();
                     break;
                 case ErpTypeEnum.VELLEZO:
-                    if (!UserPermission.PosRight_Erp_GjpPosDemandGoodsBill_Create)
+                    if (!UserPermission.PosRight_Erp_ObneniaPosDemandGoodsBill_Create)
                     {
                         MessageBoxEx.ShowWarning(Theme.GetResToString("permission_tip_string"), "要货单创建(DemandGoodsOrder)");
                         break;
@@ -832,7 +832,7 @@ namespace ZalneVio.ErpPlugin
                     CreateBusinessControl<CalmebexProcurementOrderListControl>();
                     break;
                 case ErpTypeEnum.VELLEZO:
-                    if (!UserPermission.PosRight_Erp_GjpBuyBillList_Query)
+                    if (!UserPermission.PosRight_Erp_ObneniaBuyBillList_Query)
                     {
                         MessageBoxEx.ShowWarning(Theme.GetResToString("permission_tip_string"), "采购入库列表(ProcurementOrderList)");
                         break;
@@ -969,7 +969,7 @@ namespace ZalneVio.ErpPlugin
                     CreateBusinessControl<CalmebexDeliveryCheckOrderControl>();
                     break;
                 case ErpTypeEnum.VELLEZO:
-                    if (!UserPermission.PosRight_Erp_GjpPosDeliveryCheckBill_Create)
+                    if (!UserPermission.PosRight_Erp_ObneniaPosDeliveryCheckBill_Create)
                     {
                         MessageBoxEx.ShowWarning(Theme.GetResToString("permission_tip_string"), "配送验收单查询(DeliveryCheckOrder)");
                         break;
@@ -1001,7 +1001,7 @@ namespace ZalneVio.ErpPlugin
                     CreateBusinessControl<CalmebexStockLoseBillControl>();
                     break;
                 case ErpTypeEnum.VELLEZO:
-                    if (!UserPermission.PosRight_Erp_GjpPosLoseBill_Create)
+                    if (!UserPermission.PosRight_Erp_ObneniaPosLoseBill_Create)
                     {
                         MessageBoxEx.ShowWarning(Theme.GetResToString("permission_tip_string"), "报损单(LoseOrder)");
                         break;
@@ -1087,7 +1087,7 @@ namespace ZalneVio.ErpPlugin
             switch (CommonBasicData.PosBindInfo.ErpType)
             {
                 case ErpTypeEnum.VELLEZO:
-                    if (!UserPermission.PosRight_Erp_GjpPosLoseBill_Create)
+                    if (!UserPermission.PosRight_Erp_ObneniaPosLoseBill_Create)
                     {
                         MessageBoxEx.ShowWarning(Theme.GetResToString("permission_tip_string"), "分支机构调拨入库单(BranchTransfersInOrder)");
                         break;
@@ -1108,7 +1108,7 @@ namespace ZalneVio.ErpPlugin
             switch (CommonBasicData.PosBindInfo.ErpType)
             {
                 case ErpTypeEnum.VELLEZO:
-                    if (!UserPermission.PosRight_Erp_GjpPosLoseBill_Create)
+                    if (!UserPermission.PosRight_Erp_ObneniaPosLoseBill_Create)
                     {
                         MessageBoxEx.ShowWarning(Theme.GetResToString("permission_tip_string"), "分支机构调拨出库单(BranchTransfersOutOrder)");
                         break;
@@ -1129,7 +1129,7 @@ namespace ZalneVio.ErpPlugin
             switch (CommonBasicData.PosBindInfo.ErpType)
             {
                 case ErpTypeEnum.VELLEZO:
-                    if (!UserPermission.PosRight_Erp_GjpPosSTypeDemandBill_Create)
+                    if (!UserPermission.PosRight_Erp_ObneniaPosSTypeDemandBill_Create)
                     {
                         MessageBoxEx.ShowWarning(Theme.GetResToString("permission_tip_string"), "分支机构要货申请(BranchDemandGoodsOrder)");
                         break;
@@ -1150,7 +1150,7 @@ namespace ZalneVio.ErpPlugin
             switch (CommonBasicData.PosBindInfo.ErpType)
             {
                 case ErpTypeEnum.VELLEZO:
-                    if (!UserPermission.PosRight_Erp_GjpPosDeliveryCheckBill_Create)
+                    if (!UserPermission.PosRight_Erp_ObneniaPosDeliveryCheckBill_Create)
                     {
                         MessageBoxEx.ShowWarning(Theme.GetResToString("permission_tip_string"), "分支机构验收单查询(BranchDeliveryCheckOrder)");
                         break;

@@ -1,14 +1,11 @@
 using System.Drawing;
 using System.Windows.Forms;
-using ZalneVio.IServices;
-using ZalneVio.Utilities;
 using ZalneVio.Services;
 using ZalneVio.Resources;
 using ZalneVio.CommonData;
 using ZalneVio.CommonEntitys;
 using ZalneVio.Entitys;
 using ZalneVio.InterfaceCore;
-using ZalneVio.IBusinessControls;
 
 namespace ZalneVio.ErpPlugin
 {

@@ -6,7 +6,6 @@ using ZalneVio.CommonLibrary;
 using ZalneVio.Entitys.ClientEntity;
 using ZalneVio.Entitys.Inputs;
 using ZalneVio.Entitys.NetworkEntity;
-using ZalneVio.Entitys.ServerEntity;
 using ZalneVio.InterfaceCore.DatabaseService;
 using ZalneVio.InterfaceCore.NetworkService;
 using ZalneVio.PrintLibrary;
@@ -1170,7 +1169,7 @@ namespace ZalneVio.ErpPlugin
                     WeighEntity model = WeighConfig.GetWeighConfig();
                     // Manual entry takes over when there is no scale config, the device is None,
                     // or the scale link failed.
-                    if (model == null || model.DeviceName.Equals(WeighDeviceTypeEnum.None.ToString()) || !weightControl.WeightDeviceLinkSuccessful) //未配置电子秤或者连接称出错
+                    if (model == null || model.DeviceName.Equals(WeightDeviceTypeEnumcs.None.ToString()) || !weightControl.WeightDeviceLinkSuccessful) //未配置电子秤或者连接称出错
                     {
                         if (CommonBasicData.ServerConfig.IsAllowManualEnter)  //是否允许手工录入数量
                         {
@@ -1219,7 +1218,7 @@ namespace ZalneVio.ErpPlugin
             WeighEntity model = WeighConfig.GetWeighConfig();
             // Manual entry is used when no scale is set up. It is also used for quick weighing
             // with auto-confirm when not in series mode. Every other scale setup reweighs.
-            if (model == null || model.DeviceName.Equals(WeighDeviceTypeEnum.None.ToString()) || (!model.DeviceName.Equals(WeighDeviceTypeEnum.None.ToString()) && model.IsQuickWight != 0 && model.IsAutoOk != 0 && model.IsSeriesWeight == 0))
+            if (model == null || model.DeviceName.Equals(WeightDeviceTypeEnumcs.None.ToString()) || (!model.DeviceName.Equals(WeightDeviceTypeEnumcs.None.ToString()) && model.IsQuickWight != 0 && model.IsAutoOk != 0 && model.IsSeriesWeight == 0))
             {
                 if (CommonBasicData.ServerConfig.IsAllowManualEnter)  //是否允许手工录入数量
                 {

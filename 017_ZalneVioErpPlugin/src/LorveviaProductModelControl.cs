@@ -140,9 +140,9 @@ namespace ZalneVio.ErpPlugin
 		private void InitControl()
 		{
 			_appCategorys = CommonBasicData.ProductCategorys4ERP;
-			((BasePanel)pageButton.PageUpButton).DirectionType = SmallDirectionTypeEnum.Left;
+			pageButton.PageUpButton.DirectionType = SmallDirectionTypeEnum.Left;
 			((BasePanel)pageButton.PageUpButton).SetControlTheme((Control)(object)pageButton.PageUpButton, CommonBasicData.AppConfig.CashierType);
-			((BasePanel)pageButton.PageDownButton).DirectionType = SmallDirectionTypeEnum.Right;
+			pageButton.PageDownButton.DirectionType = SmallDirectionTypeEnum.Right;
 			((BasePanel)pageButton.PageDownButton).SetControlTheme((Control)(object)pageButton.PageDownButton, CommonBasicData.AppConfig.CashierType);
 			((TextBoxEx)txtSerialNumber.ContentTextBox).DefaultText = "输入序列号";
 			((TextBoxEx)txtSearch.ContentTextBox).DefaultText = "条码 / 编码 / 名称 / 拼音码";
@@ -177,13 +177,13 @@ namespace ZalneVio.ErpPlugin
 
 		protected override void SetTheme()
 		{
-			((BasePanel)txtSearch).BackColor = ((BaseControl)this).Theme.GetResToColor("theme_common_operation_control_bgcolor");
+			((BasePanel)txtSearch).BackColor = this.Theme.GetResToColor("theme_common_operation_control_bgcolor");
 			((BasePanel)txtSerialNumber).BackColor = ((BasePanel)txtSearch).BackColor;
-			((BasePanel)pageButton).BackColor = ((BaseControl)this).Theme.GetResToColor("theme_samll_page_bgcolor");
-			((CommonPanel)pageButton).BorderColor = ((BaseControl)this).Theme.GetResToColor("theme_samll_page_border_color");
-			((BasePanel)panelPayInfo).BackColor = ((BaseControl)this).Theme.GetResToColor("theme_erppage_shoppingcartinfo_bgcolor");
-			((BasePanel)panelSearch).BackColor = ((BaseControl)this).Theme.GetResToColor("theme_erppage_txtsearch_control_bgcolor");
-			((BasePanel)panelOperation).BackColor = ((BaseControl)this).Theme.GetResToColor("theme_erppage_panel_operations_bgcolor");
+			((BasePanel)pageButton).BackColor = this.Theme.GetResToColor("theme_samll_page_bgcolor");
+			((CommonPanel)pageButton).BorderColor = this.Theme.GetResToColor("theme_samll_page_border_color");
+			((BasePanel)panelPayInfo).BackColor = this.Theme.GetResToColor("theme_erppage_shoppingcartinfo_bgcolor");
+			((BasePanel)panelSearch).BackColor = this.Theme.GetResToColor("theme_erppage_txtsearch_control_bgcolor");
+			((BasePanel)panelOperation).BackColor = this.Theme.GetResToColor("theme_erppage_panel_operations_bgcolor");
 			// Only the CommonShortcutsButton children of the operations bar get button theming.
 			// Other children keep their own colours.
 			for (int i = 0; i < ((Control)panelOperation).Controls.Count; i++)
@@ -191,26 +191,26 @@ namespace ZalneVio.ErpPlugin
 				CommonShortcutsButton button = ((Control)panelOperation).Controls[i] as CommonShortcutsButton;
 				if (button != null)
 				{
-					((BasePanel)button).BackColor = ((BaseControl)this).Theme.GetResToColor("theme_common_button_bgcolor");
-					((CommonPanel)button).BorderColor = ((BaseControl)this).Theme.GetResToColor("theme_common_button_border_color");
-					((Control)button).ForeColor = ((BaseControl)this).Theme.GetResToColor("theme_common_button_font_color");
-					((CommonPanel)button).ActiveBackColor = ((BaseControl)this).Theme.GetResToColor("theme_active_color");
+					((BasePanel)button).BackColor = this.Theme.GetResToColor("theme_common_button_bgcolor");
+					((CommonPanel)button).BorderColor = this.Theme.GetResToColor("theme_common_button_border_color");
+					((Control)button).ForeColor = this.Theme.GetResToColor("theme_common_button_font_color");
+					((CommonPanel)button).ActiveBackColor = this.Theme.GetResToColor("theme_active_color");
 				}
 			}
-			topColor1.StartColor = ((BaseControl)this).Theme.GetResToColor("theme_erppage_top_centertopsplit_start_color");
-			topColor1.EndColor = ((BaseControl)this).Theme.GetResToColor("theme_erppage_top_centertopsplit_end_color");
-			topColor2.StartColor = ((BaseControl)this).Theme.GetResToColor("theme_erppage_top_righttopsplit_start_color");
-			topColor2.EndColor = ((BaseControl)this).Theme.GetResToColor("theme_erppage_top_righttopsplit_end_color");
-			((BasePanel)panelStandard).BackColor = ((BaseControl)this).Theme.GetResToColor("theme_erppage_standardlist_control_bgcolor");
-			downColor1.StartColor = ((BaseControl)this).Theme.GetResToColor("theme_erppage_down_lefttopsplit_start_color");
-			downColor1.EndColor = ((BaseControl)this).Theme.GetResToColor("theme_erppage_down_lefttopsplit_end_color");
-			downColor2.StartColor = ((BaseControl)this).Theme.GetResToColor("theme_erppage_down_centertopsplit_start_color");
-			downColor2.EndColor = ((BaseControl)this).Theme.GetResToColor("theme_erppage_down_centertopsplit_end_color");
-			downColor3.StartColor = ((BaseControl)this).Theme.GetResToColor("theme_erppage_down_righttopsplit_start_color");
-			downColor3.EndColor = ((BaseControl)this).Theme.GetResToColor("theme_erppage_down_righttopsplit_end_color");
-			((BasePanel)btnPost).BackColor = ((BaseControl)this).Theme.GetResToColor("theme_highlighted_color");
-			((BasePanel)btnWeighAIProductList).BackColor = ((BaseControl)this).Theme.GetResToColor("theme_common_operation_control_bgcolor");
-			((CommonPanel)btnWeighAIProductList).Icon = ((BaseControl)this).Theme.GetResToImage("icon_ai_scan");
+			topColor1.StartColor = this.Theme.GetResToColor("theme_erppage_top_centertopsplit_start_color");
+			topColor1.EndColor = this.Theme.GetResToColor("theme_erppage_top_centertopsplit_end_color");
+			topColor2.StartColor = this.Theme.GetResToColor("theme_erppage_top_righttopsplit_start_color");
+			topColor2.EndColor = this.Theme.GetResToColor("theme_erppage_top_righttopsplit_end_color");
+			((BasePanel)panelStandard).BackColor = this.Theme.GetResToColor("theme_erppage_standardlist_control_bgcolor");
+			downColor1.StartColor = this.Theme.GetResToColor("theme_erppage_down_lefttopsplit_start_color");
+			downColor1.EndColor = this.Theme.GetResToColor("theme_erppage_down_lefttopsplit_end_color");
+			downColor2.StartColor = this.Theme.GetResToColor("theme_erppage_down_centertopsplit_start_color");
+			downColor2.EndColor = this.Theme.GetResToColor("theme_erppage_down_centertopsplit_end_color");
+			downColor3.StartColor = this.Theme.GetResToColor("theme_erppage_down_righttopsplit_start_color");
+			downColor3.EndColor = this.Theme.GetResToColor("theme_erppage_down_righttopsplit_end_color");
+			((BasePanel)btnPost).BackColor = this.Theme.GetResToColor("theme_highlighted_color");
+			((BasePanel)btnWeighAIProductList).BackColor = this.Theme.GetResToColor("theme_common_operation_control_bgcolor");
+			((CommonPanel)btnWeighAIProductList).Icon = this.Theme.GetResToImage("icon_ai_scan");
 			// The base theme is applied after these panel colours.
 			base.SetTheme();
 		}
@@ -289,7 +289,7 @@ namespace ZalneVio.ErpPlugin
 			((BasePanel)panelWeighAIProductList.panelTopBar).RoundPathStyle = RoundPathStyleEnum.LeftTop;
 			Task.Run(delegate
 			{
-				while (!((BaseControl)this).IsDisposed)
+				while (!this.IsDisposed)
 				{
 					// This is the debounced search refresh for the normal grid. It fires only when
 					// the recognition panel is hidden and at least
@@ -321,7 +321,7 @@ namespace ZalneVio.ErpPlugin
 			});
 			Task.Run(delegate
 			{
-				while (!((BaseControl)this).IsDisposed)
+				while (!this.IsDisposed)
 				{
 					// Both loops share _oldRefreshDateTime, and panel visibility decides which one
 					// consumes a pending edit. When the recognition panel is shown, the typed text
@@ -373,7 +373,7 @@ namespace ZalneVio.ErpPlugin
 			});
 			Task.Run(delegate
 			{
-				while (!((BaseControl)this).IsDisposed)
+				while (!this.IsDisposed)
 				{
 					// The recognition loop has its own timestamp and a shorter 200 ms interval.
 					// WeightControl_WeightResult arms it, and it sleeps whenever the panel is
@@ -498,7 +498,7 @@ namespace ZalneVio.ErpPlugin
 			}
 			else
 			{
-				MessageBoxEx.ShowComonTipDisposedHideTip(((BaseControl)this).Parent, "已经第一页");
+				MessageBoxEx.ShowComonTipDisposedHideTip(this.Parent, "已经第一页");
 			}
 		}
 
@@ -511,7 +511,7 @@ namespace ZalneVio.ErpPlugin
 			}
 			else
 			{
-				MessageBoxEx.ShowComonTipDisposedHideTip(((BaseControl)this).Parent, "已经最后一页");
+				MessageBoxEx.ShowComonTipDisposedHideTip(this.Parent, "已经最后一页");
 			}
 		}
 
@@ -735,7 +735,7 @@ namespace ZalneVio.ErpPlugin
 		{
 			if (!CommonBasicData.NetworkState)
 			{
-				MessageBoxEx.ShowWarning(((BaseControl)this).Theme.GetResToString("tip_network_error_string"), "获取序列号商品(GetSerialNumberProduct)", null, null);
+				MessageBoxEx.ShowWarning(this.Theme.GetResToString("tip_network_error_string"), "获取序列号商品(GetSerialNumberProduct)", null, null);
 				return;
 			}
 			if (string.IsNullOrWhiteSpace(txtSerialNumber.TextBoxText))
@@ -930,7 +930,7 @@ namespace ZalneVio.ErpPlugin
 			}
 			if (!CommonBasicData.NetworkState)
 			{
-				MessageBoxEx.ShowWarning(((BaseControl)this).Theme.GetResToString("tip_network_error_string"), "获取商品序列号(AddProduct2ShoppingCart)", null, null);
+				MessageBoxEx.ShowWarning(this.Theme.GetResToString("tip_network_error_string"), "获取商品序列号(AddProduct2ShoppingCart)", null, null);
 				return false;
 			}
 			SerialNumberItemsResponse response = LoadingWaitForm.ShowLoadingForm((LoadingWaitForm.LoadingWaitResult<SerialNumberItemsResponse>)(() =>

@@ -247,7 +247,7 @@ namespace ZalneVio.ErpPlugin
 			WeighEntity weighConfig = WeighConfig.GetWeighConfig();
 			this.weightControl.Visible = this._showWeightControl
 				&& weighConfig != null
-				&& weighConfig?.IsQuickWight == (int)YesOrNoEnum.Yes;
+				&& weighConfig?.IsQuickWight == 1;
 			this.panelShoppingCart.ShowPrice = this._showWeightFormPrice;
 			this.weightControl.IsShowWeightFormPrice = this._showWeightFormPrice;
 			this.weightControl.ShowWeightFormPriceString = this._showWeightFormPriceString;
@@ -616,15 +616,15 @@ namespace ZalneVio.ErpPlugin
 			}
 
 			List<ErpBillTypeEnum> billTypeList = new List<ErpBillTypeEnum>();
-			billTypeList.Add(ErpBillTypeEnum.销售出库单);
-			billTypeList.Add(ErpBillTypeEnum.销售退货单);
-			billTypeList.Add(ErpBillTypeEnum.销售退货入库单);
+			billTypeList.Add(ErpBillTypeEnum.XSCK);
+			billTypeList.Add(ErpBillTypeEnum.XSTH);
+			billTypeList.Add(ErpBillTypeEnum.XSTH);
 
 			List<ErpBillTypeEnum> billTypeList1 = new List<ErpBillTypeEnum>()
 			{
-				ErpBillTypeEnum.采购入库单,
-				ErpBillTypeEnum.采购退货出库单,
-				ErpBillTypeEnum.采购退货单
+				ErpBillTypeEnum.CGRK,
+				ErpBillTypeEnum.CGTH,
+				ErpBillTypeEnum.CGTH
 			};
 
 			VELNOLIAUpdateDetailForm frm = new VELNOLIAUpdateDetailForm();
@@ -1335,7 +1335,7 @@ namespace ZalneVio.ErpPlugin
 			try
 			{
 				this._allowNegative = false;
-				if (base.billType == ErpBillTypeEnum.采购退货出库单)
+				if (base.billType == ErpBillTypeEnum.CGTH)
 				{
 					var product = this.panelShoppingCart.CurrentSelectData as ShoppingCartProduct4VELNOLIAWholeEntity;
 					if (product != null)

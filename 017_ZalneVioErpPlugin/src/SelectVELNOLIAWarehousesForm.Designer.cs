@@ -28,7 +28,7 @@ namespace ZalneVio.ErpPlugin
         /// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SelectVELLEZOWarehousesForm));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SelectVELNOLIAWarehousesForm));
             this.cirDown.SuspendLayout();
             this.cirContent.SuspendLayout();
             this.SuspendLayout();

@@ -213,6 +213,39 @@ namespace ZalneVio.ErpPlugin
             SetPageDatas();
         }
         /// <summary>
+        /// 创建购物车商品项：一页的商品项自上而下排满控件高度（翻页由外部按钮完成，列表内不放翻页按钮）。
+        /// 行高取界面配置 ShoppingCartProductDefRowHeight，未配置时为 64（两行文字），即 ChildControlDefaultSize。
+        /// </summary>
+        public void CreateContentControl()
+        {
+            int rowHeight = 64;
+            LocationSizeConfig rowHeightConfig = CommonLocationConfigs.GetConfigData<LocationSizeConfig>("ShoppingCartProductDefRowHeight");
+            if (rowHeightConfig != null && rowHeightConfig.Height > 0)
+            {
+                rowHeight = rowHeightConfig.Height;
+            }
+            if (Width <= 0 || Height < rowHeight)
+            {
+                return;
+            }
+            // Rebuilt on every call, so a resized cart gets rows of the new width.
+            Controls.Clear();
+            ChildControlDefaultSize = new Size(Width, rowHeight);
+            PageCount = Height / rowHeight;
+            for (int i = 0; i < PageCount; i++)
+            {
+                Product2ShoppingCartControl p = new Product2ShoppingCartControl();
+                p.Size = ChildControlDefaultSize;
+                p.Location = new Point(0, rowHeight * i);
+                p.BorderWidth = 0;
+                p.ShowPrice = ShowPrice;
+                p.Visible = false;
+                p.Click += P_Click;
+                Controls.Add(p);
+            }
+        }
+
+        /// <summary>
         /// 设置购物车商品的容器高度
         /// </summary>
         protected virtual void SetCompositionProductControlHeight()

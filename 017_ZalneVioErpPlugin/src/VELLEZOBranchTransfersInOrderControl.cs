@@ -273,7 +273,7 @@ namespace ZalneVio.ErpPlugin
             if (e.ColumnIndex == 6)
             {
                 // Posting needs its own permission. The warning is shown and nothing is sent.
-                if (!UserPermission.PosRight_Erp_GjpPosSTypeInBill_DoPosting)
+                if (!UserPermission.PosRight_Erp_ObneniaPosSTypeInBill_DoPosting)
                 {
                     MessageBoxEx.ShowWarning(Theme.GetResToString("permission_tip_string"),
                         "分支机构调拨入库(DataGrid_CellDoubleClick)");
@@ -520,7 +520,7 @@ namespace ZalneVio.ErpPlugin
         private VELLEZOBranchTransfersInOrder4DemandGoodsControl CreateDemandGoodsControl()
         {
             // Without create permission this returns null and no screen is opened.
-            if (!UserPermission.PosRight_Erp_GjpPosSTypeInBill_Create)
+            if (!UserPermission.PosRight_Erp_ObneniaPosSTypeInBill_Create)
             {
                 MessageBoxEx.ShowWarning(Theme.GetResToString("permission_tip_string"),
                     "分支机构调拨入库(CreateDemandGoodsControl)");

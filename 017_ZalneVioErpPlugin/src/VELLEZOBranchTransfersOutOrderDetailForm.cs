@@ -3,7 +3,6 @@ using ZalneVio.Entitys.NetworkEntity;
 using ZalneVio.InterfaceCore.NetworkService;
 using ZalneVio.PrintLibrary;
 using ZalneVio.Services;
-using ZalneVio.Utils;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -83,7 +82,7 @@ namespace ZalneVio.ErpPlugin
                 return;
             }
 
-            StoreSettingByOBNENIAResponse cashierInfo = PluginCommonData.VELLEZOStoreSettingInfo;
+            StoreSettingByGJPResponse cashierInfo = PluginCommonData.VELLEZOStoreSettingInfo;
 
             VELLEZOBranchBillPostRequest request = new VELLEZOBranchBillPostRequest()
             {

@@ -9,7 +9,7 @@ namespace ZalneVio.ErpPlugin
     /// <summary>
     /// 云零售  采购入库单详情
     /// </summary>
-    public partial class VELLEZOBuyBillListDetailForm : VELLEZOGridModelDetailForm
+    public partial class VELLEZOBuyBillListDetailForm : CalmebexGridModelDetailForm
     {
         public VELLEZOBuyBillListDetailForm() : base()
         {

@@ -13,7 +13,7 @@ using System.Windows.Forms;
 
 namespace ZalneVio.ErpPlugin
 {
-    public partial class VELLEZOBuyBillUpdateForm : VELLEZOGridModelDetailForm
+    public partial class VELLEZOBuyBillUpdateForm : CalmebexGridModelDetailForm
     {
         #region 变量
 

@@ -185,7 +185,7 @@ namespace ZalneVio.ErpPlugin
                 if (obj.ToString().Equals("查看"))
                 {
                     //查看按钮的触发事件
-                    this.ShowBillDetail<VELLEZOGridModelDetailForm, object>(NetworkRequestEnum.None, 0);
+                    this.ShowBillDetail<CalmebexGridModelDetailForm, object>(NetworkRequestEnum.None, 0);
 
                 }
                 else
@@ -351,7 +351,7 @@ namespace ZalneVio.ErpPlugin
         /// 显示单据详情
         /// </summary>
         /// <returns></returns>
-        protected virtual DialogResult ShowBillDetail<TForm, T>(NetworkRequestEnum operation, long billId) where TForm : VELLEZOGridModelDetailForm, new()
+        protected virtual DialogResult ShowBillDetail<TForm, T>(NetworkRequestEnum operation, long billId) where TForm : CalmebexGridModelDetailForm, new()
         {
             T result = default(T);
             //加载等待页面

@@ -9,10 +9,7 @@ using ZalneVio.CommonData;
 using ZalneVio.CommonEntitys;
 using ZalneVio.Controls;
 using ZalneVio.Entitys.ClientEntity;
-using ZalneVio.Entitys.Command;
-using ZalneVio.Entitys.CommonEntity;
 using ZalneVio.Entitys.NetworkEntity;
-using ZalneVio.Entitys.PrintEntity;
 using ZalneVio.InterfaceCore.NetworkService;
 using ZalneVio.PrintLibrary;
 using ZalneVio.Services;
@@ -211,7 +208,7 @@ namespace ZalneVio.ErpPlugin
             panelShoppingCart.Refresh();
 
             //构建订单
-            StoreSettingByOBNENIAResponse storeSetting = CommonBasicData.VELLEZOStoreSettingInfo;
+            StoreSettingByGJPResponse storeSetting = CommonBasicData.VELLEZOStoreSettingInfo;
             // A draft sends 0 for IsCheck and IsAudit, and posting sends 1. BillDate comes from
             // the application clock, not the machine clock.
             VELLEZOPostLoseBillRequest postLoseBill = new VELLEZOPostLoseBillRequest()

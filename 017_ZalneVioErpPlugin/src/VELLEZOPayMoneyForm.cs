@@ -356,7 +356,7 @@ namespace ZalneVio.ErpPlugin
                 // Text that does not parse leaves payMoney at 0, so it is rejected here too.
                 if (payMoney <= 0)
                 {
-                    this.ShowComonTipDisposedHideTip("输入的金额无效");
+                    MessageBoxEx.ShowComonTipDisposedHideTip(this, "输入的金额无效");
                     return;
                 }
                 if (cirPayDetails.Datas != null)
@@ -367,7 +367,7 @@ namespace ZalneVio.ErpPlugin
                 }
                 if (payMoney > FinalTotal)
                 {
-                    this.ShowComonTipDisposedHideTip("输入的金额无效");
+                    MessageBoxEx.ShowComonTipDisposedHideTip(this, "输入的金额无效");
                     return;
                 }
                 PaymentWayEntity paymentWay = cirPaymentWays.CurrentSelectData;
@@ -491,7 +491,7 @@ namespace ZalneVio.ErpPlugin
             // Saving or posting needs at least one payment line.
             if (cirPayDetails.Datas == null || cirPayDetails.Datas.Count <= 0)
             {
-                this.ShowComonTipDisposedHideTip("请添加支付信息");
+                MessageBoxEx.ShowComonTipDisposedHideTip(this, "请添加支付信息");
                 return;
             }
             // IsDraft and BillPayDetail are only set once the checks pass, so a rejected attempt
@@ -545,13 +545,6 @@ namespace ZalneVio.ErpPlugin
         {
             switch (mType)
             {
-                // SellOrder hides the draft button and relabels the post button.
-                case ModelTypeEnum.SellOrder:
-                    //开台模式
-                    btnDraft.Visible = false;
-                    btnPost.TextContent = "保存订单";
-                    btnPost.GTextPoint = Point.Empty;
-                    break;
                 // RefundOrder only changes the titles to collection wording. The amount logic is
                 // the same.
                 case ModelTypeEnum.RefundOrder:

@@ -216,7 +216,7 @@ namespace ZalneVio.ErpPlugin
             {
                 // Posting requires the posting right and cost-price visibility. Drafts skip both
                 // checks.
-                if (!UserPermission.PosRight_Erp_GjpBuyBill_DoPosting)
+                if (!UserPermission.PosRight_Erp_ObneniaBuyBill_DoPosting)
                 {
                     MessageBoxEx.ShowWarning(this.Theme.GetResToString("permission_tip_string"), "采购入库记账(PostingBillOrder)");
                     return;

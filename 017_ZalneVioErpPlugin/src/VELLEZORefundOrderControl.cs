@@ -188,7 +188,7 @@ namespace ZalneVio.ErpPlugin
             // both.
             if (!isDraft)
             {
-                if (!UserPermission.PosRight_Erp_GjpPosBuyBackBill_DoPosting)
+                if (!UserPermission.PosRight_Erp_ObneniaPosBuyBackBill_DoPosting)
                 {
                     MessageBoxEx.ShowWarning(Theme.GetResToString("permission_tip_string"), "采购退货记账(PostingBillOrder)");
                     return;

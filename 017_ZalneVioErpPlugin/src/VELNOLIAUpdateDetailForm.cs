@@ -301,7 +301,7 @@ namespace ZalneVio.ErpPlugin
                 {
                     original.IsSelected = GetReductionType();
 
-                    CommonLocationConfigs.SetConfigData("UpdateDetailIsTotalOrPrice", original, isUplocation: false);
+                    CommonLocationConfigs.SetConfigData("UpdateDetailIsTotalOrPrice", original, updateDb: false);
                 }
             }
 

@@ -74,7 +74,7 @@ namespace ZalneVio.ErpPlugin
 
         private void InitControl()
         {
-            this.billType = ErpBillTypeEnum.StockTaking;
+            this.billType = ErpBillTypeEnum.PDD;
 
             this.txtSearch.ContentTextBox.DefaultText = "条码 / 编码 / 名称 / 拼音码";
 
@@ -1296,7 +1296,7 @@ namespace ZalneVio.ErpPlugin
                     {
                         ShopId = this._stockTakingData?.BillSerial.Find(p => p.StandardId == baseStandard.StandardId) == null
                                 ? CommonBasicData.PosBindInfo.StoreId
-                                : this._stockTakingData?.BillSerial.Find(p => p.StandardId == baseStandard.StandardId).ShopId,
+                                : (long)this._stockTakingData?.BillSerial.Find(p => p.StandardId == baseStandard.StandardId).ShopId,
                         ProductId = stockTakingProduct.Id,
                         ProductName = stockTakingProduct.Name,
                         StandardId = baseStandard.StandardId,
@@ -1342,7 +1342,7 @@ namespace ZalneVio.ErpPlugin
                 {
                     // 请求返回的数据
                     var billCodeResult = IocService.NetworkRequestAsync<IErpAPI, ErpBillCodeResponse>(NetworkRequestEnum.CreateBillCode, CommonBasicData.PosBindInfo.StoreId
-                        , ErpBillTypeEnum.StockTaking, CommonBasicData.AppDateTime.Date).Result;
+                        , ErpBillTypeEnum.PDD, CommonBasicData.AppDateTime.Date).Result;
 
                     stockTakeDto.BillCode = billCodeResult.Code;
                     stockTakeDto.BillDate = CommonBasicData.AppDateTime.Date;

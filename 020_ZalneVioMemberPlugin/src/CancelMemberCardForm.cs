@@ -4,8 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using ZalneVio.Entitys.ClientEntity;
 using ZalneVio.Entitys.NetworkEntity;
-using ZalneVio.Entitys.ClientReport;
-using ZalneVio.Entitys.OutHttpAPIEntity;
 using ZalneVio.Services;
 using ZalneVio.CommonData;
 using ZalneVio.CommonLibrary;

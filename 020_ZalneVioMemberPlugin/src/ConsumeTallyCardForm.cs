@@ -10,7 +10,6 @@ using ZalneVio.InterfaceCore.NetworkService;
 using ZalneVio.PrintLibrary;
 using ZalneVio.Resources;
 using ZalneVio.Services;
-using ZalneVio.Services.NetworkServices;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

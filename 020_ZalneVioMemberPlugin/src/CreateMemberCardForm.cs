@@ -413,7 +413,7 @@ namespace ZalneVio.MemberPlugin
         private void LblSalesAssociate_Click(object sender, EventArgs e)
         {
             var form = new AssistantForm();
-            form.SetFormAttribute(AssistantSelectTypeEnum.Salesman);
+            form.SetFormAttribute((int)AssistantSelectTypeEnum.Salesman);
             form.SelectUser = _assistantUser;
             if (form.ShowDialog() != DialogResult.OK)
             {

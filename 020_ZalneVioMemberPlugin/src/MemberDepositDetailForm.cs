@@ -199,7 +199,7 @@ namespace ZalneVio.MemberPlugin
         {
             AssistantForm assistant = new AssistantForm();
             assistant.SelectUser = _cashierUser;
-            assistant.SetFormAttribute((long)HierarchyFormEnum.StaffList);
+            assistant.SetFormAttribute((int)AssistantSelectTypeEnum.Cashier);
 
             if (assistant.ShowDialog() == DialogResult.OK)
             {

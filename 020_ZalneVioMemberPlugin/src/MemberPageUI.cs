@@ -1069,7 +1069,7 @@ namespace ZalneVio.MemberPlugin
             // Without a configured reader the button is hidden, and the action returns silently.
             if (!this.panelDownBar.Controls["WriteCard"].Visible) return;
             // Cards read by an ID card reader cannot be written.
-            if (CommonBasicData.CardReaderConfig.DeviceName.Equals(CardReaderTypeEnum.IDCardReader.ToString()))
+            if (CommonBasicData.CardReaderConfig.DeviceName.Equals(CardReaderTypeEnum.COMMON_ID_CARD.ToString()))
             {
                 MessageBoxEx.ShowCommonTip(this, "ID卡禁止写卡");
                 return;
@@ -1506,7 +1506,7 @@ namespace ZalneVio.MemberPlugin
             {
                 if (createMember)
                 {
-                    if (MessageBoxEx.ShowMessageDetail(MessageTypeEnum.WarningConfirm, "没有查询到当前会员信息，是否新增？", string.Empty, null, true, "取消(Esc)", true, "新增(Enter)") == true)
+                    if (MessageBoxEx.ShowMessageDetail(MessageTypeEnum.WarningConfirm, "没有查询到当前会员信息，是否新增？", string.Empty, null, true, "取消(Esc)", true, "新增(Enter)", 0) == true)
                     {
                         return this.CreateMember(keyword);
                     }

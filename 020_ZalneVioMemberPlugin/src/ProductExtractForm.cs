@@ -1,5 +1,4 @@
 using ZalneVio.CommonData;
-using ZalneVio.CommonEntitys.Enums;
 using ZalneVio.CommonLibrary;
 using ZalneVio.Controls;
 using ZalneVio.Entitys.ClientEntity;

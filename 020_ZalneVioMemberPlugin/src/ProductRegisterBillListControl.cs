@@ -3,9 +3,9 @@ using ZalneVio.Controls;
 using ZalneVio.Entitys.ClientEntity;
 using ZalneVio.InterfaceCore.DatabaseService;
 using ZalneVio.Services;
-using ZalneVio.Services.DataService.ClientDataService;
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace ZalneVio.MemberPlugin
@@ -227,6 +227,45 @@ namespace ZalneVio.MemberPlugin
             }
 
             return true;
+        }
+
+        /// <summary>
+        /// 创建子控件：单据方块宽度占满列表、从上到下排成一列，最后一格放翻页按钮
+        /// </summary>
+        private void CreateChildControls()
+        {
+            // A tile draws a title line and three detail lines (down to about y = 85), so each is
+            // 90 px high with a 6 px gap; the rows that fit, less the page button's, hold bills.
+            const int tileHeight = 90;
+            const int gap = 6;
+            var size = new Size(this.Width - this.ContentPagingPadding.Left - this.ContentPagingPadding.Right, tileHeight);
+            int rows = (this.Height - this.ContentPagingPadding.Top - this.ContentPagingPadding.Bottom + gap) / (tileHeight + gap);
+            this.PageCount = Math.Max(rows - 1, 1);
+
+            for (int i = 0; i < this.PageCount; i++)
+            {
+                var p = new ProductRegisterBillControl();
+                p.Size = size;
+                p.BorderWidth = 1;
+                p.Radius = 8;
+                p.BackColor = Theme.GetResToColor("theme_common_button_bgcolor");
+                p.ForeColor = Theme.GetResToColor("theme_common_button_font_color");
+                p.BorderColor = Theme.GetResToColor("theme_common_button_border_color");
+                p.Location = new Point(this.ContentPagingPadding.Left, this.ContentPagingPadding.Top + i * (tileHeight + gap));
+                p.Click += P_Click;
+                p.DoubleClick += P_DoubleClick;
+                this.Controls.Add(p);
+            }
+
+            // The page button takes the last row; it is added after the tiles so that tile
+            // indexes in Controls match the page's bill indexes.
+            var pageButton = new DirectionPageButton();
+            pageButton.Size = new Size(size.Width, Math.Min(tileHeight, 60));
+            pageButton.Location = new Point(this.ContentPagingPadding.Left, this.Height - this.ContentPagingPadding.Bottom - pageButton.Height);
+            pageButton.PageUp += PageButton_PageUp;
+            pageButton.PageDown += PageButton_PageDown;
+            this.Controls.Add(pageButton);
+            this.PageButton = pageButton;
         }
 
         /// <summary>

@@ -77,7 +77,7 @@ namespace ZalneVio.MemberPlugin
             {
                 var item = BarCodeProductDetial[i];
                 // Only the first standard's hide flag is checked, so Standards must not be empty.
-                if (!item.Product.IsDeleted && item.Product.IsActive && !item.Product.IsHide && !item.Standards[0].IsHide && item.Product.ProductAttribute == ProductAttributeEnum.普通商品)
+                if (!item.Product.IsDeleted && item.Product.IsActive && !item.Product.IsHide && !item.Standards[0].IsHide && item.Product.ProductAttribute == (int)ProductAttributeEnum.普通商品)
                 {
                     BarCodeOrderDetails.Add(BusinessDataCalculate.CreateProductDetail(item));
                 }
@@ -89,7 +89,7 @@ namespace ZalneVio.MemberPlugin
             if (BarCodeOrderDetails.Count <= 0)
             {
                 var productDetail = IocService.DBOperaion<IBaseDataBLL, ProductDetailEntity>(DatabaseOperationEnum.GetProductDetailByProductCode, new object[] { this.txtSearch.TextBoxText, true });
-                if (productDetail != null && !productDetail.Product.IsDeleted && productDetail.Product.IsActive && !productDetail.Product.IsHide && productDetail.Product.ProductAttribute == ProductAttributeEnum.普通商品)
+                if (productDetail != null && !productDetail.Product.IsDeleted && productDetail.Product.IsActive && !productDetail.Product.IsHide && productDetail.Product.ProductAttribute == (int)ProductAttributeEnum.普通商品)
                 {
                     var products = new List<BillOrderDetailEntity>();
                     for (var i = 0; i < productDetail.Standards.Count; i++)
@@ -152,7 +152,7 @@ namespace ZalneVio.MemberPlugin
                             var productDetailInfo = IocService.DBOperaion<IBaseDataBLL, ProductDetailEntity>(DatabaseOperationEnum.GetProductDetailByStandardId, new object[] { searchProduct[0].Id });
 
                             //不是普通商品 终止
-                            if (productDetailInfo.Product.ProductAttribute == ProductAttributeEnum.普通商品)
+                            if (productDetailInfo.Product.ProductAttribute == (int)ProductAttributeEnum.普通商品)
                             {
                                 billProduct = BusinessDataCalculate.CreateProductDetail(productDetailInfo);
                             }
@@ -188,7 +188,7 @@ namespace ZalneVio.MemberPlugin
 
             // This check is repeated because the selection forms and the multi-match standard
             // search do not filter by attribute, and the serial-number flag is checked only here.
-            if (billProduct.ProductAttribute != ProductAttributeEnum.普通商品 || billProduct.IsEnableSerialNumber)
+            if (billProduct.ProductAttribute != (int)ProductAttributeEnum.普通商品 || billProduct.IsEnableSerialNumber)
             {
                 MessageBoxEx.ShowMessage("寄存商品必须是普通商品和非序列号商品", "");
                 return;

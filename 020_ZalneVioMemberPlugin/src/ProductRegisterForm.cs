@@ -8,7 +8,6 @@ using ZalneVio.Entitys.NetworkEntity.RequestEntity.Member;
 using ZalneVio.InterfaceCore.DatabaseService;
 using ZalneVio.InterfaceCore.NetworkService;
 using ZalneVio.PrintLibrary;
-using ZalneVio.Resources.FontIcon;
 using ZalneVio.Services;
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,4 @@
 using ZalneVio.CommonEntitys;
-using ZalneVio.CommonLibrary.CommonEvent;
 using ZalneVio.Controls;
 using ZalneVio.Entitys.ClientEntity;
 using ZalneVio.Services;

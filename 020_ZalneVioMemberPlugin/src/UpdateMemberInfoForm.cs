@@ -1,4 +1,3 @@
-using ZalneVio.CardReaderDevice.ReadCard;
 using ZalneVio.CommonData;
 using ZalneVio.CommonEntitys;
 using ZalneVio.CommonLibrary;

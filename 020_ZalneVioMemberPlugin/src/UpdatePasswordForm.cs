@@ -5,14 +5,12 @@ using ZalneVio.Controls;
 using ZalneVio.Entitys;
 using ZalneVio.Entitys.NetworkEntity;
 using ZalneVio.Entitys.ClientEntity;
-using ZalneVio.Entitys.ClientEntity.ClientStaticEntity;
 using ZalneVio.Services;
 using ZalneVio.PrintLibrary;
 using ZalneVio.CommonEntitys;
 using ZalneVio.InterfaceCore;
 using ZalneVio.InterfaceCore.NetworkService;
 using ZalneVio.CommonLibrary;
-using ZalneVio.CommonLibrary.ComLibrary;
 using ZalneVio.CommonData;
 
 namespace ZalneVio.MemberPlugin

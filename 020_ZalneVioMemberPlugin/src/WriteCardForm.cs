@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using ZalneVio.Controls;
 using ZalneVio.PrintLibrary;
 using ZalneVio.CommonLibrary;
-using ZalneVio.CommonLibrary.ComLibrary;
 using ZalneVio.Entitys;
 using ZalneVio.Entitys.NetworkEntity;
 using ZalneVio.Entitys.ClientEntity;

@@ -2,7 +2,6 @@ using ZalneVio.CommonData;
 using ZalneVio.CommonEntitys;
 using ZalneVio.Controls;
 using ZalneVio.CommonLibrary;
-using ZalneVio.Entitys.ProductEntity;
 using System;
 using System.Linq.Expressions;
 using System.Windows.Forms;

@@ -33,14 +33,14 @@ namespace ZalneVio.MorePlugin
             _appConfig = ExtensionLibrary.GetConfig<AppConfigEntity>(GlobalField.AppConfigFilePath);
             // These editions offer the wholesale price option. For ERPB bindings, three more
             // editions are added.
-            var wholesalePriceTypes = new List<int> { (int)CompanyVersionEnum.RChain, (int)CompanyVersionEnum.RChainBosch, (int)CompanyVersionEnum.RChainSpa };
+            var wholesalePriceTypes = new List<int> { (int)CompanyVerEnum.RChain, (int)CompanyVerEnum.RChainBosch, (int)CompanyVerEnum.RChainSpa };
             if (CommonBasicData.PosBindInfo.ErpType == (int)ERPType.ERPB)
             {
                 wholesalePriceTypes.AddRange(new List<int>
                 {
-                    (int)CompanyVersionEnum.QDSupermarketERPB,
-                    (int)CompanyVersionEnum.QDSupermarketMilan,
-                    (int)CompanyVersionEnum.QDSupermarketFuQian
+                    (int)CompanyVerEnum.QDSupermarketERPB,
+                    (int)CompanyVerEnum.QDSupermarketMilan,
+                    (int)CompanyVerEnum.QDSupermarketFuQian
                 });
             }
             // The three branches cover: no stock shown with a non-wholesale edition; stock shown
@@ -75,7 +75,7 @@ namespace ZalneVio.MorePlugin
             // With no device object, the null-conditional yields null and the comparison with true
             // is false, so the Zentaria panel stays hidden. The device name must match the enum
             // member name exactly.
-            if (IOSerialDeviceManager.GetIOSerialDeviceObj()?.DeviceConfig.DeviceName.Equals(IOSerialDeviceTypeEnum.ZentariaAccountMachine.ToString()) == true)
+            if (IOSerialDeviceManager.GetIOSerialDeviceObj()?.DeviceConfig.DeviceName.Equals(IOSerialDeviceTypeEnum.ZENTARIA_Device.ToString()) == true)
             {
                 this.panelZentariaTipCloseTimes.Visible = true;
                 this.zentariaTipCloseTimesTip.Visible = true;

@@ -1,5 +1,4 @@
 using ZalneVio.CommonEntitys;
-using ZalneVio.CommonEntitys.PublicTransMessage;
 using ZalneVio.Controls;
 using ZalneVio.Entitys;
 using ZalneVio.InterfaceCore;

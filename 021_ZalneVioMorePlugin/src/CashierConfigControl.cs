@@ -1,45 +1,17 @@
-using ZalneVio.APP_Resources;
 using ZalneVio.CommonData;
 using ZalneVio.CommonLibrary;
 using ZalneVio.Controls;
-using ZalneVio.BLL;
 using ZalneVio.Entitys;
-using ZalneVio.Models;
-using ZalneVio.BLL.ClientBaseBLL;
-using ZalneVio.Models.Resources;
-using ZalneVio.ProtocolFace;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using ZalneVio.Entitys.ClientEntity;
-using ZalneVio.INTERFACE_CUSTOMER_CORE;
-using ZalneVio.Comm;
-using ZalneVio.DataAccess;
-using ZalneVio.License;
 using System.Drawing;
-using ZalneVio.AItrain.Models;
-using ZalneVio.AItrain.BLL.BusinessBLL;
-using ZalneVio.AItrain.BLL;
-using ZalneVio.BusinessConfig;
-using ZalneVio.CommPlugin;
 
 
 using ZalneVio.Resources;
-using ZalneVio.BLL.BusinessBLL;
-using ZalneVio.Entitys.Params;
-using ZalneVio.Plugins;
-using ZalneVio.Services.Entitys;
-using ZalneVio.Utilities;
-using ZalneVio.WorkFlowEngine;
-using ZalneVio.Print;
-using ZalneVio.Entitys.ServerEntity;
-using ZalneVio.BLL.ServerBaseBLL;
 using ZalneVio.PrintLibrary;
 using System.Drawing.Printing;
-using ZalneVio.Entitys.Enum;
-using ZalneVio.INTERFACE_CUSTOMER_CORE.Factory;
-using ZalneVio.INTERFACE_CUSTOMER_CORE.Event;
-using ZalneVio.CommonEntitys.DataSynchronization;
 using Google.Protobuf;
 using ZalneVio.TransmitLibrary;
 

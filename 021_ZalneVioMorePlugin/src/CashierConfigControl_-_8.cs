@@ -5,8 +5,6 @@ using System.Drawing;
 using ZalneVio.Resources;
 using ZalneVio.CommonLibrary;
 using ZalneVio.PrintLibrary;
-using ZalneVio.BusinessControls.Padding;
-using ZalneVio.CommonLibrary.Config;
 using ZalneVio.Entitys;
 using ZalneVio.CommonEntitys;
 using ZalneVio.WeighPluginAI;

@@ -10,7 +10,6 @@ using ZalneVio.Controls;
 using ZalneVio.Entitys.ClientEntity;
 using ZalneVio.Entitys.NetworkEntity;
 using ZalneVio.InterfaceCore.DatabaseService;
-using ZalneVio.InterfaceCore.MainService;
 using ZalneVio.InterfaceCore.NetworkService;
 using ZalneVio.Services;
 using ZalneVio.PrintLibrary;

@@ -10,7 +10,6 @@ using ZalneVio.PrintLibrary;
 using ZalneVio.Entitys.ClientEntity;
 using ZalneVio.CommonData;
 using ZalneVio.Services;
-using ZalneVio.CommonLibrary.Modularization;
 
 namespace ZalneVio.MorePlugin
 {
@@ -87,7 +86,7 @@ namespace ZalneVio.MorePlugin
             btnDeleteProduct.Click += BtnDeleteProduct_Click;
             btnPrintMode.Click += (sender, e) =>
                 {
-                    PrintManager.SetModelStyle(PrintTypeEnum.PriceLabel);
+                    PrintManager.SetModelStyle(PrintTypeEnum.PriceTitle);
                 };
 
         }

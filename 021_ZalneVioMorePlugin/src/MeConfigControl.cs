@@ -74,7 +74,7 @@ namespace ZalneVio.MorePlugin
  	        // The manual update check runs while the loading wait form is shown.
  	        LoadingWaitForm.ShowLoadingForm(() =>
             {
-                CommonMethodExecution.ExecutionMethod(ZalneVioCommonMethodTypeEnum.检查更新_手动, new object[]{true});
+                CommonMethodExecution.ExecutionMethod(ZalneVioCommonMethodTypeEnum.检查更新_手动, new object[]{ true, false });
             });
         }
 

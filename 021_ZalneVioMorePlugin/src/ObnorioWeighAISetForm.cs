@@ -11,7 +11,6 @@ using ZalneVio.CommonData;
 using ZalneVio.CommonEntitys;
 using ZalneVio.CommonLibrary;
 using ZalneVio.Controls;
-using ZalneVio.Controls.ExpandForm.DocExpandForm;
 using ZalneVio.Entitys.ClientEntity;
 using ZalneVio.WeighPluginAI;
 
@@ -242,7 +241,7 @@ namespace ZalneVio.MorePlugin
                 // Activation needs at least one camera listed in the combo box.
                 if (this.cbbDeviceName.ComboBox.Items.Count <= 0)
                 {
-                    this.ShowCommonTip("无可用摄像头，禁止激活");
+                    MessageBoxEx.ShowCommonTip(this, "无可用摄像头，禁止激活");
                     return;
                 }
 
@@ -290,7 +289,7 @@ namespace ZalneVio.MorePlugin
             else
             {
                 // This form only activates; deactivation is not performed here.
-                this.ShowCommonTip("请联系供应商进行注销");
+                MessageBoxEx.ShowCommonTip(this, "请联系供应商进行注销");
             }
         }
 
@@ -299,7 +298,7 @@ namespace ZalneVio.MorePlugin
             // The gate uses the global AIDriveIsActive flag, not the licence read in Load.
             if (!CommonBasicData.AIDriveIsActive)
             {
-                this.ShowCommonTip("设备尚未激活");
+                MessageBoxEx.ShowCommonTip(this, "设备尚未激活");
                 return;
             }
 
@@ -310,7 +309,7 @@ namespace ZalneVio.MorePlugin
         {
             if (!CommonBasicData.AIDriveIsActive)
             {
-                this.ShowCommonTip("设备尚未激活");
+                MessageBoxEx.ShowCommonTip(this, "设备尚未激活");
                 return;
             }
 
@@ -422,7 +421,7 @@ namespace ZalneVio.MorePlugin
         {
             if (!CommonBasicData.AIDriveIsActive)
             {
-                this.ShowCommonTip("设备尚未激活");
+                MessageBoxEx.ShowCommonTip(this, "设备尚未激活");
                 return;
             }
 
@@ -495,7 +494,7 @@ namespace ZalneVio.MorePlugin
         {
             if (!CommonBasicData.AIDriveIsActive)
             {
-                this.ShowCommonTip("设备尚未激活");
+                MessageBoxEx.ShowCommonTip(this, "设备尚未激活");
                 return;
             }
 

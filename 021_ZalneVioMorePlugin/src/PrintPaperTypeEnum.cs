@@ -22,7 +22,9 @@ namespace ZalneVio.MorePlugin
         /// <summary>
         /// 通用
         /// </summary>
-        Common
+        Common,
 
+        // The bill (small ticket) templates are those without a paper name.
+        Bill = None
     }
 }

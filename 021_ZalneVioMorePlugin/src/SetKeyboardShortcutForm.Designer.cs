@@ -132,7 +132,7 @@ namespace ZalneVio.MorePlugin
                 if (this._currentDataGridView != null)
                 {
                     // 快捷键功能区排除按键数据
-                    if (this._currentDataGridView.Name.Equals(ShortcutsTypeEnum.UniversalFunction.ToString()))
+                    if (this._currentDataGridView.Name.Equals(ShortcutsTypeEnum.MainFramework.ToString()))
                     {
                         this._switchRow = false;
                         this._currentCell.Value = $"{keyString} 禁止设置在通用功能区，请设置其他快捷键";
@@ -181,7 +181,7 @@ namespace ZalneVio.MorePlugin
             if (this._currentDataGridView != null)
             {
                 // 检查快捷键键位是否占用
-                if (this._currentDataGridView.Name.Equals(ShortcutsTypeEnum.UniversalFunction.ToString()))
+                if (this._currentDataGridView.Name.Equals(ShortcutsTypeEnum.MainFramework.ToString()))
                 {
                     // 通用功能区需要验证全部区域
                     foreach (DataGridViewEx item in this._dataGrids)
@@ -198,7 +198,7 @@ namespace ZalneVio.MorePlugin
                     foreach (DataGridViewEx item in this._dataGrids)
                     {
                         // 除通用功能区和当前区域验证快捷键是否冲突
-                        if (item.Name.Equals(ShortcutsTypeEnum.UniversalFunction.ToString()) || item.Name.Equals(this._currentDataGridView.Name))
+                        if (item.Name.Equals(ShortcutsTypeEnum.MainFramework.ToString()) || item.Name.Equals(this._currentDataGridView.Name))
                         {
                             // 快捷键位是否占用
                             if (!CheckKeyBindCollusion(item))
@@ -272,11 +272,11 @@ namespace ZalneVio.MorePlugin
                     {
                         if (!Enum.TryParse(item.ModuleName, out ShortcutsTypeEnum shortcutTypeEnum))
                         {
-                            shortcutTypeEnum = ShortcutsTypeEnum.Default;
+                            shortcutTypeEnum = ShortcutsTypeEnum.None;
                         }
                         // 区域初始化，无法识别的分组归入默认区域
-                        if (shortcutTypeEnum != ShortcutsTypeEnum.Default ||
-                            !this.cirContent.Controls.ContainsKey(ShortcutsTypeEnum.Default.ToString()))
+                        if (shortcutTypeEnum != ShortcutsTypeEnum.None ||
+                            !this.cirContent.Controls.ContainsKey(ShortcutsTypeEnum.None.ToString()))
                         {
                             DescriptionAttribute descriptionAttribute = shortcutTypeEnum.GetEnumAttribute<DescriptionAttribute>();
                             groupBoxEx = new GroupBoxEx()
@@ -408,7 +408,7 @@ namespace ZalneVio.MorePlugin
                         // 默认区域
                         else
                         {
-                            groupBoxEx = this.cirContent.Controls[ShortcutsTypeEnum.Default.ToString()] as GroupBoxEx;
+                            groupBoxEx = this.cirContent.Controls[ShortcutsTypeEnum.None.ToString()] as GroupBoxEx;
                         }
                     }
                     else

@@ -225,7 +225,7 @@ namespace ZalneVio.MorePlugin
                         {
                             ShifangGetImageResponseEntity shifangGetImageResponseEntity = _aiDrive?.Send<ShifangRequestEntity, ShifangGetImageResponseEntity>(new ShifangRequestEntity
                             {
-                                cmd = CommandTypeEnum.getImage
+                                cmd = CommandTypeEnum.shifang_command_get_image
                             });
                             if (shifangGetImageResponseEntity?.status == 0)
                             {

@@ -1,6 +1,5 @@
 using System;
 using ZalneVio.Controls;
-using ZalneVio.Entitys.ServerEntity;
 
 namespace ZalneVio.MorePlugin
 {

@@ -2,7 +2,6 @@ using ZalneVio.CommonData;
 using ZalneVio.CommonEntitys;
 using ZalneVio.CommonLibrary;
 using ZalneVio.Controls;
-using ZalneVio.CustomStyle;
 using ZalneVio.Entitys.ClientEntity;
 using ZalneVio.InterfaceCore.DatabaseService;
 using ZalneVio.Services;

@@ -54,7 +54,7 @@ namespace ZalneVio.MorePlugin
                 {
                     // The flag asks for the list in the SKU short-code form when the server is set
                     // to that barcode type.
-                    _allDatas = IocService.DBOperaion<ITransmitBLL, System.Collections.Generic.List<ProductCategoryEntity>>(DatabaseOperationEnum.GetWeighCategorys, CommonBasicData.ServerConfig.TransmitBarCodeType == (int)TransmitBarcodeType.SkuShortCode);
+                    _allDatas = IocService.DBOperaion<ITransmitBLL, System.Collections.Generic.List<ProductCategoryEntity>>(DatabaseOperationEnum.GetWeighCategorys, CommonBasicData.ServerConfig.TransmitBarCodeType == (int)ProdBarCodeTypeEnum.BarCode);
                     // The unnamed "all goods" entry is put at index 0 so it is listed first and is
                     // the default selection.
                     _allDatas.Insert(0, new ProductCategoryEntity() { Name = ResComm.GetString("All_goods") });
@@ -68,9 +68,9 @@ namespace ZalneVio.MorePlugin
 
         protected override void BaseContentPagingControl_SizeChanged(object sender, EventArgs e)
         {
-            // NoPaging shows every category at once with 100x42 buttons, and it is set again
-            // before each base resize.
-            ContentPagingType = ContentPagingTypeEnum.NoPaging;
+            // The categories stand in one row of 100x42 buttons (the strip is one button high),
+            // set again before each base resize.
+            ContentPagingType = ContentPagingTypeEnum.Horizontal;
             ContentControlSize =new System.Drawing.Size(100,42);
             ContentPagingPadding = new System.Windows.Forms.Padding(16,11,16,16);
             base.BaseContentPagingControl_SizeChanged(sender, e);

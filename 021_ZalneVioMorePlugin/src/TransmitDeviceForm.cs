@@ -137,14 +137,14 @@ namespace ZalneVio.MorePlugin
 				: System.Convert.ToInt32(this.txtPluLength.Content);
 			// The model is only written for the dual-channel type; other types keep whatever
 			// DeviceModel already held.
-			if ( DeviceConfig.DeviceType == Entitys.ClientEntity.TransmitTypeEnum.双通道传贴小电子秤 )
+			if ( DeviceConfig.DeviceType == Entitys.ClientEntity.TransmitTypeEnum.DIGI_SM110 )
 			{
 				this.DeviceConfig.DeviceModel = this.cmbDeviceModel.Content;
 			}
 
 			if ( ChenckTransmitDevice(this.DeviceConfig) == false )
 			{
-				Controls.MessageBoxEx.ShowCommonTip(this, "设备信息重复，操作失败");
+				ZalneVio.Controls.MessageBoxEx.ShowCommonTip(this, "设备信息重复，操作失败");
 				return;
 			}
 
@@ -213,7 +213,7 @@ namespace ZalneVio.MorePlugin
 				this.txtPluLength.Content = DeviceConfig.PLULenth.ToString();
 
 				//修改传秤设备类型是双通道传贴小电子秤时，需要初始化设备型号控件
-				if ( DeviceConfig.DeviceType == Entitys.ClientEntity.TransmitTypeEnum.双通道传贴小电子秤 )
+				if ( DeviceConfig.DeviceType == Entitys.ClientEntity.TransmitTypeEnum.DIGI_SM110 )
 				{
 					var modelList = new System.Collections.Generic.List<string>
 					{
@@ -248,7 +248,7 @@ namespace ZalneVio.MorePlugin
 			var transmitType = _dicDeviceTypes[selectItem];
 			// Label code and PLU length apply only to the three-channel type.
 			txtLabelCode.Visible
-				= transmitType == Entitys.ClientEntity.TransmitTypeEnum.三通道传贴小电子秤;
+				= transmitType == Entitys.ClientEntity.TransmitTypeEnum.Aclas_LS6X;
 			txtPluLength.Visible = txtLabelCode.Visible;
 
 			// A new device or a changed type takes the type description as its name; returning to
@@ -376,7 +376,7 @@ namespace ZalneVio.MorePlugin
 				((int) (((byte) (77)))), ((int) (((byte) (77)))));
 			this.txtDeviceName.GTextPoint = new System.Drawing.Point(19, 8);
 			this.txtDeviceName.Icon = null;
-			this.txtDeviceName.IconDrawType = Controls.IconDrawTypeEnum.NoDraw;
+			this.txtDeviceName.IconDrawType = ZalneVio.Controls.IconDrawTypeEnum.NoDraw;
 			this.txtDeviceName.IconPoint = new System.Drawing.Point(0, 0);
 			this.txtDeviceName.Location = new System.Drawing.Point(50, 21);
 			this.txtDeviceName.MouseEnterBackColorChange = false;
@@ -412,7 +412,7 @@ namespace ZalneVio.MorePlugin
 				((int) (((byte) (77)))), ((int) (((byte) (77)))));
 			this.txtDeviceIP.GTextPoint = new System.Drawing.Point(37, 8);
 			this.txtDeviceIP.Icon = null;
-			this.txtDeviceIP.IconDrawType = Controls.IconDrawTypeEnum.NoDraw;
+			this.txtDeviceIP.IconDrawType = ZalneVio.Controls.IconDrawTypeEnum.NoDraw;
 			this.txtDeviceIP.IconPoint = new System.Drawing.Point(0, 0);
 			this.txtDeviceIP.Location = new System.Drawing.Point(50, 77);
 			this.txtDeviceIP.MouseEnterBackColorChange = false;
@@ -448,7 +448,7 @@ namespace ZalneVio.MorePlugin
 				((int) (((byte) (77)))), ((int) (((byte) (77)))));
 			this.txtDevicePort.GTextPoint = new System.Drawing.Point(36, 8);
 			this.txtDevicePort.Icon = null;
-			this.txtDevicePort.IconDrawType = Controls.IconDrawTypeEnum.NoDraw;
+			this.txtDevicePort.IconDrawType = ZalneVio.Controls.IconDrawTypeEnum.NoDraw;
 			this.txtDevicePort.IconPoint = new System.Drawing.Point(0, 0);
 			this.txtDevicePort.Location = new System.Drawing.Point(50, 133);
 			this.txtDevicePort.MouseEnterBackColorChange = false;
@@ -483,7 +483,7 @@ namespace ZalneVio.MorePlugin
 				((int) (((byte) (77)))), ((int) (((byte) (77)))));
 			this.cmbDeviceType.GTextPoint = new System.Drawing.Point(19, 8);
 			this.cmbDeviceType.Icon = null;
-			this.cmbDeviceType.IconDrawType = Controls.IconDrawTypeEnum.NoDraw;
+			this.cmbDeviceType.IconDrawType = ZalneVio.Controls.IconDrawTypeEnum.NoDraw;
 			this.cmbDeviceType.IconPoint = new System.Drawing.Point(0, 0);
 			this.cmbDeviceType.Location = new System.Drawing.Point(50, 189);
 			this.cmbDeviceType.MouseEnterBackColorChange = false;
@@ -518,7 +518,7 @@ namespace ZalneVio.MorePlugin
 				((int) (((byte) (77)))), ((int) (((byte) (77)))));
 			this.txtLabelCode.GTextPoint = new System.Drawing.Point(19, 8);
 			this.txtLabelCode.Icon = null;
-			this.txtLabelCode.IconDrawType = Controls.IconDrawTypeEnum.NoDraw;
+			this.txtLabelCode.IconDrawType = ZalneVio.Controls.IconDrawTypeEnum.NoDraw;
 			this.txtLabelCode.IconPoint = new System.Drawing.Point(0, 0);
 			this.txtLabelCode.Location = new System.Drawing.Point(50, 244);
 			this.txtLabelCode.MouseEnterBackColorChange = false;
@@ -554,7 +554,7 @@ namespace ZalneVio.MorePlugin
 				((int) (((byte) (77)))), ((int) (((byte) (77)))));
 			this.txtPluLength.GTextPoint = new System.Drawing.Point(21, 8);
 			this.txtPluLength.Icon = null;
-			this.txtPluLength.IconDrawType = Controls.IconDrawTypeEnum.NoDraw;
+			this.txtPluLength.IconDrawType = ZalneVio.Controls.IconDrawTypeEnum.NoDraw;
 			this.txtPluLength.IconPoint = new System.Drawing.Point(0, 0);
 			this.txtPluLength.Location = new System.Drawing.Point(50, 299);
 			this.txtPluLength.MouseEnterBackColorChange = false;
@@ -589,7 +589,7 @@ namespace ZalneVio.MorePlugin
 				((int) (((byte) (77)))), ((int) (((byte) (77)))));
 			this.cmbDeviceModel.GTextPoint = new System.Drawing.Point(19, 8);
 			this.cmbDeviceModel.Icon = null;
-			this.cmbDeviceModel.IconDrawType = Controls.IconDrawTypeEnum.NoDraw;
+			this.cmbDeviceModel.IconDrawType = ZalneVio.Controls.IconDrawTypeEnum.NoDraw;
 			this.cmbDeviceModel.IconPoint = new System.Drawing.Point(0, 0);
 			this.cmbDeviceModel.Location = new System.Drawing.Point(50, 244);
 			this.cmbDeviceModel.MouseEnterBackColorChange = false;

@@ -1305,7 +1305,7 @@ namespace ZalneVio.MorePlugin
             for (int i = 0; i < deviceConfigs.Count; i++)
             {
                 TransmitConfigEntity device = deviceConfigs[i];
-                if (device.DeviceType == TransmitTypeEnum.Acs000A)
+                if (device.DeviceType == TransmitTypeEnum.Aclas_LS6X)
                 {
                     _pluLenth = device.PLULenth;
                     break;
@@ -1380,7 +1380,7 @@ namespace ZalneVio.MorePlugin
                 }
                 dataGrid[3, rIndex].Value = s.StandardName;
                 dataGrid[4, rIndex].Value = s.Price.ToString("0.00");
-                dataGrid[5, rIndex].Value = s.ProductType == (int)ProdMarkTypeEnum.Weigh ? "称重" : "计数";
+                dataGrid[5, rIndex].Value = s.ProductType == (int)ProductPricingModeEnum.Weight ? "称重" : "计数";
                 // A manual PLU that differs from the stored one overrides the cell and marks the
                 // row as edited.
                 if (!string.IsNullOrWhiteSpace(s.HandlePLUCode) && !s.HandlePLUCode.Equals(s.PLU))
@@ -1402,7 +1402,7 @@ namespace ZalneVio.MorePlugin
             dataGridDrive[2, rIndex].Value = tConfig.IsTransmit;
             // While devices load, each Acs000A row overwrites the length, so the last one loaded
             // wins.
-            if (tConfig.DeviceType == TransmitTypeEnum.Acs000A)
+            if (tConfig.DeviceType == TransmitTypeEnum.Aclas_LS6X)
             {
                 _pluLenth = tConfig.PLULenth;
             }

@@ -61,6 +61,25 @@ namespace ZalneVio.MorePlugin
             this.txtRemark.BackColor = base.Theme.GetResToColor("theme_common_content_bgcolor");
             base.SetTheme();
         }
+
+        /// <summary>
+        /// 输入面板与其中文本框的配色（与系统设置页相同）
+        /// </summary>
+        private void SetControlTextBoxsStyle(CommonPanel control)
+        {
+            control.MouseEnterCursorChnange = false;
+            control.BackColor = base.Theme.GetResToColor("theme_common_operation_control_bgcolor");
+            control.ForeColor = base.Theme.GetResToColor("theme_common_operation_control_font_color");
+            for (int i = 0; i < control.Controls.Count; i++)
+            {
+                if (control.Controls[i] is TextBoxEx textBoxEx)
+                {
+                    textBoxEx.BackColor = control.BackColor;
+                    textBoxEx.ForeColor = control.ForeColor;
+                    textBoxEx.InputTextColor = control.ForeColor;
+                }
+            }
+        }
         #endregion
 
         #region 确定按钮

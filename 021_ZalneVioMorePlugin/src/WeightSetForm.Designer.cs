@@ -150,7 +150,7 @@ namespace ZalneVio.MorePlugin
             this.cbbDeviceName.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(77)))), ((int)(((byte)(77)))), ((int)(((byte)(77)))));
             this.cbbDeviceName.GTextPoint = new System.Drawing.Point(19, 8);
             this.cbbDeviceName.Icon = null;
-            this.cbbDeviceName.IconDrawType = Controls.IconDrawTypeEnum.Both;
+            this.cbbDeviceName.IconDrawType = ZalneVio.Controls.IconDrawTypeEnum.Both;
             this.cbbDeviceName.IconPoint = new System.Drawing.Point(0, 0);
             this.cbbDeviceName.Location = new System.Drawing.Point(37, 20);
             this.cbbDeviceName.MouseEnterBackColorChange = false;
@@ -181,7 +181,7 @@ namespace ZalneVio.MorePlugin
             this.cbbComList.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(77)))), ((int)(((byte)(77)))), ((int)(((byte)(77)))));
             this.cbbComList.GTextPoint = new System.Drawing.Point(52, 8);
             this.cbbComList.Icon = null;
-            this.cbbComList.IconDrawType = Controls.IconDrawTypeEnum.Both;
+            this.cbbComList.IconDrawType = ZalneVio.Controls.IconDrawTypeEnum.Both;
             this.cbbComList.IconPoint = new System.Drawing.Point(0, 0);
             this.cbbComList.Location = new System.Drawing.Point(37, 74);
             this.cbbComList.MouseEnterBackColorChange = false;
@@ -212,7 +212,7 @@ namespace ZalneVio.MorePlugin
             this.cbbBaudRate.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(77)))), ((int)(((byte)(77)))), ((int)(((byte)(77)))));
             this.cbbBaudRate.GTextPoint = new System.Drawing.Point(36, 8);
             this.cbbBaudRate.Icon = null;
-            this.cbbBaudRate.IconDrawType = Controls.IconDrawTypeEnum.Both;
+            this.cbbBaudRate.IconDrawType = ZalneVio.Controls.IconDrawTypeEnum.Both;
             this.cbbBaudRate.IconPoint = new System.Drawing.Point(0, 0);
             this.cbbBaudRate.Location = new System.Drawing.Point(282, 74);
             this.cbbBaudRate.MouseEnterBackColorChange = false;
@@ -243,7 +243,7 @@ namespace ZalneVio.MorePlugin
             this.cbbStopBits.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(77)))), ((int)(((byte)(77)))), ((int)(((byte)(77)))));
             this.cbbStopBits.GTextPoint = new System.Drawing.Point(36, 8);
             this.cbbStopBits.Icon = null;
-            this.cbbStopBits.IconDrawType = Controls.IconDrawTypeEnum.Both;
+            this.cbbStopBits.IconDrawType = ZalneVio.Controls.IconDrawTypeEnum.Both;
             this.cbbStopBits.IconPoint = new System.Drawing.Point(0, 0);
             this.cbbStopBits.Location = new System.Drawing.Point(282, 128);
             this.cbbStopBits.MouseEnterBackColorChange = false;
@@ -274,7 +274,7 @@ namespace ZalneVio.MorePlugin
             this.cbbDataBits.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(77)))), ((int)(((byte)(77)))), ((int)(((byte)(77)))));
             this.cbbDataBits.GTextPoint = new System.Drawing.Point(36, 8);
             this.cbbDataBits.Icon = null;
-            this.cbbDataBits.IconDrawType = Controls.IconDrawTypeEnum.Both;
+            this.cbbDataBits.IconDrawType = ZalneVio.Controls.IconDrawTypeEnum.Both;
             this.cbbDataBits.IconPoint = new System.Drawing.Point(0, 0);
             this.cbbDataBits.Location = new System.Drawing.Point(37, 128);
             this.cbbDataBits.MouseEnterBackColorChange = false;
@@ -305,7 +305,7 @@ namespace ZalneVio.MorePlugin
             this.cbbQuickWight.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(77)))), ((int)(((byte)(77)))), ((int)(((byte)(77)))));
             this.cbbQuickWight.GTextPoint = new System.Drawing.Point(19, 8);
             this.cbbQuickWight.Icon = null;
-            this.cbbQuickWight.IconDrawType = Controls.IconDrawTypeEnum.Both;
+            this.cbbQuickWight.IconDrawType = ZalneVio.Controls.IconDrawTypeEnum.Both;
             this.cbbQuickWight.IconPoint = new System.Drawing.Point(0, 0);
             this.cbbQuickWight.Location = new System.Drawing.Point(282, 182);
             this.cbbQuickWight.MouseEnterBackColorChange = false;
@@ -336,7 +336,7 @@ namespace ZalneVio.MorePlugin
             this.cbbParity.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(77)))), ((int)(((byte)(77)))), ((int)(((byte)(77)))));
             this.cbbParity.GTextPoint = new System.Drawing.Point(36, 8);
             this.cbbParity.Icon = null;
-            this.cbbParity.IconDrawType = Controls.IconDrawTypeEnum.Both;
+            this.cbbParity.IconDrawType = ZalneVio.Controls.IconDrawTypeEnum.Both;
             this.cbbParity.IconPoint = new System.Drawing.Point(0, 0);
             this.cbbParity.Location = new System.Drawing.Point(37, 182);
             this.cbbParity.MouseEnterBackColorChange = false;
@@ -367,7 +367,7 @@ namespace ZalneVio.MorePlugin
             this.cbbSeriesWeight.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(77)))), ((int)(((byte)(77)))), ((int)(((byte)(77)))));
             this.cbbSeriesWeight.GTextPoint = new System.Drawing.Point(19, 8);
             this.cbbSeriesWeight.Icon = null;
-            this.cbbSeriesWeight.IconDrawType = Controls.IconDrawTypeEnum.Both;
+            this.cbbSeriesWeight.IconDrawType = ZalneVio.Controls.IconDrawTypeEnum.Both;
             this.cbbSeriesWeight.IconPoint = new System.Drawing.Point(0, 0);
             this.cbbSeriesWeight.Location = new System.Drawing.Point(282, 235);
             this.cbbSeriesWeight.MouseEnterBackColorChange = false;
@@ -399,7 +399,7 @@ namespace ZalneVio.MorePlugin
             this.cbbAutoOk.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(77)))), ((int)(((byte)(77)))), ((int)(((byte)(77)))));
             this.cbbAutoOk.GTextPoint = new System.Drawing.Point(19, 8);
             this.cbbAutoOk.Icon = null;
-            this.cbbAutoOk.IconDrawType = Controls.IconDrawTypeEnum.Both;
+            this.cbbAutoOk.IconDrawType = ZalneVio.Controls.IconDrawTypeEnum.Both;
             this.cbbAutoOk.IconPoint = new System.Drawing.Point(0, 0);
             this.cbbAutoOk.Location = new System.Drawing.Point(37, 235);
             this.cbbAutoOk.MouseEnterBackColorChange = false;
@@ -442,7 +442,7 @@ namespace ZalneVio.MorePlugin
             this.btnTest.ForeColor = System.Drawing.Color.White;
             this.btnTest.GTextPoint = new System.Drawing.Point(8, 10);
             this.btnTest.Icon = null;
-            this.btnTest.IconDrawType = Controls.IconDrawTypeEnum.Both;
+            this.btnTest.IconDrawType = ZalneVio.Controls.IconDrawTypeEnum.Both;
             this.btnTest.IconPoint = new System.Drawing.Point(0, 0);
             this.btnTest.Location = new System.Drawing.Point(84, 15);
             this.btnTest.MouseEnterBackColorChange = false;
@@ -471,7 +471,7 @@ namespace ZalneVio.MorePlugin
             this.cbbWeighPluginAIType.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(77)))), ((int)(((byte)(77)))), ((int)(((byte)(77)))));
             this.cbbWeighPluginAIType.GTextPoint = new System.Drawing.Point(3, 8);
             this.cbbWeighPluginAIType.Icon = null;
-            this.cbbWeighPluginAIType.IconDrawType = Controls.IconDrawTypeEnum.Both;
+            this.cbbWeighPluginAIType.IconDrawType = ZalneVio.Controls.IconDrawTypeEnum.Both;
             this.cbbWeighPluginAIType.IconPoint = new System.Drawing.Point(0, 0);
             this.cbbWeighPluginAIType.Location = new System.Drawing.Point(37, 289);
             this.cbbWeighPluginAIType.MouseEnterBackColorChange = false;
@@ -502,7 +502,7 @@ namespace ZalneVio.MorePlugin
             this.btnWeighAISet.ForeColor = System.Drawing.Color.White;
             this.btnWeighAISet.GTextPoint = new System.Drawing.Point(50, 7);
             this.btnWeighAISet.Icon = null;
-            this.btnWeighAISet.IconDrawType = Controls.IconDrawTypeEnum.Both;
+            this.btnWeighAISet.IconDrawType = ZalneVio.Controls.IconDrawTypeEnum.Both;
             this.btnWeighAISet.IconPoint = new System.Drawing.Point(0, 0);
             this.btnWeighAISet.Location = new System.Drawing.Point(361, 289);
             this.btnWeighAISet.MouseEnterBackColorChange = false;
@@ -530,7 +530,7 @@ namespace ZalneVio.MorePlugin
             this.panelScreenImageSize.Font = new System.Drawing.Font("微软雅黑", 10F, System.Drawing.FontStyle.Bold);
             this.panelScreenImageSize.GTextPoint = new System.Drawing.Point(4, 0);
             this.panelScreenImageSize.Icon = null;
-            this.panelScreenImageSize.IconDrawType = Controls.IconDrawTypeEnum.Both;
+            this.panelScreenImageSize.IconDrawType = ZalneVio.Controls.IconDrawTypeEnum.Both;
             this.panelScreenImageSize.IconPoint = new System.Drawing.Point(0, 0);
             this.panelScreenImageSize.Location = new System.Drawing.Point(502, 20);
             this.panelScreenImageSize.MouseEnterBackColorChange = false;

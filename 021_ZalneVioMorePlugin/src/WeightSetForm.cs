@@ -316,13 +316,13 @@ namespace ZalneVio.MorePlugin
             {
                 switch (tempType)
                 {
-                    case WeightDeviceTypeEnumcs.Haorun12:
+                    case WeightDeviceTypeEnumcs.HS_P11:
                         MessageBoxEx.ShowMessage("设置浩顺专用协议方法", "长按设置，进入set1，按两次去皮，看到set3，按设置进入Pn(n=1到12)，通过按去皮改成P11，按设置确认，按置零退出设置");
                         break;
-                    case WeightDeviceTypeEnumcs.Nikes:
+                    case WeightDeviceTypeEnumcs.NAIKESI_NS_3U_ACS:
                         MessageBoxEx.ShowMessage("耐克斯协议设置方法", "输入5271388-点数量键-点去皮键-点累计键，重量栏显示P-1，单价栏是协议编号-根据编号点数字键修改-点存储键保存-点击去皮键快速退出；0：耐克斯；1：OS2X；2：大华G协议 3：大华H协议4：PS1");
                         break;
-                    case WeightDeviceTypeEnumcs.Wintech:
+                    case WeightDeviceTypeEnumcs.ZK_WINTEC:
                         MessageBoxEx.ShowMessage("中科-英泰(WINTEC)", "提示：如果遇到设置后无法取重，请重启软件后重试；驱动默认为S373，COM6，如为其他型号，请联系系统管理员；");
                         break;
                     default:
@@ -342,7 +342,7 @@ namespace ZalneVio.MorePlugin
                 WeightDeviceTypeEnumcs tempType;
                 if (Enum.TryParse(_weightDeviceTypes[weightDeviceName], out tempType))
                 {
-                    var tempList = new List<WeightDeviceTypeEnumcs>() { WeightDeviceTypeEnumcs.Haorun12, WeightDeviceTypeEnumcs.Nikes, WeightDeviceTypeEnumcs.Wintech };
+                    var tempList = new List<WeightDeviceTypeEnumcs>() { WeightDeviceTypeEnumcs.HS_P11, WeightDeviceTypeEnumcs.NAIKESI_NS_3U_ACS, WeightDeviceTypeEnumcs.ZK_WINTEC };
                     if (tempList.Any(t => t == tempType))
                     {
                         // The narrower width (37 + 459 = 496) keeps the combo clear of the "？"
@@ -470,10 +470,11 @@ namespace ZalneVio.MorePlugin
                 form.AIConfig.AIType = (PluginAITypeEnum)Enum.Parse(typeof(PluginAITypeEnum), fomType);
 
                 // The simulated device is swapped for ThreeD before saving for AI setup. This swap
-                // stays in _weightConfig if the dialog is later confirmed.
-                if (_weightConfig.DeviceName.Equals(WeightDeviceTypeEnumcs.Simulated.ToString()))
+                // stays in _weightConfig if the dialog is later confirmed. Neither device is a
+                // member of WeightDeviceTypeEnumcs in this version, so they are named as text.
+                if (_weightConfig.DeviceName.Equals("Simulated"))
                 {
-                    _weightConfig.DeviceName = WeightDeviceTypeEnumcs.ThreeD.ToString();
+                    _weightConfig.DeviceName = "ThreeD";
                 }
 
                 WeighConfig.SaveWeightConfig(_weightConfig);

@@ -303,6 +303,10 @@ namespace ZalneVio.Stubs.PosServer.Routes
                 line["ProductId"] = product.Long("Id");
                 line["StandardId"] = line.Long("StandardId");
                 line["ProductInfo"] = ProductInfo(r, product);
+                if (!(line.Get("SequenceNumberArray") is JArray))
+                {
+                    line["SequenceNumberArray"] = new JArray();
+                }
                 var stock = StockRow(r, session, line.Long("ShopId"), doc.Long("WhsId"), line.Long("StandardId"), false);
                 var costPrice = stock != null ? stock.Dec("CostPrice") : Standard(r, line.Long("StandardId")).Dec("BuyingPrice");
                 line["CostPrice"] = line.Get("ImplementCostPrice") != null && line.Dec("ImplementCostPrice") > 0 ? line.Dec("ImplementCostPrice") : costPrice;

@@ -1,0 +1,576 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+using ZalneVio.CommonData;
+using ZalneVio.CommonEntitys;
+using ZalneVio.CommonLibrary;
+using ZalneVio.Controls;
+using ZalneVio.Entitys.ClientEntity;
+using ZalneVio.Entitys.NetworkEntity;
+using ZalneVio.ErpPlugin;
+using ZalneVio.InterfaceCore.DatabaseService;
+using ZalneVio.InterfaceCore.NetworkService;
+using ZalneVio.Resources;
+using ZalneVio.Services;
+
+namespace ZalneVio.Tests
+{
+    /// <summary>
+    /// The ERP page (017) on the seeded demo store, behind the expiry check: the server stand-in is
+    /// started on a free port, the POS is bound, the base data downloaded and admin signed in as the
+    /// start does after CheckServerState; then the page's own screens are driven the way their
+    /// buttons are. The local database, the machine id and the print output go to temp folders.
+    /// </summary>
+    public sealed class ErpStandIn : IDisposable
+    {
+        private readonly Process _server;
+        private readonly string _temp;
+        private readonly string _backup;
+        private readonly Thread _uiThread;
+        private Form _uiForm;
+        private readonly ManualResetEventSlim _uiReady = new ManualResetEventSlim();
+
+        /// <summary>Server stand-in URL.</summary>
+        public string Url { get; private set; }
+
+        /// <summary>File the printer stand-in writes every job to.</summary>
+        public string PrintFile { get; private set; }
+
+        /// <summary>Texts of the message boxes the watcher closed (title and detail).</summary>
+        public List<string> Messages { get; } = new List<string>();
+
+        /// <summary>Answer the watcher gives to question boxes.</summary>
+        public bool AnswerQuestions { get; set; } = true;
+
+        /// <summary>Handles one other modal dialog the watcher finds (return true when handled).</summary>
+        public Func<Form, bool> DialogHandler { get; set; }
+
+        static ErpStandIn()
+        {
+            // The plugin builds into Plugins/ (as the program loads it); the tests find it there.
+            AppDomain.CurrentDomain.AssemblyResolve += (s, e) =>
+            {
+                var file = Path.Combine(GlobalField.PluginsPath, new AssemblyName(e.Name).Name + ".dll");
+                return File.Exists(file) ? Assembly.LoadFrom(file) : null;
+            };
+        }
+
+        public ErpStandIn()
+        {
+            _temp = Path.Combine(Path.GetTempPath(), "erp-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(_temp);
+            _backup = Path.Combine(_temp, "backup");
+            Directory.CreateDirectory(_backup);
+            MoveAway(Path.GetDirectoryName(GlobalField.CalmebexDataBasePath), Path.Combine(_backup, "CalmebexData"));
+            MoveAway(GlobalField.ZalneVioGuidPath, Path.Combine(_backup, "ZalneVioGuid.txt"));
+            MoveAway(GlobalField.AppConfigFilePath, Path.Combine(_backup, "ClientConfig.xml"));
+            PrintFile = Path.Combine(_temp, "printer-output.txt");
+            Environment.SetEnvironmentVariable("BILLPRINTER_OUTPUT", PrintFile);
+
+            var exe = Path.Combine(GlobalField.AppPath, "..", "stubs", "PosServer", "PosServer.exe");
+            _server = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" --port 0 --work \"{Path.Combine(_temp, "server")}\"")
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true
+            });
+            var line = _server.StandardOutput.ReadLine() ?? string.Empty;
+            Url = line.Substring(line.IndexOf("http", StringComparison.Ordinal)).TrimEnd('/');
+            Environment.SetEnvironmentVariable(ServerHostSetting.VariableName, Url);
+
+            _uiThread = new Thread(() =>
+            {
+                _uiForm = new Form { ShowInTaskbar = false, WindowState = FormWindowState.Minimized };
+                _uiForm.Load += (s, e) => _uiReady.Set();
+                var watcher = new System.Windows.Forms.Timer { Interval = 150 };
+                watcher.Tick += (s, e) => CloseDialogs();
+                watcher.Start();
+                Application.Run(_uiForm);
+            });
+            _uiThread.SetApartmentState(ApartmentState.STA);
+            _uiThread.IsBackground = true;
+            _uiThread.Start();
+            _uiReady.Wait(TimeSpan.FromSeconds(30));
+
+            Ui(StartBehindTheExpiryCheck);
+        }
+
+        /// <summary>
+        /// What MainWindow.Loading does after CheckServerState (which always answers expired):
+        /// services, local configs, binding, the base data download, the server settings, and the
+        /// sign-in of admin the login form makes.
+        /// </summary>
+        private void StartBehindTheExpiryCheck()
+        {
+            CommonBasicData.AppConfig = new AppConfigEntity();
+            // MainWindow's request headers: the tenant and, once signed in, the bearer token.
+            IocService.BeforeNetworkRequest += (sender, e) =>
+            {
+                e.Headers.Add("ClientId", CommonBasicData.PosBindInfo?.TenancyName ?? string.Empty);
+                if (CommonBasicData.Token != null)
+                {
+                    e.Headers.Add(System.Net.HttpRequestHeader.Authorization, "Bearer " + CommonBasicData.Token.AccessToken);
+                }
+            };
+            IocService.RegisterNetworkServices();
+            IocService.RegisterDataBaseService();
+            CommonLocationConfigs.Theme = ThemeManager.GetTheme(CommonBasicData.AppConfig.CashierType);
+            CommonLocationConfigs.MainScreenSize = Screen.PrimaryScreen.Bounds.Size;
+            BaseDataHandle.LocationConfigDataHandle();
+
+            var pos = IocService.NetworkRequestAsync<IStorePosAPI, PosInfoEntity>(NetworkRequestEnum.BindPOS, new BindPosRequest
+            {
+                TenancyName = "demo",
+                StoreCode = "0001",
+                MachineName = "erp-test",
+                MachineMac = Guid.NewGuid().ToString().ToUpper()
+            }).Result;
+            File.WriteAllText(GlobalField.ZalneVioGuidPath, pos.MachineMac);
+            CommonBasicData.PosBindInfo = pos;
+            IocService.DBOperaion<IStorePosBLL>(DatabaseOperationEnum.Insert, pos);
+            CommonBasicData.IsDockingErp = pos.ErpType != (int)ERPType.None;
+            CommonBasicData.NetworkState = true;
+
+            var baseDatas = ServerDataReceive.BaseDataHandle(false);
+            BaseDataHandle.ServerConfigDataHandle(BaseDataHandle.GetBaseData<List<PosSettingEntity>>(baseDatas));
+
+            BaseDataHandle.ProjectDataHandle(baseDatas);
+            BaseDataHandle.PaymentWayDataHandle(baseDatas);
+            BaseDataHandle.ProductDataHandle(baseDatas);
+            var admin = IocService.DBOperaion<IUserInfoBLL, List<UserInfoEntity>>(DatabaseOperationEnum.SelectList).First(u => u.UserName == "admin");
+            BaseDataHandle.KeyboardsDataHandle(admin.Id, out var clearedKeys);
+            UserPermission.UserPermissionList = admin.Permission.Split(',').ToList();
+            CommonBasicData.Token = IocService.NetworkRequestAsync<ISystemAPI, AuthenticateResponse>(NetworkRequestEnum.Authenticate, new AuthenticateRequest
+            {
+                TenantId = pos.TenantId,
+                ClientPosBindId = pos.Id,
+                UserName = "admin",
+                Password = "admin123"
+            }).Result;
+            CommonBasicData.UserInfo = admin;
+        }
+
+        /// <summary>
+        /// Runs on the UI thread (modal dialogs shown there are handled by the watcher). A step that
+        /// does not end within a minute fails with the dialogs then open, which are closed.
+        /// </summary>
+        public void Ui(Action action)
+        {
+            Exception error = null;
+            var done = new ManualResetEventSlim();
+            _uiForm.BeginInvoke(new Action(() =>
+            {
+                try { action(); }
+                catch (Exception e) { error = e; }
+                finally { done.Set(); }
+            }));
+            if (!done.Wait(TimeSpan.FromSeconds(60)))
+            {
+                var open = new List<string>();
+                _uiForm.Invoke(new Action(() =>
+                {
+                    foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f != _uiForm && f.Modal).ToList())
+                    {
+                        open.Add(form.GetType().Name + " " + form.Text);
+                        form.DialogResult = DialogResult.Cancel;
+                    }
+                }));
+                throw new TimeoutException("UI step did not end; open dialogs: " + string.Join(", ", open));
+            }
+            if (error != null)
+            {
+                throw new Exception("UI action failed", error);
+            }
+        }
+
+        public T Ui<T>(Func<T> func)
+        {
+            T result = default(T);
+            Ui(() => { result = func(); });
+            return result;
+        }
+
+        /// <summary>Lets the UI thread run for a while (timers, background loops' invokes).</summary>
+        public void Pump(int milliseconds)
+        {
+            var until = DateTime.Now.AddMilliseconds(milliseconds);
+            while (DateTime.Now < until)
+            {
+                Ui(Application.DoEvents);
+                Thread.Sleep(50);
+            }
+        }
+
+        private void CloseDialogs()
+        {
+            foreach (var form in Application.OpenForms.Cast<Form>().ToList())
+            {
+                if (form == _uiForm || !form.Modal || !form.Visible)
+                {
+                    continue;
+                }
+                if (form is MessageBoxEx box)
+                {
+                    var title = Field<Label>(box, "lblMsg")?.Text;
+                    var detail = Field<Label>(box, "lblOtherMsg")?.Text;
+                    lock (Messages) { Messages.Add(title + "|" + detail); }
+                    var question = Field<CommonPanel>(box, "btnCancel")?.Visible == true;
+                    box.DialogResult = question && !AnswerQuestions ? DialogResult.Cancel : DialogResult.OK;
+                    continue;
+                }
+                if (form is LoadingWaitForm)
+                {
+                    continue;
+                }
+                DialogHandler?.Invoke(form);
+            }
+        }
+
+        public static T Field<T>(object target, string name) where T : class
+        {
+            for (var type = target.GetType(); type != null; type = type.BaseType)
+            {
+                var field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+                if (field != null)
+                {
+                    return field.GetValue(target) as T;
+                }
+            }
+            return null;
+        }
+
+        public static object Call(object target, string name, params object[] args)
+        {
+            for (var type = target.GetType(); type != null; type = type.BaseType)
+            {
+                var method = type.GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly)
+                    .FirstOrDefault(m => m.Name == name && m.GetParameters().Length == args.Length);
+                if (method != null)
+                {
+                    return method.Invoke(target, args);
+                }
+            }
+            throw new MissingMethodException(target.GetType().Name, name);
+        }
+
+        private static void MoveAway(string path, string to)
+        {
+            if (Directory.Exists(path)) Directory.Move(path, to);
+            else if (File.Exists(path)) File.Move(path, to);
+        }
+
+        private static void MoveBack(string from, string path)
+        {
+            if (Directory.Exists(path)) Directory.Delete(path, true);
+            else if (File.Exists(path)) File.Delete(path);
+            if (Directory.Exists(from)) Directory.Move(from, path);
+            else if (File.Exists(from)) File.Move(from, path);
+        }
+
+        public void Dispose()
+        {
+            try { _uiForm?.Invoke(new Action(() => _uiForm.Close())); } catch { }
+            try { if (!_server.HasExited) _server.Kill(); } catch { }
+            Environment.SetEnvironmentVariable(ServerHostSetting.VariableName, null);
+            Environment.SetEnvironmentVariable("BILLPRINTER_OUTPUT", null);
+            MoveBack(Path.Combine(_backup, "CalmebexData"), Path.GetDirectoryName(GlobalField.CalmebexDataBasePath));
+            MoveBack(Path.Combine(_backup, "ZalneVioGuid.txt"), GlobalField.ZalneVioGuidPath);
+            MoveBack(Path.Combine(_backup, "ClientConfig.xml"), GlobalField.AppConfigFilePath);
+            try { Directory.Delete(_temp, true); } catch { }
+        }
+    }
+
+    /// <summary>
+    /// The jobs of the ERP page for the family the seeded ErpType (1, the default ERP) selects.
+    /// </summary>
+    public class ErpTests : IClassFixture<ErpStandIn>
+    {
+        private readonly ErpStandIn _erp;
+
+        public ErpTests(ErpStandIn erp)
+        {
+            _erp = erp;
+        }
+
+        /// <summary>The ERP page as MainWindow hosts it, switched to (buttons built, ERP settings read).</summary>
+        private Control OpenPage()
+        {
+            return _erp.Ui(() =>
+            {
+                var host = new Form { Size = new System.Drawing.Size(1280, 860), ShowInTaskbar = false };
+                var page = new ErpPageUI { Dock = DockStyle.Fill };
+                host.Controls.Add(page);
+                host.Show();
+                page.SwitchPluginHandle();
+                return page;
+            });
+        }
+
+        private void ClosePage(Control page)
+        {
+            _erp.Ui(() => page.FindForm()?.Close());
+        }
+
+        /// <summary>Clicks a control the way the user does (its Click handlers run).</summary>
+        private void Click(Control control)
+        {
+            _erp.Ui(() => ErpStandIn.Call(control, "OnClick", EventArgs.Empty));
+            _erp.Pump(300);
+        }
+
+        private static Control Find(Control root, string name)
+        {
+            return root.Controls.Find(name, true).FirstOrDefault();
+        }
+
+        /// <summary>The screen the page shows after a button.</summary>
+        private T Screen<T>(Control page) where T : class
+        {
+            _erp.Pump(500);
+            return ((ErpPageUI)page)._currentBusinessControl as T;
+        }
+
+        /// <summary>Types a bar code or product code in the search box and presses Enter.</summary>
+        private void Scan(Control screen, string code)
+        {
+            _erp.Ui(() =>
+            {
+                var search = ErpStandIn.Field<InputSearchTextBox>(screen, "txtSearch");
+                search.TextBoxText = code;
+                ErpStandIn.Call(screen, "ContentTextBox_KeyDown", search.ContentTextBox, new KeyEventArgs(Keys.Return));
+            });
+            _erp.Pump(200);
+        }
+
+        /// <summary>The cart lines of a document screen (BaseShowShoppingCartProductEntity).</summary>
+        private List<object> Cart(Control screen)
+        {
+            return _erp.Ui(() => ErpStandIn.Field<ShoppingCartProductListControl>(screen, "panelShoppingCart").Datas.Cast<object>().ToList());
+        }
+
+        /// <summary>Rows of a list screen's grid: the Tag of each row.</summary>
+        private List<T> Rows<T>(Control list) where T : class
+        {
+            return _erp.Ui(() => ErpStandIn.Field<DataGridViewEx>(list, "dataGrid").Rows.Cast<DataGridViewRow>().Select(r => r.Tag as T).Where(t => t != null).ToList());
+        }
+
+        /// <summary>Clicks a cell of a list screen's grid by column name.</summary>
+        private void ClickCell(Control list, int row, string column)
+        {
+            _erp.Ui(() =>
+            {
+                var grid = ErpStandIn.Field<DataGridViewEx>(list, "dataGrid");
+                grid.CurrentCell = grid[column, row];
+                ErpStandIn.Call(list, "DataGrid_CellClick", grid, new DataGridViewCellEventArgs(grid.Columns[column].Index, row));
+            });
+            _erp.Pump(300);
+        }
+
+        /// <summary>
+        /// Clicks a list row's "查看" and reads the detail dialog the list opens: the text of each
+        /// grid row (cells joined by |); the dialog is then closed.
+        /// </summary>
+        private List<string> OpenDetail(Control list, int row)
+        {
+            List<string> lines = null;
+            _erp.DialogHandler = form =>
+            {
+                if (!(form is CalmebexGridModelDetailForm)) return false;
+                lines = ErpStandIn.Field<DataGridViewEx>(form, "dataGrid").Rows.Cast<DataGridViewRow>()
+                    .Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)))).ToList();
+                form.Close();
+                return true;
+            };
+            try
+            {
+                ClickCell(list, row, "operation");
+                _erp.Pump(300);
+            }
+            finally
+            {
+                _erp.DialogHandler = null;
+            }
+            return lines;
+        }
+
+        [Fact]
+        public void DemandGoodsOrder_WithTwoProducts_IsPostedListedAndOpened()
+        {
+            var page = OpenPage();
+            try
+            {
+                Click(Find(page, "DemandGoodsOrder"));
+                var order = Screen<CalmebexDemandGoodsOrderControl>(page);
+                Assert.NotNull(order);
+                Scan(order, "6900000000014");
+                Scan(order, "6900000000021");
+                Assert.Equal(2, Cart(order).Count);
+
+                var printedBefore = File.Exists(_erp.PrintFile) ? File.ReadAllText(_erp.PrintFile).Length : 0;
+                Click(ErpStandIn.Field<Control>(order, "btnPost"));
+                _erp.Pump(1500);
+                Assert.Empty(Cart(order));
+
+                _erp.Ui(() => order.ExitBusiness());
+                Click(Find(page, "DemandGoodsOrderList"));
+                var list = Screen<CalmebexDemandGoodsOrderListControl>(page);
+                var bills = Rows<DemandGoodsOrderResponse>(list);
+                var bill = Assert.Single(bills);
+                Assert.Equal(ErpBillState.Bookkeeping, bill.BillState);
+                Assert.StartsWith("YHD-", bill.BillCode);
+
+                var openedLines = OpenDetail(list, 0);
+                Assert.NotNull(openedLines);
+                Assert.Equal(2, openedLines.Count);
+                Assert.Contains(openedLines, l => l.Contains("可口可乐330ml"));
+                Assert.Contains(openedLines, l => l.Contains("矿泉水550ml"));
+
+                var printed = File.ReadAllText(_erp.PrintFile).Substring(printedBefore);
+                Assert.Contains(bill.BillCode, printed);
+            }
+            finally
+            {
+                ClosePage(page);
+            }
+        }
+
+        [Fact]
+        public void StockLoseBill_SavedAsDraft_IsShownInItsListAndReopens()
+        {
+            var page = OpenPage();
+            try
+            {
+                Click(Find(page, "LoseOrder"));
+                var lose = Screen<CalmebexStockLoseBillControl>(page);
+                Scan(lose, "6900000000038");
+                Assert.Single(Cart(lose));
+                Click(ErpStandIn.Field<Control>(lose, "btnDraft"));
+                _erp.Pump(1000);
+                Assert.Empty(Cart(lose));
+
+                _erp.Ui(() => lose.ExitBusiness());
+                Click(Find(page, "LoseOrderList"));
+                var list = Screen<CalmebexStockLoseBillListControl>(page);
+                var rows = Rows<StockLoseOrderResponse>(list);
+                var draft = rows.Single(r => r.BillState == ErpBillState.Draft);
+                Assert.StartsWith("BSD-", draft.BillCode);
+                Assert.Equal(1m, draft.Qty);
+
+                // The list opens the saved bill with its line.
+                var lines = OpenDetail(list, rows.IndexOf(draft));
+                Assert.Contains(Assert.Single(lines), "全麦面包");
+            }
+            finally
+            {
+                ClosePage(page);
+            }
+        }
+
+        [Fact]
+        public void StockLoseBill_PostedBeyondTheStock_IsRefusedByTheStockControl_AndPostsWithinIt()
+        {
+            var page = OpenPage();
+            try
+            {
+                Click(Find(page, "LoseOrder"));
+                var lose = Screen<CalmebexStockLoseBillControl>(page);
+                Scan(lose, "6900000000045");
+                var line = (BaseShowShoppingCartProductEntity)Assert.Single(Cart(lose));
+                line.Qty = 51; // the seed holds 50 in the store's warehouse
+
+                _erp.Messages.Clear();
+                Click(ErpStandIn.Field<Control>(lose, "btnPost"));
+                _erp.Pump(1500);
+                Assert.Contains(_erp.Messages, m => m.StartsWith("负库存出库校验错误") && m.Contains("原味薯片") && m.Contains("库存不足"));
+                Assert.Single(Cart(lose));
+
+                line.Qty = 5;
+                Click(ErpStandIn.Field<Control>(lose, "btnPost"));
+                _erp.Pump(1500);
+                Assert.Empty(Cart(lose));
+
+                _erp.Ui(() => lose.ExitBusiness());
+                Click(Find(page, "LoseOrderList"));
+                var posted = Rows<StockLoseOrderResponse>(Screen<CalmebexStockLoseBillListControl>(page)).Single(r => r.BillState == ErpBillState.Bookkeeping);
+                Assert.Equal(5m, posted.Qty);
+            }
+            finally
+            {
+                ClosePage(page);
+            }
+        }
+
+        /// <summary>
+        /// The price and stock control rules a posting rests on (BaseCalmebexBusinessControl.
+        /// VerifyBillHandle on the server's check): what each control setting does with a line that
+        /// fails it, and the answer given to its question.
+        /// </summary>
+        [Theory]
+        [InlineData("stock", 2, true, false, "负库存出库校验错误")]
+        [InlineData("stock", 1, false, false, "确定负库存出库")]
+        [InlineData("stock", 1, true, true, "确定负库存出库")]
+        [InlineData("price", 2, true, false, "商品单价为0，不允许记账")]
+        [InlineData("price", 1, false, false, "商品单价为0，是否继续？")]
+        [InlineData("price", 1, true, true, "商品单价为0，是否继续？")]
+        [InlineData("none", 2, true, true, null)]
+        public void PostingCheck_ControlSettings_DecideWhetherAFailingLinePosts(string rule, int control, bool answer, bool posts, string message)
+        {
+            var verify = new VerifyBeforeSavePostOutput
+            {
+                IsAllPricePass = rule != "price",
+                IsAllQtyPass = rule != "stock",
+                IsAllCostPass = true,
+                IsAllOriginalOrderQtyPass = true,
+                IsCustomerCreditPass = true,
+                IsAllBatchNoProductionDueDatePass = true,
+                IsMaxBuyingPricePass = true,
+                IsMinWholesalePricePass = true,
+                ZeroPriceControl = (ZeroPriceControlType)control,
+                StockQtyControl = (StockQtyControlType)control,
+                VerifyResults = new List<VerifyBillSerialResultItemDTO>
+                {
+                    new VerifyBillSerialResultItemDTO { RowKey = "1", ProductName = "可口可乐330ml", IsPricePass = rule != "price", IsQtyPass = rule != "stock", IsCostPass = true }
+                }
+            };
+            _erp.Messages.Clear();
+            _erp.AnswerQuestions = answer;
+            try
+            {
+                var result = _erp.Ui(() =>
+                {
+                    using (var screen = new CalmebexStockLoseBillControl())
+                    {
+                        return screen.VerifyBillHandle(ErpBillTypeEnum.BSD, verify);
+                    }
+                });
+                Assert.Equal(posts, !(result is bool b) || b);
+                if (message == null) Assert.Empty(_erp.Messages);
+                else Assert.Contains(_erp.Messages, m => m.StartsWith(message) && m.Contains("可口可乐330ml"));
+            }
+            finally
+            {
+                _erp.AnswerQuestions = true;
+            }
+        }
+
+        [Fact]
+        public void ErpPage_OnTheSeededStore_OpensWithTheDefaultErpScreens()
+        {
+            var buttons = _erp.Ui(() =>
+            {
+                var page = new ErpPageUI();
+                page.Size = new System.Drawing.Size(1200, 800);
+                page.SwitchPluginHandle();
+                return page.Controls.OfType<Control>().SelectMany(c => c.Controls.Cast<Control>()).SelectMany(g => g.Controls.Cast<Control>()).Select(b => b.Name).ToList();
+            });
+            Assert.Contains("DemandGoodsOrder", buttons);
+            Assert.Contains("LoseOrderList", buttons);
+        }
+    }
+}

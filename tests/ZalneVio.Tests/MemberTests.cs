@@ -1,0 +1,741 @@
+using System;
+using System.Collections;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+using ZalneVio.CommonData;
+using ZalneVio.CommonEntitys;
+using ZalneVio.CommonLibrary;
+using ZalneVio.Controls;
+using ZalneVio.Entitys.ClientEntity;
+using ZalneVio.Entitys.NetworkEntity;
+using ZalneVio.InterfaceCore.DatabaseService;
+using ZalneVio.InterfaceCore.NetworkService;
+using ZalneVio.MemberPlugin;
+using ZalneVio.Services;
+using ZalneVio.StartupForm;
+
+namespace ZalneVio.Tests
+{
+    /// <summary>
+    /// The member plugin stays in Plugins/, where MainWindow loads it from; the tests resolve it from
+    /// there as soon as this assembly loads. (Mono resolves the plugin's types in the cached
+    /// delegates of MemberTests' lambdas when it first loads their closure class, which may come
+    /// before any fixture runs.)
+    /// </summary>
+    internal static class MemberPluginResolver
+    {
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void Register()
+        {
+            AppDomain.CurrentDomain.AssemblyResolve += Resolve;
+        }
+
+        private static Assembly Resolve(object sender, ResolveEventArgs args)
+        {
+            var name = new AssemblyName(args.Name).Name;
+            var path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Plugins", name + ".dll");
+            return name == "ZalneVio.MemberPlugin" && File.Exists(path) ? Assembly.LoadFrom(path) : null;
+        }
+    }
+
+    /// <summary>
+    /// The member page (020 MemberPageUI) and its forms, from behind the expiry check, against the
+    /// server stand-in: each job goes through the page's own operation (the method its button runs),
+    /// the forms it opens are filled and confirmed through their own handlers, and the result is read
+    /// back from the server.
+    /// </summary>
+    public class MemberTests : IClassFixture<MemberTests.BehindExpiryCheck>
+    {
+        private readonly BehindExpiryCheck _app;
+
+        public MemberTests(BehindExpiryCheck app)
+        {
+            _app = app;
+        }
+
+        #region jobs
+
+        [Fact]
+        public void Member_IsCreatedOnTheCardForm_AndFoundByPhoneWithItsInfo()
+        {
+            _app.Ui.Run(() =>
+            {
+                using (var page = new PageHost())
+                using (var dialogs = new Dialogs())
+                {
+                    dialogs.On<CreateMemberCardForm>(f =>
+                    {
+                        Set(f, "txtMemberName", "赵六");
+                        Set(f, "txtPhone", "13911110001");
+                        Ok(f);
+                    });
+                    dialogs.Answer = msg => false; // "办卡成功，是否立即储值？" -> no
+                    page.Run("CreateCard_Click", null, EventArgs.Empty);
+
+                    var created = _app.Member("13911110001");
+                    Assert.Equal("赵六", created.PersonName);
+                    Assert.Equal(0m, created.MemberUser.LeftMoney);
+                    Assert.Equal("赵六", page.Label("lblUserName"));
+
+                    page.Search("13911110001");
+                    Assert.Equal("赵六", page.Label("lblUserName"));
+                    Assert.Equal(created.MemberUser.CardNumber, page.Label("lblMemberCardId"));
+                }
+            });
+        }
+
+        [Fact]
+        public void Member_InfoPasswordLevelAndCardState_AreChangedThroughTheirForms()
+        {
+            _app.Ui.Run(() =>
+            {
+                var phone = _app.NewMember("钱七");
+                using (var page = new PageHost())
+                using (var dialogs = new Dialogs())
+                {
+                    page.Search(phone);
+
+                    dialogs.On<UpdateMemberInfoForm>(f => { Set(f, "txtRemark", "老客户"); Ok(f); });
+                    page.Operation(ModelTypeEnum.UpdataInfo);
+                    Assert.Equal("老客户", _app.Member(phone).Remark);
+
+                    dialogs.On<UpdatePasswordForm>(f => { Set(f, "txtOldPwd", "123456"); Set(f, "txtNewPwd", "888888"); Set(f, "txtRepPwd", "888888"); Ok(f); });
+                    page.Operation(ModelTypeEnum.UpdatePassword);
+                    Assert.True(_app.PasswordIs(phone, "888888"));
+
+                    dialogs.On<ResetPasswordForm>(Ok);
+                    page.Operation(ModelTypeEnum.ResetPassword);
+                    Assert.True(_app.PasswordIs(phone, "123456"));
+
+                    dialogs.On<LevelForm>(f => { Combo(f, "cmbLevel").SelectedIndex = 1; Ok(f); });
+                    page.Operation(ModelTypeEnum.Level);
+                    Assert.Equal("银卡会员", _app.Member(phone).MemberUser.MemberCardTypeLevel.LevelName);
+
+                    dialogs.On<OnOffCardForm>(Ok);
+                    page.Operation(ModelTypeEnum.CardOnOff);
+                    Assert.False(_app.Member(phone).IsActive);
+                    Assert.Equal("停用", page.Label("lblState"));
+                    dialogs.On<OnOffCardForm>(Ok);
+                    page.Operation(ModelTypeEnum.CardOnOff);
+                    Assert.True(_app.Member(phone).IsActive);
+                }
+            });
+        }
+
+        [Fact]
+        public void Recharge_Of100_RaisesTheBalance_ShowsItsHistory_AndPrintsAReceipt()
+        {
+            _app.Ui.Run(() =>
+            {
+                var phone = _app.NewMember("孙八");
+                using (var page = new PageHost())
+                using (var dialogs = new Dialogs())
+                {
+                    page.Search(phone);
+                    dialogs.On<StoredForm>(f =>
+                    {
+                        Field<RadioButton>(f, "radFreedom").Checked = true;
+                        Set(f, "txtStoredMoney", "100");
+                        Ok(f);
+                    });
+                    dialogs.Answer = msg => false; // "储值成功，是否立即结算？" -> no
+                    page.Operation(ModelTypeEnum.Stored);
+
+                    Assert.Equal(100m, _app.Member(phone).MemberUser.LeftMoney);
+                    Assert.Equal("100.00", page.Label("lblMoney"));
+
+                    var rows = new List<string>();
+                    dialogs.On<StoreHistoryForm>(f =>
+                    {
+                        var grid = Field<DataGridView>(f, "dataGrid");
+                        rows.AddRange(grid.Rows.Cast<DataGridViewRow>().Select(r => $"{r.Cells[2].Value}|{r.Cells[5].Value}|{r.Cells[8].Value}"));
+                        f.Close();
+                    });
+                    var stored = new StoredForm { MemberInfo = _app.Member(phone) };
+                    stored.Load += (s, e) => stored.BeginInvoke(new Action(() => Run(stored, "BtnStoredHistory_Click", null, EventArgs.Empty)));
+                    dialogs.On<StoredForm>(f => { });
+                    stored.Show();
+                    Pump(() => rows.Count > 0);
+                    stored.Close();
+                    Assert.Equal(new[] { "任意储值|100.00|100.00" }, rows);
+                    Assert.True(_app.Printed("会员储值") || _app.Printed("100.00"), "the recharge receipt reaches the printer stand-in");
+                }
+            });
+        }
+
+        [Fact]
+        public void PointsExchange_TakesTheProductsPointsFromTheMember()
+        {
+            _app.Ui.Run(() =>
+            {
+                var phone = _app.NewMember("周九");
+                _app.AddPoints(phone, 100);
+                using (var page = new PageHost())
+                using (var dialogs = new Dialogs())
+                {
+                    page.Search(phone);
+                    dialogs.On<PointExchangeForm>(f =>
+                    {
+                        // The plus button (column 7) of the first product: one 可口可乐 for 30 points.
+                        var grid = Field<DataGridView>(f, "dataGrid");
+                        Run(f, "DataGrid_CellClick", grid, new DataGridViewCellEventArgs(7, 0));
+                        Ok(f);
+                    });
+                    page.Operation(ModelTypeEnum.PointExchange);
+                    Assert.Equal(70m, _app.Member(phone).MemberUser.LeftPoint);
+                }
+            });
+        }
+
+        [Fact]
+        public void TallyCard_IsBought_AndConsumed_LeavingItsRemainingUses()
+        {
+            _app.Ui.Run(() =>
+            {
+                var phone = _app.NewMember("吴十");
+                using (var page = new PageHost())
+                using (var dialogs = new Dialogs())
+                {
+                    page.Search(phone);
+                    dialogs.On<BuyTallyCardForm>(f =>
+                    {
+                        ClickRow(f, r => (r.Tag as BuyTallyCardsResponse)?.Code == "CK001");
+                        Ok(f);
+                    });
+                    page.Operation(ModelTypeEnum.WouldBuy);
+                    var cards = _app.Cards(phone);
+                    Assert.Single(cards);
+                    Assert.Equal(10m, cards[0].SurplusTimes);
+
+                    dialogs.On<ConsumeTallyCardForm>(f =>
+                    {
+                        ClickRow(f, r => r.Tag is TallyCardsResponse);
+                        Ok(f);
+                    });
+                    dialogs.On<TallyCardConsumeCountForm>(f => { Field<TextBox>(f, "txtInput").Text = "3"; Ok(f); });
+                    page.Operation(ModelTypeEnum.WouldConsume);
+                    Assert.Equal(7m, _app.Cards(phone)[0].SurplusTimes);
+                }
+            });
+        }
+
+        #endregion
+
+        #region rules
+
+        [Fact]
+        public void CreateCard_WithoutPhone_IsRefusedWithItsMessage()
+        {
+            _app.Ui.Run(() =>
+            {
+                using (var dialogs = new Dialogs())
+                {
+                    var form = NewCreateForm();
+                    dialogs.On<CreateMemberCardForm>(f => { Set(f, "txtMemberName", "无手机"); Ok(f); Pump(() => dialogs.Tips.Count > 0); f.Close(); });
+                    form.ShowDialog();
+                    Assert.Contains("请输入正确的手机号码", dialogs.Tips);
+                }
+            });
+        }
+
+        [Fact]
+        public void PasswordChange_WithAWrongOldPassword_IsRefusedByTheServer()
+        {
+            _app.Ui.Run(() =>
+            {
+                var phone = _app.NewMember("郑一");
+                using (var dialogs = new Dialogs())
+                {
+                    var form = new UpdatePasswordForm { MemberInfo = _app.Member(phone) };
+                    Exception error = null;
+                    dialogs.On<UpdatePasswordForm>(f =>
+                    {
+                        Set(f, "txtOldPwd", "000000"); Set(f, "txtNewPwd", "1"); Set(f, "txtRepPwd", "1");
+                        try { Ok(f); } catch (Exception e) { error = e; }
+                        f.Close();
+                    });
+                    form.ShowDialog();
+                    Assert.Contains("原密码错误", error?.GetBaseException().Message ?? string.Empty);
+                    Assert.True(_app.PasswordIs(phone, "123456"));
+                }
+            });
+        }
+
+        #endregion
+
+        #region helpers
+
+        /// <summary>
+        /// Clicks the first row of the form's grid that matches (its CellClick handler).
+        /// </summary>
+        private static void ClickRow(Form form, Func<DataGridViewRow, bool> match)
+        {
+            var grid = Field<DataGridView>(form, "dataGrid");
+            var row = grid.Rows.Cast<DataGridViewRow>().First(match);
+            grid.CurrentCell = row.Cells[0];
+            Run(form, "DataGrid_CellClick", grid, new DataGridViewCellEventArgs(0, row.Index));
+        }
+
+        private static CreateMemberCardForm NewCreateForm()
+        {
+            var types = IocService.NetworkRequestAsync<IMemberAPI, List<MemberCardTypeEntity>>(NetworkRequestEnum.GetMemberCardTypes).Result;
+            var levels = IocService.NetworkRequestAsync<IMemberAPI, List<MemberCardTypeLevelEntity>>(NetworkRequestEnum.GetMemberCardTypeLevels).Result;
+            return new CreateMemberCardForm { InputMemberCardString = string.Empty, MemberCardTypes = types, MemberCardLevels = levels };
+        }
+
+        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+
+        private static T Field<T>(object owner, string name)
+        {
+            for (var t = owner.GetType(); t != null; t = t.BaseType)
+            {
+                var f = t.GetField(name, Any | BindingFlags.DeclaredOnly);
+                if (f != null) return (T)f.GetValue(owner);
+            }
+            throw new MissingFieldException(owner.GetType().Name, name);
+        }
+
+        private static object Run(object owner, string method, params object[] args)
+        {
+            for (var t = owner.GetType(); t != null; t = t.BaseType)
+            {
+                var m = t.GetMethods(Any | BindingFlags.DeclaredOnly).FirstOrDefault(x => x.Name == method && x.GetParameters().Length == args.Length);
+                if (m != null)
+                {
+                    try { return m.Invoke(owner, args); }
+                    catch (TargetInvocationException e) { ExceptionDispatchInfo.Capture(e.InnerException).Throw(); }
+                }
+            }
+            throw new MissingMethodException(owner.GetType().Name, method);
+        }
+
+        /// <summary>
+        /// Types into an input control of a form (its Content), as the keyboard would.
+        /// </summary>
+        private static void Set(object form, string control, string text)
+        {
+            var c = Field<object>(form, control);
+            c.GetType().GetProperty("Content").SetValue(c, text);
+        }
+
+        private static ComboBox Combo(object form, string control)
+        {
+            var c = Field<object>(form, control);
+            return (ComboBox)c.GetType().GetProperty("ComboBox").GetValue(c);
+        }
+
+        /// <summary>
+        /// The form's OK button (BtnOk_Click).
+        /// </summary>
+        private static void Ok(Form form)
+        {
+            Run(form, "BtnOk_Click", form, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Runs the message loop until the condition holds (at most 20 s).
+        /// </summary>
+        private static void Pump(Func<bool> done)
+        {
+            var until = DateTime.Now.AddSeconds(20);
+            while (!done() && DateTime.Now < until)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
+        /// <summary>
+        /// The member page as MainWindow joins it: created, sized to the screen area and switched to.
+        /// </summary>
+        private sealed class PageHost : IDisposable
+        {
+            // Typed as a control: a field of the plugin's type would be loaded with this class, before
+            // the fixture's resolver for Plugins/ can answer.
+            public readonly UserControl Page;
+            private readonly Form _host;
+
+            public PageHost()
+            {
+                _host = new Form { Size = new System.Drawing.Size(1280, 800), ShowInTaskbar = false };
+                Page = new MemberPageUI { Size = new System.Drawing.Size(1200, 760) };
+                _host.Controls.Add(Page);
+                _host.Show();
+                ((MemberPageUI)Page).SwitchPluginHandle();
+            }
+
+            public object Run(string method, params object[] args)
+            {
+                return MemberTests.Run(Page, method, args);
+            }
+
+            /// <summary>
+            /// Types the keyword into the search box and presses the search button.
+            /// </summary>
+            public void Search(string keyword)
+            {
+                var box = Field<object>(Page, "txtSearch");
+                box.GetType().GetProperty("TextBoxText").SetValue(box, keyword);
+                Run("SearchButton_Click", null, EventArgs.Empty);
+            }
+
+            /// <summary>
+            /// Presses the operation's button in the bar (ExecuteOrdinaryMethod by its name).
+            /// </summary>
+            public void Operation(ModelTypeEnum type)
+            {
+                var bar = Field<Control>(Page, "panelDownBar");
+                var button = bar.Controls[type.ToString()];
+                Assert.NotNull(button);
+                Run("ExecuteOrdinaryMethod", type.ToString());
+            }
+
+            public string Label(string name)
+            {
+                var c = Field<object>(Page, name);
+                return (string)c.GetType().GetProperty("TextContent").GetValue(c);
+            }
+
+            public void Dispose()
+            {
+                _host.Close();
+                _host.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// Answers the dialogs a job opens, from a timer of the UI thread: a form with a handler gets
+        /// it (once per shown form), a message box is recorded and answered (questions by
+        /// <see cref="Answer"/>, others with OK); common tips (tool tips) shown meanwhile are recorded.
+        /// </summary>
+        private sealed class Dialogs : IDisposable
+        {
+            private readonly System.Windows.Forms.Timer _timer = new System.Windows.Forms.Timer { Interval = 50 };
+            private readonly List<KeyValuePair<Type, Action<Form>>> _handlers = new List<KeyValuePair<Type, Action<Form>>>();
+            private readonly HashSet<Form> _seen = new HashSet<Form>();
+            public readonly List<string> Messages = new List<string>();
+            public readonly List<string> Tips = new List<string>();
+            public Func<string, bool> Answer = msg => true;
+
+            public Dialogs()
+            {
+                _timer.Tick += (s, e) => Tick();
+                _timer.Start();
+            }
+
+            /// <summary>
+            /// The next shown form of type T gets the handler (handlers are used in the order added).
+            /// </summary>
+            public void On<T>(Action<T> handler) where T : Form
+            {
+                _handlers.Add(new KeyValuePair<Type, Action<Form>>(typeof(T), f => handler((T)f)));
+            }
+
+            private void Tick()
+            {
+                foreach (var tip in VisibleTips())
+                {
+                    if (!Tips.Contains(tip)) Tips.Add(tip);
+                }
+                foreach (var form in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (!form.Visible || _seen.Contains(form)) continue;
+                    if (form is MessageBoxEx box)
+                    {
+                        _seen.Add(form);
+                        var text = Field<Control>(box, "lblMsg").Text + "|" + Field<Control>(box, "lblOtherMsg").Text;
+                        Messages.Add(text);
+                        var ok = Answer(text);
+                        form.BeginInvoke(new Action(() => form.DialogResult = ok ? DialogResult.OK : DialogResult.Cancel));
+                        continue;
+                    }
+                    var index = _handlers.FindIndex(h => h.Key == form.GetType());
+                    if (index < 0) continue;
+                    _seen.Add(form);
+                    var handler = _handlers[index].Value;
+                    _handlers.RemoveAt(index);
+                    form.BeginInvoke(new Action(() => handler(form)));
+                }
+            }
+
+            /// <summary>
+            /// Texts of the tool tips shown now (Mono keeps each tip in a ToolTipWindow control).
+            /// </summary>
+            private static IEnumerable<string> VisibleTips()
+            {
+                var hwnd = typeof(Control).Assembly.GetType("System.Windows.Forms.Hwnd");
+                var windows = hwnd?.GetField("windows", BindingFlags.Static | BindingFlags.NonPublic)?.GetValue(null) as Hashtable;
+                if (windows == null) yield break;
+                object[] keys;
+                lock (windows) keys = windows.Keys.Cast<object>().ToArray();
+                foreach (var key in keys)
+                {
+                    var control = key is IntPtr handle ? Control.FromHandle(handle) : null;
+                    if (control != null && control.GetType().Name == "ToolTipWindow" && control.Visible && !string.IsNullOrEmpty(control.Text))
+                    {
+                        yield return control.Text;
+                    }
+                }
+            }
+
+            public void Dispose()
+            {
+                _timer.Stop();
+                _timer.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// One UI thread for the class: forms are created and shown on it, jobs wait for it.
+        /// </summary>
+        public sealed class UiThread : IDisposable
+        {
+            private readonly BlockingCollection<Action> _work = new BlockingCollection<Action>();
+            private readonly Thread _thread;
+
+            public UiThread()
+            {
+                _thread = new Thread(() =>
+                {
+                    foreach (var action in _work.GetConsumingEnumerable()) action();
+                });
+                _thread.SetApartmentState(ApartmentState.STA);
+                _thread.IsBackground = true;
+                _thread.Start();
+            }
+
+            public void Run(Action action, int seconds = 180)
+            {
+                Exception error = null;
+                using (var done = new ManualResetEventSlim())
+                {
+                    _work.Add(() =>
+                    {
+                        try { action(); }
+                        catch (Exception e) { error = e; }
+                        finally { done.Set(); }
+                    });
+                    if (!done.Wait(seconds * 1000)) throw new TimeoutException("the UI thread did not finish the job");
+                }
+                if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
+            }
+
+            public void Dispose()
+            {
+                _work.CompleteAdding();
+            }
+        }
+
+        /// <summary>
+        /// The program started as far as MainWindow.Loading goes once the server's expiry check is
+        /// passed: bound, base data downloaded into a fresh local database, configuration and payment
+        /// ways read, signed in as admin. The server stand-in runs on a free port with a fresh store;
+        /// the program folder's local database and Config folder are put aside and back.
+        /// </summary>
+        public sealed class BehindExpiryCheck : IDisposable
+        {
+            public readonly UiThread Ui = new UiThread();
+            private PosServerFixture _server;
+            private readonly string _temp = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "member-" + Guid.NewGuid().ToString("N"))).FullName;
+            private readonly string[] _kept = { "CalmebexData", "Config" };
+            public string PrinterFile { get; private set; }
+
+            public BehindExpiryCheck()
+            {
+                try
+                {
+                    Begin();
+                }
+                catch
+                {
+                    Dispose();
+                    throw;
+                }
+            }
+
+            private void Begin()
+            {
+                foreach (var dir in _kept)
+                {
+                    var path = Path.Combine(GlobalField.AppPath, dir);
+                    if (Directory.Exists(path)) Directory.Move(path, Path.Combine(_temp, dir));
+                }
+                Directory.CreateDirectory(GlobalField.AppConfigPath);
+                PrinterFile = Path.Combine(_temp, "printer.txt");
+                Environment.SetEnvironmentVariable("BILLPRINTER_OUTPUT", PrinterFile);
+
+                _server = new PosServerFixture();
+
+                Ui.Run(Start);
+            }
+
+            /// <summary>
+            /// What Program.Main and MainWindow.Loading do, the expiry check (CheckServerState) left
+            /// out: it always refuses.
+            /// </summary>
+            private static void Start()
+            {
+                CommonBasicData.AppConfig = new AppConfigEntity();
+                ExtensionLibrary.SaveConfig(CommonBasicData.AppConfig, GlobalField.AppConfigFilePath);
+                CommonBasicData.MainThreadId = Thread.CurrentThread.ManagedThreadId;
+                IocService.BeforeNetworkRequest += Headers;
+                ProgramServices.RegisterNetworkServicesOnce();
+                Assert.True(IocService.NetworkRequestAsync<ISystemAPI, bool>(NetworkRequestEnum.CheckNetworkState).Result);
+                IocService.RegisterDataBaseService();
+                CommonLocationConfigs.Theme = ZalneVio.Resources.ThemeManager.GetTheme(CommonBasicData.AppConfig.CashierType);
+                CommonLocationConfigs.MainScreenSize = Screen.PrimaryScreen.Bounds.Size;
+                BaseDataHandle.LocationConfigDataHandle();
+
+                // Bind (BindForm.BindPOS, the form shown as Loading shows it), kept in the local
+                // database as Loading does.
+                using (var bind = new BindForm())
+                {
+                    bind.Show();
+                    Application.DoEvents();
+                    Set(bind, "txtBindCompany", "demo");
+                    Set(bind, "txtBindStore", "0001");
+                    Run(bind, "BindPOS");
+                }
+                Assert.NotNull(CommonBasicData.PosBindInfo);
+                IocService.DBOperaion<IStorePosBLL>(DatabaseOperationEnum.Insert, CommonBasicData.PosBindInfo);
+
+                // CheckServerDateTime, then the base data.
+                CommonBasicData.SyncServerTime(IocService.NetworkRequestAsync<ISystemAPI, DateTime>(NetworkRequestEnum.GetServerDateTime).Result);
+                var basedatas = ServerDataReceive.BaseDataHandle(false);
+                Assert.True(basedatas != null && basedatas.Count > 0, "base data downloaded");
+                CommonBasicData.PosBindInfo.IsGetBaseData = true;
+                IocService.DBOperaion<IStorePosBLL>(DatabaseOperationEnum.Update, CommonBasicData.PosBindInfo);
+                BaseDataHandle.ServerConfigDataHandle(BaseDataHandle.GetBaseData<List<PosSettingEntity>>(basedatas));
+                var users = IocService.DBOperaion<IUserInfoBLL, List<UserInfoEntity>>(DatabaseOperationEnum.SelectList);
+                BaseDataHandle.ProjectDataHandle(basedatas);
+                BaseDataHandle.PaymentWayDataHandle(basedatas);
+                BaseDataHandle.ProductDataHandle(basedatas);
+                DeviceManager.InitCardReader();
+                var superUser = users.Find(u => u.UserName.Equals("admin")) ?? users.First();
+                BaseDataHandle.KeyboardsDataHandle(superUser.Id, out _);
+
+                // Sign in (LoginForm.LoginPOS) as admin.
+                using (var login = new LoginForm { Users = users })
+                {
+                    login.Show();
+                    Application.DoEvents();
+                    Set(login, "txtLoginAccount", "admin");
+                    Set(login, "txtLoginPwd", "admin123");
+                    var protocol = Field<object>(login, "chkProtocol");
+                    protocol.GetType().GetProperty("IsChecked").SetValue(protocol, true);
+                    Run(login, "LoginPOS");
+                }
+                Assert.NotNull(CommonBasicData.UserInfo);
+            }
+
+            /// <summary>
+            /// MainWindow's request headers (IocService_BeforeNetworkRequest): the tenant and, once
+            /// signed in, the bearer token (set, not added, so another fixture's handler does not
+            /// double them).
+            /// </summary>
+            private static void Headers(object sender, BeforeNetworkEventArgs e)
+            {
+                var accountName = CommonBasicData.PosBindInfo?.TenancyName ?? string.Empty;
+                e.Headers["OcelotRequestId"] = accountName;
+                e.Headers["ClientId"] = accountName;
+                if (CommonBasicData.Token != null)
+                {
+                    e.Headers[System.Net.HttpRequestHeader.Authorization] = "Bearer " + CommonBasicData.Token.AccessToken;
+                }
+            }
+
+            /// <summary>
+            /// The server's member of a phone number (or card number).
+            /// </summary>
+            public MemberPersonEntity Member(string keyword)
+            {
+                return IocService.NetworkRequestAsync<IMemberAPI, MemberPersonEntity>(NetworkRequestEnum.GetMemberInfo, keyword).Result;
+            }
+
+            private int _phone;
+
+            /// <summary>
+            /// A new member made on the server (as CreateMemberCardForm sends it); its phone number.
+            /// </summary>
+            public string NewMember(string name)
+            {
+                var phone = "1370000" + Interlocked.Increment(ref _phone).ToString("0000");
+                var created = IocService.NetworkRequestAsync<IMemberAPI, MemberPersonEntity>(NetworkRequestEnum.CreateMember, new CreateMemberRequest
+                {
+                    PersonName = name,
+                    PersonPhone = phone,
+                    Gender = 2,
+                    Birthday = new DateTime(1990, 1, 1),
+                    MemberCardTypeId = 1,
+                    MemberCardTypeLevelId = 1,
+                    CardPasswordInput = "123456",
+                    MemberLabels = new List<MemberLabelEntity>()
+                }).Result;
+                Assert.NotNull(created);
+                return phone;
+            }
+
+            public void AddPoints(string phone, decimal points)
+            {
+                Assert.NotNull(IocService.NetworkRequestAsync<IMemberAPI, MemberPersonEntity>(NetworkRequestEnum.MemberIntegralAdjust, new MemberOperationRequest { MemberUserId = Member(phone).Id, Point = points }).Result);
+            }
+
+            public bool PasswordIs(string phone, string password)
+            {
+                return IocService.NetworkRequestAsync<IMemberAPI, bool>(NetworkRequestEnum.ValidCardPassword, new ValidCardPasswordRequest { MemberUserId = Member(phone).MemberUser.Id, CardPassword = password }).Result;
+            }
+
+            public List<TallyCardsResponse> Cards(string phone)
+            {
+                return IocService.NetworkRequestAsync<IMemberAPI, List<TallyCardsResponse>>(NetworkRequestEnum.GetMemberCounterCardList, Member(phone).MemberUser.Id, string.Empty, 0L).Result;
+            }
+
+            public bool Printed(string text)
+            {
+                var until = DateTime.Now.AddSeconds(10);
+                while (DateTime.Now < until)
+                {
+                    if (File.Exists(PrinterFile) && File.ReadAllText(PrinterFile).Contains(text)) return true;
+                    Thread.Sleep(100);
+                }
+                return false;
+            }
+
+            public void Dispose()
+            {
+                Ui.Dispose();
+                IocService.BeforeNetworkRequest -= Headers;
+                _server?.Dispose();
+                Environment.SetEnvironmentVariable("BILLPRINTER_OUTPUT", null);
+                foreach (var dir in _kept)
+                {
+                    var path = Path.Combine(GlobalField.AppPath, dir);
+                    try { if (Directory.Exists(path)) Directory.Delete(path, true); } catch (IOException) { }
+                    if (Directory.Exists(Path.Combine(_temp, dir))) Directory.Move(Path.Combine(_temp, dir), path);
+                }
+                try { Directory.Delete(_temp, true); } catch (IOException) { }
+            }
+        }
+
+        #endregion
+    }
+}
+
+namespace System.Runtime.CompilerServices
+{
+    /// <summary>
+    /// Marks a module initializer (the compiler's attribute; net48 does not carry it).
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Method, Inherited = false)]
+    internal sealed class ModuleInitializerAttribute : Attribute
+    {
+    }
+}
