@@ -1,4 +1,4 @@
-namespace ZalneVio.Controls
+namespace ZalneVio.ErpPlugin
 {
     partial class BaseBusinessUserControl 
     {

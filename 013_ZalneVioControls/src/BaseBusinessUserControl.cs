@@ -2,8 +2,9 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
+using ZalneVio.Controls;
 using ZalneVio.CommonEntitys;
-namespace ZalneVio.Controls
+namespace ZalneVio.ErpPlugin
 {
     public partial class BaseBusinessUserControl : BaseUserControl
     {
