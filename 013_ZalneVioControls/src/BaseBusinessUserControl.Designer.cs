@@ -1,4 +1,4 @@
-namespace ZalneVio.ErpPlugin
+namespace ZalneVio.Controls
 {
     partial class BaseBusinessUserControl 
     {

@@ -2,9 +2,8 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using ZalneVio.Controls;
 using ZalneVio.CommonEntitys;
-namespace ZalneVio.ErpPlugin
+namespace ZalneVio.Controls
 {
     public partial class BaseBusinessUserControl : BaseUserControl
     {
