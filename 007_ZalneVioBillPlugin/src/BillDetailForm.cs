@@ -488,7 +488,7 @@ namespace ZalneVio.BillPlugin
             //账单信息
             txtBillNumber.Text = DetailBill.BillNumber;
             lblUserName.TextContent = DetailBill.CreatorUserName;
-            lblMenberCard.TextContent = DetailBill.MemberUserCardNumber.HideKeyInfoString();
+            lblMenberCard.TextContent = DetailBill.MemberUserCardNumber.HideKeyInfoString(false);
             lblMemberName.TextContent = DetailBill.MemberPersonName;
             lblOriginalTotal.TextContent = DetailBill.OriginalTotal.ToString("0.00");
             lblDiscountTotal.TextContent = DetailBill.DiscountTotal.ToString("0.00");

@@ -183,8 +183,10 @@ namespace ZalneVio.Controls
 
                     break;
                 case ContentPagingTypeEnum.HorizontalVertical:
-                    pHCount = (this.Width - ContentPagingPadding.Left * 2) / (size.Width + ContentPagingPadding.Right);
-                    pVCount = (this.Height - ContentPagingPadding.Top * 2) / (size.Height + ContentPagingPadding.Bottom);
+                    // Only one of the two directions has to fit two cells, so the other holds at
+                    // least one (a cell narrower than the control but for its gap still fits).
+                    pHCount = Math.Max(1, (this.Width - ContentPagingPadding.Left * 2) / (size.Width + ContentPagingPadding.Right));
+                    pVCount = Math.Max(1, (this.Height - ContentPagingPadding.Top * 2) / (size.Height + ContentPagingPadding.Bottom));
 
                     size = new Size(
                         ((this.Width - ContentPagingPadding.Left * 2 + ContentPagingPadding.Right) / pHCount) -

@@ -51,10 +51,17 @@ namespace ZalneVio.Controls
 
         /// <summary>
         /// 结束日期时间（文本无法识别时为今天）
+        /// A date without a time (IsSelectTime off) ends at that day's last second, so a range
+        /// queried up to it ("yyyy-MM-dd HH:mm:ss", as the bill and report pages send it) takes in
+        /// the whole end day.
         /// </summary>
         public DateTime EndDateTime
         {
-            get { return ParseDateTime(EndTextBox.Text, CommonBasicData.AppDateTime.Date); }
+            get
+            {
+                DateTime end = ParseDateTime(EndTextBox.Text, CommonBasicData.AppDateTime.Date);
+                return !IsSelectTime && end.TimeOfDay == TimeSpan.Zero ? end.AddDays(1).AddSeconds(-1) : end;
+            }
         }
 
         #endregion

@@ -1,5 +1,3 @@
-using ZalneVio.Utility;
-
 namespace ZalneVio.ReportPlugin
 {
     /// <summary>

@@ -5,15 +5,19 @@
 // kept in <work>/store.json. What the client posts (binding, bills, shifts, member payments,
 // payment orders) is kept and answered from later. It listens on 127.0.0.1 only.
 //
-// Start:   mono bin/stubs/PosServer/PosServer.exe [--port N] [--work DIR] [--data DIR] [--test-routes]
+// Start:   mono bin/stubs/PosServer/PosServer.exe [--port N] [--work DIR] [--data DIR] [--test-routes] [--mqtt-port M]
 //   --port N        port on 127.0.0.1 (default 5080, or POSSERVER_PORT); 0 picks a free port.
+//   --mqtt-port M   also starts the takeout message broker stand-in (MqttBroker.cs) on 127.0.0.1:M (or
+//                   POSSERVER_MQTT_PORT); 0 picks a free port. Without it no broker runs. The client finds
+//                   it by ZALNEVIO_MQTT=127.0.0.1:M (or port 1883 on the ZALNEVIO_SERVER host).
 //   --work DIR      folder of the kept store (default work/ beside the exe, or POSSERVER_WORK); a new
 //                   folder starts from the seed again.
 //   --data DIR      seed folder (default data/ beside the exe).
 //   --test-routes   switches on the test-only routes below (or POSSERVER_TEST_ROUTES=1).
-// When it listens it prints one line "PosServer listening on http://127.0.0.1:N/" (nothing else
-// goes to stdout; each request served is logged to <work>/requests.log, handler faults to
-// stderr) and serves until the process is stopped.
+// When it listens it prints one line "PosServer listening on http://127.0.0.1:N/", then with a broker a
+// second line "PosServer broker on mqtt://127.0.0.1:M" (nothing else goes to stdout; each request
+// served is logged to <work>/requests.log, handler faults to stderr) and serves until the process is
+// stopped.
 //
 // The client is pointed here by its server setting, the environment variable ZALNEVIO_SERVER
 // (e.g. ZALNEVIO_SERVER=http://127.0.0.1:5080): it replaces scheme, host and port of every
@@ -26,6 +30,7 @@
 // client, answered 404 unless --test-routes):
 //   POST /__test/payments/paid?outTradeNo=X   marks the payment order X (order or bill number) paid
 //   GET  /__test/payments                     lists the payment orders
+//   POST /__test/takeout/orders               a platform's new takeout order for a store (see TakeoutRoutes)
 using System;
 using System.IO;
 using System.Net;
@@ -45,6 +50,7 @@ namespace ZalneVio.Stubs.PosServer
             var work = Environment.GetEnvironmentVariable("POSSERVER_WORK") ?? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "work");
             var data = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data");
             var testRoutes = Environment.GetEnvironmentVariable("POSSERVER_TEST_ROUTES") == "1";
+            var mqttPort = ParseInt(Environment.GetEnvironmentVariable("POSSERVER_MQTT_PORT"), -1);
             for (int i = 0; i < args.Length; i++)
             {
                 switch (args[i])
@@ -53,12 +59,13 @@ namespace ZalneVio.Stubs.PosServer
                     case "--work": work = Value(args, ++i); break;
                     case "--data": data = Value(args, ++i); break;
                     case "--test-routes": testRoutes = true; break;
+                    case "--mqtt-port": mqttPort = ParseInt(Value(args, ++i), -2); break;
                     default:
                         Console.Error.WriteLine("Unknown option {0}. Usage: PosServer.exe [--port N] [--work DIR] [--data DIR] [--test-routes]", args[i]);
                         return 2;
                 }
             }
-            if (port < 0 || port > 65535)
+            if (port < 0 || port > 65535 || mqttPort < -1 || mqttPort > 65535)
             {
                 Console.Error.WriteLine("Invalid port.");
                 return 2;
@@ -75,10 +82,18 @@ namespace ZalneVio.Stubs.PosServer
             PrintControlRoutes.Register(routes);
             MoreRoutes.Register(routes);
             ErpRoutes.Register(routes);
+            var broker = mqttPort >= 0 ? new MqttBroker(mqttPort) : null;
+            TakeoutRoutes.Register(routes, broker);
+            ReportRoutes.Register(routes);
 
             var server = new HttpServer(port == 0 ? FreePort() : port, routes, store, testRoutes);
             server.Start();
             Console.WriteLine("PosServer listening on {0}", server.Prefix);
+            if (broker != null)
+            {
+                broker.Start();
+                Console.WriteLine("PosServer broker on mqtt://127.0.0.1:{0}", broker.Port);
+            }
             Console.Out.Flush();
 
             server.Run();

@@ -878,6 +878,9 @@ namespace ZalneVio.Stubs.PosServer.Routes
             string code = string.Format("{0}-{1:yyyyMMdd}-{2:0000}", name.Replace("Insert", string.Empty), DateTime.Today, bills.Count(b => b.Str("Kind") == name) + 1);
             bill["Id"] = id;
             bill["BillNumberID"] = id;
+            bill["EName"] = bill.Str("EmployeeName");
+            bill["ECode"] = bill.Str("EmployeeCode");
+            bill["IfAudit"] = bill.Long("IsCheck") == 1 ? "1" : "0";
             bill["Kind"] = name;
             bill["TenantId"] = session.Long("TenantId");
             bill["StoreId"] = session.Long("StoreId");
@@ -898,9 +901,19 @@ namespace ZalneVio.Stubs.PosServer.Routes
                 .Where(b => string.IsNullOrWhiteSpace(code) || b.Str("BillCode").Contains(code))
                 .OrderByDescending(b => b.Long("Id"))
                 .Select(Shown).ToList();
-            int pageNo = (int)Math.Max(1, args.Long("PageNO") != 0 ? args.Long("PageNO") : args.Long("PageIndex") != 0 ? args.Long("PageIndex") : 1);
+            long page = args.Long("PageNumber") != 0 ? args.Long("PageNumber") : args.Long("PageNO") != 0 ? args.Long("PageNO") : args.Long("PageIndex");
+            int pageNo = (int)Math.Max(1, page);
             int pageSize = (int)Math.Max(1, args.Long("PageSize") != 0 ? args.Long("PageSize") : 20);
-            return new JObject { ["TotalCount"] = items.Count, ["Items"] = new JArray(items.Skip((pageNo - 1) * pageSize).Take(pageSize)) };
+            var rows = new JArray(items.Skip((pageNo - 1) * pageSize).Take(pageSize));
+            // Purchase lists read {TotalCount, Items}; the store bill searches {PageRowsCount, PageNumberCount, EntityList}.
+            return new JObject
+            {
+                ["TotalCount"] = items.Count,
+                ["Items"] = rows,
+                ["PageRowsCount"] = items.Count,
+                ["PageNumberCount"] = (items.Count + pageSize - 1) / pageSize,
+                ["EntityList"] = rows.DeepClone()
+            };
         }
 
         private static object VellezoGet(ApiRequest r)
