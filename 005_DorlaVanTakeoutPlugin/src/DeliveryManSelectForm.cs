@@ -140,8 +140,8 @@ namespace DorlaVan.TakeoutPlugin
         /// <param name="e"></param>
         private void DataGrid_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            // The cast needs a bool in column 0, which PageDataChanged always writes. Rows that
-            // are already ticked are left as they are.
+            // The cast needs a bool in column 0, which PageDataChanged always writes. A row that
+            // is already ticked keeps its tick.
             if (e.RowIndex != -1 && !(bool)dataGrid[0, e.RowIndex].Value)
             {
                 dataGrid[0, e.RowIndex].Value = true;
@@ -156,6 +156,12 @@ namespace DorlaVan.TakeoutPlugin
                 }
                 // Tag holds the entity stored when the row was added.
                 DeliveryMan = dataGrid.CurrentRow.Tag as WaiMaiDeliveryManEntity;
+            }
+            else if (e.RowIndex != -1)
+            {
+                // A row already ticked stays the chosen one: SelectionChanged clears DeliveryMan
+                // before calling here, and may call again for the row it has just ticked.
+                DeliveryMan = dataGrid.Rows[e.RowIndex].Tag as WaiMaiDeliveryManEntity;
             }
         }
 

@@ -44,7 +44,7 @@ namespace DorlaVan.TakeoutPlugin
         private void InitControl()
         {
             MouseEnterCursorChnange = false;
-            ContentPagingType = ContentPagingTypeEnum.左右;
+            ContentPagingType = ContentPagingTypeEnum.Horizontal;
             ContentPagingPadding = new Padding(16, 0, 16, 0);
         }
 
@@ -108,7 +108,7 @@ namespace DorlaVan.TakeoutPlugin
             }
             // For mall orders whose DeliveryMode is not 2, the "备货" button is shown as "配送". The
             // Transport and Complete branches treat DeliveryMode 2 as the self-pickup case.
-            if (TakeoutData.Platform == InsidePlatformTypeEnum.微商城 && content.Equals("备货") && TakeoutData.MallExtend.DeliveryMode != 2)
+            if (TakeoutData.Platform == InsidePlatformTypeEnum.WeiXinMiniProgram && content.Equals("备货") && TakeoutData.MallExtend.DeliveryMode != 2)
             {
                 content = "配送";
             }
@@ -182,7 +182,7 @@ namespace DorlaVan.TakeoutPlugin
                     request3.Reason = "商户拒绝退单申请";
                     switch (data.Platform)
                     {
-                        case InsidePlatformTypeEnum.饿了么零售:
+                        case InsidePlatformTypeEnum.ElemeRetail:
                             request3.RefundId = data.ElemeRetailExtend.refund_order_id;
                             break;
                         case InsidePlatformTypeEnum.京东到家:
@@ -199,7 +199,7 @@ namespace DorlaVan.TakeoutPlugin
                     request4.Reason = "商户同意退单申请";
                     switch (data.Platform)
                     {
-                        case InsidePlatformTypeEnum.饿了么零售:
+                        case InsidePlatformTypeEnum.ElemeRetail:
                             request4.RefundId = data.ElemeRetailExtend.refund_order_id;
                             break;
                         case InsidePlatformTypeEnum.京东到家:
@@ -241,8 +241,8 @@ namespace DorlaVan.TakeoutPlugin
                     request2.platformType = request.platformType;
                     switch (data.Platform)
                     {
-                        case InsidePlatformTypeEnum.美团外卖:
-                        case InsidePlatformTypeEnum.美团闪购:
+                        case InsidePlatformTypeEnum.Meituan:
+                        case InsidePlatformTypeEnum.MeituanShangou:
                         case InsidePlatformTypeEnum.京东到家:
                             var form1 = new RefundRemarkForm();
                             form1.PlatformType = data.Platform;
@@ -252,7 +252,7 @@ namespace DorlaVan.TakeoutPlugin
                             request2.ReasonCode = form1.ReasonCode;
                             request2.Remark = form1.RefundMsg;
                             break;
-                        case InsidePlatformTypeEnum.饿了么零售:
+                        case InsidePlatformTypeEnum.ElemeRetail:
                             // Eleme Retail skips the reason dialog and sends a fixed reason code
                             // of -1.
                             request2.ReasonCode = -1;
@@ -290,7 +290,7 @@ namespace DorlaVan.TakeoutPlugin
                     var request5 = new CompleteParameterRequest();
                     request5.orderID = request.orderID;
                     request5.platformType = request.platformType;
-                    if (data.Platform == InsidePlatformTypeEnum.微商城 && data.MallExtend.DeliveryMode == 2)
+                    if (data.Platform == InsidePlatformTypeEnum.WeiXinMiniProgram && data.MallExtend.DeliveryMode == 2)
                     {
                         var form5 = new QctSelfValidateForm();
                         form5.ExtractCode = data.MallExtend.DeliveryCode;
@@ -323,9 +323,9 @@ namespace DorlaVan.TakeoutPlugin
                     switch (data.Platform)
                     {
                         case InsidePlatformTypeEnum.百度外卖:
-                        case InsidePlatformTypeEnum.饿百外卖:
+                        case InsidePlatformTypeEnum.Eleme:
                             break;
-                        case InsidePlatformTypeEnum.拆拆熊外卖:
+                        case InsidePlatformTypeEnum.ZhaoEvtaNix:
                             // A DistributionTypeID of "2" needs the pickup code confirmed before
                             // the request is sent. Cancelling the dialog aborts the whole action.
                             if (data.QctExtend.Shop.DistributionTypeID.Equals("2"))
@@ -338,9 +338,9 @@ namespace DorlaVan.TakeoutPlugin
                                 request6.DeliveryCode = form66.ExtractCode;
                             }
                             break;
-                        case InsidePlatformTypeEnum.美团外卖:
-                        case InsidePlatformTypeEnum.美团闪购:
-                        case InsidePlatformTypeEnum.饿了么零售:
+                        case InsidePlatformTypeEnum.Meituan:
+                        case InsidePlatformTypeEnum.MeituanShangou:
+                        case InsidePlatformTypeEnum.ElemeRetail:
                         case InsidePlatformTypeEnum.京东到家:
                             wmDeliveryTypeCode = data.WmDeliveryTypeCode;
                             switch (wmDeliveryTypeCode)
@@ -365,7 +365,7 @@ namespace DorlaVan.TakeoutPlugin
                                     request6.DeliverPhone = form68.DeliveryMan.PhoneNumber;
                                     break;
                                 case "3"://众包配送
-                                    if (data.Platform == InsidePlatformTypeEnum.美团外卖 || data.Platform == InsidePlatformTypeEnum.京东到家)
+                                    if (data.Platform == InsidePlatformTypeEnum.Meituan || data.Platform == InsidePlatformTypeEnum.京东到家)
                                     {
                                         ZbDeliverFeeResponse deliveryInfo = null;
                                         LoadingWaitForm.ShowLoadingForm(() =>
@@ -437,7 +437,7 @@ namespace DorlaVan.TakeoutPlugin
                                     break;
                             }
                             break;
-                        case InsidePlatformTypeEnum.微商城:
+                        case InsidePlatformTypeEnum.WeiXinMiniProgram:
                             if (data.MallExtend?.DeliveryTimes != null)
                             {
                                 MallDeliveryTimesEntity deliveryTimes = data.MallExtend.DeliveryTimes;

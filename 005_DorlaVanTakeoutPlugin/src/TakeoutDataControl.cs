@@ -102,18 +102,18 @@ namespace DorlaVan.TakeoutPlugin
             // number still starts at x = 65.
             switch (_takeoutData.Platform)
             {
-                case InsidePlatformTypeEnum.自营美团:
+                case InsidePlatformTypeEnum.ZhaoEvtaNix:
                     platformLogo = Theme.GetResToImage("icon_takeout_zcm").CutImageEllipse(platformLogoSize, GraphicsPath);
                     break;
-                case InsidePlatformTypeEnum.美团外卖:
-                case InsidePlatformTypeEnum.美团闪购:
+                case InsidePlatformTypeEnum.Meituan:
+                case InsidePlatformTypeEnum.MeituanShangou:
                     platformLogo = Theme.GetResToImage("icon_takeout_mt").CutImageEllipse(platformLogoSize, GraphicsPath);
                     break;
-                case InsidePlatformTypeEnum.饿了么外卖:
-                case InsidePlatformTypeEnum.饿了么零售:
+                case InsidePlatformTypeEnum.Eleme:
+                case InsidePlatformTypeEnum.ElemeRetail:
                     platformLogo = Theme.GetResToImage("icon_takeout_elm").CutImageEllipse(platformLogoSize, GraphicsPath);
                     break;
-                case InsidePlatformTypeEnum.微信:
+                case InsidePlatformTypeEnum.WeiXinMiniProgram:
                     platformLogo = Theme.GetResToImage("icon_takeout_velnolia").CutImageEllipse(platformLogoSize, GraphicsPath);
                     break;
                 case InsidePlatformTypeEnum.支付宝:
@@ -136,7 +136,7 @@ namespace DorlaVan.TakeoutPlugin
             /// </summary>
             Action setWeixinTempText = () =>
             {
-                if (_takeoutData.Platform == InsidePlatformTypeEnum.微信 && _takeoutData.TradStatusCode == PlatformOrderMsgTypeEnum.微信订单_已完成)
+                if (_takeoutData.Platform == InsidePlatformTypeEnum.WeiXinMiniProgram && _takeoutData.TradStatusCode == PlatformOrderMsgTypeEnum.微信订单_已完成)
                 {
                     switch (_takeoutData.MallExtend.DeliveryMode)
                     {
@@ -228,11 +228,11 @@ namespace DorlaVan.TakeoutPlugin
             if (setting != null)
             {
                 /// 并且第三方订单处于是末完成状态
-                if (setting.IsMall && TakeoutData.MallExtend != null && TakeoutData.MallExtend.DeliveryMode == 1 && (_takeoutData.Platform == InsidePlatformTypeEnum.微信) ||
-                    setting.IsMeiTuan && _takeoutData.Platform == InsidePlatformTypeEnum.美团外卖 ||
-                    setting.IsMeiTuanShanGou && _takeoutData.Platform == InsidePlatformTypeEnum.美团闪购 ||
-                    setting.IsEleme && _takeoutData.Platform == InsidePlatformTypeEnum.饿了么外卖 ||
-                    (setting.IsElemeRetail && _takeoutData.Platform == InsidePlatformTypeEnum.饿了么零售)
+                if (setting.IsMall && TakeoutData.MallExtend != null && TakeoutData.MallExtend.DeliveryMode == 1 && (_takeoutData.Platform == InsidePlatformTypeEnum.WeiXinMiniProgram) ||
+                    setting.IsMeiTuan && _takeoutData.Platform == InsidePlatformTypeEnum.Meituan ||
+                    setting.IsMeiTuanShanGou && _takeoutData.Platform == InsidePlatformTypeEnum.MeituanShangou ||
+                    setting.IsEleme && _takeoutData.Platform == InsidePlatformTypeEnum.Eleme ||
+                    (setting.IsElemeRetail && _takeoutData.Platform == InsidePlatformTypeEnum.ElemeRetail)
                     )
                 {
                     // An unknown courier state, or any state without a case, keeps the timing
@@ -413,10 +413,10 @@ namespace DorlaVan.TakeoutPlugin
 
             /// 并且第三方订单处于是末完成状态
             if (setting != null && (
-               (setting.IsMall && TakeoutData.MallExtend != null && TakeoutData.MallExtend.DeliveryMode == 1 && (_takeoutData.Platform == InsidePlatformTypeEnum.微信) && (_takeoutData.TradStatusCode == PlatformOrderMsgTypeEnum.自营_已支付 || _takeoutData.TradStatusCode == PlatformOrderMsgTypeEnum.自营_已接单)) ||
-               (setting.IsMeiTuan && (_takeoutData.Platform == InsidePlatformTypeEnum.美团外卖 || _takeoutData.Platform == InsidePlatformTypeEnum.美团闪购) && (_takeoutData.TradStatusCode == PlatformOrderMsgTypeEnum.美团_已支付 || _takeoutData.TradStatusCode == PlatformOrderMsgTypeEnum.美团_已确认 || _takeoutData.TradStatusCode == PlatformOrderMsgTypeEnum.美团_等待配送)) ||
-               (setting.IsEleme && _takeoutData.Platform == InsidePlatformTypeEnum.饿了么外卖 && (_takeoutData.TradStatusCode == PlatformOrderMsgTypeEnum.饿百_订单已确认 || _takeoutData.TradStatusCode == PlatformOrderMsgTypeEnum.饿百_订单已完成 || _takeoutData.TradStatusCode == PlatformOrderMsgTypeEnum.饿百_商家已发货)) ||
-               (setting.IsElemeRetail && _takeoutData.Platform == InsidePlatformTypeEnum.饿了么零售 && (_takeoutData.TradStatusCode == PlatformOrderMsgTypeEnum.饿了么_零售_订单送货中 || _takeoutData.TradStatusCode == PlatformOrderMsgTypeEnum.饿了么_零售_订单已完成))
+               (setting.IsMall && TakeoutData.MallExtend != null && TakeoutData.MallExtend.DeliveryMode == 1 && (_takeoutData.Platform == InsidePlatformTypeEnum.WeiXinMiniProgram) && (_takeoutData.TradStatusCode == PlatformOrderMsgTypeEnum.自营_已支付 || _takeoutData.TradStatusCode == PlatformOrderMsgTypeEnum.自营_已接单)) ||
+               (setting.IsMeiTuan && (_takeoutData.Platform == InsidePlatformTypeEnum.Meituan || _takeoutData.Platform == InsidePlatformTypeEnum.MeituanShangou) && (_takeoutData.TradStatusCode == PlatformOrderMsgTypeEnum.美团_已支付 || _takeoutData.TradStatusCode == PlatformOrderMsgTypeEnum.美团_已确认 || _takeoutData.TradStatusCode == PlatformOrderMsgTypeEnum.美团_等待配送)) ||
+               (setting.IsEleme && _takeoutData.Platform == InsidePlatformTypeEnum.Eleme && (_takeoutData.TradStatusCode == PlatformOrderMsgTypeEnum.饿百_订单已确认 || _takeoutData.TradStatusCode == PlatformOrderMsgTypeEnum.饿百_订单已完成 || _takeoutData.TradStatusCode == PlatformOrderMsgTypeEnum.饿百_商家已发货)) ||
+               (setting.IsElemeRetail && _takeoutData.Platform == InsidePlatformTypeEnum.ElemeRetail && (_takeoutData.TradStatusCode == PlatformOrderMsgTypeEnum.饿了么_零售_订单送货中 || _takeoutData.TradStatusCode == PlatformOrderMsgTypeEnum.饿了么_零售_订单已完成))
                ) && TakeoutData.MeituanDistributionState <= MeituanDistributionStateEnum.骑手已接单)
             {
                 /// <summary>
@@ -524,20 +524,20 @@ namespace DorlaVan.TakeoutPlugin
                 var setting = CommonBasicData.WaiMaiDistributionSetting;
                 switch (data.Platform)
                 {
-                    case InsidePlatformTypeEnum.美团外卖:
-                    case InsidePlatformTypeEnum.美团闪购:
+                    case InsidePlatformTypeEnum.Meituan:
+                    case InsidePlatformTypeEnum.MeituanShangou:
                         if (setting.IsMeiTuan && (data.TradStatusCode == PlatformOrderMsgTypeEnum.美团_等待配送))
                         {
                             isAutoReceive = true;
                         }
                         break;
-                    case InsidePlatformTypeEnum.饿了么外卖:
+                    case InsidePlatformTypeEnum.Eleme:
                         if (setting.IsEleme && (data.TradStatusCode == PlatformOrderMsgTypeEnum.饿百_商家已发货))
                         {
                             isAutoReceive = true;
                         }
                         break;
-                    case InsidePlatformTypeEnum.饿了么零售:
+                    case InsidePlatformTypeEnum.ElemeRetail:
                         if (setting.IsElemeRetail && (data.TradStatusCode == PlatformOrderMsgTypeEnum.饿了么_零售_订单送货中))
                         {
                             isAutoReceive = true;
@@ -545,7 +545,7 @@ namespace DorlaVan.TakeoutPlugin
                         break;
                     // WeChat auto-completion excludes delivery mode 2, the self-pickup mode used
                     // for the icon above.
-                    case InsidePlatformTypeEnum.微信:
+                    case InsidePlatformTypeEnum.WeiXinMiniProgram:
                         if (setting.IsMall && data.MallExtend.DeliveryMode != 2 && data.TradStatusCode == PlatformOrderMsgTypeEnum.自营_等待配送)
                         {
                             isAutoReceive = true;
@@ -570,13 +570,13 @@ namespace DorlaVan.TakeoutPlugin
             {
                 var enumValue = (TakeoutButtonEnum)Enum.Parse(typeof(TakeoutButtonEnum), item);
                 //美团闪购不显示取消配送按钮
-                if (_takeoutData.Platform == InsidePlatformTypeEnum.美团闪购 && enumValue == TakeoutButtonEnum.CancelDistribution)
+                if (_takeoutData.Platform == InsidePlatformTypeEnum.MeituanShangou && enumValue == TakeoutButtonEnum.CancelDistribution)
                 {
                     continue;
                 }
                 var content = enumValue.GetEnumAttribute<TakeoutButtonContentAttribute>();
                 //始终会包含的部分=>其他包含的地方按照色值绘制
-                if (enumValue == TakeoutButtonEnum.Print || enumValue == TakeoutButtonEnum.KitchenPrint || enumValue == TakeoutButtonEnum.Details)
+                if (enumValue == TakeoutButtonEnum.Print || enumValue == TakeoutButtonEnum.KitchenPrint || enumValue == TakeoutButtonEnum.Detail)
                 {
                     buttonList.Add(content);
                     continue;
@@ -587,10 +587,10 @@ namespace DorlaVan.TakeoutPlugin
                 {
                     /// 并且第三方订单处于是末完成状态
                     if ((
-                       (setting.IsMall && _takeoutData.MallExtend != null && _takeoutData.MallExtend.DeliveryMode == 1 && (_takeoutData.Platform == InsidePlatformTypeEnum.微信) && (_takeoutData.TradStatusCode == PlatformOrderMsgTypeEnum.自营_已支付)) ||
-                       (setting.IsMeiTuan && (_takeoutData.Platform == InsidePlatformTypeEnum.美团外卖 || _takeoutData.Platform == InsidePlatformTypeEnum.美团闪购) && (_takeoutData.TradStatusCode == PlatformOrderMsgTypeEnum.美团_已支付)) ||
-                       (setting.IsEleme && _takeoutData.Platform == InsidePlatformTypeEnum.饿了么外卖 && (_takeoutData.TradStatusCode == PlatformOrderMsgTypeEnum.饿百_订单已确认)) ||
-                       (setting.IsElemeRetail && _takeoutData.Platform == InsidePlatformTypeEnum.饿了么零售 && (_takeoutData.TradStatusCode == PlatformOrderMsgTypeEnum.饿了么_零售_等待商家处理))
+                       (setting.IsMall && _takeoutData.MallExtend != null && _takeoutData.MallExtend.DeliveryMode == 1 && (_takeoutData.Platform == InsidePlatformTypeEnum.WeiXinMiniProgram) && (_takeoutData.TradStatusCode == PlatformOrderMsgTypeEnum.自营_已支付)) ||
+                       (setting.IsMeiTuan && (_takeoutData.Platform == InsidePlatformTypeEnum.Meituan || _takeoutData.Platform == InsidePlatformTypeEnum.MeituanShangou) && (_takeoutData.TradStatusCode == PlatformOrderMsgTypeEnum.美团_已支付)) ||
+                       (setting.IsEleme && _takeoutData.Platform == InsidePlatformTypeEnum.Eleme && (_takeoutData.TradStatusCode == PlatformOrderMsgTypeEnum.饿百_订单已确认)) ||
+                       (setting.IsElemeRetail && _takeoutData.Platform == InsidePlatformTypeEnum.ElemeRetail && (_takeoutData.TradStatusCode == PlatformOrderMsgTypeEnum.饿了么_零售_等待商家处理))
                        )
                        )
                     {
@@ -614,26 +614,26 @@ namespace DorlaVan.TakeoutPlugin
                 {
                     switch (_takeoutData.Platform)
                     {
-                        case InsidePlatformTypeEnum.饿了么外卖:
+                        case InsidePlatformTypeEnum.Eleme:
                             if ((_takeoutData.TradStatusCode == PlatformOrderMsgTypeEnum.饿百_用户申请退款 || _takeoutData.TradStatusCode == PlatformOrderMsgTypeEnum.饿百_用户申请取消) && (_takeoutData.TradStatusCodeExtend.Equals("20") || _takeoutData.TradStatusCodeExtend.Equals("30")))
                             {
                                 buttonList.Add(content);
                             }
                             break;
-                        case InsidePlatformTypeEnum.微信:
+                        case InsidePlatformTypeEnum.WeiXinMiniProgram:
                             if (_takeoutData.TradStatusCode == PlatformOrderMsgTypeEnum.自营_售后取消)
                             {
                                 buttonList.Add(content);
                             }
                             break;
-                        case InsidePlatformTypeEnum.饿了么零售:
+                        case InsidePlatformTypeEnum.ElemeRetail:
                             if ((_takeoutData.TradStatusCode == PlatformOrderMsgTypeEnum.饿了么_零售_售后取消 || _takeoutData.TradStatusCode == PlatformOrderMsgTypeEnum.饿了么_零售_仅退款) && _takeoutData.TradStatusCodeExtend.Equals("10"))
                             {
                                 buttonList.Add(content);
                             }
                             break;
-                        case InsidePlatformTypeEnum.美团外卖:
-                        case InsidePlatformTypeEnum.美团闪购:
+                        case InsidePlatformTypeEnum.Meituan:
+                        case InsidePlatformTypeEnum.MeituanShangou:
                             if (_takeoutData.TradStatusCode == PlatformOrderMsgTypeEnum.美团_退款申请 && _takeoutData.TradStatusCodeExtend.Equals("113"))
                             {
                                 buttonList.Add(content);

@@ -187,7 +187,7 @@ namespace DorlaVan.TakeoutPlugin
             // A Mall order waiting for acceptance shows a status that depends on its delivery mode
             // instead of the platform status text. Mode 1 shows 待收货 and mode 2 shows 待取货. Any
             // other mode keeps TradeStatus. MallExtend is read here without a null check.
-            if (TakeoutData.Platform == InsidePlatformTypeEnum.Mall && TakeoutData.TradStatusCode == PlatformOrderMsgTypeEnum.WaitAccept)
+            if (TakeoutData.Platform == InsidePlatformTypeEnum.WeiXinMiniProgram && TakeoutData.TradStatusCode == PlatformOrderMsgTypeEnum.WaitAccept)
             {
                 switch (TakeoutData.MallExtend.DeliveryMode)
                 {
@@ -279,7 +279,7 @@ namespace DorlaVan.TakeoutPlugin
 
             switch (TakeoutData.Platform)
             {
-                case InsidePlatformTypeEnum.Qct:
+                case InsidePlatformTypeEnum.ZhaoEvtaNix:
                     // Qct orders need QctExtend.Shop to be present. DistributionTypeID 2 is shown
                     // as 自提, 3 as 第三方配送, and any other value as 外卖.
                     switch (TakeoutData.QctExtend.Shop.DistributionTypeID)
@@ -295,7 +295,7 @@ namespace DorlaVan.TakeoutPlugin
                             break;
                     }
                     break;
-                case InsidePlatformTypeEnum.Mall:
+                case InsidePlatformTypeEnum.WeiXinMiniProgram:
                     {
                         string isGroupPurchaseStr = string.Empty;
                         // For Mall orders, a group-purchase mark is placed before the

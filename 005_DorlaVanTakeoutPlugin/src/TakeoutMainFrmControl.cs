@@ -50,7 +50,7 @@ namespace DorlaVan.TakeoutPlugin
             // Layout settings are assigned before the base resize handler runs, so the base lays
             // out the strip with these values. They are set again on every resize event, so
             // changes made elsewhere are overwritten at the next resize.
-            this.ContentPagingType = ContentPagingTypeEnum.横向;
+            this.ContentPagingType = ContentPagingTypeEnum.Horizontal;
             this.ContentControlSize = new Size(100, 35);
             this.ContentPagingPadding = new Padding(0, 0, 10, 0);
             // Must stay last: the base handler is what applies the direction, item size and
@@ -126,7 +126,7 @@ namespace DorlaVan.TakeoutPlugin
         {
             // Same layout as the platform strip: horizontal, 100×35 cells with 10 pixels of right
             // padding, reapplied on every resize.
-            this.ContentPagingType = ContentPagingTypeEnum.横向;
+            this.ContentPagingType = ContentPagingTypeEnum.Horizontal;
             this.ContentControlSize = new Size(100, 35);
             this.ContentPagingPadding = new Padding(0, 0, 10, 0);
             base.BaseContentPagingControl_SizeChanged(sender, e);

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using ZalneVio.CommonLibrary;
 using ZalneVio.Controls;
 using ZalneVio.Entitys.NetworkEntity;
-using ZalneVio.Resources.Properties;
 using ZalneVio.Services;
 using System.ComponentModel;
 using ZalneVio.Entitys.ClientEntity;

@@ -244,7 +244,8 @@ namespace ZalneVio.CashierPlugin
                 CurrentPage = PageTotal == 0 ? 1 : PageTotal;
             }
 
-            base.SetPageDatas();
+            // The cart's own SetPageDatas, so the newest line is selected and laid out.
+            SetPageDatas();
         }
         #endregion
         protected virtual bool CheckCreateChildControl()

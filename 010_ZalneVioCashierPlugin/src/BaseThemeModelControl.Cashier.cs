@@ -31,10 +31,22 @@ namespace ZalneVio.CashierPlugin
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
+            this.panelContent = new ZalneVio.Controls.CommonPanel();
             this.SuspendLayout();
+            // 
+            // panelContent
+            // 
+            this.panelContent.BorderWidth = 0;
+            this.panelContent.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panelContent.Location = new System.Drawing.Point(0, 0);
+            this.panelContent.Name = "panelContent";
+            this.panelContent.RoundPathStyle = ZalneVio.CommonEntitys.RoundPathStyleEnum.None;
+            this.panelContent.Size = new System.Drawing.Size(936, 661);
+            this.panelContent.TabIndex = 0;
             // 
             // BaseThemeModelControl
             // 
+            this.Controls.Add(this.panelContent);
             this.Name = "BaseThemeModelControl";
             this.Size = new System.Drawing.Size(936, 661);
             this.ResumeLayout(false);
@@ -191,31 +203,14 @@ namespace ZalneVio.CashierPlugin
                 LogLibrary.InfoLoggerWrite(CommonBasicData.UserInfo.UserName + "退出退货模式", $"退出时间：{CommonBasicData.AppDateTime}");
                 return true;
             }
-            if (!UserPermission.PosRight_CheckOut_MerchandiseReturn)
+            // In sale mode the refund form is opened: a bill is chosen to refund from, or a free
+            // refund starts an empty refund cart. BillRefund checks the right and switches the mode.
+            if (panelShoppingCart.Datas.Count > 0 && !MessageBoxEx.ShowQuestion("进入退货将清空当前购物车，是否继续？"))
             {
-                bool? result = null;
-                if (MessageBoxEx.ShowQuestion("退货权限不足,是否录入更高权限的用户?"))
-                {
-                    result = AuthorityForm.VerificationAuthority("PosRight.CheckOut.MerchandiseReturn");
-                    if (result == false)
-                        MessageBoxEx.ShowWarning(Theme.GetResToString("permission_tip_string"), "商品退货(KeyboardRefund)");
-                }
-                if (result != true)
-                    return false;
+                return false;
             }
-            // Entering refund mode needs an empty cart, so sale lines are never settled as refunds.
-            if (panelShoppingCart.Datas.Count > 0)
-            {
-                if (!MessageBoxEx.ShowQuestion("进入退货模式将清空当前购物车，是否继续？"))
-                {
-                    return false;
-                }
-                ClearNowBillDatas();
-            }
-            _billState = BillStateEnum.Refund;
-            SetRefundStyle();
-            LogLibrary.InfoLoggerWrite(CommonBasicData.UserInfo.UserName + "进入退货模式", $"进入时间：{CommonBasicData.AppDateTime}");
-            return true;
+            BillRefund(null, CommonBasicData.NetworkState);
+            return _billState == BillStateEnum.Refund;
         }
 
         /// <summary>
@@ -297,6 +292,26 @@ namespace ZalneVio.CashierPlugin
             PrintManager.OpenCashBox();
             LogLibrary.InfoLoggerWrite($"{CommonBasicData.UserInfo.UserName}打开钱箱", $"打开时间：{CommonBasicData.AppDateTime}");
             return true;
+        }
+
+        /// <summary>
+        /// 查询库存（顶部栏按钮）：选中的商品加入购物车
+        /// </summary>
+        [ZalneVioCommonMethod(ZalneVioCommonMethodTypeEnum.CashierQureyInventory)]
+        protected void ShowQureyInventoryForm()
+        {
+            QureyInventoryForm form = new QureyInventoryForm();
+            if (form.ShowDialog() != DialogResult.OK || form.SelectInventoryProduct == null)
+            {
+                return;
+            }
+            ProductDetailEntity productDetail = IocService.DBOperaion<IBaseDataBLL, ProductDetailEntity>(DatabaseOperationEnum.GetProductDetailByStandardId, form.SelectInventoryProduct.StandardId);
+            if (productDetail == null)
+            {
+                MessageBoxEx.ShowCommonTip(this, "本地没有该商品信息，请更新基础数据");
+                return;
+            }
+            AddProduct2ShoppingCart(BusinessDataCalculate.CreateProductDetail(productDetail));
         }
 
         #endregion
@@ -512,11 +527,6 @@ namespace ZalneVio.CashierPlugin
                 billProduct.BusinessManId = _assistantUser.Id;
                 billProduct.BusinessManName = _assistantUser.Name;
             }
-            // Refund lines carry negative quantities.
-            if (_billState == BillStateEnum.Refund && billProduct.Qty > 0)
-            {
-                billProduct.Qty = -billProduct.Qty;
-            }
             panelShoppingCart.AddOrderProduct(billProduct, GetIsExecuteSalesPromotion(), 0L, 0L);
             if (billProduct.IsEnableSerialNumber && CommonBasicData.ServerConfig.IsEnableSerialNumber && txtSerialNumber != null)
             {
@@ -569,15 +579,14 @@ namespace ZalneVio.CashierPlugin
             InputQtyForm qtyForm = new InputQtyForm
             {
                 FormTitle = "修改数量",
-                Result = Math.Abs(info.Qty),
+                Result = info.Qty,
                 ValidatekDecimalCount = info.PricingMode == (int)ProductPricingModeEnum.Weight ? 3 : 2
             };
             if (qtyForm.ShowDialog() != DialogResult.OK)
             {
                 return false;
             }
-            // Refund lines keep their negative sign.
-            info.Qty = _billState == BillStateEnum.Refund ? -qtyForm.Result : qtyForm.Result;
+            info.Qty = qtyForm.Result;
             return true;
         }
 

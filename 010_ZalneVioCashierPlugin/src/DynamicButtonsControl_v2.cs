@@ -65,6 +65,28 @@ namespace ZalneVio.CashierPlugin
             (control as OtherShortcutsButton).RefreshControl();
         }
 
+        /// <summary>
+        /// 布局子控件：单元格为快捷键按钮，在基类排好的位置上替换基类的普通面板
+        /// </summary>
+        protected override void BaseContentPagingControl_SizeChanged(object sender, EventArgs e)
+        {
+            base.BaseContentPagingControl_SizeChanged(sender, e);
+            for (int i = 0; i < Controls.Count; i++)
+            {
+                CommonPanel cell = Controls[i] as CommonPanel;
+                if (cell == null || cell == PageButton || cell is OtherShortcutsButton)
+                {
+                    continue;
+                }
+                OtherShortcutsButton button = new OtherShortcutsButton { Size = cell.Size, Location = cell.Location };
+                button.Click += P_Click;
+                Controls.RemoveAt(i);
+                Controls.Add(button);
+                Controls.SetChildIndex(button, i);
+                cell.Dispose();
+            }
+        }
+
         public override void SetControlStyle()
         {
             for (int i = 0; i < Controls.Count; i++)

@@ -161,6 +161,11 @@ namespace ZalneVio.Controls
         }
 
         /// <summary>
+        /// Enter 正在执行确定
+        /// </summary>
+        private bool _enterRunning;
+
+        /// <summary>
         /// 键盘按钮事件：Enter 确定，Esc 取消
         /// </summary>
         /// <param name="sender"></param>
@@ -170,10 +175,19 @@ namespace ZalneVio.Controls
             switch (e.KeyCode)
             {
                 case Keys.Enter:
-                    // Only an OK button the user could press is run by the key.
-                    if (btnOk.Visible && btnOk.Enabled)
+                    // Only an OK button the user could press is run by the key. A form whose OK
+                    // routes back through Enter (SelectMemberForm) is not re-entered.
+                    if (btnOk.Visible && btnOk.Enabled && !_enterRunning)
                     {
-                        BtnOk_Click(btnOk, e);
+                        _enterRunning = true;
+                        try
+                        {
+                            BtnOk_Click(btnOk, e);
+                        }
+                        finally
+                        {
+                            _enterRunning = false;
+                        }
                     }
                     break;
                 case Keys.Escape:

@@ -88,7 +88,7 @@ namespace ZalneVio.DoubleViewPlugin
                 _doubleUI = null;
             }
 
-            switch (CommonBasicData.AppConfig.ScreenType)
+            switch ((ScreenTypeEnum)CommonBasicData.AppConfig.ScreenType)
             {
                 case ScreenTypeEnum.Advertisement:
                     _doubleUI = new ADScreenForm();

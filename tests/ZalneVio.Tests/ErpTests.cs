@@ -86,6 +86,9 @@ namespace ZalneVio.Tests
 
             _uiThread = new Thread(() =>
             {
+                // As the program does (Program.Main): an exception in a handler is caught, here recorded.
+                Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
+                Application.ThreadException += (s, e) => { lock (Messages) { Messages.Add("EXCEPTION|" + e.Exception); } };
                 _uiForm = new Form { ShowInTaskbar = false, WindowState = FormWindowState.Minimized };
                 _uiForm.Load += (s, e) => _uiReady.Set();
                 var watcher = new System.Windows.Forms.Timer { Interval = 150 };
@@ -177,11 +180,13 @@ namespace ZalneVio.Tests
                 {
                     foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f != _uiForm && f.Modal).ToList())
                     {
-                        open.Add(form.GetType().Name + " " + form.Text);
+                        var picker = form as BaseOrderConditionsForm;
+                        var grid = picker == null ? null : Field<DataGridViewEx>(picker, "dataGrid");
+                        open.Add(form.GetType().Name + (grid == null ? string.Empty : $" (rows {grid.RowCount}, total {grid.DataCountTotal}, page size {grid.PageCount}, result {picker.Result})"));
                         form.DialogResult = DialogResult.Cancel;
                     }
                 }));
-                throw new TimeoutException("UI step did not end; open dialogs: " + string.Join(", ", open));
+                throw new TimeoutException("UI step did not end; open dialogs: " + string.Join(", ", open) + "; messages: " + string.Join(" / ", Messages) + "; last requests: " + string.Join(" / ", Enumerable.Reverse(File.ReadAllLines(Path.Combine(_temp, "server", "requests.log"))).Take(4)));
             }
             if (error != null)
             {
@@ -441,7 +446,7 @@ namespace ZalneVio.Tests
         }
 
         [Fact]
-        public void StockLoseBill_SavedAsDraft_IsShownInItsListAndReopens()
+        public void StockLoseBill_SavedAsDraft_IsShownInItsListAndOpens()
         {
             var page = OpenPage();
             try
@@ -464,7 +469,7 @@ namespace ZalneVio.Tests
 
                 // The list opens the saved bill with its line.
                 var lines = OpenDetail(list, rows.IndexOf(draft));
-                Assert.Contains(Assert.Single(lines), "全麦面包");
+                Assert.Contains("全麦面包", Assert.Single(lines));
             }
             finally
             {
@@ -503,6 +508,187 @@ namespace ZalneVio.Tests
             finally
             {
                 ClosePage(page);
+            }
+        }
+
+        /// <summary>
+        /// Picks the first row of a pick-one dialog (customer, supplier, warehouse...) and confirms.
+        /// </summary>
+        private static bool PickFirst(Form form)
+        {
+            if (!(form is BaseOrderConditionsForm picker)) return false;
+            if (picker.Result == null) return false;
+            picker.DialogResult = DialogResult.OK;
+            return true;
+        }
+
+        [Fact]
+        public void SaleBill_WithCustomerWarehouseAndPayment_IsPostedAndListed()
+        {
+            var page = OpenPage();
+            try
+            {
+                var seen = new List<string>();
+                _erp.DialogHandler = form =>
+                {
+                    seen.Add(form.GetType().Name);
+                    if (PickFirst(form)) return true;
+                    if (form is VELNOLIAPayMoneyForm pay)
+                    {
+                        // The suggested amount (what is still to pay) with the first payment way, then post.
+                        ErpStandIn.Call(pay, "PayMoneyOk_Click", null, EventArgs.Empty);
+                        ErpStandIn.Call(pay, "BtnPost_Click", null, EventArgs.Empty);
+                        return true;
+                    }
+                    return false;
+                };
+                decimal total;
+                try
+                {
+                    Click(Find(page, "CalmebexSaleBill"));
+                    var sale = Screen<CalmebexSaleBillControl>(page);
+                    // The first product asks for the customer and the warehouse (their prices apply).
+                    Scan(sale, "6900000000014");
+                    Scan(sale, "6900000000014");
+                    Scan(sale, "6900000000021");
+                    var lines = Cart(sale).Cast<ShoppingCartProduct4VELNOLIAWholeEntity>().ToList();
+                    Assert.Equal(2, lines.Count);
+                    total = lines.Sum(l => l.FinalTotal);
+
+                    Click(ErpStandIn.Field<Control>(sale, "btnPayMoney"));
+                    _erp.Pump(1500);
+                    Assert.Empty(Cart(sale));
+                    _erp.Ui(() => sale.ExitBusiness());
+                }
+                finally
+                {
+                    _erp.DialogHandler = null;
+                }
+                Assert.Equal(new[] { "SelectVELNOLIACustomerForm", "SelectVELNOLIAWarehousesForm", "VELNOLIAPayMoneyForm" }, seen.Distinct().ToArray());
+
+                Click(Find(page, "CalmebexSaleBillList"));
+                var bill = Assert.Single(Rows<SaleBillResponse>(Screen<CalmebexSaleBillListControl>(page)));
+                Assert.StartsWith("XSCK-", bill.BillCode);
+                Assert.Equal("演示客户", bill.CompanyName);
+                Assert.Equal(total, bill.Total);
+            }
+            finally
+            {
+                ClosePage(page);
+            }
+        }
+
+        [Fact]
+        public void TransfersOrder_ToAnOrganisationsOtherWarehouse_IsPostedAndListed()
+        {
+            var page = OpenPage();
+            try
+            {
+                var seen = new List<string>();
+                _erp.DialogHandler = form =>
+                {
+                    seen.Add(form.GetType().Name);
+                    if (form is SelectVELNOLIAWarehousesForm warehouses)
+                    {
+                        // The transfer must go to another warehouse than the store's default one.
+                        var grid = ErpStandIn.Field<DataGridViewEx>(warehouses, "dataGrid");
+                        var other = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Tag as VELNOLIAWarehouseListResponse).FirstOrDefault(w => w != null && w.Id != CommonBasicData.XZGERPSetting.WhsId);
+                        if (other == null) return false;
+                        warehouses.Result = other;
+                        warehouses.DialogResult = DialogResult.OK;
+                        return true;
+                    }
+                    return PickFirst(form);
+                };
+                try
+                {
+                    Click(Find(page, "TransfersOrder"));
+                    var transfer = Screen<CalmebexTransfersOrderControl>(page);
+                    Scan(transfer, "6900000000014");
+                    Scan(transfer, "6900000000038");
+                    Assert.Equal(2, Cart(transfer).Count);
+                    Click(ErpStandIn.Field<Control>(transfer, "btnPost"));
+                    _erp.Pump(1500);
+                    Assert.Empty(Cart(transfer));
+                    _erp.Ui(() => transfer.ExitBusiness());
+                }
+                finally
+                {
+                    _erp.DialogHandler = null;
+                }
+                Assert.Contains("SelectVELNOLIAOrganizationForm", seen);
+                Assert.Contains("SelectVELNOLIAWarehousesForm", seen);
+
+                Click(Find(page, "TransfersOrderList"));
+                var bill = Assert.Single(Rows<TransfersOrderResponse>(Screen<CalmebexTransfersOrderListControl>(page)));
+                Assert.StartsWith("TJDB-", bill.BillCode);
+                Assert.Equal(ErpBillState.Bookkeeping, bill.BillState);
+                Assert.Equal(2, bill.BillSerial.Count);
+            }
+            finally
+            {
+                ClosePage(page);
+            }
+        }
+
+        /// <summary>
+        /// The VELLEZO family (ErpType 24) through the same page: a branch transfer out is created
+        /// from its list with a goods line and an in-warehouse, saved, and the list shows it.
+        /// </summary>
+        [Fact]
+        public void BranchTransferOut_OfTheVellezoFamily_IsSavedAndListed()
+        {
+            var erpType = CommonBasicData.PosBindInfo.ErpType;
+            CommonBasicData.PosBindInfo.ErpType = ErpTypeEnum.VELLEZO;
+            var page = OpenPage();
+            try
+            {
+                Assert.NotNull(CommonBasicData.VELLEZOStoreSettingInfo);
+                Click(Find(page, "BranchTransfersOutOrder"));
+                var list = Screen<VELLEZOBranchTransfersOutOrderControl>(page);
+                Assert.NotNull(list);
+                _erp.Ui(() => ErpStandIn.Call(list, "KeyboardErpAddOrder"));
+                _erp.Pump(800);
+                var outOrder = _erp.Ui(() => list.Parent.Controls.OfType<VELLEZOBranchTransfersOutOrder4DemandGoodsControl>().Single());
+
+                _erp.Ui(() =>
+                {
+                    var barCode = ErpStandIn.Field<InputSearchTextBox>(outOrder, "txtSearchBarCode");
+                    barCode.TextBoxText = "6900000000014";
+                    ErpStandIn.Call(outOrder, "ContentTextBox_KeyDown", barCode.ContentTextBox, new KeyEventArgs(Keys.Return));
+                });
+                _erp.Pump(300);
+                Assert.Single(Cart(outOrder));
+
+                _erp.DialogHandler = form =>
+                {
+                    if (!(form is SelectVELLEZOWarehousesForm warehouses)) return false;
+                    var grid = ErpStandIn.Field<DataGridViewEx>(warehouses, "dataGrid");
+                    var other = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Tag as VELLEZOWarehousesResponse).FirstOrDefault(w => w != null && w.WhsID != CommonBasicData.VELLEZOStoreSettingInfo.WhsID);
+                    if (other == null) return false;
+                    warehouses.Result = other;
+                    warehouses.DialogResult = DialogResult.OK;
+                    return true;
+                };
+                try
+                {
+                    Click(ErpStandIn.Field<Control>(outOrder, "btnDraft"));
+                    _erp.Pump(1000);
+                }
+                finally
+                {
+                    _erp.DialogHandler = null;
+                }
+                var bills = Rows<YLSSTypeBillOutSearchResponse>(list);
+                var bill = Assert.Single(bills);
+                Assert.StartsWith("StoreMoveOutBill-", bill.BillCode);
+            }
+            finally
+            {
+                ClosePage(page);
+                CommonBasicData.PosBindInfo.ErpType = erpType;
+                CommonBasicData.VELLEZOStoreSettingInfo = null;
+                CommonBasicData.VELLEZOCategoryList = null;
             }
         }
 

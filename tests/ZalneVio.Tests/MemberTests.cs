@@ -18,7 +18,6 @@ using ZalneVio.Entitys.ClientEntity;
 using ZalneVio.Entitys.NetworkEntity;
 using ZalneVio.InterfaceCore.DatabaseService;
 using ZalneVio.InterfaceCore.NetworkService;
-using ZalneVio.MemberPlugin;
 using ZalneVio.Services;
 using ZalneVio.StartupForm;
 
@@ -71,7 +70,7 @@ namespace ZalneVio.Tests
                 using (var page = new PageHost())
                 using (var dialogs = new Dialogs())
                 {
-                    dialogs.On<CreateMemberCardForm>(f =>
+                    dialogs.On("CreateMemberCardForm", f =>
                     {
                         Set(f, "txtMemberName", "赵六");
                         Set(f, "txtPhone", "13911110001");
@@ -85,6 +84,7 @@ namespace ZalneVio.Tests
                     Assert.Equal(0m, created.MemberUser.LeftMoney);
                     Assert.Equal("赵六", page.Label("lblUserName"));
 
+                    page.Clear();
                     page.Search("13911110001");
                     Assert.Equal("赵六", page.Label("lblUserName"));
                     Assert.Equal(created.MemberUser.CardNumber, page.Label("lblMemberCardId"));
@@ -103,28 +103,35 @@ namespace ZalneVio.Tests
                 {
                     page.Search(phone);
 
-                    dialogs.On<UpdateMemberInfoForm>(f => { Set(f, "txtRemark", "老客户"); Ok(f); });
-                    page.Operation(ModelTypeEnum.UpdataInfo);
+                    dialogs.On("UpdateMemberInfoForm", f => { Set(f, "txtRemark", "老客户"); Ok(f); });
+                    page.Operation("UpdataInfo");
                     Assert.Equal("老客户", _app.Member(phone).Remark);
 
-                    dialogs.On<UpdatePasswordForm>(f => { Set(f, "txtOldPwd", "123456"); Set(f, "txtNewPwd", "888888"); Set(f, "txtRepPwd", "888888"); Ok(f); });
-                    page.Operation(ModelTypeEnum.UpdatePassword);
+                    // Each form asks the page to clear when it closes: the member is found again.
+                    page.Search(phone);
+                    dialogs.On("UpdatePasswordForm", f => { Set(f, "txtOldPwd", "123456"); Set(f, "txtNewPwd", "888888"); Set(f, "txtRepPwd", "888888"); Ok(f); });
+                    page.Operation("UpdatePassword");
                     Assert.True(_app.PasswordIs(phone, "888888"));
 
-                    dialogs.On<ResetPasswordForm>(Ok);
-                    page.Operation(ModelTypeEnum.ResetPassword);
+                    page.Search(phone);
+                    dialogs.On("ResetPasswordForm", Ok);
+                    page.Operation("ResetPassword");
                     Assert.True(_app.PasswordIs(phone, "123456"));
 
-                    dialogs.On<LevelForm>(f => { Combo(f, "cmbLevel").SelectedIndex = 1; Ok(f); });
-                    page.Operation(ModelTypeEnum.Level);
+                    page.Search(phone);
+                    dialogs.On("LevelForm", f => { Combo(f, "cmbLevel").SelectedIndex = 1; Ok(f); });
+                    page.Operation("Level");
                     Assert.Equal("银卡会员", _app.Member(phone).MemberUser.MemberCardTypeLevel.LevelName);
 
-                    dialogs.On<OnOffCardForm>(Ok);
-                    page.Operation(ModelTypeEnum.CardOnOff);
+                    page.Search(phone);
+                    dialogs.On("OnOffCardForm", Ok);
+                    page.Operation("CardOnOff");
                     Assert.False(_app.Member(phone).IsActive);
+                    // A stopped card is still found by the typed search, and shown as stopped.
+                    page.Search(phone);
                     Assert.Equal("停用", page.Label("lblState"));
-                    dialogs.On<OnOffCardForm>(Ok);
-                    page.Operation(ModelTypeEnum.CardOnOff);
+                    dialogs.On("OnOffCardForm", Ok);
+                    page.Operation("CardOnOff");
                     Assert.True(_app.Member(phone).IsActive);
                 }
             });
@@ -140,33 +147,41 @@ namespace ZalneVio.Tests
                 using (var dialogs = new Dialogs())
                 {
                     page.Search(phone);
-                    dialogs.On<StoredForm>(f =>
+                    dialogs.On("StoredForm", f =>
                     {
                         Field<RadioButton>(f, "radFreedom").Checked = true;
                         Set(f, "txtStoredMoney", "100");
                         Ok(f);
                     });
-                    dialogs.Answer = msg => false; // "储值成功，是否立即结算？" -> no
-                    page.Operation(ModelTypeEnum.Stored);
+                    // "是否执行当前会员储值？" -> yes; "储值成功，是否立即结算？" -> no.
+                    dialogs.Answer = msg => !msg.Contains("结算");
+                    page.Operation("Stored");
 
                     Assert.Equal(100m, _app.Member(phone).MemberUser.LeftMoney);
+                    // The recharge form asks the page to clear; the member found again shows the
+                    // new balance.
+                    page.Search(phone);
                     Assert.Equal("100.00", page.Label("lblMoney"));
+                    Assert.True(_app.Printed("100.00"), "the recharge receipt reaches the printer stand-in");
 
+                    // The history button of the recharge form opens the member's deposit history.
                     var rows = new List<string>();
-                    dialogs.On<StoreHistoryForm>(f =>
+                    dialogs.On("StoredForm", f =>
                     {
+                        Run(f, "BtnStoredHistory_Click", null, EventArgs.Empty);
+                        f.Close();
+                    });
+                    dialogs.On("StoreHistoryForm", f =>
+                    {
+                        // Its search button (查询) lists the deposits of the chosen days (the last
+                        // seven by default).
                         var grid = Field<DataGridView>(f, "dataGrid");
+                        Run(f, "BtnSearch_Click", null, EventArgs.Empty);
                         rows.AddRange(grid.Rows.Cast<DataGridViewRow>().Select(r => $"{r.Cells[2].Value}|{r.Cells[5].Value}|{r.Cells[8].Value}"));
                         f.Close();
                     });
-                    var stored = new StoredForm { MemberInfo = _app.Member(phone) };
-                    stored.Load += (s, e) => stored.BeginInvoke(new Action(() => Run(stored, "BtnStoredHistory_Click", null, EventArgs.Empty)));
-                    dialogs.On<StoredForm>(f => { });
-                    stored.Show();
-                    Pump(() => rows.Count > 0);
-                    stored.Close();
+                    page.Operation("Stored");
                     Assert.Equal(new[] { "任意储值|100.00|100.00" }, rows);
-                    Assert.True(_app.Printed("会员储值") || _app.Printed("100.00"), "the recharge receipt reaches the printer stand-in");
                 }
             });
         }
@@ -182,14 +197,14 @@ namespace ZalneVio.Tests
                 using (var dialogs = new Dialogs())
                 {
                     page.Search(phone);
-                    dialogs.On<PointExchangeForm>(f =>
+                    dialogs.On("PointExchangeForm", f =>
                     {
                         // The plus button (column 7) of the first product: one 可口可乐 for 30 points.
                         var grid = Field<DataGridView>(f, "dataGrid");
                         Run(f, "DataGrid_CellClick", grid, new DataGridViewCellEventArgs(7, 0));
                         Ok(f);
                     });
-                    page.Operation(ModelTypeEnum.PointExchange);
+                    page.Operation("PointExchange");
                     Assert.Equal(70m, _app.Member(phone).MemberUser.LeftPoint);
                 }
             });
@@ -205,24 +220,79 @@ namespace ZalneVio.Tests
                 using (var dialogs = new Dialogs())
                 {
                     page.Search(phone);
-                    dialogs.On<BuyTallyCardForm>(f =>
+                    dialogs.On("BuyTallyCardForm", f =>
                     {
                         ClickRow(f, r => (r.Tag as BuyTallyCardsResponse)?.Code == "CK001");
                         Ok(f);
                     });
-                    page.Operation(ModelTypeEnum.WouldBuy);
+                    page.Operation("WouldBuy");
                     var cards = _app.Cards(phone);
                     Assert.Single(cards);
                     Assert.Equal(10m, cards[0].SurplusTimes);
 
-                    dialogs.On<ConsumeTallyCardForm>(f =>
+                    dialogs.On("ConsumeTallyCardForm", f =>
                     {
                         ClickRow(f, r => r.Tag is TallyCardsResponse);
                         Ok(f);
                     });
-                    dialogs.On<TallyCardConsumeCountForm>(f => { Field<TextBox>(f, "txtInput").Text = "3"; Ok(f); });
-                    page.Operation(ModelTypeEnum.WouldConsume);
+                    dialogs.On("TallyCardConsumeCountForm", f => { Field<TextBox>(f, "txtInput").Text = "3"; Ok(f); });
+                    page.Operation("WouldConsume");
                     Assert.Equal(7m, _app.Cards(phone)[0].SurplusTimes);
+                }
+            });
+        }
+
+        [Fact]
+        public void GiftCardsAndCoupons_AreBoughtAndGiven_AndTheMemberHoldsThem()
+        {
+            _app.Ui.Run(() =>
+            {
+                var phone = _app.NewMember("冯二");
+                using (var page = new PageHost())
+                using (var dialogs = new Dialogs())
+                {
+                    // Buy one copy of the plan "百元礼品卡套装" (a 50 and a 100 card), new cards.
+                    page.Search(phone);
+                    var sold = new List<string>();
+                    dialogs.On("PayGiftCardForm", f =>
+                    {
+                        ClickRow(f, r => (r.Tag as PayGiftCardSlnResponse)?.Code == "FA001");
+                        Field<RadioButton>(f, "radNewCard").Checked = true;
+                        Set(f, "txtBuyCount", "1");
+                        Ok(f);
+                    });
+                    dialogs.On("ShowPayGriftCardDetailForm", f =>
+                    {
+                        sold.AddRange(Field<DataGridView>(f, "dataGrid").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value?.ToString()));
+                        f.Close();
+                    });
+                    page.Operation("PayGiftCard");
+                    Assert.Equal(new[] { "50.0", "100.0" }, sold);
+                    Assert.Equal(2m, _app.Member(phone).GiftCardNumber);
+                    Assert.True(_app.Printed("购买礼品卡"), "the gift card receipt reaches the printer stand-in");
+
+                    // Give one unsold 50 card.
+                    page.Search(phone);
+                    dialogs.On("GivePayGiftCardForm", f =>
+                    {
+                        // The search button lists the first gift card's unsold cards.
+                        Run(f, "SearchButton_Click", null, EventArgs.Empty);
+                        ClickCell(f, r => r.Tag is GetGiftCardBatchDetailWhenGiveDto, 6);
+                        Ok(f);
+                    });
+                    page.Operation("GivePayGiftCard");
+                    Assert.Equal(3m, _app.Member(phone).GiftCardNumber);
+
+                    // Buy one copy of the paid coupon plan (two coupons).
+                    page.Search(phone);
+                    dialogs.On("PayCouponForm", f =>
+                    {
+                        ClickRow(f, r => (r.Tag as PayCouponMasterResponse)?.Code == "FFQ001");
+                        Set(f, "txtBuyCount", "1");
+                        Ok(f);
+                    });
+                    page.Operation("PayCoupon");
+                    Assert.Equal(2m, _app.Member(phone).CouponNumber);
                 }
             });
         }
@@ -236,12 +306,19 @@ namespace ZalneVio.Tests
         {
             _app.Ui.Run(() =>
             {
+                using (var page = new PageHost())
                 using (var dialogs = new Dialogs())
                 {
-                    var form = NewCreateForm();
-                    dialogs.On<CreateMemberCardForm>(f => { Set(f, "txtMemberName", "无手机"); Ok(f); Pump(() => dialogs.Tips.Count > 0); f.Close(); });
-                    form.ShowDialog();
+                    dialogs.On("CreateMemberCardForm", f =>
+                    {
+                        Set(f, "txtMemberName", "无手机");
+                        Ok(f);
+                        Pump(() => dialogs.Tips.Count > 0);
+                        f.Close();
+                    });
+                    page.Run("CreateCard_Click", null, EventArgs.Empty);
                     Assert.Contains("请输入正确的手机号码", dialogs.Tips);
+                    Assert.Null(_app.Member("无手机"));
                 }
             });
         }
@@ -252,19 +329,102 @@ namespace ZalneVio.Tests
             _app.Ui.Run(() =>
             {
                 var phone = _app.NewMember("郑一");
+                using (var page = new PageHost())
                 using (var dialogs = new Dialogs())
                 {
-                    var form = new UpdatePasswordForm { MemberInfo = _app.Member(phone) };
-                    Exception error = null;
-                    dialogs.On<UpdatePasswordForm>(f =>
+                    page.Search(phone);
+                    dialogs.On("UpdatePasswordForm", f =>
                     {
                         Set(f, "txtOldPwd", "000000"); Set(f, "txtNewPwd", "1"); Set(f, "txtRepPwd", "1");
-                        try { Ok(f); } catch (Exception e) { error = e; }
+                        Ok(f);
                         f.Close();
                     });
-                    form.ShowDialog();
-                    Assert.Contains("原密码错误", error?.GetBaseException().Message ?? string.Empty);
+                    page.Operation("UpdatePassword");
+                    Assert.Contains(dialogs.Messages, m => m.Contains("原密码错误"));
                     Assert.True(_app.PasswordIs(phone, "123456"));
+                }
+            });
+        }
+
+        [Fact]
+        public void TallyCardConsume_OfMoreUsesThanLeft_IsRefusedWithItsMessage()
+        {
+            _app.Ui.Run(() =>
+            {
+                var phone = _app.NewMember("陈三");
+                using (var page = new PageHost())
+                using (var dialogs = new Dialogs())
+                {
+                    page.Search(phone);
+                    dialogs.On("BuyTallyCardForm", Ok);
+                    page.Operation("WouldBuy");
+
+                    page.Search(phone);
+                    dialogs.On("ConsumeTallyCardForm", f =>
+                    {
+                        ClickRow(f, r => r.Tag is TallyCardsResponse);
+                        Ok(f);
+                        f.Close();
+                    });
+                    dialogs.On("TallyCardConsumeCountForm", f =>
+                    {
+                        Field<TextBox>(f, "txtInput").Text = "11";
+                        Ok(f);
+                        Pump(() => dialogs.Tips.Count > 0);
+                        f.Close();
+                    });
+                    page.Operation("WouldConsume");
+                    Assert.Contains("消费次数不能大于剩余次数", dialogs.Tips);
+                    Assert.Equal(10m, _app.Cards(phone)[0].SurplusTimes);
+                }
+            });
+        }
+
+        [Fact]
+        public void PointsExchange_BeyondTheMembersPoints_IsRefusedByTheServer()
+        {
+            _app.Ui.Run(() =>
+            {
+                var phone = _app.NewMember("褚四");
+                _app.AddPoints(phone, 20);
+                using (var page = new PageHost())
+                using (var dialogs = new Dialogs())
+                {
+                    page.Search(phone);
+                    dialogs.On("PointExchangeForm", f =>
+                    {
+                        var grid = Field<DataGridView>(f, "dataGrid");
+                        Run(f, "DataGrid_CellClick", grid, new DataGridViewCellEventArgs(7, 0));
+                        Ok(f);
+                        f.Close();
+                    });
+                    page.Operation("PointExchange");
+                    Assert.Contains(dialogs.Messages, m => m.Contains("会员积分不足"));
+                    Assert.Equal(20m, _app.Member(phone).MemberUser.LeftPoint);
+                }
+            });
+        }
+
+        [Fact]
+        public void AccountUpdate_TakingMoreThanTheBalance_IsRefusedWithItsMessage()
+        {
+            _app.Ui.Run(() =>
+            {
+                var phone = _app.NewMember("卫五");
+                using (var page = new PageHost())
+                using (var dialogs = new Dialogs())
+                {
+                    page.Search(phone);
+                    dialogs.On("AccountUpdateForm", f =>
+                    {
+                        Set(f, "txtStoredMoney", "-10");
+                        Ok(f);
+                        Pump(() => dialogs.Tips.Count > 0);
+                        f.Close();
+                    });
+                    page.Operation("Account");
+                    Assert.Contains(dialogs.Tips, t => t.StartsWith("储值金额最大调账"));
+                    Assert.Equal(0m, _app.Member(phone).MemberUser.LeftMoney);
                 }
             });
         }
@@ -280,15 +440,22 @@ namespace ZalneVio.Tests
         {
             var grid = Field<DataGridView>(form, "dataGrid");
             var row = grid.Rows.Cast<DataGridViewRow>().First(match);
+            // A row already checked (the forms check the first row themselves) stays so.
+            if (row.Cells[1].Value is bool isChecked && isChecked) return;
             grid.CurrentCell = row.Cells[0];
             Run(form, "DataGrid_CellClick", grid, new DataGridViewCellEventArgs(0, row.Index));
         }
 
-        private static CreateMemberCardForm NewCreateForm()
+        /// <summary>
+        /// Clicks a cell (its column) of the first row of the form's grid that matches.
+        /// </summary>
+        private static void ClickCell(Form form, Func<DataGridViewRow, bool> match, int column)
         {
-            var types = IocService.NetworkRequestAsync<IMemberAPI, List<MemberCardTypeEntity>>(NetworkRequestEnum.GetMemberCardTypes).Result;
-            var levels = IocService.NetworkRequestAsync<IMemberAPI, List<MemberCardTypeLevelEntity>>(NetworkRequestEnum.GetMemberCardTypeLevels).Result;
-            return new CreateMemberCardForm { InputMemberCardString = string.Empty, MemberCardTypes = types, MemberCardLevels = levels };
+            var grid = Field<DataGridView>(form, "dataGrid");
+            Pump(() => grid.Rows.Cast<DataGridViewRow>().Any(match));
+            var row = grid.Rows.Cast<DataGridViewRow>().First(match);
+            grid.CurrentCell = row.Cells[column];
+            Run(form, "DataGrid_CellClick", grid, new DataGridViewCellEventArgs(column, row.Index));
         }
 
         private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
@@ -366,10 +533,10 @@ namespace ZalneVio.Tests
             public PageHost()
             {
                 _host = new Form { Size = new System.Drawing.Size(1280, 800), ShowInTaskbar = false };
-                Page = new MemberPageUI { Size = new System.Drawing.Size(1200, 760) };
+                Page = new ZalneVio.MemberPlugin.MemberPageUI { Size = new System.Drawing.Size(1200, 760) };
                 _host.Controls.Add(Page);
                 _host.Show();
-                ((MemberPageUI)Page).SwitchPluginHandle();
+                ((ZalneVio.MemberPlugin.MemberPageUI)Page).SwitchPluginHandle();
             }
 
             public object Run(string method, params object[] args)
@@ -388,14 +555,22 @@ namespace ZalneVio.Tests
             }
 
             /// <summary>
-            /// Presses the operation's button in the bar (ExecuteOrdinaryMethod by its name).
+            /// Presses the operation's button in the bar (named after its ModelTypeEnum member): the
+            /// button runs ExecuteOrdinaryMethod with its name.
             /// </summary>
-            public void Operation(ModelTypeEnum type)
+            public void Operation(string name)
             {
                 var bar = Field<Control>(Page, "panelDownBar");
-                var button = bar.Controls[type.ToString()];
-                Assert.NotNull(button);
-                Run("ExecuteOrdinaryMethod", type.ToString());
+                Assert.NotNull(bar.Controls[name]);
+                Run("ExecuteOrdinaryMethod", name, new object[0]);
+            }
+
+            /// <summary>
+            /// Empties the page (as after an operation that asks for it).
+            /// </summary>
+            public void Clear()
+            {
+                Run("ClearMemberInfo");
             }
 
             public string Label(string name)
@@ -419,31 +594,44 @@ namespace ZalneVio.Tests
         private sealed class Dialogs : IDisposable
         {
             private readonly System.Windows.Forms.Timer _timer = new System.Windows.Forms.Timer { Interval = 50 };
-            private readonly List<KeyValuePair<Type, Action<Form>>> _handlers = new List<KeyValuePair<Type, Action<Form>>>();
+            private readonly List<KeyValuePair<string, Action<Form>>> _handlers = new List<KeyValuePair<string, Action<Form>>>();
             private readonly HashSet<Form> _seen = new HashSet<Form>();
             public readonly List<string> Messages = new List<string>();
             public readonly List<string> Tips = new List<string>();
+            public readonly List<Exception> Errors = new List<Exception>();
             public Func<string, bool> Answer = msg => true;
+
+            /// <summary>
+            /// What was shown (forms, messages, tips), for a job that does not finish.
+            /// </summary>
+            public static readonly ConcurrentQueue<string> Trace = new ConcurrentQueue<string>();
 
             public Dialogs()
             {
+                Application.ThreadException += ThreadException;
                 _timer.Tick += (s, e) => Tick();
                 _timer.Start();
             }
 
             /// <summary>
-            /// The next shown form of type T gets the handler (handlers are used in the order added).
+            /// The next shown form of the class named gets the handler (handlers are used in the
+            /// order added). Forms are named, not typed: a plugin type in a lambda's delegate would
+            /// have to load before the plugin resolver answers.
             /// </summary>
-            public void On<T>(Action<T> handler) where T : Form
+            public void On(string formClass, Action<Form> handler)
             {
-                _handlers.Add(new KeyValuePair<Type, Action<Form>>(typeof(T), f => handler((T)f)));
+                _handlers.Add(new KeyValuePair<string, Action<Form>>(formClass, handler));
             }
 
             private void Tick()
             {
                 foreach (var tip in VisibleTips())
                 {
-                    if (!Tips.Contains(tip)) Tips.Add(tip);
+                    if (!Tips.Contains(tip))
+                    {
+                        Tips.Add(tip);
+                        Trace.Enqueue("tip: " + tip);
+                    }
                 }
                 foreach (var form in Application.OpenForms.Cast<Form>().ToList())
                 {
@@ -453,16 +641,34 @@ namespace ZalneVio.Tests
                         _seen.Add(form);
                         var text = Field<Control>(box, "lblMsg").Text + "|" + Field<Control>(box, "lblOtherMsg").Text;
                         Messages.Add(text);
+                        Trace.Enqueue("message: " + text);
                         var ok = Answer(text);
                         form.BeginInvoke(new Action(() => form.DialogResult = ok ? DialogResult.OK : DialogResult.Cancel));
                         continue;
                     }
-                    var index = _handlers.FindIndex(h => h.Key == form.GetType());
-                    if (index < 0) continue;
+                    var index = _handlers.FindIndex(h => h.Key == form.GetType().Name);
+                    if (index < 0)
+                    {
+                        if (form.GetType().Name != "LoadingWaitForm" && _seen.Add(form)) Trace.Enqueue("unhandled form: " + form.GetType().Name);
+                        continue;
+                    }
+                    Trace.Enqueue("form: " + form.GetType().Name);
                     _seen.Add(form);
                     var handler = _handlers[index].Value;
                     _handlers.RemoveAt(index);
-                    form.BeginInvoke(new Action(() => handler(form)));
+                    form.BeginInvoke(new Action(() =>
+                    {
+                        try
+                        {
+                            handler(form);
+                        }
+                        catch (Exception e)
+                        {
+                            Trace.Enqueue("handler of " + form.GetType().Name + " threw: " + e.GetBaseException().Message);
+                            Errors.Add(e);
+                            if (form.Visible) form.Close();
+                        }
+                    }));
                 }
             }
 
@@ -486,8 +692,15 @@ namespace ZalneVio.Tests
                 }
             }
 
+            private void ThreadException(object sender, ThreadExceptionEventArgs e)
+            {
+                Errors.Add(e.Exception);
+                Trace.Enqueue("thread exception: " + e.Exception);
+            }
+
             public void Dispose()
             {
+                Application.ThreadException -= ThreadException;
                 _timer.Stop();
                 _timer.Dispose();
             }
@@ -512,10 +725,11 @@ namespace ZalneVio.Tests
                 _thread.Start();
             }
 
-            public void Run(Action action, int seconds = 180)
+            public void Run(Action action, int seconds = 90)
             {
                 Exception error = null;
-                using (var done = new ManualResetEventSlim())
+                while (Dialogs.Trace.TryDequeue(out _)) { }
+                var done = new ManualResetEventSlim();
                 {
                     _work.Add(() =>
                     {
@@ -523,7 +737,15 @@ namespace ZalneVio.Tests
                         catch (Exception e) { error = e; }
                         finally { done.Set(); }
                     });
-                    if (!done.Wait(seconds * 1000)) throw new TimeoutException("the UI thread did not finish the job");
+                    if (!done.Wait(seconds * 1000))
+                    {
+                        // Closes what is left open, so the UI thread can take the next job.
+                        foreach (var form in Application.OpenForms.Cast<Form>().ToList())
+                        {
+                            try { form.BeginInvoke(new Action(() => { form.DialogResult = DialogResult.Cancel; form.Close(); })); } catch (InvalidOperationException) { }
+                        }
+                        throw new TimeoutException("the UI thread did not finish the job; shown: " + string.Join(" / ", Dialogs.Trace));
+                    }
                 }
                 if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
             }

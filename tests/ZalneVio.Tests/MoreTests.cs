@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Linq;
 using System.Net;
+using System.Reflection;
 using System.Net.Sockets;
 using System.Windows.Forms;
 using LabelScale;
@@ -14,6 +15,8 @@ using ZalneVio.Entitys.ClientEntity;
 using ZalneVio.Entitys.NetworkEntity;
 using ZalneVio.InterfaceCore.DatabaseService;
 using ZalneVio.InterfaceCore.NetworkService;
+using ZalneVio.CardReaderDevice;
+using ZalneVio.WeighPluginAI;
 using ZalneVio.MorePlugin;
 using ZalneVio.Services;
 
@@ -76,6 +79,7 @@ namespace ZalneVio.Tests
 
                     // F4 is the page's transmit key; the question before sending is answered yes.
                     Assert.True(page.KeysValueHandled(new KeyEventArgs(Keys.F4)));
+                    Assert.Empty(dialogs.Errors);
                     Assert.Contains(dialogs.Messages, m => m.Contains("传秤完成"));
                 }
 
@@ -118,6 +122,7 @@ namespace ZalneVio.Tests
                         Dialogs.Ok(f);
                     });
                     page.ExecuteOrdinaryMethod(nameof(ModelTypeEnum.SystemConfigSet));
+                    Assert.Empty(dialogs.Errors);
                     Assert.Empty(dialogs.Messages);
                 }
 
@@ -139,16 +144,18 @@ namespace ZalneVio.Tests
             _start.Ui.Run(() =>
             {
                 // Today's bills of the open shift, saved as the cashier saves them: two sales (cash
-                // 20 after a 2.00 discount, aggregate pay 30) and a cash refund of 10.
+                // 20 after a 2.00 discount, aggregate pay 30), a cash refund of 10 and a fast-cash
+                // (快速收银) sale of 15, which counts only as quick cash.
                 var shiftKey = CommonBasicData.ShiftData.ShiftKey;
                 SaveBill(shiftKey, BillTypeEnum.Sell, 22m, 2m, 20m, "现金");
                 SaveBill(shiftKey, BillTypeEnum.Sell, 30m, 0m, 30m, "聚合支付");
                 SaveBill(shiftKey, BillTypeEnum.Return, -10m, 0m, -10m, "现金");
+                SaveBill(shiftKey, BillTypeEnum.Sell, 15m, 0m, 15m, "现金", true);
 
                 using (var dialogs = new Dialogs())
                 using (var form = new ChangeShiftForm())
                 {
-                    string cash = null, final = null, original = null, refund = null, discount = null;
+                    string cash = null, final = null, original = null, refund = null, discount = null, quick = null;
                     var payments = new System.Collections.Generic.Dictionary<string, string>();
                     dialogs.On<ChangeShiftForm>(f =>
                     {
@@ -157,29 +164,35 @@ namespace ZalneVio.Tests
                         original = f.Controls.Find("lblOriginalTotal", true).Single().Text;
                         refund = f.Controls.Find("lblRefundTotal", true).Single().Text;
                         discount = f.Controls.Find("lblDiscountTotal", true).Single().Text;
+                        quick = f.Controls.Find("lblQuickCashTotal", true).Single().Text;
                         foreach (DataGridViewRow r in ((DataGridView)f.Controls.Find("gridPaymentWays", true).Single()).Rows)
                         {
                             payments[(string)r.Cells[0].Value] = (string)r.Cells[1].Value;
                         }
                         Dialogs.Ok(f);
                     });
-                    Assert.Equal(DialogResult.OK, form.ShowDialog());
+                    var result = form.ShowDialog();
+                    Assert.Empty(dialogs.Errors);
+                    Assert.Equal(DialogResult.OK, result);
 
-                    Assert.Equal("40.00", cash);
+                    // Cash total: sales 50 - refund 10 + quick cash 15.
+                    Assert.Equal("55.00", cash);
                     Assert.Equal("实收金额  50.00", final);
                     Assert.Equal("52.00", original);
                     Assert.Equal("10.00", refund);
                     Assert.Equal("2.00", discount);
-                    Assert.Equal("10.00", payments["现金"]);
+                    Assert.Equal("15.00", quick);
+                    Assert.Equal("25.00", payments["现金"]);
                     Assert.Equal("30.00", payments["聚合支付"]);
                 }
 
                 // Printed, closed in the local database and uploaded to the server.
-                Assert.True(_start.Printed("CashPayTotal: 40.00"), "shift receipt printed");
+                Assert.True(_start.Printed("收银总额: 55.00"), "shift receipt printed");
+                Assert.True(_start.Printed("收银方式: 聚合支付 | 收银金额: 30.00 | 收银笔数: 1"), "shift receipt payment lines printed");
                 var shift = IocService.DBOperaion<IUserInfoBLL, ClientShiftEntity>(DatabaseOperationEnum.GetShiftDataByShiftKey, shiftKey);
                 Assert.True(shift.IsChangeShift);
                 Assert.True(shift.IsUpload);
-                Assert.Equal(40m, shift.ActuallyAmount);
+                Assert.Equal(55m, shift.ActuallyAmount);
                 var uploaded = IocService.NetworkRequestAsync<IUserAPI, System.Collections.Generic.List<UserChangeShiftTimesResponse>>(NetworkRequestEnum.GetShiftList).Result;
                 Assert.Contains(uploaded, t => t.ShiftKey == shiftKey);
 
@@ -189,11 +202,317 @@ namespace ZalneVio.Tests
             });
         }
 
+        [Fact]
+        public void LabelPrint_FoundProductsPriceLabel_IsPrintedInTheGivenCopies()
+        {
+            _start.Ui.Run(() =>
+            {
+                using (var host = new Form { Size = new Size(1024, 768) })
+                using (var dialogs = new Dialogs())
+                {
+                    var page = (MorePageUI)OpenMorePage(host);
+                    int rows = 0;
+                    dialogs.On<LabelPrintForm>(f =>
+                    {
+                        // One match of the keyword is added at once; two copies are printed.
+                        var search = (InputSearchEnterTextBox)f.Controls.Find("txtSearch", true).Single();
+                        search.TextBoxText = "红富士";
+                        Dialogs.Call(f, "SearchButton_Click", null, EventArgs.Empty);
+                        rows = ((DataGridView)f.Controls.Find("dataGrid", true).Single()).RowCount;
+                        f.Controls.Find("txtPrintCount", true).Single().Text = "2";
+                        Dialogs.Ok(f);
+                        f.DialogResult = DialogResult.Cancel;
+                    });
+                    page.ExecuteOrdinaryMethod(nameof(ModelTypeEnum.LabelPrint));
+                    Assert.Empty(dialogs.Errors);
+                    Assert.Equal(1, rows);
+                }
+                Assert.True(_start.Printed("红富士苹果"), "price label printed");
+                var jobs = System.IO.File.ReadAllText(_start.PrinterFile).Split(new[] { "==== " }, StringSplitOptions.None);
+                Assert.Equal(2, jobs.Count(j => j.Contains("红富士苹果") && j.Contains("PriceTitle")));
+            });
+        }
+
+        [Fact]
+        public void KeyboardShortcut_ChangedForTheMorePage_IsSavedAndBoundToTheMainWindowsPageSwitch()
+        {
+            const string location = "MainFramework.MainWindow.KeyboardCalmebexMorePage";
+            _start.Ui.Run(() =>
+            {
+                using (var host = new Form { Size = new Size(1024, 768) })
+                using (var dialogs = new Dialogs())
+                {
+                    var page = (MorePageUI)OpenMorePage(host);
+                    dialogs.On<SetKeyboardShortcutForm>(f =>
+                    {
+                        // The More page row of the general shortcuts gets Ctrl + F11 pressed on it.
+                        var grid = (DataGridView)f.Controls.Find(ShortcutsTypeEnum.MainFramework.ToString(), true).OfType<GroupBoxEx>().Single()
+                            .Controls.OfType<DataGridView>().Single();
+                        var row = grid.Rows.Cast<DataGridViewRow>().Single(r => ((KeyboardShortcutEntity)r.Tag).MethodLocation == location);
+                        Dialogs.Call(f, "DataGrid_GotFocus", grid, EventArgs.Empty);
+                        grid.CurrentCell = row.Cells[2];
+                        Dialogs.Call(f, "Window_KeyDown", f, new KeyEventArgs(Keys.F11 | Keys.Control));
+                        Assert.Equal("Ctrl + F11", row.Cells[2].Value);
+                        Dialogs.Ok(f);
+                    });
+                    page.ExecuteOrdinaryMethod(nameof(ModelTypeEnum.UpdataKeyboardShortcut));
+                    Assert.Empty(dialogs.Errors);
+                }
+
+                // The shortcuts read again (as the next start does): the key now calls the main
+                // window's switch to the More page.
+                var admin = CommonBasicData.UserInfo;
+                BaseDataHandle.KeyboardsDataHandle(admin.Id, out _);
+                var shortcut = CommonKeyboards.KeyboardShortcuts.Single(k => k.MethodLocation == location);
+                Assert.Equal("F11", shortcut.NewKey);
+                Assert.True(shortcut.Control);
+                Assert.False(shortcut.Alt || shortcut.Shift);
+                var switchMethod = typeof(ZalneVio.StartupForm.MainWindow).GetMethods(BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Single(m => m.GetCustomAttribute<KeyboardMethodAttribute>()?.Name == location);
+                Assert.Equal("KeyboardCalmebexMorePage", switchMethod.Name);
+            });
+        }
+
+        [Fact]
+        public void CardReaderSet_ChosenReader_IsSavedAndReadsTheCardOnTheReader()
+        {
+            var cardFile = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "mwcard-" + Guid.NewGuid().ToString("N") + ".txt");
+            System.IO.File.WriteAllText(cardFile, "88005678\n3735928559\n");
+            Environment.SetEnvironmentVariable("MWCARD_FILE", cardFile);
+            try
+            {
+                _start.Ui.Run(() =>
+                {
+                    using (var host = new Form { Size = new Size(1024, 768) })
+                    using (var dialogs = new Dialogs())
+                    {
+                        var page = (MorePageUI)OpenMorePage(host);
+                        dialogs.On<CardReaderSetForm>(f =>
+                        {
+                            var device = (InputTitleComboBox)f.Controls.Find("cbbDeviceName", true).Single();
+                            device.ComboBox.SelectedItem = "明华澳汉RF_U010_GZ";
+                            Dialogs.Ok(f);
+                        });
+                        page.ExecuteOrdinaryMethod(nameof(ModelTypeEnum.CardReaderSet));
+                        Assert.Empty(dialogs.Errors);
+                        Assert.Empty(dialogs.Messages);
+                    }
+                    Assert.Equal("MW_RF_EYE_U010_GZ", CardReaderConfig.GetCardReaderConfig().DeviceName);
+                    Assert.Equal("88005678", CardReaderManager.GetCardData());
+                });
+            }
+            finally
+            {
+                _start.Ui.Run(() => CardReaderManager.ExitCard());
+                Environment.SetEnvironmentVariable("MWCARD_FILE", null);
+                System.IO.File.Delete(cardFile);
+            }
+        }
+
+        [Fact]
+        public void UpdatePassword_ChangedOnTheForm_IsTheServersSignInPasswordAfterwards()
+        {
+            _start.Ui.Run(() =>
+            {
+                using (var host = new Form { Size = new Size(1024, 768) })
+                using (var dialogs = new Dialogs())
+                {
+                    var page = (MorePageUI)OpenMorePage(host);
+                    dialogs.On<UpdatePasswordForm>(f =>
+                    {
+                        ((InputTitleErrorTextBox)f.Controls.Find("txtOldPwd", true).Single()).Content = "admin123";
+                        ((InputTitleErrorTextBox)f.Controls.Find("txtNewPwd", true).Single()).Content = "admin456";
+                        ((InputTitleErrorTextBox)f.Controls.Find("txtRepPwd", true).Single()).Content = "admin456";
+                        Dialogs.Ok(f);
+                    });
+                    page.ExecuteOrdinaryMethod(nameof(ModelTypeEnum.UpdataPwd));
+                    Assert.Empty(dialogs.Errors);
+                    Assert.Contains(dialogs.Messages, m => m.StartsWith("密码修改成功"));
+                }
+                try
+                {
+                    Assert.Equal("admin456", CommonBasicData.UserInfo.InputPassword);
+                    Assert.NotNull(SignIn("admin456"));
+                    Assert.ThrowsAny<Exception>(() => SignIn("admin123"));
+                }
+                finally
+                {
+                    // The seed's password again, for the other jobs.
+                    Assert.True(IocService.NetworkRequestAsync<IUserAPI, bool?>(NetworkRequestEnum.UpdateUserPassword, new UpdatePasswordRequest { OldPassword = "admin456", Password = "admin123" }).Result == true);
+                    CommonBasicData.UserInfo.InputPassword = "admin123";
+                }
+            });
+        }
+
+        [Fact]
+        public void AIWeighSetup_ActivationIsRefusedByTheRecognitionService()
+        {
+            _start.Ui.Run(() =>
+            {
+                Assert.True(WeighPluginAIDrive.SetWeighPluginAIConfig(new WeighPluginAIConfigEntity { AIType = PluginAITypeEnum.Obnorio, VelnoliaChannel = false }));
+                Assert.NotNull(WeighPluginAIDrive.InitAIDirve(false));
+                try
+                {
+                    using (var dialogs = new Dialogs())
+                    using (var form = new ObnorioWeighAISetForm { AIConfig = WeighPluginAIDrive.GetWeighPluginAIConfig() })
+                    {
+                        string license = null, activeButton = null;
+                        dialogs.On<ObnorioWeighAISetForm>(f =>
+                        {
+                            // Not activated: the licence box shows; a key is typed and 激活 pressed.
+                            var txtLicense = (InputTitleErrorTextBox)f.Controls.Find("txtLicense", true).Single();
+                            license = txtLicense.Visible ? "shown" : "hidden";
+                            txtLicense.Content = "ANY-KEY-1234";
+                            Dialogs.Call(f, "BtnActive_Click", null, EventArgs.Empty);
+                            activeButton = ((CommonPanel)f.Controls.Find("btnActive", true).Single()).TextContent;
+                            f.DialogResult = DialogResult.Cancel;
+                        });
+                        form.ShowDialog();
+                        Assert.Empty(dialogs.Errors);
+                        Assert.Equal("shown", license);
+                        Assert.Contains(dialogs.Messages, m => m.StartsWith("激活设备出错"));
+                        Assert.Equal("激    活", activeButton);
+                    }
+                    Assert.False(WeighPluginAIDrive.AIDrive.IsActive());
+                }
+                finally
+                {
+                    WeighPluginAIDrive.DisposeAIDirve();
+                }
+            });
+        }
+
+        [Fact]
+        public void RequestStatistics_ListTheDaysRequestLogs_AndShowOnesDetail()
+        {
+            _start.Ui.Run(() =>
+            {
+                // A network request's debug log, as MainWindow's log queue keeps it.
+                var content = "/api/services/app/Test/Slow-" + Guid.NewGuid().ToString("N");
+                IocService.DebugLogBll.Insert(new DebugLogEntity
+                {
+                    LogType = DebugLogTypeEnum.Network,
+                    Content = content + "?id=7",
+                    ElapsedTime = 4321,
+                    IsRequestCompleted = true
+                });
+                using (var host = new Form { Size = new Size(1024, 768) })
+                using (var dialogs = new Dialogs())
+                {
+                    var page = (MorePageUI)OpenMorePage(host);
+                    page.ExecuteOrdinaryMethod(nameof(ModelTypeEnum.TimeConsumingStatistics));
+                    var statistics = Assert.IsType<TimeConsumingStatisticsUserControl>(page._currentBusinessControl);
+                    Application.DoEvents();
+                    // Network logs of at least 4000 ms: the slow request only.
+                    statistics.MinElapsedTime = 4000;
+                    statistics.QueryLogs();
+                    var grid = (DataGridView)statistics.Controls.Find("dataGrid", true).Single();
+                    var row = Assert.Single(grid.Rows.Cast<DataGridViewRow>());
+                    Assert.Equal(4321L, row.Cells[2].Value);
+
+                    string shown = null, query = null, elapsed = null;
+                    dialogs.On<ZalneVio.MorePlugin.Forms.DebugLogInfoForm>(f =>
+                    {
+                        shown = ((CommonPanel)f.Controls.Find("lblContent", true).Single()).TextContent;
+                        query = ((CommonPanel)f.Controls.Find("lblOtherContent", true).Single()).TextContent;
+                        elapsed = ((CommonPanel)f.Controls.Find("lblElapsedTime", true).Single()).TextContent;
+                        f.DialogResult = DialogResult.Cancel;
+                    });
+                    Dialogs.Call(grid, "OnCellDoubleClick", new DataGridViewCellEventArgs(1, row.Index));
+                    Assert.Empty(dialogs.Errors);
+                    Assert.Equal(content, shown);
+                    Assert.Equal("id=7", query);
+                    Assert.Equal("4321毫秒", elapsed);
+                    statistics.ExitBusiness();
+                }
+            });
+        }
+
+        [Fact]
+        public void ConsumeCoupon_FoundByItsNumber_IsUsedOnTheServer_AndNotFoundAgain()
+        {
+            _start.Ui.Run(() =>
+            {
+                using (var host = new Form { Size = new Size(1024, 768) })
+                using (var dialogs = new Dialogs())
+                {
+                    var page = (MorePageUI)OpenMorePage(host);
+                    string name = null;
+                    dialogs.On<ConsumeCouponForm>(f =>
+                    {
+                        // The seed's issued coupon (no member) searched by its number, then 核销.
+                        ((InputSearchEnterTextBox)f.Controls.Find("txtSearch", true).Single()).TextBoxText = "YHQ90000001";
+                        Dialogs.Call(f, "SearchButton_Click", null, EventArgs.Empty);
+                        name = ((CommonPanel)f.Controls.Find("lblName", true).Single()).TextContent;
+                        Dialogs.Ok(f);
+                        f.DialogResult = DialogResult.Cancel;
+                    });
+                    page.ExecuteOrdinaryMethod(nameof(ModelTypeEnum.ConsumeCoupon));
+                    Assert.Empty(dialogs.Errors);
+                    Assert.True(name == "5元代金券", string.Join(";", dialogs.Messages));
+                    Assert.Contains(dialogs.Messages, m => m.StartsWith("核销优惠券成功"));
+                }
+                // Used: the server finds it no more, and a second use is refused.
+                Assert.Null(IocService.NetworkRequestAsync<ICouponAPI, CouponMasterEntity>(NetworkRequestEnum.GetCouponMaster, "YHQ90000001").Result);
+                Assert.False(IocService.NetworkRequestAsync<ICouponAPI, bool>(NetworkRequestEnum.UseCoupon, "YHQ90000001").Result);
+            });
+        }
+
+        [Theory]
+        [InlineData("txtLimitReadWeight", "0", "称重重量限制必须大于0")]
+        [InlineData("txtSecondaryShowWidth", "50", "副屏人脸显示尺寸宽高最小为100*100")]
+        [InlineData("txtSecondaryShowHeight", "901", "副屏人脸显示尺寸宽高最大为900*900")]
+        public void CashierSettings_OutOfRangeValue_IsRefusedAndTheDialogStaysOpen(string box, string value, string message)
+        {
+            _start.Ui.Run(() =>
+            {
+                var quickMode = CommonLocationConfigs.GetConfigData<LocationSelectConfig>("QuickMode").IsSelected;
+                using (var dialogs = new Dialogs())
+                using (var form = new SystemConfigForm1())
+                {
+                    bool stillOpen = false;
+                    dialogs.On<SystemConfigForm1>(f =>
+                    {
+                        var categories = f.Controls.Find("panelCategory", true).Single();
+                        Dialogs.Call(categories, "P_Click", categories.Controls.OfType<CommonPanel>().Single(c => c.TextContent == "更多设置"), EventArgs.Empty);
+                        var cashier = f.Controls.Find("Cashier", true).Single();
+                        ((MultiCheckButton)cashier.Controls.Find("chkQuickMode", true).Single()).IsChecked = !quickMode;
+                        ((TextBoxEx)cashier.Controls.Find(box, true).Single()).TextBoxText = value;
+                        Dialogs.Ok(f);
+                        stillOpen = f.DialogResult == DialogResult.None;
+                        f.DialogResult = DialogResult.Cancel;
+                    });
+                    form.ShowDialog();
+                    Assert.Empty(dialogs.Errors);
+                    Assert.True(stillOpen);
+                    Assert.Contains(dialogs.Messages, m => m.StartsWith(message));
+                }
+                // Nothing of the refused save reached the local database.
+                CommonLocationConfigs.LocationConfigs = null;
+                BaseDataHandle.LocationConfigDataHandle();
+                Assert.Equal(quickMode, CommonLocationConfigs.GetConfigData<LocationSelectConfig>("QuickMode").IsSelected);
+            });
+        }
+
+        /// <summary>
+        /// LoginForm's online sign-in request with a password.
+        /// </summary>
+        private static AuthenticateResponse SignIn(string password)
+        {
+            return IocService.NetworkRequestAsync<ISystemAPI, AuthenticateResponse>(NetworkRequestEnum.Authenticate, new AuthenticateRequest
+            {
+                TenantId = CommonBasicData.PosBindInfo.TenantId,
+                ClientPosBindId = CommonBasicData.PosBindInfo.Id,
+                UserName = CommonBasicData.UserInfo.UserName,
+                Password = password
+            }).Result;
+        }
+
         /// <summary>
         /// A completed bill of the shift saved to the local database (IBillBLL.InsertBill, as the
         /// cashier's settlement saves it), paid in one payment way.
         /// </summary>
-        private static void SaveBill(string shiftKey, BillTypeEnum type, decimal original, decimal discount, decimal final, string paymentWay)
+        private static void SaveBill(string shiftKey, BillTypeEnum type, decimal original, decimal discount, decimal final, string paymentWay, bool fastCash = false)
         {
             var way = CommonBasicData.PaymentWays.First(p => p.Name == paymentWay);
             var bill = new BillMasterEntity
@@ -207,7 +526,8 @@ namespace ZalneVio.Tests
                 CreatorUserName = CommonBasicData.UserInfo.Name,
                 OriginalTotal = original,
                 DiscountTotal = discount,
-                FinalTotal = final
+                FinalTotal = final,
+                IsFastCash = fastCash
             };
             bill.ClientBillPayDetailList.Add(new BillPayDetailEntity { PaymentWayId = way.Id, PaymentWayName = way.Name, PaymentWayCode = way.Code, Amount = final });
             Assert.True(IocService.DBOperaion<IBillBLL, bool>(DatabaseOperationEnum.InsertBill, bill, CommonBasicData.PosBindInfo));

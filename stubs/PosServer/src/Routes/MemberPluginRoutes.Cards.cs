@@ -101,19 +101,19 @@ namespace ZalneVio.Stubs.PosServer.Routes
             }
             if (qty < 1 || sln.Long("TotalQty") - sln.Long("SoldQty") < qty)
             {
-                throw new ApiException(0, "礼品卡方案剩余数量不足", string.Format("剩余{0}份", sln.Long("TotalQty") - sln.Long("SoldQty")));
+                throw Refuse("礼品卡方案剩余数量不足", string.Format("剩余{0}份", sln.Long("TotalQty") - sln.Long("SoldQty")));
             }
             if (body.Long("MemberUserId") > 0 && sln.Long("PerMemberLimitQty") > 0)
             {
                 var bought = r.Store.Table("giftCardOrders").Where(o => o.Long("PayGiftCardSlnId") == sln.Long("Id") && o.Long("MemberUserId") == body.Long("MemberUserId")).Sum(o => o.Long("BuyQty"));
                 if (bought + qty > sln.Long("PerMemberLimitQty"))
                 {
-                    throw new ApiException(0, "超过单人可购买数量，购买失败", string.Format("每人限购{0}份，已购{1}份", sln.Long("PerMemberLimitQty"), bought));
+                    throw Refuse("超过单人可购买数量，购买失败", string.Format("每人限购{0}份，已购{1}份", sln.Long("PerMemberLimitQty"), bought));
                 }
             }
             if (body.Dec("TotalAmount") != sln.Dec("BuyPrice") * qty)
             {
-                throw new ApiException(0, "礼品卡金额错误", string.Format("应付金额{0:0.00}", sln.Dec("BuyPrice") * qty));
+                throw Refuse("礼品卡金额错误", string.Format("应付金额{0:0.00}", sln.Dec("BuyPrice") * qty));
             }
             if (body.Long("CardSoure") == 1)
             {
@@ -123,7 +123,7 @@ namespace ZalneVio.Stubs.PosServer.Routes
                     var cards = chosen.Where(c => c.Long("GiftCardMasterId") == correlation.Long("GiftCardMasterId")).ToList();
                     if (cards.Count != correlation.Long("Qty") * qty || cards.Any(c => { var card = r.Store.ById("giftCards", c.Long("Id")); return card == null || card.Long("SellStatus") != Unsold || card.Long("GiftCardMasterId") != correlation.Long("GiftCardMasterId"); }))
                     {
-                        throw new ApiException(0, "请选择礼品卡卡号", correlation.Str("GiftCardName") + "应选" + correlation.Long("Qty") * qty + "张未出售的卡");
+                        throw Refuse("请选择礼品卡卡号", correlation.Str("GiftCardName") + "应选" + correlation.Long("Qty") * qty + "张未出售的卡");
                     }
                 }
             }
@@ -312,7 +312,7 @@ namespace ZalneVio.Stubs.PosServer.Routes
             var cards = ((body.Get("Cards") as JArray) ?? new JArray()).OfType<JObject>().Select(c => r.Store.ById("giftCards", c.Long("Id"))).ToList();
             if (cards.Count == 0 || cards.Any(c => c == null || c.Long("SellStatus") != Unsold))
             {
-                throw new ApiException(0, "赠送礼品卡失败", "礼品卡不存在或已出售");
+                throw Refuse("赠送礼品卡失败", "礼品卡不存在或已出售");
             }
             foreach (var group in cards.GroupBy(c => c.Long("GiftCardMasterId")))
             {
@@ -320,7 +320,7 @@ namespace ZalneVio.Stubs.PosServer.Routes
                 var had = member == null ? 0 : r.Store.Table("giftCards").Count(c => c.Long("GiftCardMasterId") == group.Key && c.Bool("Given") && c.Long("MemberUserId") == ((JObject)member["MemberUser"]).Long("Id"));
                 if (master.Long("GiveMaxQty") > 0 && had + group.Count() > master.Long("GiveMaxQty"))
                 {
-                    throw new ApiException(0, "超过每个会员可赠送数量", string.Format("【{0}】每个会员最多赠送{1}张，已赠送{2}张", master.Str("Name"), master.Long("GiveMaxQty"), had));
+                    throw Refuse("超过每个会员可赠送数量", string.Format("【{0}】每个会员最多赠送{1}张，已赠送{2}张", master.Str("Name"), master.Long("GiveMaxQty"), had));
                 }
             }
             foreach (var card in cards)
@@ -459,7 +459,7 @@ namespace ZalneVio.Stubs.PosServer.Routes
             }
             if (body.Dec("TotalAmount") != plan.Dec("BuyPrice") * qty)
             {
-                throw new ApiException(0, "优惠券金额错误", string.Format("应付金额{0:0.00}", plan.Dec("BuyPrice") * qty));
+                throw Refuse("优惠券金额错误", string.Format("应付金额{0:0.00}", plan.Dec("BuyPrice") * qty));
             }
             return plan;
         }

@@ -161,7 +161,7 @@ namespace ZalneVio.Stubs.PosServer.Routes
                 ?? r.Store.OfTenant("members", r.RequireSession().Long("TenantId")).FirstOrDefault(m => m.Long("Id") == memberUserId);
             if (member == null)
             {
-                throw new ApiException(0, "会员不存在", "没有找到会员：" + memberUserId);
+                throw Refuse("会员不存在", "没有找到会员：" + memberUserId);
             }
             return member;
         }
@@ -173,7 +173,7 @@ namespace ZalneVio.Stubs.PosServer.Routes
         {
             if (!member.Bool("IsActive"))
             {
-                throw new ApiException(0, "会员卡已停用", "会员卡已停用，请启用后再操作");
+                throw Refuse("会员卡已停用", "请启用后再操作");
             }
         }
 
@@ -272,7 +272,7 @@ namespace ZalneVio.Stubs.PosServer.Routes
             var members = r.Store.OfTenant("members", tenantId).ToList();
             if (phone.Length > 0 && members.Any(m => m.Str("PersonPhone") == phone))
             {
-                throw new ApiException(0, "手机号码已存在", "手机号码" + phone + "已被其他会员使用");
+                throw Refuse("手机号码已存在", "手机号码" + phone + "已被其他会员使用");
             }
             var id = r.Store.NextId("members");
             if (cardNumber.Length == 0)
@@ -281,7 +281,7 @@ namespace ZalneVio.Stubs.PosServer.Routes
             }
             if (members.Any(m => ((JObject)m["MemberUser"]).Str("CardNumber") == cardNumber))
             {
-                throw new ApiException(0, "会员卡号已存在", "会员卡号" + cardNumber + "已被其他会员使用");
+                throw Refuse("会员卡号已存在", "会员卡号" + cardNumber + "已被其他会员使用");
             }
             var shop = r.Store.ById("stores", session.Long("StoreId"));
             var days = type.Long("EffectiveDays");
@@ -375,11 +375,11 @@ namespace ZalneVio.Stubs.PosServer.Routes
                 var others = r.Store.OfTenant("members", member.Long("TenantId")).Where(m => m != member).ToList();
                 if (phone.Length > 0 && others.Any(m => m.Str("PersonPhone") == phone))
                 {
-                    throw new ApiException(0, "手机号码已存在", "手机号码" + phone + "已被其他会员使用");
+                    throw Refuse("手机号码已存在", "手机号码" + phone + "已被其他会员使用");
                 }
                 if (others.Any(m => ((JObject)m["MemberUser"]).Str("CardNumber") == cardNumber))
                 {
-                    throw new ApiException(0, "会员卡号已存在", "会员卡号" + cardNumber + "已被其他会员使用");
+                    throw Refuse("会员卡号已存在", "会员卡号" + cardNumber + "已被其他会员使用");
                 }
                 member["PersonName"] = name;
                 member["PersonPhone"] = phone;
@@ -403,7 +403,7 @@ namespace ZalneVio.Stubs.PosServer.Routes
             {
                 if (member.Str("CardPassword") != body.Str("OldCardPassword"))
                 {
-                    throw new ApiException(0, "原密码错误", "会员卡原密码错误，请重新输入");
+                    throw Refuse("原密码错误", "请重新输入会员卡原密码");
                 }
                 if (string.IsNullOrEmpty(body.Str("CardPassword")))
                 {
@@ -494,7 +494,7 @@ namespace ZalneVio.Stubs.PosServer.Routes
                 var end = JsonUtil.Date(body.Str("EndEffectiveDate"));
                 if (!start.HasValue || !end.HasValue || end.Value.Date < start.Value.Date)
                 {
-                    throw new ApiException(0, "有效期无效", "结束日期不能早于开始日期");
+                    throw Refuse("有效期无效", "结束日期不能早于开始日期");
                 }
                 card["StartEffectiveDate"] = JsonUtil.DateText(start.Value.Date);
                 card["EndEffectiveDate"] = JsonUtil.DateText(end.Value.Date);
@@ -570,7 +570,7 @@ namespace ZalneVio.Stubs.PosServer.Routes
                 }
                 if (card.Dec("LeftMoney") + money < 0 || card.Dec("LeftGivenMoney") + given < 0)
                 {
-                    throw new ApiException(0, "会员卡余额不足", string.Format("储值余额{0:0.00}，赠送余额{1:0.00}", card.Dec("LeftMoney"), card.Dec("LeftGivenMoney")));
+                    throw Refuse("会员卡余额不足", string.Format("储值余额{0:0.00}，赠送余额{1:0.00}", card.Dec("LeftMoney"), card.Dec("LeftGivenMoney")));
                 }
                 AddDepositHistory(r, member, "会员调账", body, money, given, 0);
                 card["LeftMoney"] = card.Dec("LeftMoney") + money;
@@ -669,7 +669,7 @@ namespace ZalneVio.Stubs.PosServer.Routes
                 var owed = open.Sum(c => c.Dec("UnSettleAmount"));
                 if (repay <= 0 || repay > owed || body.Dec("FinalAmount") < 0)
                 {
-                    throw new ApiException(0, "还款金额无效", string.Format("待还款金额{0:0.00}", owed));
+                    throw Refuse("还款金额无效", string.Format("待还款金额{0:0.00}", owed));
                 }
                 RequirePaymentWay(r, body.Long("PaymentWayId"));
                 var left = repay;
@@ -708,7 +708,7 @@ namespace ZalneVio.Stubs.PosServer.Routes
                 }
                 if (card.Dec("LeftPoint") + point < 0)
                 {
-                    throw new ApiException(0, "会员积分不足", string.Format("剩余积分{0:0}", card.Dec("LeftPoint")));
+                    throw Refuse("会员积分不足", string.Format("剩余积分{0:0}", card.Dec("LeftPoint")));
                 }
                 AddPointLog(r, member, "积分调整", point, null);
                 card["LeftPoint"] = card.Dec("LeftPoint") + point;
@@ -764,7 +764,7 @@ namespace ZalneVio.Stubs.PosServer.Routes
                 }
                 if (card.Dec("LeftPoint") < total)
                 {
-                    throw new ApiException(0, "会员积分不足", string.Format("剩余积分{0:0}，需支付积分{1:0}", card.Dec("LeftPoint"), total));
+                    throw Refuse("会员积分不足", string.Format("剩余积分{0:0}，需支付积分{1:0}", card.Dec("LeftPoint"), total));
                 }
             }
             foreach (var item in items)
@@ -873,7 +873,7 @@ namespace ZalneVio.Stubs.PosServer.Routes
                 }
                 if (!definition.Bool("IsAllowedUpdateTotal") && body.Dec("Total") != definition.Dec("Total") * qty)
                 {
-                    throw new ApiException(0, "计次卡金额错误", string.Format("应付金额{0:0.00}", definition.Dec("Total") * qty));
+                    throw Refuse("计次卡金额错误", string.Format("应付金额{0:0.00}", definition.Dec("Total") * qty));
                 }
                 var payment = RequirePaymentWay(r, body.Long("PaymentWayId"));
                 UseMemberPay(r, payment, body.Long("MemberPayId"), member, body.Dec("Total"));
@@ -964,12 +964,12 @@ namespace ZalneVio.Stubs.PosServer.Routes
             }
             if (Expired(record))
             {
-                throw new ApiException(0, "计次卡已过期", "计次卡有效期至" + record.Str("EndDate"));
+                throw Refuse("计次卡已过期", "计次卡有效期至" + record.Str("EndDate"));
             }
             var unlimited = record.Long("CounterCardType") == 2;
             if (!unlimited && record.Dec("SurplusTimes") < times)
             {
-                throw new ApiException(0, "计次卡剩余次数不足", string.Format("剩余{0:0.##}次，消费{1:0.##}次", record.Dec("SurplusTimes"), times));
+                throw Refuse("计次卡剩余次数不足", string.Format("剩余{0:0.##}次，消费{1:0.##}次", record.Dec("SurplusTimes"), times));
             }
             var trade = AddCounterCardTrade(r, member, record, "消费", times, unlimited ? record.Dec("SurplusTimes") : record.Dec("SurplusTimes") - times, body.Long("BusinessManId"));
             if (!unlimited)
@@ -1001,7 +1001,7 @@ namespace ZalneVio.Stubs.PosServer.Routes
                 var record = MemberCounterCard(r, member, body.Long("Id"));
                 if (body.Dec("Total") < 0 || body.Dec("Total") > record.Dec("Total"))
                 {
-                    throw new ApiException(0, "退款金额无效", string.Format("最多退款{0:0.00}", record.Dec("Total")));
+                    throw Refuse("退款金额无效", string.Format("最多退款{0:0.00}", record.Dec("Total")));
                 }
                 RequirePaymentWay(r, body.Long("PaymentWayId"));
                 AddCounterCardTrade(r, member, record, "退卡", record.Dec("SurplusTimes"), 0);
@@ -1104,6 +1104,14 @@ namespace ZalneVio.Stubs.PosServer.Routes
         #endregion
 
         #region shared
+
+        /// <summary>
+        /// A refusal the client shows: it shows Details when set, so they start with the message.
+        /// </summary>
+        private static ApiException Refuse(string message, string details)
+        {
+            return new ApiException(0, message, message + "：" + details);
+        }
 
         /// <summary>
         /// {TotalCount, Items} of one page of rows (SkipCount / MaxResultCount of the query or body).

@@ -7,8 +7,8 @@ namespace ZalneVio.Stubs.PosServer.Routes
 {
     /// <summary>
     /// Routes of the More page (021): the shift records and their statistics computed from the
-    /// uploaded shifts and bills, the signed-in user's password change, and the print template
-    /// file a store uploads and downloads.
+    /// uploaded shifts and bills, the signed-in user's password change, the print template file a
+    /// store uploads and downloads, and the coupon check and consumption (核销) of issued coupons.
     /// </summary>
     public static class MoreRoutes
     {
@@ -22,6 +22,78 @@ namespace ZalneVio.Stubs.PosServer.Routes
             routes.Api("/api/services/app/Upload/UploadFileByBase64", UploadFile);
             routes.Api("/api/services/app/Upload/GetFileUrl", GetFileUrl);
             routes.Raw("/files/print-template", DownloadFile);
+            routes.Api("/api/services/app/Coupon/GetCouponMaster", GetCouponMaster);
+            routes.Api("/api/services/app/Coupon/GetMemberCouponMaster", GetMemberCouponMaster);
+            routes.Api("/api/services/app/Coupon/UseCoupon", UseCoupon);
+        }
+
+        /// <summary>
+        /// CouponNo -> CouponMasterEntity: the tenant's issued coupon of that number, not yet used,
+        /// with its coupon's name and code; none when unknown or used.
+        /// </summary>
+        private static object GetCouponMaster(ApiRequest r)
+        {
+            var session = r.RequireSession();
+            var issued = r.Store.OfTenant("memberCoupons", session.Long("TenantId"))
+                .FirstOrDefault(c => c.Str("CouponNo") == (r.Q("CouponNo") ?? string.Empty).Trim() && !c.Bool("IsUsed"));
+            return issued == null ? null : CouponView(r, session, issued);
+        }
+
+        /// <summary>
+        /// Keyword (a member user id) -> CouponMasterEntity[]: that member's unused coupons.
+        /// </summary>
+        private static object GetMemberCouponMaster(ApiRequest r)
+        {
+            var session = r.RequireSession();
+            var member = r.QLong("Keyword");
+            return r.Store.OfTenant("memberCoupons", session.Long("TenantId"))
+                .Where(c => c.Long("MemberUserId") == member && member != 0 && !c.Bool("IsUsed"))
+                .Select(c => CouponView(r, session, c)).ToList();
+        }
+
+        /// <summary>
+        /// { CouponNo } -> bool: an unused issued coupon is marked used (and when); an unknown or
+        /// already used number is refused with false.
+        /// </summary>
+        private static object UseCoupon(ApiRequest r)
+        {
+            var session = r.RequireSession();
+            var no = (r.JsonObject.Str("CouponNo") ?? string.Empty).Trim();
+            var issued = r.Store.OfTenant("memberCoupons", session.Long("TenantId")).FirstOrDefault(c => c.Str("CouponNo") == no);
+            if (issued == null || issued.Bool("IsUsed"))
+            {
+                return false;
+            }
+            issued["IsUsed"] = true;
+            issued["UseTime"] = JsonUtil.DateText(DateTime.Now);
+            issued["UseStoreId"] = session.Long("StoreId");
+            r.Store.Dirty = true;
+            return true;
+        }
+
+        private static JObject CouponView(ApiRequest r, JObject session, JObject issued)
+        {
+            var master = r.Store.OfTenant("coupons", session.Long("TenantId")).FirstOrDefault(c => c.Long("Id") == issued.Long("CouponId"));
+            var view = new JObject
+            {
+                ["Id"] = issued.Long("CouponId"),
+                ["IsActive"] = true,
+                ["Code"] = master?.Str("Code"),
+                ["Name"] = master?.Str("Name") ?? issued.Str("CouponName"),
+                ["CouponTypeName"] = master?.Str("CouponTypeName"),
+                ["CouponNo"] = issued.Str("CouponNo"),
+                ["MemberUserId"] = issued.Long("MemberUserId"),
+            };
+            // The validity dates are sent only when the issued coupon or its coupon has them.
+            foreach (var date in new[] { "BeginDate", "EndDate" })
+            {
+                var value = issued.Get(date) ?? master?.Get(date);
+                if (value != null && value.Type != JTokenType.Null)
+                {
+                    view[date] = value;
+                }
+            }
+            return view;
         }
 
         /// <summary>
