@@ -42,6 +42,16 @@ namespace ZalneVio.Tests
         /// <summary>File the printer stand-in writes every job to.</summary>
         public string PrintFile { get; private set; }
 
+        /// <summary>Number of requests the server stand-in has served so far.</summary>
+        public int RequestCount
+        {
+            get
+            {
+                var log = Path.Combine(_temp, "server", "requests.log");
+                return File.Exists(log) ? File.ReadAllLines(log).Length : 0;
+            }
+        }
+
         /// <summary>Texts of the message boxes the watcher closed (title and detail).</summary>
         public List<string> Messages { get; } = new List<string>();
 
@@ -63,45 +73,58 @@ namespace ZalneVio.Tests
 
         public ErpStandIn()
         {
-            _temp = Path.Combine(Path.GetTempPath(), "erp-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(_temp);
-            _backup = Path.Combine(_temp, "backup");
-            Directory.CreateDirectory(_backup);
-            MoveAway(Path.GetDirectoryName(GlobalField.CalmebexDataBasePath), Path.Combine(_backup, "CalmebexData"));
-            MoveAway(GlobalField.ZalneVioGuidPath, Path.Combine(_backup, "ZalneVioGuid.txt"));
-            MoveAway(GlobalField.AppConfigFilePath, Path.Combine(_backup, "ClientConfig.xml"));
-            PrintFile = Path.Combine(_temp, "printer-output.txt");
-            Environment.SetEnvironmentVariable("BILLPRINTER_OUTPUT", PrintFile);
-
-            var exe = Path.Combine(GlobalField.AppPath, "..", "stubs", "PosServer", "PosServer.exe");
-            _server = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" --port 0 --work \"{Path.Combine(_temp, "server")}\"")
+            try
             {
-                UseShellExecute = false,
-                RedirectStandardOutput = true,
-                RedirectStandardError = true
-            });
-            var line = _server.StandardOutput.ReadLine() ?? string.Empty;
-            Url = line.Substring(line.IndexOf("http", StringComparison.Ordinal)).TrimEnd('/');
-            Environment.SetEnvironmentVariable(ServerHostSetting.VariableName, Url);
+                _temp = Path.Combine(Path.GetTempPath(), "erp-" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(_temp);
+                _backup = Path.Combine(_temp, "backup");
+                Directory.CreateDirectory(_backup);
+                MoveAway(Path.GetDirectoryName(GlobalField.CalmebexDataBasePath), Path.Combine(_backup, "CalmebexData"));
+                MoveAway(GlobalField.AppConfigPath.TrimEnd('/'), Path.Combine(_backup, "Config"));
+                MoveAway(Path.Combine(GlobalField.AppPath, "Logs"), Path.Combine(_backup, "Logs"));
+                Directory.CreateDirectory(GlobalField.AppConfigPath);
+                PrintFile = Path.Combine(_temp, "printer-output.txt");
+                Environment.SetEnvironmentVariable("BILLPRINTER_OUTPUT", PrintFile);
 
-            _uiThread = new Thread(() =>
+                var exe = Path.Combine(GlobalField.AppPath, "..", "stubs", "PosServer", "PosServer.exe");
+                _server = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" --port 0 --work \"{Path.Combine(_temp, "server")}\"")
+                {
+                    UseShellExecute = false,
+                    RedirectStandardOutput = true,
+                    RedirectStandardError = true
+                });
+                // Handler faults go to stderr: drained so that a full pipe never stalls the server.
+                _server.ErrorDataReceived += (s, e) => { };
+                _server.BeginErrorReadLine();
+                var line = _server.StandardOutput.ReadLine() ?? string.Empty;
+                Url = line.Substring(line.IndexOf("http", StringComparison.Ordinal)).TrimEnd('/');
+                Environment.SetEnvironmentVariable(ServerHostSetting.VariableName, Url);
+
+                _uiThread = new Thread(() =>
+                {
+                    // As the program does (Program.Main): an exception in a handler is caught, here recorded.
+                    Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
+                    Application.ThreadException += (s, e) => { lock (Messages) { Messages.Add("EXCEPTION|" + e.Exception); } };
+                    _uiForm = new Form { ShowInTaskbar = false, WindowState = FormWindowState.Minimized };
+                    _uiForm.Load += (s, e) => _uiReady.Set();
+                    var watcher = new System.Windows.Forms.Timer { Interval = 150 };
+                    watcher.Tick += (s, e) => CloseDialogs();
+                    watcher.Start();
+                    Application.Run(_uiForm);
+                });
+                _uiThread.SetApartmentState(ApartmentState.STA);
+                _uiThread.IsBackground = true;
+                _uiThread.Start();
+                _uiReady.Wait(TimeSpan.FromSeconds(30));
+
+                Ui(StartBehindTheExpiryCheck);
+            }
+            catch
             {
-                // As the program does (Program.Main): an exception in a handler is caught, here recorded.
-                Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
-                Application.ThreadException += (s, e) => { lock (Messages) { Messages.Add("EXCEPTION|" + e.Exception); } };
-                _uiForm = new Form { ShowInTaskbar = false, WindowState = FormWindowState.Minimized };
-                _uiForm.Load += (s, e) => _uiReady.Set();
-                var watcher = new System.Windows.Forms.Timer { Interval = 150 };
-                watcher.Tick += (s, e) => CloseDialogs();
-                watcher.Start();
-                Application.Run(_uiForm);
-            });
-            _uiThread.SetApartmentState(ApartmentState.STA);
-            _uiThread.IsBackground = true;
-            _uiThread.Start();
-            _uiReady.Wait(TimeSpan.FromSeconds(30));
-
-            Ui(StartBehindTheExpiryCheck);
+                // xunit does not dispose a fixture whose constructor threw: put everything back here.
+                Dispose();
+                throw;
+            }
         }
 
         /// <summary>
@@ -112,16 +135,8 @@ namespace ZalneVio.Tests
         private void StartBehindTheExpiryCheck()
         {
             CommonBasicData.AppConfig = new AppConfigEntity();
-            // MainWindow's request headers: the tenant and, once signed in, the bearer token.
-            IocService.BeforeNetworkRequest += (sender, e) =>
-            {
-                e.Headers.Add("ClientId", CommonBasicData.PosBindInfo?.TenancyName ?? string.Empty);
-                if (CommonBasicData.Token != null)
-                {
-                    e.Headers.Add(System.Net.HttpRequestHeader.Authorization, "Bearer " + CommonBasicData.Token.AccessToken);
-                }
-            };
-            IocService.RegisterNetworkServices();
+            IocService.BeforeNetworkRequest += Headers;
+            ProgramServices.RegisterNetworkServicesOnce();
             IocService.RegisterDataBaseService();
             CommonLocationConfigs.Theme = ThemeManager.GetTheme(CommonBasicData.AppConfig.CashierType);
             CommonLocationConfigs.MainScreenSize = Screen.PrimaryScreen.Bounds.Size;
@@ -157,6 +172,16 @@ namespace ZalneVio.Tests
                 Password = "admin123"
             }).Result;
             CommonBasicData.UserInfo = admin;
+        }
+
+        /// <summary>MainWindow's request headers: the tenant and, once signed in, the bearer token.</summary>
+        private static void Headers(object sender, BeforeNetworkEventArgs e)
+        {
+            e.Headers.Add("ClientId", CommonBasicData.PosBindInfo?.TenancyName ?? string.Empty);
+            if (CommonBasicData.Token != null)
+            {
+                e.Headers.Add(System.Net.HttpRequestHeader.Authorization, "Bearer " + CommonBasicData.Token.AccessToken);
+            }
         }
 
         /// <summary>
@@ -281,12 +306,14 @@ namespace ZalneVio.Tests
         public void Dispose()
         {
             try { _uiForm?.Invoke(new Action(() => _uiForm.Close())); } catch { }
-            try { if (!_server.HasExited) _server.Kill(); } catch { }
+            IocService.BeforeNetworkRequest -= Headers;
+            try { if (!_server.HasExited) _server.Kill(); _server.WaitForExit(5000); } catch { }
             Environment.SetEnvironmentVariable(ServerHostSetting.VariableName, null);
             Environment.SetEnvironmentVariable("BILLPRINTER_OUTPUT", null);
+            if (_backup == null) return;
             MoveBack(Path.Combine(_backup, "CalmebexData"), Path.GetDirectoryName(GlobalField.CalmebexDataBasePath));
-            MoveBack(Path.Combine(_backup, "ZalneVioGuid.txt"), GlobalField.ZalneVioGuidPath);
-            MoveBack(Path.Combine(_backup, "ClientConfig.xml"), GlobalField.AppConfigFilePath);
+            MoveBack(Path.Combine(_backup, "Config"), GlobalField.AppConfigPath.TrimEnd('/'));
+            MoveBack(Path.Combine(_backup, "Logs"), Path.Combine(GlobalField.AppPath, "Logs"));
             try { Directory.Delete(_temp, true); } catch { }
         }
     }
@@ -695,33 +722,45 @@ namespace ZalneVio.Tests
         /// <summary>
         /// The price and stock control rules a posting rests on (BaseCalmebexBusinessControl.
         /// VerifyBillHandle on the server's check): what each control setting does with a line that
-        /// fails it, and the answer given to its question.
+        /// fails it, and the answer given to its question. (The stock control's refusal is shown
+        /// end to end by the stock lose bill above.)
         /// </summary>
         [Theory]
-        [InlineData("stock", 2, true, false, "负库存出库校验错误")]
         [InlineData("stock", 1, false, false, "确定负库存出库")]
         [InlineData("stock", 1, true, true, "确定负库存出库")]
-        [InlineData("price", 2, true, false, "商品单价为0，不允许记账")]
-        [InlineData("price", 1, false, false, "商品单价为0，是否继续？")]
-        [InlineData("price", 1, true, true, "商品单价为0，是否继续？")]
+        [InlineData("zeroPrice", 2, true, false, "商品单价为0，不允许记账")]
+        [InlineData("zeroPrice", 1, false, false, "商品单价为0，是否继续？")]
+        [InlineData("maxBuyingPrice", 2, true, false, "商品单价高于【最高进货价】，不允许记账")]
+        [InlineData("minWholesalePrice", 1, true, true, "单价低于【最低批发价】，是否继续？")]
         [InlineData("none", 2, true, true, null)]
         public void PostingCheck_ControlSettings_DecideWhetherAFailingLinePosts(string rule, int control, bool answer, bool posts, string message)
         {
             var verify = new VerifyBeforeSavePostOutput
             {
-                IsAllPricePass = rule != "price",
+                IsAllPricePass = rule != "zeroPrice",
                 IsAllQtyPass = rule != "stock",
                 IsAllCostPass = true,
                 IsAllOriginalOrderQtyPass = true,
                 IsCustomerCreditPass = true,
                 IsAllBatchNoProductionDueDatePass = true,
-                IsMaxBuyingPricePass = true,
-                IsMinWholesalePricePass = true,
+                IsMaxBuyingPricePass = rule != "maxBuyingPrice",
+                IsMinWholesalePricePass = rule != "minWholesalePrice",
                 ZeroPriceControl = (ZeroPriceControlType)control,
                 StockQtyControl = (StockQtyControlType)control,
+                MaxBuyingPriceControl = (MaxBuyingPriceControlType)control,
+                MinWholesalePriceControl = (MinWholesalePriceControlType)control,
                 VerifyResults = new List<VerifyBillSerialResultItemDTO>
                 {
-                    new VerifyBillSerialResultItemDTO { RowKey = "1", ProductName = "可口可乐330ml", IsPricePass = rule != "price", IsQtyPass = rule != "stock", IsCostPass = true }
+                    new VerifyBillSerialResultItemDTO
+                    {
+                        RowKey = "1",
+                        ProductName = "可口可乐330ml",
+                        IsPricePass = rule != "zeroPrice",
+                        IsQtyPass = rule != "stock",
+                        IsMaxBuyingPricePass = rule != "maxBuyingPrice",
+                        IsMinWholesalePricePass = rule != "minWholesalePrice",
+                        IsCostPass = true
+                    }
                 }
             };
             _erp.Messages.Clear();
@@ -745,18 +784,81 @@ namespace ZalneVio.Tests
             }
         }
 
-        [Fact]
-        public void ErpPage_OnTheSeededStore_OpensWithTheDefaultErpScreens()
+        /// <summary>
+        /// A document with no product is refused by each screen's own check before anything is sent.
+        /// </summary>
+        [Theory]
+        [InlineData("DemandGoodsOrder", "btnPost")]
+        [InlineData("LoseOrder", "btnDraft")]
+        [InlineData("TransfersOrder", "btnPost")]
+        public void Document_WithoutProducts_IsRefusedWithAddProductsTip(string screenButton, string saveButton)
         {
-            var buttons = _erp.Ui(() =>
+            var page = OpenPage();
+            try
             {
-                var page = new ErpPageUI();
-                page.Size = new System.Drawing.Size(1200, 800);
-                page.SwitchPluginHandle();
-                return page.Controls.OfType<Control>().SelectMany(c => c.Controls.Cast<Control>()).SelectMany(g => g.Controls.Cast<Control>()).Select(b => b.Name).ToList();
-            });
-            Assert.Contains("DemandGoodsOrder", buttons);
-            Assert.Contains("LoseOrderList", buttons);
+                Click(Find(page, screenButton));
+                var screen = Screen<Control>(page);
+                Assert.Empty(Cart(screen));
+                var requests = _erp.RequestCount;
+                Click(ErpStandIn.Field<Control>(screen, saveButton));
+                Assert.Contains("请添加商品", _erp.Ui(ShownTips));
+                Assert.Equal(requests, _erp.RequestCount);
+            }
+            finally
+            {
+                ClosePage(page);
+            }
+        }
+
+        /// <summary>
+        /// A sale bill line whose quantity was set to 0 stops the bill with the row named; nothing is
+        /// saved and the line stays in the cart.
+        /// </summary>
+        [Fact]
+        public void SaleBill_WithAZeroQuantityLine_IsRefusedWithTheRowNamed()
+        {
+            var page = OpenPage();
+            try
+            {
+                _erp.DialogHandler = PickFirst;
+                CalmebexSaleBillControl sale;
+                try
+                {
+                    Click(Find(page, "CalmebexSaleBill"));
+                    sale = Screen<CalmebexSaleBillControl>(page);
+                    Scan(sale, "6900000000014");
+                }
+                finally
+                {
+                    _erp.DialogHandler = null;
+                }
+                var line = (BaseShowShoppingCartProductEntity)Assert.Single(Cart(sale));
+                line.Qty = 0;
+                var requests = _erp.RequestCount;
+                _erp.Messages.Clear();
+                _erp.Ui(() => ErpStandIn.Call(sale, "SaveDraft"));
+                _erp.Pump(500);
+                Assert.Contains("第1行商品数量不能等于0，请修改|", _erp.Messages);
+                Assert.Single(Cart(sale));
+                Assert.Equal(requests, _erp.RequestCount);
+            }
+            finally
+            {
+                ClosePage(page);
+            }
+        }
+
+        /// <summary>
+        /// The texts of the tips (MessageBoxEx.ShowComonTipDisposedHideTip) on screen now: Mono keeps
+        /// each tip in a ToolTipWindow among the open native windows.
+        /// </summary>
+        private static List<string> ShownTips()
+        {
+            var windows = (System.Collections.Hashtable)typeof(NativeWindow).GetField("window_collection", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            return windows.Values.OfType<NativeWindow>()
+                .Select(w => w.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(w) as Control)
+                .Where(c => c != null && c.GetType().Name == "ToolTipWindow" && c.Visible)
+                .Select(c => c.Text).ToList();
         }
     }
 }
