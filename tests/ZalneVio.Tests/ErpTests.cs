@@ -32,6 +32,7 @@ namespace ZalneVio.Tests
         private readonly Process _server;
         private readonly string _temp;
         private readonly string _backup;
+        private readonly string _oldServer = Environment.GetEnvironmentVariable(ServerHostSetting.VariableName);
         private readonly Thread _uiThread;
         private Form _uiForm;
         private readonly ManualResetEventSlim _uiReady = new ManualResetEventSlim();
@@ -61,18 +62,16 @@ namespace ZalneVio.Tests
         /// <summary>Handles one other modal dialog the watcher finds (return true when handled).</summary>
         public Func<Form, bool> DialogHandler { get; set; }
 
-        static ErpStandIn()
+        /// <summary>The plugin builds into Plugins/ (as the program loads it); the tests find it there.</summary>
+        private static Assembly ResolvePlugin(object sender, ResolveEventArgs e)
         {
-            // The plugin builds into Plugins/ (as the program loads it); the tests find it there.
-            AppDomain.CurrentDomain.AssemblyResolve += (s, e) =>
-            {
-                var file = Path.Combine(GlobalField.PluginsPath, new AssemblyName(e.Name).Name + ".dll");
-                return File.Exists(file) ? Assembly.LoadFrom(file) : null;
-            };
+            var file = Path.Combine(GlobalField.PluginsPath, new AssemblyName(e.Name).Name + ".dll");
+            return File.Exists(file) ? Assembly.LoadFrom(file) : null;
         }
 
         public ErpStandIn()
         {
+            AppDomain.CurrentDomain.AssemblyResolve += ResolvePlugin;
             try
             {
                 _temp = Path.Combine(Path.GetTempPath(), "erp-" + Guid.NewGuid().ToString("N"));
@@ -307,8 +306,9 @@ namespace ZalneVio.Tests
         {
             try { _uiForm?.Invoke(new Action(() => _uiForm.Close())); } catch { }
             IocService.BeforeNetworkRequest -= Headers;
+            AppDomain.CurrentDomain.AssemblyResolve -= ResolvePlugin;
             try { if (!_server.HasExited) _server.Kill(); _server.WaitForExit(5000); } catch { }
-            Environment.SetEnvironmentVariable(ServerHostSetting.VariableName, null);
+            Environment.SetEnvironmentVariable(ServerHostSetting.VariableName, _oldServer);
             Environment.SetEnvironmentVariable("BILLPRINTER_OUTPUT", null);
             if (_backup == null) return;
             MoveBack(Path.Combine(_backup, "CalmebexData"), Path.GetDirectoryName(GlobalField.CalmebexDataBasePath));
