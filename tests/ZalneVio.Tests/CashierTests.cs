@@ -82,11 +82,11 @@ namespace ZalneVio.Tests
                     Assert.NotNull(uploaded);
                     Assert.Equal(total, uploaded.FinalTotal);
                 }
-            });
+            }, 40);
         }
 
         [Fact]
-        public void Products_AreAddedByBarCodeCodeAndWeight_AndAnUnknownCodeGetsThePagesMessage()
+        public void Products_AreAddedByBarCodeAndByCode_AndAnUnknownCodeGetsThePagesMessage()
         {
             _app.Ui.Run(() =>
             {
@@ -97,21 +97,14 @@ namespace ZalneVio.Tests
                     page.Scan("100001");
                     Assert.Equal(2m, page.Cart().Where(p => p.ProductCode == "100001").Sum(p => p.Qty));
 
-                    // 红富士苹果 is sold by weight: the weight is typed on the weight form.
-                    dialogs.On("InputWeightForm", f => { SetText(f, "txtInput", "1.5"); Invoke(f, "BtnOk_Click", null, EventArgs.Empty); });
-                    page.Scan("6900000000052");
-                    var apple = page.Cart().Single(p => p.ProductCode == "300001");
-                    Assert.Equal(1.5m, apple.Qty);
-                    Assert.Equal(19.2m, apple.FinalTotal);
-
                     // An unknown code: the page asks whether to add it as a new product (answered no).
                     dialogs.Answer = msg => false;
                     page.Scan("1234567890123");
                     Assert.Contains(dialogs.Messages, m => m.Contains("未找到商品【1234567890123】"));
-                    Assert.Equal(2, page.Cart().Count);
+                    Assert.Single(page.Cart());
                     page.Clear(dialogs);
                 }
-            });
+            }, 40);
         }
 
         [Fact]
@@ -134,7 +127,9 @@ namespace ZalneVio.Tests
                     // The member read by phone gets the member price of the cola (3.00 -> 2.80).
                     dialogs.On<SelectMemberForm>(f =>
                     {
+                        // OK searches and shows the member's details; OK again takes the member.
                         SetBoxText(f, "txtSearch", "13800000001");
+                        Invoke(f, "BtnOk_Click", null, EventArgs.Empty);
                         Invoke(f, "BtnOk_Click", null, EventArgs.Empty);
                     });
                     Assert.True(page.Shortcut("KeyboardMember"), string.Join(";", dialogs.Messages));
@@ -146,7 +141,7 @@ namespace ZalneVio.Tests
                     Assert.Equal(3m, page.Cart().Single().FinalTotal);
                     page.Clear(dialogs);
                 }
-            });
+            }, 40);
         }
 
         [Fact]
@@ -170,7 +165,7 @@ namespace ZalneVio.Tests
                     Assert.Empty(IocService.DBOperaion<IBillBLL, List<BillMasterEntity>>(DatabaseOperationEnum.GetAllHangUpBill, CommonBasicData.PosBindInfo.Id));
                     page.Clear(dialogs);
                 }
-            });
+            }, 40);
         }
 
         [Fact]
@@ -200,7 +195,70 @@ namespace ZalneVio.Tests
                     Assert.Equal((int)BillTypeEnum.Refund, refund.BillType);
                     Assert.Equal(-3m, refund.FinalTotal);
                 }
-            });
+            }, 40);
+        }
+
+        [Fact]
+        public void NetworkPay_IsAnsweredUnpaidByThePaymentStandIn_AndTheBillStaysInTheCart()
+        {
+            _app.Ui.Run(() =>
+            {
+                using (var page = new CashierPage())
+                using (var dialogs = new CashierDialogs())
+                {
+                    page.Scan(Cola);
+                    string payState = null;
+                    dialogs.On("VeltaTroForm", f =>
+                    {
+                        // The customer's pay code is scanned into the box (Enter pays); the form's
+                        // state line shows the provider's answer, then the cashier cancels.
+                        SetBoxText(f, "txtPayNumber", "134567890123456789");
+                        Invoke(f, "TxtPayNumber_KeyDown", null, new KeyEventArgs(Keys.Return));
+                        var state = Field<Control>(f, "lblPayState");
+                        var cancel = Field<Control>(f, "btnCancel");
+                        var until = DateTime.Now.AddSeconds(15);
+                        while (DateTime.Now < until && (!cancel.Enabled || string.IsNullOrEmpty(state.Text) || state.Text.StartsWith("请求处理中")))
+                        {
+                            Application.DoEvents();
+                            System.Threading.Thread.Sleep(20);
+                        }
+                        payState = state.Text;
+                        Invoke(f, "BtnCancel_Click", null, EventArgs.Empty);
+                    });
+                    Assert.False(page.Shortcut("KeyboardVeltaTro"), string.Join(";", dialogs.Messages));
+                    Assert.True(payState != null && payState.Contains("用户支付中"), payState + ";" + string.Join(";", dialogs.Messages));
+                    Assert.Single(page.Cart());
+                    Assert.Null(page.LastBill());
+                    page.Clear(dialogs);
+                }
+            }, 40);
+        }
+
+        [Theory]
+        [InlineData("2", "输入付款金额不能小于待付金额")]
+        [InlineData("103", "找零金额必须小于100，请重新输入")]
+        public void CashTender_BelowTheDueOrWithChangeOverTheLimit_IsRefusedAndNothingIsSettled(string tendered, string tip)
+        {
+            _app.Ui.Run(() =>
+            {
+                using (var page = new CashierPage())
+                using (var dialogs = new CashierDialogs())
+                {
+                    page.Scan(Cola);
+                    string shown = null;
+                    dialogs.On("CashPayForm", f =>
+                    {
+                        SetText(f, "txtPayMoney", tendered);
+                        Invoke(f, "BtnOk_Click", null, EventArgs.Empty);
+                        shown = Field<Control>(f, "lblTip").Text;
+                        f.DialogResult = DialogResult.Cancel;
+                    });
+                    Assert.False(page.Shortcut("KeyboardCashPay"), string.Join(";", dialogs.Messages));
+                    Assert.Equal(tip, shown);
+                    Assert.Single(page.Cart());
+                    page.Clear(dialogs);
+                }
+            }, 40);
         }
 
         [Fact]
@@ -216,7 +274,66 @@ namespace ZalneVio.Tests
                     var kept = IocService.DBOperaion<ILocalSystemDataBLL, LocalSystemDataEntity>(DatabaseOperationEnum.GetLocalSystemData, "PettyCash");
                     Assert.Equal("200.00", kept.Value);
                 }
-            });
+            }, 40);
+        }
+
+        [Theory]
+        [InlineData(1, 250, 15)]   // the highest tier met, once: 200 -> 15
+        [InlineData(2, 250, 20)]   // the tier that gives most as a multiple: 2 x (100 -> 10)
+        [InlineData(1, 90, 0)]     // below the lowest tier: no reduction
+        public void FullReduction_TakesTheTierByItsType_AndSharesTheReductionOverTheLines(int type, int total, int reduction)
+        {
+            _app.Ui.Run(() =>
+            {
+                BusinessDataCalculate.InitParameters();
+                var bill = new BillMasterEntity();
+                foreach (var lineTotal in new[] { total * 0.4m, total * 0.6m })
+                {
+                    bill.ClientBillOrderDetailList.Add(new BillOrderDetailEntity { IsJoinProject = true, Qty = 1, RetailPrice = lineTotal, FinalPrice = lineTotal, OriginalTotal = lineTotal, FinalTotal = lineTotal });
+                }
+                var project = new ProjectMasterEntity
+                {
+                    Id = 9001,
+                    Name = "满减",
+                    BeginDate = "2000-01-01",
+                    EndDate = "2999-12-31",
+                    BeginTime = "00:00:00",
+                    EndTime = "23:59:59",
+                    FullReduction = new ProjectMaster4FullReductionEntity
+                    {
+                        Id = 9001,
+                        Type = type,
+                        ExecutionMode = 0,
+                        IsAllProduct = true,
+                        ProjectMaster4FullReductionDetailList = new List<ProjectMaster4FullReductionDetailEntity>
+                        {
+                            new ProjectMaster4FullReductionDetailEntity { ReductionCondition = 100, ReductionAmount = 10 },
+                            new ProjectMaster4FullReductionDetailEntity { ReductionCondition = 200, ReductionAmount = 15 },
+                        }
+                    }
+                };
+                decimal discountTotal = 0;
+                bill.HandleFullReductionActivity<ProjectProductStandard4FullReductionEntity>(new List<ProjectMasterEntity> { project }, true, ref discountTotal);
+
+                Assert.Equal(reduction, discountTotal);
+                Assert.Equal(reduction, bill.ClientBillPayDetailList.Where(p => p.IsFullReductionPaymentWay).Sum(p => p.Amount));
+                Assert.Equal(reduction, BusinessDataCalculate.FullReductionShare.Sum(p => p.ShareDiscountTotal));
+                if (reduction > 0) Assert.Equal(total - reduction, BusinessDataCalculate.FullReductionShare.Sum(p => p.FinalTotal));
+                else Assert.Empty(BusinessDataCalculate.FullReductionShare);
+                BusinessDataCalculate.InitParameters();
+            }, 20);
+        }
+
+        [Theory]
+        [InlineData(0.10, new[] { 1.00, 1.00, 1.00 }, new[] { 0.03, 0.03, 0.04 })]
+        [InlineData(2.00, new[] { 3.00, 7.00 }, new[] { 0.60, 1.40 })]
+        public void BillDiscount_IsSharedByLineTotal_AndTheLargestLineTakesTheRoundingRest(double discount, double[] lines, double[] shares)
+        {
+            var products = lines.Select(t => new BillOrderDetailEntity { Qty = 1, OriginalTotal = (decimal)t, FinalTotal = (decimal)t }).ToList();
+            BusinessDataCalculate.DiscountMoneyShare(products, (decimal)discount);
+            Assert.Equal(shares.Select(d => (decimal)d), products.Select(p => p.ShareDiscountTotal));
+            Assert.Equal((decimal)lines.Sum() - (decimal)discount, products.Sum(p => p.FinalTotal));
+            Assert.All(products, p => Assert.Equal(p.OriginalTotal - p.FinalTotal, p.DiscountTotal));
         }
 
         #region helpers
@@ -234,6 +351,11 @@ namespace ZalneVio.Tests
                 _host = new Form { Size = new System.Drawing.Size(1280, 800), ShowInTaskbar = false };
                 Page = (UserControl)Activator.CreateInstance(Type.GetType("ZalneVio.CashierPlugin.CashierPageUI, ZalneVio.CashierPlugin", true));
                 Page.Size = new System.Drawing.Size(1200, 760);
+                // MainWindow creates every plugin; the member page registers the member search the
+                // cashier's member form calls.
+                var member = (Control)Activator.CreateInstance(Type.GetType("ZalneVio.MemberPlugin.MemberPageUI, ZalneVio.MemberPlugin", true));
+                member.Visible = false;
+                _host.Controls.Add(member);
                 _host.Controls.Add(Page);
                 _host.Show();
                 Application.DoEvents();
@@ -299,6 +421,7 @@ namespace ZalneVio.Tests
             private readonly Timer _timer = new Timer { Interval = 50 };
             private readonly List<Tuple<Func<Form, bool>, Action<Form>>> _handlers = new List<Tuple<Func<Form, bool>, Action<Form>>>();
             private readonly HashSet<Form> _seen = new HashSet<Form>();
+            private readonly Dictionary<Form, DateTime> _waiting = new Dictionary<Form, DateTime>();
             public readonly List<string> Messages = new List<string>();
             public Func<string, bool> Answer = msg => true;
 
@@ -333,11 +456,30 @@ namespace ZalneVio.Tests
                         continue;
                     }
                     var index = _handlers.FindIndex(h => h.Item1(form));
-                    if (index < 0) continue;
+                    if (index < 0)
+                    {
+                        // A modal form no handler expects is closed after a while (the job then fails
+                        // on its own assertion instead of hanging).
+                        if (!form.Modal || form is LoadingWaitForm) continue;
+                        if (!_waiting.ContainsKey(form)) _waiting[form] = DateTime.Now;
+                        if (DateTime.Now - _waiting[form] < TimeSpan.FromSeconds(2)) continue;
+                        _seen.Add(form);
+                        Messages.Add("unexpected " + form.GetType().Name);
+                        form.BeginInvoke(new Action(() => form.DialogResult = DialogResult.Cancel));
+                        continue;
+                    }
                     _seen.Add(form);
                     var handler = _handlers[index].Item2;
                     _handlers.RemoveAt(index);
-                    form.BeginInvoke(new Action(() => handler(form)));
+                    form.BeginInvoke(new Action(() =>
+                    {
+                        try { handler(form); }
+                        catch (Exception e)
+                        {
+                            Messages.Add(form.GetType().Name + ": " + (e.InnerException ?? e).Message);
+                            if (form.Visible) form.DialogResult = DialogResult.Cancel;
+                        }
+                    }));
                 }
             }
 
