@@ -199,6 +199,71 @@ namespace ZalneVio.Tests
         }
 
         [Fact]
+        public void SettledBill_IsRefundedInPart_AndOnlyTheReturnedQuantityIsRefunded()
+        {
+            _app.Ui.Run(() =>
+            {
+                using (var page = new CashierPage())
+                using (var dialogs = new CashierDialogs())
+                {
+                    page.Scan(Cola);
+                    page.Scan(Cola);
+                    page.Scan(Water);
+                    dialogs.On("CashPayForm", f => { SetText(f, "txtPayMoney", "20"); Invoke(f, "BtnOk_Click", null, EventArgs.Empty); });
+                    Assert.True(page.Shortcut("KeyboardCashPay"), string.Join(";", dialogs.Messages));
+                    var sold = page.LastBill();
+
+                    // One of the two colas is returned: its row's return quantity is typed in the
+                    // refund form's grid, then the section refund runs.
+                    dialogs.On("RefundBillForm", f =>
+                    {
+                        SetBoxText(f, "txtBillNumber", sold.BillNumber);
+                        Invoke(f, "BtnSearch_Click", null, EventArgs.Empty);
+                        var grid = Field<DataGridView>(f, "dataGrid");
+                        var row = grid.Rows.Cast<DataGridViewRow>().First(r => ((BillOrderDetailEntity)r.Tag).BarCode == Cola);
+                        grid["refundBillBackQty", row.Index].Value = "1";
+                        Invoke(f, "BtnSectionRefund_Click", null, EventArgs.Empty);
+                        if (f.Visible) f.DialogResult = DialogResult.Cancel;
+                    });
+                    dialogs.On("RefundSectionBillForm", f => Invoke(f, "BtnOk_Click", null, EventArgs.Empty));
+                    page.Shortcut("KeyboardRefund");
+                    var bills = IocService.DBOperaion<IBillBLL, List<BillMasterEntity>>(DatabaseOperationEnum.GetBills, CommonBasicData.PosBindInfo.Id, new[] { BillStateEnum.Return, BillStateEnum.Buy }, false, "CreationTime", true, 0, 20, string.Empty);
+                    var refund = bills.FirstOrDefault(b => b.OriginalBillNumber == sold.BillNumber);
+                    Assert.True(refund != null, string.Join(";", dialogs.Messages));
+                    Assert.Equal(-3m, refund.FinalTotal);
+                }
+            }, 40);
+        }
+
+        [Fact]
+        public void LockedScreen_StaysLockedUntilTheUsersPasswordIsTyped()
+        {
+            _app.Ui.Run(() =>
+            {
+                using (var page = new CashierPage())
+                using (var dialogs = new CashierDialogs())
+                {
+                    bool stayedOnWrongPassword = false;
+                    dialogs.On("LockForm", f =>
+                    {
+                        Field<InputClearTextBox>(f, "txtLoginPwd").Content = "wrong";
+                        Invoke(f, "BtnSubmit_Click", null, EventArgs.Empty);
+                        stayedOnWrongPassword = f.Visible && f.DialogResult == DialogResult.None;
+                        f.DialogResult = DialogResult.Cancel;
+                    });
+                    // Closing the lock form without the password shows it again.
+                    dialogs.On("LockForm", f =>
+                    {
+                        Field<InputClearTextBox>(f, "txtLoginPwd").Content = "admin123";
+                        Invoke(f, "BtnSubmit_Click", null, EventArgs.Empty);
+                    });
+                    Assert.True(page.Shortcut("KeyboardLockUI"), string.Join(";", dialogs.Messages));
+                    Assert.True(stayedOnWrongPassword);
+                }
+            }, 40);
+        }
+
+        [Fact]
         public void NetworkPay_IsAnsweredUnpaidByThePaymentStandIn_AndTheBillStaysInTheCart()
         {
             _app.Ui.Run(() =>
