@@ -236,6 +236,32 @@ namespace ZalneVio.Tests
         }
 
         [Fact]
+        public void InventoryQuery_FindsTheStoresStock_AndTheChosenProductGoesIntoTheCart()
+        {
+            _app.Ui.Run(() =>
+            {
+                using (var page = new CashierPage())
+                using (var dialogs = new CashierDialogs())
+                {
+                    string firstRow = null;
+                    dialogs.On("QureyInventoryForm", f =>
+                    {
+                        SetBoxText(f, "txtSearch", "可口可乐");
+                        Invoke(f, "SearchButton_Click", null, EventArgs.Empty);
+                        var grid = Field<DataGridView>(f, "dataGrid");
+                        firstRow = grid.RowCount > 0 ? grid["qureyInventoryCode", 0].Value as string : "rows: 0";
+                        Invoke(f, "BtnOk_Click", null, EventArgs.Empty);
+                    });
+                    // The top bar's inventory button runs the page's registered method.
+                    CommonMethodExecution.ExecutionMethod(ZalneVioCommonMethodTypeEnum.CashierQureyInventory);
+                    Assert.True(firstRow == "100001", firstRow + ";" + string.Join(";", dialogs.Messages));
+                    Assert.Equal(new[] { Cola }, page.Cart().Select(p => p.BarCode));
+                    page.Clear(dialogs);
+                }
+            }, 40);
+        }
+
+        [Fact]
         public void LockedScreen_StaysLockedUntilTheUsersPasswordIsTyped()
         {
             _app.Ui.Run(() =>

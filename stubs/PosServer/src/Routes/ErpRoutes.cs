@@ -676,6 +676,7 @@ namespace ZalneVio.Stubs.PosServer.Routes
                     ["Id"] = product.Long("Id"),
                     ["ProductCode"] = product.Str("Code"),
                     ["ProductName"] = product.Str("Name"),
+                    ["StandardId"] = stock.Long("StandardId"),
                     ["StandardName"] = standard == null ? null : standard.Str("StandardName"),
                     ["Spec"] = product.Str("Spec"),
                     ["Model"] = product.Str("Model"),
