@@ -353,17 +353,24 @@ namespace ZalneVio.Tests
         }
 
         [Fact]
-        public void PettyCash_IsKeptInTheLocalDatabaseForTheShift()
+        public void PettyCash_IsChosenFromTheMoreButtons_AndKeptInTheLocalDatabaseForTheShift()
         {
             _app.Ui.Run(() =>
             {
                 using (var page = new CashierPage())
                 using (var dialogs = new CashierDialogs())
                 {
+                    // The page's more button lists the shortcuts kept for it; petty cash is clicked.
+                    dialogs.On("MoreButtonForm", f =>
+                    {
+                        var button = Field<Control>(f, "cirContent").Controls.Cast<Control>()
+                            .First(c => (c.Tag as KeyboardShortcutEntity)?.MethodLocation.EndsWith(".KeyboardPettyCash") == true);
+                        Invoke(f, "SControl_Click", button, EventArgs.Empty);
+                    });
                     dialogs.On("PettyCashForm", f => { SetText(f, "txtInput", "200"); Invoke(f, "BtnOk_Click", null, EventArgs.Empty); });
-                    Assert.True(page.Shortcut("KeyboardPettyCash"), string.Join(";", dialogs.Messages));
+                    Invoke(page.Model, "MoreButton_Click", null, EventArgs.Empty);
                     var kept = IocService.DBOperaion<ILocalSystemDataBLL, LocalSystemDataEntity>(DatabaseOperationEnum.GetLocalSystemData, "PettyCash");
-                    Assert.Equal("200.00", kept.Value);
+                    Assert.True(kept?.Value == "200.00", kept?.Value + ";" + string.Join(";", dialogs.Messages));
                 }
             }, 40);
         }
@@ -437,8 +444,17 @@ namespace ZalneVio.Tests
             public readonly UserControl Page;
             private readonly Form _host;
 
+            private readonly System.Threading.SynchronizationContext _oldContext = System.Threading.SynchronizationContext.Current;
+            private readonly bool _oldAutoInstall = WindowsFormsSynchronizationContext.AutoInstall;
+            private readonly UiContext _context = new UiContext();
+
             public CashierPage()
             {
+                // The forms' awaits continue on this UI thread (as under Application.Run). Mono's
+                // own context posts to the first thread that made one, which is gone once an
+                // earlier test class's UI thread has ended.
+                WindowsFormsSynchronizationContext.AutoInstall = false;
+                System.Threading.SynchronizationContext.SetSynchronizationContext(_context);
                 _host = new Form { Size = new System.Drawing.Size(1280, 800), ShowInTaskbar = false };
                 Page = (UserControl)Activator.CreateInstance(Type.GetType("ZalneVio.CashierPlugin.CashierPageUI, ZalneVio.CashierPlugin", true));
                 Page.Size = new System.Drawing.Size(1200, 760);
@@ -500,6 +516,42 @@ namespace ZalneVio.Tests
             {
                 _host.Close();
                 _host.Dispose();
+                System.Threading.SynchronizationContext.SetSynchronizationContext(_oldContext);
+                WindowsFormsSynchronizationContext.AutoInstall = _oldAutoInstall;
+                _context.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// Posts to the UI thread that made it, through a control of its own.
+        /// </summary>
+        private sealed class UiContext : System.Threading.SynchronizationContext, IDisposable
+        {
+            private readonly Control _control = new Control();
+
+            public UiContext()
+            {
+                _control.CreateControl();
+            }
+
+            public override void Post(System.Threading.SendOrPostCallback d, object state)
+            {
+                _control.BeginInvoke(d, state);
+            }
+
+            public override void Send(System.Threading.SendOrPostCallback d, object state)
+            {
+                _control.Invoke(d, state);
+            }
+
+            public override System.Threading.SynchronizationContext CreateCopy()
+            {
+                return this;
+            }
+
+            public void Dispose()
+            {
+                _control.Dispose();
             }
         }
 
