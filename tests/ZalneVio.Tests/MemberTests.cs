@@ -187,7 +187,7 @@ namespace ZalneVio.Tests
         }
 
         [Fact]
-        public void PointsExchange_TakesTheProductsPointsFromTheMember()
+        public void PointsExchange_TakesTheProductsPointsFromTheMember_AndThePayDetailListsThem()
         {
             _app.Ui.Run(() =>
             {
@@ -206,6 +206,17 @@ namespace ZalneVio.Tests
                     });
                     page.Operation("PointExchange");
                     Assert.Equal(70m, _app.Member(phone).MemberUser.LeftPoint);
+
+                    // The member's pay detail lists the points paid.
+                    page.Search(phone);
+                    var rows = new List<string>();
+                    dialogs.On("MemberPayDetailForm", f =>
+                    {
+                        rows.AddRange(Field<DataGridView>(f, "dataGrid").Rows.Cast<DataGridViewRow>().Select(r => $"{r.Cells[1].Value}|{r.Cells[7].Value}"));
+                        f.Close();
+                    });
+                    page.Operation("MemberPayDetail");
+                    Assert.Equal(new[] { "积分支付|30" }, rows);
                 }
             });
         }
@@ -297,12 +308,58 @@ namespace ZalneVio.Tests
             });
         }
 
+        [Fact]
+        public void Goods_AreDepositedAndTakenOut_AndTheServerKeepsWhatIsLeft()
+        {
+            _app.Ui.Run(() =>
+            {
+                var phone = _app.NewMember("蒋六");
+                using (var page = new PageHost())
+                using (var dialogs = new Dialogs())
+                {
+                    // Single products (the form opens on them when the store has no bill of the
+                    // last seven days, else its switch button goes there): two scans of a bar code
+                    // make one line of two.
+                    page.Search(phone);
+                    dialogs.On("ProductRegisterForm", f =>
+                    {
+                        if (Field<Control>(f, "_currentContentPanel") == Field<Control>(f, "panelBill")) Run(f, "BtnSwitch_Click", null, EventArgs.Empty);
+                        var products = Field<Control>(f, "productControl");
+                        for (var i = 0; i < 2; i++)
+                        {
+                            var box = Field<object>(products, "txtSearch");
+                            box.GetType().GetProperty("TextBoxText").SetValue(box, "6900000000021");
+                            Run(products, "SearchButton_Click", null, EventArgs.Empty);
+                        }
+                        Ok(f);
+                    });
+                    page.Operation("ProductRegister");
+                    Assert.Equal(new[] { "矿泉水550ml|2|2" }, Deposited(phone));
+                    Assert.True(_app.Printed("矿泉水550ml"), "the deposit receipt reaches the printer stand-in");
+
+                    // The extract form lists the deposit; its tick takes out all that is left.
+                    page.Search(phone);
+                    dialogs.On("ProductExtractForm", f =>
+                    {
+                        var grid = Field<DataGridView>(f, "dataGrid");
+                        ClickCell(f, r => r.Tag != null, grid.Columns["productExtractSelect"].Index);
+                        Ok(f);
+                    });
+                    page.Operation("ProductExtract");
+                    Assert.Empty(Deposited(phone));
+                }
+            });
+        }
+
         #endregion
 
         #region rules
 
-        [Fact]
-        public void CreateCard_WithoutPhone_IsRefusedWithItsMessage()
+        [Theory]
+        [InlineData("无手机", "")]
+        [InlineData("短手机", "1391111")]
+        [InlineData("字母手机", "13911x10002")]
+        public void CreateCard_WithoutAWholePhoneNumber_IsRefusedWithItsMessage(string name, string phone)
         {
             _app.Ui.Run(() =>
             {
@@ -311,20 +368,23 @@ namespace ZalneVio.Tests
                 {
                     dialogs.On("CreateMemberCardForm", f =>
                     {
-                        Set(f, "txtMemberName", "无手机");
+                        Set(f, "txtMemberName", name);
+                        Set(f, "txtPhone", phone);
                         Ok(f);
                         Pump(() => dialogs.Tips.Count > 0);
                         f.Close();
                     });
                     page.Run("CreateCard_Click", null, EventArgs.Empty);
                     Assert.Contains("请输入正确的手机号码", dialogs.Tips);
-                    Assert.Null(_app.Member("无手机"));
+                    Assert.Equal(0, IocService.NetworkRequestAsync<IMemberAPI, MemberPersonEntitys>(NetworkRequestEnum.GetMemberList, name, 0, 10).Result.TotalCount);
                 }
             });
         }
 
-        [Fact]
-        public void PasswordChange_WithAWrongOldPassword_IsRefusedByTheServer()
+        [Theory]
+        [InlineData("000000", "888888", "888888", "原密码错误")]
+        [InlineData("123456", "888888", "999999", "确认密码不一致")]
+        public void PasswordChange_WithAWrongOldOrUnrepeatedPassword_IsRefusedWithItsMessage(string old, string password, string repeat, string refusal)
         {
             _app.Ui.Run(() =>
             {
@@ -333,15 +393,44 @@ namespace ZalneVio.Tests
                 using (var dialogs = new Dialogs())
                 {
                     page.Search(phone);
+                    var said = new List<string>();
                     dialogs.On("UpdatePasswordForm", f =>
                     {
-                        Set(f, "txtOldPwd", "000000"); Set(f, "txtNewPwd", "1"); Set(f, "txtRepPwd", "1");
+                        Set(f, "txtOldPwd", old); Set(f, "txtNewPwd", password); Set(f, "txtRepPwd", repeat);
                         Ok(f);
+                        // The form's own checks write under the field; the server's refusal comes
+                        // as a message.
+                        said.AddRange(new[] { "txtOldPwd", "txtNewPwd", "txtRepPwd" }.Select(c => Field<string>(Field<object>(f, c), "_tipErrorText")));
                         f.Close();
                     });
                     page.Operation("UpdatePassword");
-                    Assert.Contains(dialogs.Messages, m => m.Contains("原密码错误"));
+                    Assert.Contains(said.Concat(dialogs.Messages), m => m != null && m.Contains(refusal));
                     Assert.True(_app.PasswordIs(phone, "123456"));
+                }
+            });
+        }
+
+        [Fact]
+        public void TallyCardBuy_PaidByAMemberCardWithoutBalance_IsRefusedWithItsMessage()
+        {
+            _app.Ui.Run(() =>
+            {
+                var phone = _app.NewMember("蒋七");
+                using (var page = new PageHost())
+                using (var dialogs = new Dialogs())
+                {
+                    page.Search(phone);
+                    dialogs.On("BuyTallyCardForm", f =>
+                    {
+                        ClickRow(f, r => (r.Tag as BuyTallyCardsResponse)?.Code == "CK001");
+                        var memberCard = Field<Control>(f, "panelPaymentWay").Controls.OfType<PaymentWayControl>().First(c => c.PaymentWay.Code == "00003");
+                        Run(f, "PaymentWayButton_Click", memberCard, EventArgs.Empty);
+                        Ok(f);
+                        f.Close();
+                    });
+                    page.Operation("WouldBuy");
+                    Assert.Contains(dialogs.Messages, m => m.Contains("会员余额不足"));
+                    Assert.Empty(_app.Cards(phone));
                 }
             });
         }
@@ -432,6 +521,16 @@ namespace ZalneVio.Tests
         #endregion
 
         #region helpers
+
+        /// <summary>
+        /// The member's deposited goods on the server still to take out: name|deposited|left.
+        /// </summary>
+        private string[] Deposited(string phone)
+        {
+            var list = IocService.NetworkRequestAsync<IMemberAPI, MemberClientDepositProductListResponse>(NetworkRequestEnum.GetMemberClientDepositProductDetails,
+                CommonBasicData.PosBindInfo.StoreId, _app.Member(phone).MemberUser.Id, string.Empty, 0, 20).Result;
+            return list.Items.Select(p => $"{p.ProductName}|{p.Qty:0.###}|{p.SulQty:0.###}").ToArray();
+        }
 
         /// <summary>
         /// Clicks the first row of the form's grid that matches (its CellClick handler).
@@ -633,7 +732,11 @@ namespace ZalneVio.Tests
                         Trace.Enqueue("tip: " + tip);
                     }
                 }
-                foreach (var form in Application.OpenForms.Cast<Form>().ToList())
+                // A form may be shown while its Load still waits on a LoadingWaitForm: its handler
+                // waits until that is done.
+                var open = Application.OpenForms.Cast<Form>().ToList();
+                var loading = open.Any(f => f is LoadingWaitForm && f.Visible);
+                foreach (var form in open)
                 {
                     if (!form.Visible || _seen.Contains(form)) continue;
                     if (form is MessageBoxEx box)
@@ -646,6 +749,7 @@ namespace ZalneVio.Tests
                         form.BeginInvoke(new Action(() => form.DialogResult = ok ? DialogResult.OK : DialogResult.Cancel));
                         continue;
                     }
+                    if (loading) continue;
                     var index = _handlers.FindIndex(h => h.Key == form.GetType().Name);
                     if (index < 0)
                     {
@@ -664,7 +768,7 @@ namespace ZalneVio.Tests
                         }
                         catch (Exception e)
                         {
-                            Trace.Enqueue("handler of " + form.GetType().Name + " threw: " + e.GetBaseException().Message);
+                            Trace.Enqueue("handler of " + form.GetType().Name + " threw: " + e.GetBaseException());
                             Errors.Add(e);
                             if (form.Visible) form.Close();
                         }
