@@ -732,8 +732,8 @@ namespace ZalneVio.Tests
                         Trace.Enqueue("tip: " + tip);
                     }
                 }
-                // A form may be shown while its Load still waits on a LoadingWaitForm: its handler
-                // waits until that is done.
+                // A form may be visible while its Load is still to come or waits on a
+                // LoadingWaitForm: its handler waits until that is done.
                 var open = Application.OpenForms.Cast<Form>().ToList();
                 var loading = open.Any(f => f is LoadingWaitForm && f.Visible);
                 foreach (var form in open)
@@ -749,7 +749,7 @@ namespace ZalneVio.Tests
                         form.BeginInvoke(new Action(() => form.DialogResult = ok ? DialogResult.OK : DialogResult.Cancel));
                         continue;
                     }
-                    if (loading) continue;
+                    if (loading || !Shown(form)) continue;
                     var index = _handlers.FindIndex(h => h.Key == form.GetType().Name);
                     if (index < 0)
                     {
@@ -774,6 +774,18 @@ namespace ZalneVio.Tests
                         }
                     }));
                 }
+            }
+
+            private static readonly FieldInfo ShownRaised = typeof(Form).GetField("shown_raised", BindingFlags.Instance | BindingFlags.NonPublic);
+
+            /// <summary>
+            /// Whether the form's Shown has been raised, its Load (and what that loads) done: Mono
+            /// shows a form before it raises Load from its message loop. (Where the field is not
+            /// there, a visible form counts as shown.)
+            /// </summary>
+            private static bool Shown(Form form)
+            {
+                return ShownRaised == null || (bool)ShownRaised.GetValue(form);
             }
 
             /// <summary>
