@@ -7,6 +7,7 @@ using Xunit;
 using ZalneVio.CommonData;
 using ZalneVio.CommonEntitys;
 using ZalneVio.CommonLibrary;
+using ZalneVio.Controls;
 using ZalneVio.Entitys.ClientEntity;
 
 namespace ZalneVio.Tests
@@ -37,7 +38,12 @@ namespace ZalneVio.Tests
 
         private static T Field<T>(object target, string name)
         {
-            return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
+            for (var type = target.GetType(); type != null; type = type.BaseType)
+            {
+                var field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (field != null) return (T)field.GetValue(target);
+            }
+            throw new MissingFieldException(target.GetType().Name, name);
         }
 
         private Form ShowCustomerScreen(int screenType)
@@ -56,34 +62,87 @@ namespace ZalneVio.Tests
             });
         }
 
+        /// <summary>
+        /// The cashier page (010) as MainWindow joins it, in a window of its own.
+        /// </summary>
+        private Control CashierPage()
+        {
+            return _start.Ui(() =>
+            {
+                var page = (Control)Activator.CreateInstance(Type.GetType("ZalneVio.CashierPlugin.CashierPageUI, ZalneVio.CashierPlugin", true));
+                page.Size = new System.Drawing.Size(1200, 700);
+                var host = new Form { ClientSize = page.Size, ShowInTaskbar = false, StartPosition = FormStartPosition.Manual, Location = System.Drawing.Point.Empty };
+                host.Controls.Add(page);
+                host.Show();
+                Application.DoEvents();
+                ((IPlugin)page).SwitchPluginHandle();
+                Application.DoEvents();
+                return page;
+            });
+        }
+
+        /// <summary>
+        /// Types a code into the cashier page's search box and presses Enter.
+        /// </summary>
+        private void Scan(Control page, string code)
+        {
+            _start.Ui(() =>
+            {
+                var model = Field<Control>(page, "_currentModelControl");
+                var box = Field<object>(model, "txtSearch");
+                box.GetType().GetProperty("TextBoxText").SetValue(box, code);
+                Assert.True(((IPlugin)page).KeysValueHandled(new KeyEventArgs(Keys.Enter)), "the page takes the code");
+            });
+        }
+
         [Fact]
-        public void CustomerScreenShowsTheAdWhenIdleAndTheCartWithTotalsWhileSelling()
+        public void CustomerScreenShowsTheAdWhenIdleAndTheCartOfASaleWithTotals()
         {
             var screen = ShowCustomerScreen((int)ScreenTypeEnum.Advertisement);
             Assert.Equal("ADScreenForm", screen.GetType().Name);
             var totals = Field<Control>(screen, "cirConsume");
             Assert.False(_start.Ui(() => totals.Visible), "idle: the ad, no totals");
 
-            _start.Ui(() =>
+            var page = CashierPage();
+            try
             {
-                CommonMethodExecution.ExecutionMethod(ZalneVioCommonMethodTypeEnum.RefreshShowProductList, Cart(), false);
-                CommonMethodExecution.ExecutionMethod(ZalneVioCommonMethodTypeEnum.ZalneVioInfoTips_PayInformation, 1m, 14m);
-            });
-            _start.Ui(() =>
-            {
-                Assert.True(totals.Visible);
-                Assert.Equal("15.00", Field<ZalneVio.Controls.ShowMoireTextLabel>(screen, "lblConsume").TextContent);
-                Assert.Equal("1.00", Field<ZalneVio.Controls.ShowMoireTextLabel>(screen, "lblDiscount").TextContent);
-                Assert.Equal("14.00", Field<ZalneVio.Controls.ShowMoireTextLabel>(screen, "lblPayment").TextContent);
-                var list = Field<Control>(screen, "panelProductList");
-                Assert.True(list.Visible);
-                Assert.Equal(2, list.Controls.Cast<Control>().Count(c => c.Visible && c.GetType().Name == "DoubleUIProductControl"));
-            });
+                Scan(page, "6900000000014");   // 可口可乐330ml 3.00
+                Scan(page, "6900000000014");
+                Scan(page, "6900000000021");   // 矿泉水550ml
+                _start.Ui(() =>
+                {
+                    var shoppingCart = Field<object>(Field<Control>(page, "_currentModelControl"), "panelShoppingCart");
+                    var cart = (List<BillOrderDetailEntity>)shoppingCart.GetType().GetProperty("Datas").GetValue(shoppingCart);
+                    Assert.Equal(2, cart.Count);
+                    Assert.True(totals.Visible, "selling: the totals show");
+                    var list = Field<Control>(screen, "panelProductList");
+                    Assert.True(list.Visible);
+                    Assert.Equal(cart.Count, list.Controls.Cast<Control>().Count(c => c.Visible && c.GetType().Name == "DoubleUIProductControl"));
+                    Assert.Equal(cart.Sum(p => p.OriginalTotal).ToString("0.00"), Field<ZalneVio.Controls.ShowMoireTextLabel>(screen, "lblConsume").TextContent);
+                    Assert.Equal(cart.Sum(p => p.FinalTotal).ToString("0.00"), Field<ZalneVio.Controls.ShowMoireTextLabel>(screen, "lblPayment").TextContent);
+                });
 
-            // The sale is over: the cart empties and the screen goes back to the ad.
-            _start.Ui(() => CommonMethodExecution.ExecutionMethod(ZalneVioCommonMethodTypeEnum.RefreshShowProductList, new List<BillOrderDetailEntity>(), false));
-            Assert.True(TakeoutStart.Eventually(() => !_start.Ui(() => totals.Visible)), "back to the ad");
-            _start.Ui(() => screen.Close());
+                // The sale is cancelled (answered yes): the cart empties and the screen goes back to the ad.
+                _start.Ui(() =>
+                {
+                    using (var dialogs = new Dialogs())
+                    {
+                        var model = Field<Control>(page, "_currentModelControl");
+                        var key = CommonKeyboards.KeyboardShortcuts.First(k => k.MethodLocation.EndsWith(".KeyboardAllCancel"));
+                        var methods = Field<Dictionary<string, MethodInfo>>(model, "_dicKeyboardsMethods");
+                        methods[key.MethodLocation].Invoke(model, null);
+                    }
+                });
+                Assert.True(TakeoutStart.Eventually(() => !_start.Ui(() => totals.Visible)), "back to the ad");
+            }
+            finally
+            {
+                _start.Ui(() =>
+                {
+                    page.FindForm().Close();
+                    screen.Close();
+                });
+            }
         }
 
         [Fact]

@@ -91,12 +91,25 @@ namespace ZalneVio.Tests
         /// </summary>
         public void Ui(Action action)
         {
-            _uiForm.Invoke(action);
+            Ui<object>(() => { action(); return null; });
         }
 
+        /// <summary>
+        /// Runs a job on the UI thread and waits for it at most a minute.
+        /// </summary>
         public T Ui<T>(Func<T> func)
         {
-            return (T)_uiForm.Invoke(func);
+            if (!_uiForm.InvokeRequired)
+            {
+                return func();
+            }
+            var job = _uiForm.BeginInvoke(func);
+            if (!job.AsyncWaitHandle.WaitOne(60000))
+            {
+                var open = string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name));
+                throw new TimeoutException("the UI thread did not finish the job; open forms: " + open);
+            }
+            return (T)_uiForm.EndInvoke(job);
         }
 
         private static void Start()
@@ -136,6 +149,8 @@ namespace ZalneVio.Tests
                 Password = "admin123"
             }).Result;
             CommonBasicData.UserInfo = admin;
+            // LoginForm.LoginPOS: the signed-in user's permissions.
+            UserPermission.UserPermissionList = admin.Permission.Split(',').ToList();
 
             // MainWindow.ShowMainForm: the message channel when a takeout platform is docked.
             Assert.True(CommonBasicData.IsBindTakeout);
@@ -232,10 +247,18 @@ namespace ZalneVio.Tests
         public void Dispose()
         {
             MQTTManager.CloseMQTT();
-            _uiForm.Invoke(new Action(() =>
+            try
             {
-                foreach (var form in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).ToList()) form.Close();
-            }));
+                Ui(() =>
+                {
+                    foreach (var form in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired && f != _uiForm).ToList()) form.Close();
+                });
+                _uiForm.BeginInvoke(new Action(_uiForm.Close));
+                _uiThread.Join(10000);
+            }
+            catch (TimeoutException)
+            {
+            }
             IocService.BeforeNetworkRequest -= Headers;
             try { _server.Kill(); _server.WaitForExit(5000); } catch (InvalidOperationException) { }
             Environment.SetEnvironmentVariable(ServerHostSetting.VariableName, _oldServer);
@@ -383,6 +406,54 @@ namespace ZalneVio.Tests
             Assert.DoesNotContain("配送", Card(page, orderId).Item3);
             Press(page, orderId, "拣货");
             Assert.Contains("配送", Card(page, orderId).Item3);
+        }
+
+        /// <summary>
+        /// The order's state on the stand-in after each button (拣货 is the card's own step).
+        /// </summary>
+        private static readonly Dictionary<string, int> StateAfter = new Dictionary<string, int>
+        {
+            { "接单", 20010 }, { "配送", 20003 }, { "完成", 20002 }, { "拒单", 20001 }
+        };
+
+        /// <summary>
+        /// The order-state rules: which steps a card offers in each state of a platform-delivered
+        /// order (new, accepted, picked, delivering, completed, refused), each step's state change
+        /// reaching the stand-in.
+        /// </summary>
+        [Theory]
+        [InlineData(Meituan, "", "接单,拒单", "拣货,配送,完成")]
+        [InlineData(Meituan, "接单", "拒单,拣货", "接单,配送,完成")]
+        [InlineData(Meituan, "接单,拣货", "配送", "接单,完成")]
+        [InlineData(Meituan, "接单,拣货,配送", "完成", "接单,拒单,拣货,配送")]
+        [InlineData(Meituan, "接单,拣货,配送,完成", "", "接单,拒单,拣货,配送,完成")]
+        [InlineData(Eleme, "拒单", "", "接单,拒单,拣货,配送,完成")]
+        public void AnOrderCardOffersTheStepsItsStateAllows(int platform, string steps, string offered, string notOffered)
+        {
+            var page = Page();
+            Filter(page, "全部", "全部");
+            var orderId = _start.NewOrder(platform, "1", "钱一");
+            Assert.True(TakeoutStart.Eventually(() => Card(page, orderId) != null), "the new order is listed");
+            foreach (var step in steps.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                Press(page, orderId, step);
+                if (StateAfter.TryGetValue(step, out var state))
+                {
+                    Assert.True(TakeoutStart.Eventually(() => (int)_start.ServerOrder(orderId)["TradStatusCode"] == state), step + ": the stand-in has the new state");
+                    Assert.True(TakeoutStart.Eventually(() => Card(page, orderId)?.Item2 == state), step + ": the card has the new state");
+                }
+            }
+            var buttons = Card(page, orderId).Item3;
+            Assert.Contains("详情", buttons);
+            Assert.Contains("打印", buttons);
+            foreach (var text in offered.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                Assert.True(buttons.Contains(text), text + " is offered; buttons: " + string.Join(",", buttons));
+            }
+            foreach (var text in notOffered.Split(','))
+            {
+                Assert.False(buttons.Contains(text), text + " is not offered; buttons: " + string.Join(",", buttons));
+            }
         }
 
         [Fact]
