@@ -38,7 +38,7 @@ namespace ZalneVio.Tests
     public sealed class TakeoutStart : IDisposable
     {
         private readonly string _work = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "takeout-" + Guid.NewGuid().ToString("N"))).FullName;
-        private readonly string[] _kept = { "CalmebexData", "Config" };
+        private readonly string[] _kept = { "CalmebexData", "Config", "Logs" };
         private readonly Process _server;
         private readonly string _oldServer = Environment.GetEnvironmentVariable(ServerHostSetting.VariableName);
         private readonly Thread _uiThread;
@@ -51,39 +51,57 @@ namespace ZalneVio.Tests
         public TakeoutStart()
         {
             AppDomain.CurrentDomain.AssemblyResolve += ResolvePlugin;
-            foreach (var dir in _kept)
+            try
             {
-                var path = Path.Combine(GlobalField.AppPath, dir);
-                if (Directory.Exists(path)) Directory.Move(path, Path.Combine(_work, dir));
+                foreach (var dir in _kept)
+                {
+                    var path = Path.Combine(GlobalField.AppPath, dir);
+                    if (Directory.Exists(path)) Directory.Move(path, Path.Combine(_work, dir));
+                }
+                Directory.CreateDirectory(GlobalField.AppConfigPath);
+                PrinterFile = Path.Combine(_work, "printer.txt");
+                Environment.SetEnvironmentVariable("BILLPRINTER_OUTPUT", PrinterFile);
+
+                var exe = Path.GetFullPath(Path.Combine(GlobalField.AppPath, "..", "stubs", "PosServer", "PosServer.exe"));
+                _server = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" --port 0 --mqtt-port 0 --test-routes --work \"{Path.Combine(_work, "server")}\"")
+                {
+                    UseShellExecute = false,
+                    RedirectStandardOutput = true
+                });
+                var lines = System.Threading.Tasks.Task.Run(() => new[] { _server.StandardOutput.ReadLine(), _server.StandardOutput.ReadLine() });
+                if (!lines.Wait(30000) || lines.Result[1] == null || !lines.Result[1].Contains("mqtt://"))
+                {
+                    throw new InvalidOperationException("the server stand-in did not start with its broker");
+                }
+                var http = lines.Result[0];
+                var mqtt = lines.Result[1];
+                ServerUrl = http.Substring(http.IndexOf("http://", StringComparison.Ordinal)).Trim().TrimEnd('/');
+                Environment.SetEnvironmentVariable(ServerHostSetting.VariableName, ServerUrl);
+                Environment.SetEnvironmentVariable(MQTTManager.SettingName, mqtt.Substring(mqtt.IndexOf("mqtt://", StringComparison.Ordinal)).Trim());
+
+                var ready = new ManualResetEventSlim();
+                _uiThread = new Thread(() =>
+                {
+                    var form = new Form { ShowInTaskbar = false, WindowState = FormWindowState.Minimized };
+                    form.CreateControl();
+                    _uiForm = form;
+                    ready.Set();
+                    Application.Run(form);
+                });
+                _uiThread.SetApartmentState(ApartmentState.STA);
+                _uiThread.IsBackground = true;
+                _uiThread.Start();
+                if (!ready.Wait(30000))
+                {
+                    throw new TimeoutException("the UI thread did not start");
+                }
+                Ui(Start);
             }
-            Directory.CreateDirectory(GlobalField.AppConfigPath);
-            PrinterFile = Path.Combine(_work, "printer.txt");
-            Environment.SetEnvironmentVariable("BILLPRINTER_OUTPUT", PrinterFile);
-
-            var exe = Path.GetFullPath(Path.Combine(GlobalField.AppPath, "..", "stubs", "PosServer", "PosServer.exe"));
-            _server = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" --port 0 --mqtt-port 0 --test-routes --work \"{Path.Combine(_work, "server")}\"")
+            catch
             {
-                UseShellExecute = false,
-                RedirectStandardOutput = true
-            });
-            var http = _server.StandardOutput.ReadLine() ?? string.Empty;
-            var mqtt = _server.StandardOutput.ReadLine() ?? string.Empty;
-            ServerUrl = http.Substring(http.IndexOf("http://", StringComparison.Ordinal)).Trim().TrimEnd('/');
-            Environment.SetEnvironmentVariable(ServerHostSetting.VariableName, ServerUrl);
-            Environment.SetEnvironmentVariable(MQTTManager.SettingName, mqtt.Substring(mqtt.IndexOf("mqtt://", StringComparison.Ordinal)).Trim());
-
-            var ready = new ManualResetEventSlim();
-            _uiThread = new Thread(() =>
-            {
-                _uiForm = new Form { ShowInTaskbar = false, WindowState = FormWindowState.Minimized };
-                _uiForm.Load += (s, e) => ready.Set();
-                Application.Run(_uiForm);
-            });
-            _uiThread.SetApartmentState(ApartmentState.STA);
-            _uiThread.IsBackground = true;
-            _uiThread.Start();
-            ready.Wait(30000);
-            Ui(Start);
+                Dispose();
+                throw;
+            }
         }
 
         /// <summary>
@@ -249,18 +267,18 @@ namespace ZalneVio.Tests
             MQTTManager.CloseMQTT();
             try
             {
-                Ui(() =>
+                if (_uiForm != null) Ui(() =>
                 {
                     foreach (var form in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired && f != _uiForm).ToList()) form.Close();
                 });
-                _uiForm.BeginInvoke(new Action(_uiForm.Close));
-                _uiThread.Join(10000);
+                _uiForm?.BeginInvoke(new Action(_uiForm.Close));
+                _uiThread?.Join(10000);
             }
-            catch (TimeoutException)
+            catch (Exception)
             {
             }
             IocService.BeforeNetworkRequest -= Headers;
-            try { _server.Kill(); _server.WaitForExit(5000); } catch (InvalidOperationException) { }
+            try { _server?.Kill(); _server?.WaitForExit(5000); } catch (InvalidOperationException) { }
             Environment.SetEnvironmentVariable(ServerHostSetting.VariableName, _oldServer);
             Environment.SetEnvironmentVariable(MQTTManager.SettingName, null);
             Environment.SetEnvironmentVariable("BILLPRINTER_OUTPUT", null);
@@ -356,13 +374,24 @@ namespace ZalneVio.Tests
             return Cards(page).SingleOrDefault(c => c.Item1 == orderId);
         }
 
+        /// <summary>
+        /// Waits for the new order's card; the failure says whether the order reached the local
+        /// database and which cards the page shows.
+        /// </summary>
+        private void AssertListed(Control page, string orderId)
+        {
+            if (TakeoutStart.Eventually(() => Card(page, orderId) != null)) return;
+            var local = IocService.DBOperaion<ITakeoutBLL, TakeoutDataEntity>(DatabaseOperationEnum.GetTakeoutData, (InsidePlatformTypeEnum)(int)_start.ServerOrder(orderId)["Platform"], orderId, DateTime.Now);
+            Assert.True(false, $"the new order {orderId} is listed; local: {local?.TradStatusCode}; cards: {string.Join(",", Cards(page).Select(c => c.Item1))}; forms: {string.Join(",", _start.Ui(() => Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name).ToArray()))}");
+        }
+
         [Fact]
         public void NewStandInOrderAppearsFilteredOpensAndIsAcceptedAndPrinted()
         {
             var page = Page();
             var orderId = _start.NewOrder(Meituan, "2", "赵六");
 
-            Assert.True(TakeoutStart.Eventually(() => Card(page, orderId) != null), "the new order is listed");
+            AssertListed(page, orderId);
             Assert.Equal(20007, Card(page, orderId).Item2);
             Filter(page, "饿了么", "全部");
             Assert.Null(Card(page, orderId));
@@ -400,7 +429,7 @@ namespace ZalneVio.Tests
         /// </summary>
         private void AcceptAndPick(Control page, string orderId)
         {
-            Assert.True(TakeoutStart.Eventually(() => Card(page, orderId) != null), "the new order is listed");
+            AssertListed(page, orderId);
             Press(page, orderId, "接单");
             Assert.True(TakeoutStart.Eventually(() => Card(page, orderId)?.Item2 == 20010), "accepted");
             Assert.DoesNotContain("配送", Card(page, orderId).Item3);
@@ -433,7 +462,7 @@ namespace ZalneVio.Tests
             var page = Page();
             Filter(page, "全部", "全部");
             var orderId = _start.NewOrder(platform, "1", "钱一");
-            Assert.True(TakeoutStart.Eventually(() => Card(page, orderId) != null), "the new order is listed");
+            AssertListed(page, orderId);
             foreach (var step in steps.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
             {
                 Press(page, orderId, step);
@@ -462,7 +491,7 @@ namespace ZalneVio.Tests
             var page = Page();
             Filter(page, "全部", "全部");
             var orderId = _start.NewOrder(Meituan, "1", "孙七");
-            Assert.True(TakeoutStart.Eventually(() => Card(page, orderId) != null), "the new order is listed");
+            AssertListed(page, orderId);
             _start.Ui(() =>
             {
                 using (var dialogs = new Dialogs())
@@ -552,7 +581,7 @@ namespace ZalneVio.Tests
             try
             {
                 var orderId = _start.NewOrder(Eleme, "1", "郑十");
-                Assert.True(TakeoutStart.Eventually(() => Card(page, orderId) != null), "the new order is listed");
+                AssertListed(page, orderId);
                 Assert.False(_start.Printed(orderId), "nothing printed before it is accepted");
                 Press(page, orderId, "接单");
                 Assert.True(_start.Printed(orderId), "the kitchen ticket is printed on the accept message");
