@@ -43,6 +43,7 @@ namespace ZalneVio.Tests
         private readonly string _oldServer = Environment.GetEnvironmentVariable(ServerHostSetting.VariableName);
         private readonly Thread _uiThread;
         private Form _uiForm;
+        private DateTime _lastOrder;
 
         public string PrinterFile { get; }
 
@@ -221,10 +222,18 @@ namespace ZalneVio.Tests
                 ["LunchBoxFee"] = 1m,
                 ["OrderItems"] = new JArray(new JObject { ["ProductName"] = "可口可乐330ml", ["Qty"] = 2, ["Price"] = 3.5m, ["Unit"] = "瓶" })
             };
+            // The list orders by creation time to the second: each order gets a second of its own,
+            // so the newest stands first on the page.
+            while (DateTime.Now.ToString("yyyyMMddHHmmss") == _lastOrder.ToString("yyyyMMddHHmmss"))
+            {
+                Thread.Sleep(50);
+            }
             using (var client = new System.Net.WebClient { Encoding = System.Text.Encoding.UTF8 })
             {
                 client.Headers["Content-Type"] = "application/json";
-                return JObject.Parse(client.UploadString(ServerUrl + "/__test/takeout/orders", body.ToString()))["OrderID"].ToString();
+                var orderId = JObject.Parse(client.UploadString(ServerUrl + "/__test/takeout/orders", body.ToString()))["OrderID"].ToString();
+                _lastOrder = DateTime.Now;
+                return orderId;
             }
         }
 
