@@ -38,11 +38,12 @@ namespace ZalneVio.Tests
     public sealed class TakeoutStart : IDisposable
     {
         private readonly string _work = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "takeout-" + Guid.NewGuid().ToString("N"))).FullName;
-        private readonly string[] _kept = { "CalmebexData", "Config" };
+        private readonly string[] _kept = { "CalmebexData", "Config", "Logs" };
         private readonly Process _server;
         private readonly string _oldServer = Environment.GetEnvironmentVariable(ServerHostSetting.VariableName);
         private readonly Thread _uiThread;
         private Form _uiForm;
+        private DateTime _lastOrder;
 
         public string PrinterFile { get; }
 
@@ -51,39 +52,57 @@ namespace ZalneVio.Tests
         public TakeoutStart()
         {
             AppDomain.CurrentDomain.AssemblyResolve += ResolvePlugin;
-            foreach (var dir in _kept)
+            try
             {
-                var path = Path.Combine(GlobalField.AppPath, dir);
-                if (Directory.Exists(path)) Directory.Move(path, Path.Combine(_work, dir));
+                foreach (var dir in _kept)
+                {
+                    var path = Path.Combine(GlobalField.AppPath, dir);
+                    if (Directory.Exists(path)) Directory.Move(path, Path.Combine(_work, dir));
+                }
+                Directory.CreateDirectory(GlobalField.AppConfigPath);
+                PrinterFile = Path.Combine(_work, "printer.txt");
+                Environment.SetEnvironmentVariable("BILLPRINTER_OUTPUT", PrinterFile);
+
+                var exe = Path.GetFullPath(Path.Combine(GlobalField.AppPath, "..", "stubs", "PosServer", "PosServer.exe"));
+                _server = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" --port 0 --mqtt-port 0 --test-routes --work \"{Path.Combine(_work, "server")}\"")
+                {
+                    UseShellExecute = false,
+                    RedirectStandardOutput = true
+                });
+                var lines = System.Threading.Tasks.Task.Run(() => new[] { _server.StandardOutput.ReadLine(), _server.StandardOutput.ReadLine() });
+                if (!lines.Wait(30000) || lines.Result[1] == null || !lines.Result[1].Contains("mqtt://"))
+                {
+                    throw new InvalidOperationException("the server stand-in did not start with its broker");
+                }
+                var http = lines.Result[0];
+                var mqtt = lines.Result[1];
+                ServerUrl = http.Substring(http.IndexOf("http://", StringComparison.Ordinal)).Trim().TrimEnd('/');
+                Environment.SetEnvironmentVariable(ServerHostSetting.VariableName, ServerUrl);
+                Environment.SetEnvironmentVariable(MQTTManager.SettingName, mqtt.Substring(mqtt.IndexOf("mqtt://", StringComparison.Ordinal)).Trim());
+
+                var ready = new ManualResetEventSlim();
+                _uiThread = new Thread(() =>
+                {
+                    var form = new Form { ShowInTaskbar = false, WindowState = FormWindowState.Minimized };
+                    form.CreateControl();
+                    _uiForm = form;
+                    ready.Set();
+                    Application.Run(form);
+                });
+                _uiThread.SetApartmentState(ApartmentState.STA);
+                _uiThread.IsBackground = true;
+                _uiThread.Start();
+                if (!ready.Wait(30000))
+                {
+                    throw new TimeoutException("the UI thread did not start");
+                }
+                Ui(Start);
             }
-            Directory.CreateDirectory(GlobalField.AppConfigPath);
-            PrinterFile = Path.Combine(_work, "printer.txt");
-            Environment.SetEnvironmentVariable("BILLPRINTER_OUTPUT", PrinterFile);
-
-            var exe = Path.GetFullPath(Path.Combine(GlobalField.AppPath, "..", "stubs", "PosServer", "PosServer.exe"));
-            _server = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" --port 0 --mqtt-port 0 --test-routes --work \"{Path.Combine(_work, "server")}\"")
+            catch
             {
-                UseShellExecute = false,
-                RedirectStandardOutput = true
-            });
-            var http = _server.StandardOutput.ReadLine() ?? string.Empty;
-            var mqtt = _server.StandardOutput.ReadLine() ?? string.Empty;
-            ServerUrl = http.Substring(http.IndexOf("http://", StringComparison.Ordinal)).Trim().TrimEnd('/');
-            Environment.SetEnvironmentVariable(ServerHostSetting.VariableName, ServerUrl);
-            Environment.SetEnvironmentVariable(MQTTManager.SettingName, mqtt.Substring(mqtt.IndexOf("mqtt://", StringComparison.Ordinal)).Trim());
-
-            var ready = new ManualResetEventSlim();
-            _uiThread = new Thread(() =>
-            {
-                _uiForm = new Form { ShowInTaskbar = false, WindowState = FormWindowState.Minimized };
-                _uiForm.Load += (s, e) => ready.Set();
-                Application.Run(_uiForm);
-            });
-            _uiThread.SetApartmentState(ApartmentState.STA);
-            _uiThread.IsBackground = true;
-            _uiThread.Start();
-            ready.Wait(30000);
-            Ui(Start);
+                Dispose();
+                throw;
+            }
         }
 
         /// <summary>
@@ -91,12 +110,25 @@ namespace ZalneVio.Tests
         /// </summary>
         public void Ui(Action action)
         {
-            _uiForm.Invoke(action);
+            Ui<object>(() => { action(); return null; });
         }
 
+        /// <summary>
+        /// Runs a job on the UI thread and waits for it at most a minute.
+        /// </summary>
         public T Ui<T>(Func<T> func)
         {
-            return (T)_uiForm.Invoke(func);
+            if (!_uiForm.InvokeRequired)
+            {
+                return func();
+            }
+            var job = _uiForm.BeginInvoke(func);
+            if (!job.AsyncWaitHandle.WaitOne(60000))
+            {
+                var open = string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name));
+                throw new TimeoutException("the UI thread did not finish the job; open forms: " + open);
+            }
+            return (T)_uiForm.EndInvoke(job);
         }
 
         private static void Start()
@@ -136,6 +168,8 @@ namespace ZalneVio.Tests
                 Password = "admin123"
             }).Result;
             CommonBasicData.UserInfo = admin;
+            // LoginForm.LoginPOS: the signed-in user's permissions.
+            UserPermission.UserPermissionList = admin.Permission.Split(',').ToList();
 
             // MainWindow.ShowMainForm: the message channel when a takeout platform is docked.
             Assert.True(CommonBasicData.IsBindTakeout);
@@ -188,10 +222,18 @@ namespace ZalneVio.Tests
                 ["LunchBoxFee"] = 1m,
                 ["OrderItems"] = new JArray(new JObject { ["ProductName"] = "可口可乐330ml", ["Qty"] = 2, ["Price"] = 3.5m, ["Unit"] = "瓶" })
             };
+            // The list orders by creation time to the second: each order gets a second of its own,
+            // so the newest stands first on the page.
+            while (DateTime.Now.ToString("yyyyMMddHHmmss") == _lastOrder.ToString("yyyyMMddHHmmss"))
+            {
+                Thread.Sleep(50);
+            }
             using (var client = new System.Net.WebClient { Encoding = System.Text.Encoding.UTF8 })
             {
                 client.Headers["Content-Type"] = "application/json";
-                return JObject.Parse(client.UploadString(ServerUrl + "/__test/takeout/orders", body.ToString()))["OrderID"].ToString();
+                var orderId = JObject.Parse(client.UploadString(ServerUrl + "/__test/takeout/orders", body.ToString()))["OrderID"].ToString();
+                _lastOrder = DateTime.Now;
+                return orderId;
             }
         }
 
@@ -232,12 +274,20 @@ namespace ZalneVio.Tests
         public void Dispose()
         {
             MQTTManager.CloseMQTT();
-            _uiForm.Invoke(new Action(() =>
+            try
             {
-                foreach (var form in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).ToList()) form.Close();
-            }));
+                if (_uiForm != null) Ui(() =>
+                {
+                    foreach (var form in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired && f != _uiForm).ToList()) form.Close();
+                });
+                _uiForm?.BeginInvoke(new Action(_uiForm.Close));
+                _uiThread?.Join(10000);
+            }
+            catch (Exception)
+            {
+            }
             IocService.BeforeNetworkRequest -= Headers;
-            try { _server.Kill(); _server.WaitForExit(5000); } catch (InvalidOperationException) { }
+            try { _server?.Kill(); _server?.WaitForExit(5000); } catch (InvalidOperationException) { }
             Environment.SetEnvironmentVariable(ServerHostSetting.VariableName, _oldServer);
             Environment.SetEnvironmentVariable(MQTTManager.SettingName, null);
             Environment.SetEnvironmentVariable("BILLPRINTER_OUTPUT", null);
@@ -333,13 +383,24 @@ namespace ZalneVio.Tests
             return Cards(page).SingleOrDefault(c => c.Item1 == orderId);
         }
 
+        /// <summary>
+        /// Waits for the new order's card; the failure says whether the order reached the local
+        /// database and which cards the page shows.
+        /// </summary>
+        private void AssertListed(Control page, string orderId)
+        {
+            if (TakeoutStart.Eventually(() => Card(page, orderId) != null)) return;
+            var local = IocService.DBOperaion<ITakeoutBLL, TakeoutDataEntity>(DatabaseOperationEnum.GetTakeoutData, (InsidePlatformTypeEnum)(int)_start.ServerOrder(orderId)["Platform"], orderId, DateTime.Now);
+            Assert.True(false, $"the new order {orderId} is listed; local: {local?.TradStatusCode}; cards: {string.Join(",", Cards(page).Select(c => c.Item1))}; forms: {string.Join(",", _start.Ui(() => Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name).ToArray()))}");
+        }
+
         [Fact]
         public void NewStandInOrderAppearsFilteredOpensAndIsAcceptedAndPrinted()
         {
             var page = Page();
             var orderId = _start.NewOrder(Meituan, "2", "赵六");
 
-            Assert.True(TakeoutStart.Eventually(() => Card(page, orderId) != null), "the new order is listed");
+            AssertListed(page, orderId);
             Assert.Equal(20007, Card(page, orderId).Item2);
             Filter(page, "饿了么", "全部");
             Assert.Null(Card(page, orderId));
@@ -377,12 +438,60 @@ namespace ZalneVio.Tests
         /// </summary>
         private void AcceptAndPick(Control page, string orderId)
         {
-            Assert.True(TakeoutStart.Eventually(() => Card(page, orderId) != null), "the new order is listed");
+            AssertListed(page, orderId);
             Press(page, orderId, "接单");
             Assert.True(TakeoutStart.Eventually(() => Card(page, orderId)?.Item2 == 20010), "accepted");
             Assert.DoesNotContain("配送", Card(page, orderId).Item3);
             Press(page, orderId, "拣货");
             Assert.Contains("配送", Card(page, orderId).Item3);
+        }
+
+        /// <summary>
+        /// The order's state on the stand-in after each button (拣货 is the card's own step).
+        /// </summary>
+        private static readonly Dictionary<string, int> StateAfter = new Dictionary<string, int>
+        {
+            { "接单", 20010 }, { "配送", 20003 }, { "完成", 20002 }, { "拒单", 20001 }
+        };
+
+        /// <summary>
+        /// The order-state rules: which steps a card offers in each state of a platform-delivered
+        /// order (new, accepted, picked, delivering, completed, refused), each step's state change
+        /// reaching the stand-in.
+        /// </summary>
+        [Theory]
+        [InlineData(Meituan, "", "接单,拒单", "拣货,配送,完成")]
+        [InlineData(Meituan, "接单", "拒单,拣货", "接单,配送,完成")]
+        [InlineData(Meituan, "接单,拣货", "配送", "接单,完成")]
+        [InlineData(Meituan, "接单,拣货,配送", "完成", "接单,拒单,拣货,配送")]
+        [InlineData(Meituan, "接单,拣货,配送,完成", "", "接单,拒单,拣货,配送,完成")]
+        [InlineData(Eleme, "拒单", "", "接单,拒单,拣货,配送,完成")]
+        public void AnOrderCardOffersTheStepsItsStateAllows(int platform, string steps, string offered, string notOffered)
+        {
+            var page = Page();
+            Filter(page, "全部", "全部");
+            var orderId = _start.NewOrder(platform, "1", "钱一");
+            AssertListed(page, orderId);
+            foreach (var step in steps.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                Press(page, orderId, step);
+                if (StateAfter.TryGetValue(step, out var state))
+                {
+                    Assert.True(TakeoutStart.Eventually(() => (int)_start.ServerOrder(orderId)["TradStatusCode"] == state), step + ": the stand-in has the new state");
+                    Assert.True(TakeoutStart.Eventually(() => Card(page, orderId)?.Item2 == state), step + ": the card has the new state");
+                }
+            }
+            var buttons = Card(page, orderId).Item3;
+            Assert.Contains("详情", buttons);
+            Assert.Contains("打印", buttons);
+            foreach (var text in offered.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                Assert.True(buttons.Contains(text), text + " is offered; buttons: " + string.Join(",", buttons));
+            }
+            foreach (var text in notOffered.Split(','))
+            {
+                Assert.False(buttons.Contains(text), text + " is not offered; buttons: " + string.Join(",", buttons));
+            }
         }
 
         [Fact]
@@ -391,7 +500,7 @@ namespace ZalneVio.Tests
             var page = Page();
             Filter(page, "全部", "全部");
             var orderId = _start.NewOrder(Meituan, "1", "孙七");
-            Assert.True(TakeoutStart.Eventually(() => Card(page, orderId) != null), "the new order is listed");
+            AssertListed(page, orderId);
             _start.Ui(() =>
             {
                 using (var dialogs = new Dialogs())
@@ -481,7 +590,7 @@ namespace ZalneVio.Tests
             try
             {
                 var orderId = _start.NewOrder(Eleme, "1", "郑十");
-                Assert.True(TakeoutStart.Eventually(() => Card(page, orderId) != null), "the new order is listed");
+                AssertListed(page, orderId);
                 Assert.False(_start.Printed(orderId), "nothing printed before it is accepted");
                 Press(page, orderId, "接单");
                 Assert.True(_start.Printed(orderId), "the kitchen ticket is printed on the accept message");
