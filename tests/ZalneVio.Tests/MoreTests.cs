@@ -40,7 +40,7 @@ namespace ZalneVio.Tests
         [Fact]
         public void TransmitSet_SendsTheWeighedProductsPlu_ToTheLoopbackLabelScale()
         {
-            _start.Ui.Run(() =>
+            Run(() =>
             {
             using (var scale = new LabelScaleServer(0, FreePort(), null))
             using (var host = new Form { Size = new Size(1024, 768) })
@@ -100,9 +100,9 @@ namespace ZalneVio.Tests
         }
 
         [Fact]
-        public void SystemSettings_ChangedOnTheCashierTab_AreSavedAndReadBackAtTheNextStart()
+        public void SystemSettings_ChangedOnTheCashierTab_AreSavedAndSeenByTheCashierPage()
         {
-            _start.Ui.Run(() =>
+            Run(() =>
             {
                 var quickMode = !CommonLocationConfigs.GetConfigData<LocationSelectConfig>("QuickMode").IsSelected;
                 using (var host = new Form { Size = new Size(1024, 768) })
@@ -135,13 +135,43 @@ namespace ZalneVio.Tests
                 BaseDataHandle.LocationConfigDataHandle();
                 Assert.NotSame(before, CommonLocationConfigs.LocationConfigs);
                 Assert.Equal(quickMode, CommonLocationConfigs.GetConfigData<LocationSelectConfig>("QuickMode").IsSelected);
+
+                // The cashier page once the program has loaded: in quick mode it opens the quick cash
+                // form at once, in normal mode it does not.
+                string quickForm = null;
+                using (var host = new Form { Size = new Size(1280, 800), ShowInTaskbar = false })
+                using (var dialogs = new Dialogs())
+                {
+                    var cashier = (UserControl)Activator.CreateInstance(Type.GetType("ZalneVio.CashierPlugin.CashierPageUI, ZalneVio.CashierPlugin", true));
+                    dialogs.On(Type.GetType("ZalneVio.CashierPlugin.QuickCashPayForm, ZalneVio.CashierPlugin", true), f =>
+                    {
+                        quickForm = ((CommonPanel)f.Controls.Find("cirTop", true).Single()).TextContent;
+                        f.DialogResult = DialogResult.Cancel;
+                    });
+                    try
+                    {
+                        cashier.Size = new Size(1200, 760);
+                        host.Controls.Add(cashier);
+                        host.Show();
+                        Assert.True((bool)Dialogs.Call(cashier, "SwitchPluginHandle"));
+                        Dialogs.Call(cashier, "CommonMethodExecution_LoadAppCompleted", null, EventArgs.Empty);
+                    }
+                    finally
+                    {
+                        // The program's load event is raised once; this page leaves it.
+                        CommonMethodExecution.LoadAppCompleted -= (EventHandler)cashier.GetType().GetMethod("CommonMethodExecution_LoadAppCompleted", BindingFlags.Instance | BindingFlags.NonPublic).CreateDelegate(typeof(EventHandler), cashier);
+                    }
+                    Assert.Empty(dialogs.Errors);
+                    Assert.Empty(dialogs.Messages);
+                }
+                Assert.Equal(quickMode ? "快速收银模式" : null, quickForm);
             });
         }
 
         [Fact]
         public void ChangeShift_ShowsTheTotalsOfTheShiftsBills_PrintsAndUploadsTheShift()
         {
-            _start.Ui.Run(() =>
+            Run(() =>
             {
                 // Today's bills of the open shift, saved as the cashier saves them: two sales (cash
                 // 20 after a 2.00 discount, aggregate pay 30), a cash refund of 10 and a fast-cash
@@ -205,7 +235,7 @@ namespace ZalneVio.Tests
         [Fact]
         public void LabelPrint_FoundProductsPriceLabel_IsPrintedInTheGivenCopies()
         {
-            _start.Ui.Run(() =>
+            Run(() =>
             {
                 using (var host = new Form { Size = new Size(1024, 768) })
                 using (var dialogs = new Dialogs())
@@ -237,7 +267,7 @@ namespace ZalneVio.Tests
         public void KeyboardShortcut_ChangedForTheMorePage_IsSavedAndBoundToTheMainWindowsPageSwitch()
         {
             const string location = "MainFramework.MainWindow.KeyboardCalmebexMorePage";
-            _start.Ui.Run(() =>
+            Run(() =>
             {
                 using (var host = new Form { Size = new Size(1024, 768) })
                 using (var dialogs = new Dialogs())
@@ -281,7 +311,7 @@ namespace ZalneVio.Tests
             Environment.SetEnvironmentVariable("MWCARD_FILE", cardFile);
             try
             {
-                _start.Ui.Run(() =>
+                Run(() =>
                 {
                     using (var host = new Form { Size = new Size(1024, 768) })
                     using (var dialogs = new Dialogs())
@@ -303,7 +333,7 @@ namespace ZalneVio.Tests
             }
             finally
             {
-                _start.Ui.Run(() => CardReaderManager.ExitCard());
+                Run(() => CardReaderManager.ExitCard());
                 Environment.SetEnvironmentVariable("MWCARD_FILE", null);
                 System.IO.File.Delete(cardFile);
             }
@@ -312,7 +342,7 @@ namespace ZalneVio.Tests
         [Fact]
         public void UpdatePassword_ChangedOnTheForm_IsTheServersSignInPasswordAfterwards()
         {
-            _start.Ui.Run(() =>
+            Run(() =>
             {
                 using (var host = new Form { Size = new Size(1024, 768) })
                 using (var dialogs = new Dialogs())
@@ -347,7 +377,7 @@ namespace ZalneVio.Tests
         [Fact]
         public void AIWeighSetup_ActivationIsRefusedByTheRecognitionService()
         {
-            _start.Ui.Run(() =>
+            Run(() =>
             {
                 Assert.True(WeighPluginAIDrive.SetWeighPluginAIConfig(new WeighPluginAIConfigEntity { AIType = PluginAITypeEnum.Obnorio, VelnoliaChannel = false }));
                 Assert.NotNull(WeighPluginAIDrive.InitAIDirve(false));
@@ -385,7 +415,7 @@ namespace ZalneVio.Tests
         [Fact]
         public void RequestStatistics_ListTheDaysRequestLogs_AndShowOnesDetail()
         {
-            _start.Ui.Run(() =>
+            Run(() =>
             {
                 // A network request's debug log, as MainWindow's log queue keeps it.
                 var content = "/api/services/app/Test/Slow-" + Guid.NewGuid().ToString("N");
@@ -431,7 +461,7 @@ namespace ZalneVio.Tests
         [Fact]
         public void ConsumeCoupon_FoundByItsNumber_IsUsedOnTheServer_AndNotFoundAgain()
         {
-            _start.Ui.Run(() =>
+            Run(() =>
             {
                 using (var host = new Form { Size = new Size(1024, 768) })
                 using (var dialogs = new Dialogs())
@@ -459,12 +489,42 @@ namespace ZalneVio.Tests
         }
 
         [Theory]
+        // Sales paid in one payment way add into one line, counted per bill.
+        [InlineData("Sell 20 现金;Sell 30 现金", 50, 0, 0, 50, "现金 50.00 2")]
+        // A refund adds nothing to the takings: its amount is the refund total, taken off the cash.
+        [InlineData("Sell 20 现金;Return -5 现金", 20, 5, 0, 15, "现金 15.00 2")]
+        [InlineData("Sell 20 现金;AllReturn -20 聚合支付", 20, 20, 0, 0, "现金 20.00 1;聚合支付 -20.00 1")]
+        // A fast-cash sale counts only as quick cash, which the cash total adds.
+        [InlineData("Fast 15 现金;Sell 10 聚合支付", 10, 0, 15, 25, "现金 15.00 1;聚合支付 10.00 1")]
+        public void ShiftTotals_OfAShiftsBills_FollowTheShiftRules(string bills, double final, double refund, double quick, double cash, string payments)
+        {
+            Run(() =>
+            {
+                // A shift of its own: the bills as the cashier saves them, read as the change shift form reads them.
+                var shiftKey = Guid.NewGuid().ToString("N");
+                foreach (var bill in bills.Split(';').Select(b => b.Split(' ')))
+                {
+                    var type = bill[0] == "Fast" ? BillTypeEnum.Sell : (BillTypeEnum)Enum.Parse(typeof(BillTypeEnum), bill[0]);
+                    var amount = decimal.Parse(bill[1]);
+                    SaveBill(shiftKey, type, amount, 0m, amount, bill[2], bill[0] == "Fast");
+                }
+                var totals = IocService.DBOperaion<IUserInfoBLL, ChangeShiftBillEntity>(DatabaseOperationEnum.GetChangeShiftBill, shiftKey);
+                Assert.Equal((decimal)final, totals.FinalTotal);
+                Assert.Equal((decimal)refund, totals.RefundTotal);
+                Assert.Equal((decimal)quick, totals.QuickCashTotal);
+                Assert.Equal((decimal)cash, totals.CashPayTotal);
+                Assert.Equal(payments, string.Join(";", totals.ShiftPaymentWays.OrderBy(p => p.PaymentWayName, StringComparer.Ordinal)
+                    .Select(p => p.PaymentWayName + " " + p.Amount.ToString("0.00") + " " + p.OrderCount)));
+            });
+        }
+
+        [Theory]
         [InlineData("txtLimitReadWeight", "0", "称重重量限制必须大于0")]
         [InlineData("txtSecondaryShowWidth", "50", "副屏人脸显示尺寸宽高最小为100*100")]
         [InlineData("txtSecondaryShowHeight", "901", "副屏人脸显示尺寸宽高最大为900*900")]
         public void CashierSettings_OutOfRangeValue_IsRefusedAndTheDialogStaysOpen(string box, string value, string message)
         {
-            _start.Ui.Run(() =>
+            Run(() =>
             {
                 var quickMode = CommonLocationConfigs.GetConfigData<LocationSelectConfig>("QuickMode").IsSelected;
                 using (var dialogs = new Dialogs())
@@ -492,6 +552,14 @@ namespace ZalneVio.Tests
                 BaseDataHandle.LocationConfigDataHandle();
                 Assert.Equal(quickMode, CommonLocationConfigs.GetConfigData<LocationSelectConfig>("QuickMode").IsSelected);
             });
+        }
+
+        /// <summary>
+        /// Runs the job on the UI thread, within forty seconds.
+        /// </summary>
+        private void Run(Action job)
+        {
+            _start.Ui.Run(job, 40);
         }
 
         /// <summary>
