@@ -148,19 +148,12 @@ namespace ZalneVio.Tests
                         quickForm = ((CommonPanel)f.Controls.Find("cirTop", true).Single()).TextContent;
                         f.DialogResult = DialogResult.Cancel;
                     });
-                    try
-                    {
-                        cashier.Size = new Size(1200, 760);
-                        host.Controls.Add(cashier);
-                        host.Show();
-                        Assert.True((bool)Dialogs.Call(cashier, "SwitchPluginHandle"));
-                        Dialogs.Call(cashier, "CommonMethodExecution_LoadAppCompleted", null, EventArgs.Empty);
-                    }
-                    finally
-                    {
-                        // The program's load event is raised once; this page leaves it.
-                        CommonMethodExecution.LoadAppCompleted -= (EventHandler)cashier.GetType().GetMethod("CommonMethodExecution_LoadAppCompleted", BindingFlags.Instance | BindingFlags.NonPublic).CreateDelegate(typeof(EventHandler), cashier);
-                    }
+                    cashier.Size = new Size(1200, 760);
+                    host.Controls.Add(cashier);
+                    host.Show();
+                    Assert.True((bool)Dialogs.Call(cashier, "SwitchPluginHandle"));
+                    // What the program's load event (raised once the main window is up) runs on the page.
+                    Dialogs.Call(cashier, "CommonMethodExecution_LoadAppCompleted", null, EventArgs.Empty);
                     Assert.Empty(dialogs.Errors);
                     Assert.Empty(dialogs.Messages);
                 }
