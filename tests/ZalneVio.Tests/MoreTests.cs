@@ -548,11 +548,11 @@ namespace ZalneVio.Tests
         }
 
         /// <summary>
-        /// Runs the job on the UI thread, within forty seconds.
+        /// Runs the job on the UI thread, within thirty seconds.
         /// </summary>
         private void Run(Action job)
         {
-            _start.Ui.Run(job, 40);
+            _start.Ui.Run(job, 30);
         }
 
         /// <summary>
