@@ -257,7 +257,7 @@ namespace ZalneVio.Tests
             public StandIns()
             {
                 Environment.SetEnvironmentVariable("BILLPRINTER_OUTPUT", PrinterFile);
-                ProgramServices.RegisterNetworkServicesOnce();
+                ProgramServices.StartOfClass();
                 IocService.RegisterDataBaseService();
                 _headers = ProgramState.Headers();
                 Ui.Run(() =>

@@ -317,6 +317,7 @@ namespace ZalneVio.Tests
 
         private static void WithAIDrive(Action<BaseAIDirve> job)
         {
+            ProgramState.LeaveClosedPages();
             using (new ConfigFile("WeighPluginAIConfig.xml"))
             {
                 try

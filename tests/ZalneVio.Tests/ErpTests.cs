@@ -135,7 +135,7 @@ namespace ZalneVio.Tests
         {
             CommonBasicData.AppConfig = new AppConfigEntity();
             IocService.BeforeNetworkRequest += Headers;
-            ProgramServices.RegisterNetworkServicesOnce();
+            ProgramServices.StartOfClass();
             IocService.RegisterDataBaseService();
             CommonLocationConfigs.Theme = ThemeManager.GetTheme(CommonBasicData.AppConfig.CashierType);
             CommonLocationConfigs.MainScreenSize = Screen.PrimaryScreen.Bounds.Size;

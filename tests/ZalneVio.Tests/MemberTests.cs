@@ -705,6 +705,12 @@ namespace ZalneVio.Tests
             /// </summary>
             public static readonly ConcurrentQueue<string> Trace = new ConcurrentQueue<string>();
 
+            /// <summary>
+            /// Tips already on the screen when the dialogs were made (an earlier class's tip whose
+            /// thread has ended stays shown): not recorded.
+            /// </summary>
+            private readonly List<string> _shownBefore = VisibleTips().ToList();
+
             public Dialogs()
             {
                 Application.ThreadException += ThreadException;
@@ -726,7 +732,7 @@ namespace ZalneVio.Tests
             {
                 foreach (var tip in VisibleTips())
                 {
-                    if (!Tips.Contains(tip))
+                    if (!Tips.Contains(tip) && !_shownBefore.Contains(tip))
                     {
                         Tips.Add(tip);
                         Trace.Enqueue("tip: " + tip);
@@ -925,7 +931,7 @@ namespace ZalneVio.Tests
                 ExtensionLibrary.SaveConfig(CommonBasicData.AppConfig, GlobalField.AppConfigFilePath);
                 CommonBasicData.MainThreadId = Thread.CurrentThread.ManagedThreadId;
                 IocService.BeforeNetworkRequest += Headers;
-                ProgramServices.RegisterNetworkServicesOnce();
+                ProgramServices.StartOfClass();
                 Assert.True(IocService.NetworkRequestAsync<ISystemAPI, bool>(NetworkRequestEnum.CheckNetworkState).Result);
                 IocService.RegisterDataBaseService();
                 CommonLocationConfigs.Theme = ZalneVio.Resources.ThemeManager.GetTheme(CommonBasicData.AppConfig.CashierType);

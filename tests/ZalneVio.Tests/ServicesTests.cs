@@ -30,7 +30,7 @@ namespace ZalneVio.Tests
         {
             _server = server;
             // What MainWindow.Loading registers before its first request and its first database use.
-            ProgramServices.RegisterNetworkServicesOnce();
+            ProgramServices.StartOfClass();
             IocService.RegisterDataBaseService();
         }
 

@@ -3,6 +3,7 @@ using System.Collections;
 using System.Diagnostics;
 using System.IO;
 using System.Reflection;
+using System.Threading;
 using System.Threading.Tasks;
 using ZalneVio.CommonLibrary;
 using ZalneVio.Services;
@@ -102,6 +103,19 @@ namespace ZalneVio.Tests
     /// </summary>
     public static class ProgramServices
     {
+        /// <summary>
+        /// What a test class's start needs from the one test process that earlier classes used: the
+        /// closed pages of those classes taken out of the static events, pool threads enough for the
+        /// parallel base data download while their leftover work still holds some (the program's own
+        /// process holds one start), and the service registration once.
+        /// </summary>
+        public static void StartOfClass()
+        {
+            ProgramState.LeaveClosedPages();
+            ThreadPool.SetMinThreads(64, 64);
+            RegisterNetworkServicesOnce();
+        }
+
         public static void RegisterNetworkServicesOnce()
         {
             lock (typeof(ProgramServices))

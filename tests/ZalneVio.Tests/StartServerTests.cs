@@ -40,7 +40,7 @@ namespace ZalneVio.Tests
 
         public StartServerTests(PosServerFixture server, LocalDatabaseFixture database)
         {
-            ProgramServices.RegisterNetworkServicesOnce();
+            ProgramServices.StartOfClass();
             IocService.RegisterDataBaseService();
             _headers = (EventHandler<BeforeNetworkEventArgs>)Delegate.CreateDelegate(typeof(EventHandler<BeforeNetworkEventArgs>), Window,
                 typeof(MainWindow).GetMethod("IocService_BeforeNetworkRequest", BindingFlags.Instance | BindingFlags.NonPublic));

@@ -330,7 +330,7 @@ namespace ZalneVio.Tests
                     Directory.Move(GlobalField.AppConfigPath, _keptConfig);
                 }
                 Directory.CreateDirectory(GlobalField.AppConfigPath);
-                ProgramServices.RegisterNetworkServicesOnce();
+                ProgramServices.StartOfClass();
                 IocService.RegisterDataBaseService();
                 _headers = ProgramState.Headers();
                 Ui.Run(Start);
@@ -460,6 +460,32 @@ namespace ZalneVio.Tests
         }
 
         /// <summary>
+        /// Closed pages and screens (disposed controls) are taken out of the program's static events
+        /// and common methods: the next test class raises those, and a closed page can't answer.
+        /// </summary>
+        public static void LeaveClosedPages()
+        {
+            bool Closed(object target) => target is Control c && c.IsDisposed;
+            foreach (var entry in (CommonMethodExecution.Methods ?? new Dictionary<ZalneVioCommonMethodTypeEnum, Tuple<object, MethodInfo>>()).Where(m => Closed(m.Value.Item1)).ToList())
+            {
+                CommonMethodExecution.Methods.Remove(entry.Key);
+            }
+            foreach (var assembly in AppDomain.CurrentDomain.GetAssemblies().Where(a => a.GetName().Name.StartsWith("ZalneVio", StringComparison.Ordinal) && a != typeof(ProgramState).Assembly))
+            {
+                Type[] types;
+                try { types = assembly.GetTypes(); } catch (ReflectionTypeLoadException e) { types = e.Types.Where(t => t != null).ToArray(); }
+                foreach (var field in types.Where(t => !t.ContainsGenericParameters)
+                    .SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                    .Where(f => typeof(Delegate).IsAssignableFrom(f.FieldType) && !f.IsLiteral && !f.IsInitOnly))
+                {
+                    if (!(field.GetValue(null) is Delegate handlers)) continue;
+                    var kept = handlers.GetInvocationList().Where(h => !Closed(h.Target)).ToArray();
+                    if (kept.Length < handlers.GetInvocationList().Length) field.SetValue(null, Delegate.Combine(kept));
+                }
+            }
+        }
+
+        /// <summary>
         /// Removes the handlers of the matching objects from the static events of the given types, or
         /// of every type of the program's assemblies.
         /// </summary>
@@ -467,7 +493,7 @@ namespace ZalneVio.Tests
         {
             if (types.Length == 0)
             {
-                types = AppDomain.CurrentDomain.GetAssemblies().Where(a => a.GetName().Name.StartsWith("ZalneVio.")).SelectMany(a =>
+                types = AppDomain.CurrentDomain.GetAssemblies().Where(a => a.GetName().Name.StartsWith("ZalneVio.") && a != typeof(ProgramState).Assembly).SelectMany(a =>
                 {
                     try { return a.GetTypes(); } catch (ReflectionTypeLoadException e) { return e.Types.Where(t => t != null).ToArray(); }
                 }).ToArray();

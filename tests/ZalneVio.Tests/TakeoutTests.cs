@@ -137,7 +137,7 @@ namespace ZalneVio.Tests
             ExtensionLibrary.SaveConfig(CommonBasicData.AppConfig, GlobalField.AppConfigFilePath);
             CommonBasicData.MainThreadId = Thread.CurrentThread.ManagedThreadId;
             IocService.BeforeNetworkRequest += Headers;
-            ProgramServices.RegisterNetworkServicesOnce();
+            ProgramServices.StartOfClass();
             IocService.RegisterDataBaseService();
             CommonLocationConfigs.Theme = ThemeManager.GetTheme(CommonBasicData.AppConfig.CashierType);
             CommonLocationConfigs.MainScreenSize = Screen.PrimaryScreen.Bounds.Size;
