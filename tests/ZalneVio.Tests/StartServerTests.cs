@@ -262,6 +262,8 @@ namespace ZalneVio.Tests
         /// </summary>
         private static void CloseMessageBoxes(List<string> shown, CancellationToken done)
         {
+            // A box still closing is seen again on the next look: each box counts once.
+            var seen = new HashSet<Form>();
             while (!done.IsCancellationRequested)
             {
                 try
@@ -270,7 +272,7 @@ namespace ZalneVio.Tests
                     {
                         box.Invoke(new Action(() =>
                         {
-                            shown.Add(((Label)typeof(MessageBoxEx).GetField("lblMsg", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box)).Text);
+                            if (seen.Add(box)) shown.Add(((Label)typeof(MessageBoxEx).GetField("lblMsg", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box)).Text);
                             box.Close();
                         }));
                     }

@@ -537,6 +537,8 @@ namespace ZalneVio.Tests
         public static IDisposable Close(List<string> shown)
         {
             var done = new CancellationTokenSource();
+            // A box still closing is seen again on the next look: each box counts once.
+            var seen = new HashSet<Form>();
             var closer = Task.Run(() =>
             {
                 while (!done.IsCancellationRequested)
@@ -550,7 +552,7 @@ namespace ZalneVio.Tests
                                 var text = box.Controls.Find("lblMsg", true).Single().Text + "|" + box.Controls.Find("lblOtherMsg", true).Single().Text;
                                 lock (shown)
                                 {
-                                    shown.Add(Screens.Colours(box) > 2 ? text : "not drawn: " + text);
+                                    if (seen.Add(box)) shown.Add(Screens.Colours(box) > 2 ? text : "not drawn: " + text);
                                 }
                                 box.Close();
                             }));
