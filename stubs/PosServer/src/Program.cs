@@ -46,6 +46,9 @@ namespace ZalneVio.Stubs.PosServer
     {
         private static int Main(string[] args)
         {
+            // The client's base data download sends some forty requests at once; each is served on a
+            // pool thread, which Mono adds slowly.
+            System.Threading.ThreadPool.SetMinThreads(64, 64);
             var port = ParseInt(Environment.GetEnvironmentVariable("POSSERVER_PORT"), 5080);
             var work = Environment.GetEnvironmentVariable("POSSERVER_WORK") ?? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "work");
             var data = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data");
