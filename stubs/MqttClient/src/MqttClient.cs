@@ -99,7 +99,7 @@ namespace ZalneVio.Stubs.Mqtt
             Send(Connect, body.ToArray());
 
             _stream.ReadTimeout = timeoutMilliseconds;
-            var header = ReadPacket(out byte[] answer);
+            var header = ReadPacket(_stream, out byte[] answer);
             if (header != ConnAck || answer.Length < 2 || answer[1] != 0)
             {
                 Close();
@@ -205,7 +205,7 @@ namespace ZalneVio.Stubs.Mqtt
             {
                 while (!_closing)
                 {
-                    var header = ReadPacket(out byte[] body);
+                    var header = ReadPacket(_stream, out byte[] body);
                     switch (header & 0xF0)
                     {
                         case Publish:
@@ -309,9 +309,13 @@ namespace ZalneVio.Stubs.Mqtt
             }
         }
 
-        private byte ReadPacket(out byte[] body)
+        /// <summary>
+        /// Reads one MQTT control packet from the stream (also the broker stand-in's reader): its
+        /// fixed header byte, and its body as the remaining length gives it.
+        /// </summary>
+        public static byte ReadPacket(Stream stream, out byte[] body)
         {
-            int header = _stream.ReadByte();
+            int header = stream.ReadByte();
             if (header < 0)
             {
                 throw new EndOfStreamException();
@@ -319,7 +323,7 @@ namespace ZalneVio.Stubs.Mqtt
             int length = 0, multiplier = 1, digit;
             do
             {
-                digit = _stream.ReadByte();
+                digit = stream.ReadByte();
                 if (digit < 0)
                 {
                     throw new EndOfStreamException();
@@ -332,7 +336,7 @@ namespace ZalneVio.Stubs.Mqtt
             int read = 0;
             while (read < length)
             {
-                int n = _stream.Read(body, read, length - read);
+                int n = stream.Read(body, read, length - read);
                 if (n <= 0)
                 {
                     throw new EndOfStreamException();

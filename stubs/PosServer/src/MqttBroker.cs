@@ -11,6 +11,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
+using ZalneVio.Stubs.Mqtt;
 
 namespace ZalneVio.Stubs.PosServer
 {
@@ -292,35 +293,7 @@ namespace ZalneVio.Stubs.PosServer
 
             private byte Read(out byte[] body)
             {
-                int header = _stream.ReadByte();
-                if (header < 0)
-                {
-                    throw new EndOfStreamException();
-                }
-                int length = 0, multiplier = 1, digit;
-                do
-                {
-                    digit = _stream.ReadByte();
-                    if (digit < 0)
-                    {
-                        throw new EndOfStreamException();
-                    }
-                    length += (digit & 0x7F) * multiplier;
-                    multiplier *= 128;
-                }
-                while ((digit & 0x80) != 0);
-                body = new byte[length];
-                int read = 0;
-                while (read < length)
-                {
-                    int n = _stream.Read(body, read, length - read);
-                    if (n <= 0)
-                    {
-                        throw new EndOfStreamException();
-                    }
-                    read += n;
-                }
-                return (byte)header;
+                return MqttClient.ReadPacket(_stream, out body);
             }
         }
     }
