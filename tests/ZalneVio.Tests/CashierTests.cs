@@ -20,7 +20,7 @@ namespace ZalneVio.Tests
     /// seeded products: each job runs through the page's shortcut methods (what its buttons and keys
     /// run), the dialogs they open are answered through their own handlers.
     /// </summary>
-    public class CashierTests : IClassFixture<MemberTests.BehindExpiryCheck>
+    public partial class CashierTests : IClassFixture<MemberTests.BehindExpiryCheck>
     {
         private const string Cola = "6900000000014";   // 可口可乐330ml 3.00
         private const string Water = "6900000000021";  // 矿泉水550ml
