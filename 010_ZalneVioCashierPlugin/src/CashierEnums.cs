@@ -66,19 +66,19 @@ namespace ZalneVio.CashierPlugin
     }
 
     /// <summary>
-    /// 套餐组类型（ProductPackageSettingEntity.PackageType 的取值）
+    /// 套餐组类型（ProductPackageSettingEntity.PackageType 的取值；SelectProductPackageForm 按 1 校验“任选”组）
     /// </summary>
     public enum ProductPackageTypeEnum
     {
         /// <summary>
         /// 固定搭配
         /// </summary>
-        FixedProductPackage = 1,
+        FixedProductPackage = 0,
 
         /// <summary>
         /// 任选（N选M）
         /// </summary>
-        SelectProductPackage = 2
+        SelectProductPackage = 1
     }
 
     /// <summary>
