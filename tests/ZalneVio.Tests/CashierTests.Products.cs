@@ -41,7 +41,7 @@ namespace ZalneVio.Tests
                         var buttons = Field<Control>(page.Model, "panelStandard").Controls.Cast<Control>()
                             .Where(c => c.Visible && c.GetType().Name == "ProductStandardControl_v2")
                             .ToDictionary(c => ((ProductBriefInfoEntity)c.GetType().GetProperty("Product").GetValue(c)).ProductName);
-                        Assert.Equal(new[] { "全麦面包", "原味薯片", "早餐套餐" }, buttons.Keys.OrderBy(n => n));
+                        Assert.Equal(new[] { "全麦面包", "原味薯片", "早餐套餐" }.OrderBy(n => n), buttons.Keys.OrderBy(n => n));
                         Click(buttons["全麦面包"]);
                         var line = Assert.Single(page.Cart());
                         Assert.Equal("6900000000038", line.BarCode);
@@ -140,7 +140,7 @@ namespace ZalneVio.Tests
                     page.Scan(Package);
                     var line = Assert.Single(page.Cart());
                     Assert.True(line.PackageProducts.Count == 2, string.Join(";", dialogs.Messages));
-                    Assert.Equal(new[] { "全麦面包", "拿铁咖啡" }, line.PackageProducts.Select(p => p.PackageProductName).OrderBy(n => n));
+                    Assert.Equal(new[] { "全麦面包", "拿铁咖啡" }.OrderBy(n => n), line.PackageProducts.Select(p => p.PackageProductName).OrderBy(n => n));
                     Assert.Equal(2m, line.PackageProducts.Sum(p => p.MakeUpTotal));
                     Assert.Equal(10m, line.FinalTotal);
                     page.Clear(dialogs);
