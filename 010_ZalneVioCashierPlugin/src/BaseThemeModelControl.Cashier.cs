@@ -849,15 +849,16 @@ namespace ZalneVio.CashierPlugin
                     originalBill.BillNumber = IocService.DBOperaion<ILocalSystemDataBLL, string>(DatabaseOperationEnum.GetBillNumber, CommonBasicData.PosBindInfo.PosCode);
                 }
 
-                // Network pay (and a pay code read by a scanner) settles without a dialog; cash
-                // and the rest show the cash dialog with the change.
+                // Network pay (and a pay code read by a scanner) settles without a dialog; the
+                // settle screen (查看实收) offers every payment way; cash and the rest show the cash
+                // dialog with the change.
                 if (settleType == SettleAccountTypeEnum.Calmebex || !string.IsNullOrEmpty(payCode))
                 {
                     sForm = new NetworkPayForm();
                 }
                 else
                 {
-                    sForm = new CashPayForm();
+                    sForm = settleType == SettleAccountTypeEnum.Pay ? (BaseSettleAccountsForm)new SettleAccountsForm() : new CashPayForm();
                 }
                 sForm.PayInfoChanged += SettleAccounts_PayInfoChanged;
                 sForm.InitControlField();

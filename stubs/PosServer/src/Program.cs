@@ -84,6 +84,7 @@ namespace ZalneVio.Stubs.PosServer
             PayRoutes.Register(routes);
             PrintControlRoutes.Register(routes);
             MoreRoutes.Register(routes);
+            GiftCardPayRoutes.Register(routes);
             ErpRoutes.Register(routes);
             var broker = mqttPort >= 0 ? new MqttBroker(mqttPort) : null;
             TakeoutRoutes.Register(routes, broker);

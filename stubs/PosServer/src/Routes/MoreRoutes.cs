@@ -84,6 +84,15 @@ namespace ZalneVio.Stubs.PosServer.Routes
                 ["CouponNo"] = issued.Str("CouponNo"),
                 ["MemberUserId"] = issued.Long("MemberUserId"),
             };
+            // The coupon's use rules (what it pays, its threshold, the products it applies to) as
+            // the coupon has them.
+            foreach (var rule in new[] { "IsAllProduct", "CouponMaster4Cash", "CouponMaster4Discount" })
+            {
+                if (master?.Get(rule) != null)
+                {
+                    view[rule] = master.Get(rule);
+                }
+            }
             // The validity dates are sent only when the issued coupon or its coupon has them.
             foreach (var date in new[] { "BeginDate", "EndDate" })
             {

@@ -1,0 +1,248 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+using ZalneVio.CommonData;
+using ZalneVio.CommonEntitys;
+using ZalneVio.Controls;
+using ZalneVio.Entitys.ClientEntity;
+using ZalneVio.Entitys.NetworkEntity;
+using ZalneVio.InterfaceCore.DatabaseService;
+using ZalneVio.InterfaceCore.NetworkService;
+using ZalneVio.Services;
+
+namespace ZalneVio.Tests
+{
+    /// <summary>
+    /// The settle screen (查看实收, 010 SettleAccountsForm) the page's KeyboardPayMoney opens: the
+    /// payment ways it lists pay the bill in parts through their own dialogs (coupon, gift card,
+    /// member card) against the server stand-in's seeded coupons, gift cards and member.
+    /// </summary>
+    public partial class CashierTests
+    {
+        [Fact]
+        public void SettleScreen_CouponPaysPartAndCashTheRestWithChange_AndTheBillIsSavedPrintedAndUploadedWithBothPayments()
+        {
+            _app.Ui.Run(() =>
+            {
+                using (var page = new CashierPage())
+                using (var dialogs = new CashierDialogs())
+                {
+                    page.Scan(Cola);
+                    page.Scan(Cola);
+                    page.Scan(Cola);
+                    decimal total = page.Cart().Sum(p => p.FinalTotal);
+                    Assert.Equal(9m, total);
+
+                    // The seeded 5元代金券 YHQ90000002 pays 5.00; 10 cash pays the other 4.00.
+                    dialogs.On("CouponForm", f =>
+                    {
+                        SetBoxText(f, "txtSearch", "YHQ90000002");
+                        Invoke(f, "SearchButton_Click", null, EventArgs.Empty);
+                        Invoke(f, "BtnOk_Click", null, EventArgs.Empty);
+                    });
+                    string dueAfterCoupon = null;
+                    dialogs.On("SettleAccountsForm", f =>
+                    {
+                        PayBy(f, "YH004");
+                        dueAfterCoupon = Field<ShowMoireTextLabel>(f, "payMoney").TextContent;
+                        PayBy(f, "00001", "10");
+                    });
+                    Assert.True(page.Shortcut("KeyboardPayMoney"), string.Join(";", dialogs.Messages));
+                    Assert.Equal("4.00", dueAfterCoupon);
+                    Assert.Empty(page.Cart());
+
+                    var bill = page.LastBill();
+                    var coupon = bill.ClientBillPayDetailList.Single(p => p.PaymentWayCode == "YH004");
+                    Assert.Equal(5m, coupon.Amount);
+                    Assert.Equal("YHQ90000002", coupon.CouponPayLog.CouponNo);
+                    Assert.Equal(4m, bill.ClientBillPayDetailList.Single(p => p.PaymentWayCode == "00001").Amount);
+                    Assert.Equal(6m, bill.OddChangePrice);
+                    // The coupon is used up on the server.
+                    Assert.Null(IocService.NetworkRequestAsync<ICouponAPI, CouponMasterEntity>(NetworkRequestEnum.GetCouponMaster, "YHQ90000002").Result);
+
+                    var saved = IocService.DBOperaion<IBillBLL, BillMasterEntity>(DatabaseOperationEnum.GetBill, CommonBasicData.PosBindInfo.Id, bill.BillNumber, 1);
+                    Assert.NotNull(saved);
+                    Assert.True(_app.Printed(bill.BillNumber), "the bill is on the printer stand-in's file");
+                    AutoTask.UploadBills();
+                    var uploaded = IocService.NetworkRequestAsync<IBillAPI, BillMasterEntity>(NetworkRequestEnum.GetBill, bill.BillNumber).Result;
+                    Assert.NotNull(uploaded);
+                    Assert.Equal(new[] { "00001", "YH004" }, uploaded.ClientBillPayDetailList.Select(p => p.PaymentWayCode).OrderBy(c => c));
+                }
+            }, 40);
+        }
+
+        [Fact]
+        public void SettleScreen_GiftCardPaysPartWithItsCheckCode_AndItsBalanceDropsOnTheServer()
+        {
+            _app.Ui.Run(() =>
+            {
+                using (var page = new CashierPage())
+                using (var dialogs = new CashierDialogs())
+                {
+                    page.Scan(Cola);
+                    decimal before = GiftCardBalance("LP100000901");
+                    dialogs.On("GiftCardForm", f =>
+                    {
+                        SetBoxText(f, "txtSearch", "LP100000901");
+                        Invoke(f, "SearchButton_Click", null, EventArgs.Empty);
+                        SetContent(f, "txtPayMoney", "2");
+                        Invoke(f, "BtnOk_Click", null, EventArgs.Empty);
+                    });
+                    // The card is not bound to a member: its check code is asked for.
+                    dialogs.On("PUKValidateForm", f => { SetText(f, "txtInput", "880012"); Invoke(f, "BtnOk_Click", null, EventArgs.Empty); });
+                    dialogs.On("SettleAccountsForm", f =>
+                    {
+                        PayBy(f, "YH007");
+                        PayBy(f, "00001", "1");
+                    });
+                    Assert.True(page.Shortcut("KeyboardPayMoney"), string.Join(";", dialogs.Messages));
+
+                    var bill = page.LastBill();
+                    var card = bill.ClientBillPayDetailList.Single(p => p.PaymentWayCode == "YH007");
+                    Assert.Equal(2m, card.Amount);
+                    Assert.Equal("LP100000901", card.GiftCardPayLog.GiftCardCode);
+                    Assert.True(card.GiftCardPayLog.GiftCardPayTradeId > 0);
+                    Assert.Equal(1m, bill.ClientBillPayDetailList.Single(p => p.PaymentWayCode == "00001").Amount);
+                    Assert.Equal(before - 2m, GiftCardBalance("LP100000901"));
+                    Assert.Equal(before - 2m, card.GiftCardPayLog.SurplusAmount);
+                }
+            }, 40);
+        }
+
+        [Fact]
+        public void SettleScreen_GiftCardAmountOverWhatIsStillDue_IsRefusedAndTheCardIsNotCharged()
+        {
+            _app.Ui.Run(() =>
+            {
+                using (var page = new CashierPage())
+                using (var dialogs = new CashierDialogs())
+                {
+                    page.Scan(Cola);
+                    decimal before = GiftCardBalance("LP100000901");
+                    dialogs.On("GiftCardForm", f =>
+                    {
+                        SetBoxText(f, "txtSearch", "LP100000901");
+                        Invoke(f, "SearchButton_Click", null, EventArgs.Empty);
+                        SetContent(f, "txtPayMoney", "5");
+                        Invoke(f, "BtnOk_Click", null, EventArgs.Empty);
+                        f.DialogResult = DialogResult.Cancel;
+                    });
+                    dialogs.On("SettleAccountsForm", f =>
+                    {
+                        PayBy(f, "YH007");
+                        Invoke(f, "BtnCancel_Click", null, EventArgs.Empty);
+                    });
+                    Assert.False(page.Shortcut("KeyboardPayMoney"));
+                    Assert.Contains(dialogs.Messages, m => m.StartsWith("超过最大付款金额，无法支付|最大可支付金额：3.00"));
+                    Assert.Equal(before, GiftCardBalance("LP100000901"));
+                    Assert.Single(page.Cart());
+                    page.Clear(dialogs);
+                }
+            }, 40);
+        }
+
+        [Fact]
+        public void SettleScreen_MemberCardPaysTheBill_AndTheMembersBalanceDropsOnTheServer()
+        {
+            _app.Ui.Run(() =>
+            {
+                using (var page = new CashierPage())
+                using (var dialogs = new CashierDialogs())
+                {
+                    Func<decimal> balance = () =>
+                    {
+                        var member = IocService.NetworkRequestAsync<IMemberAPI, MemberPersonEntity>(NetworkRequestEnum.GetMemberInfo, "M000001").Result;
+                        return member.MemberUser.LeftMoney + member.MemberUser.LeftGivenMoney;
+                    };
+                    decimal before = balance();
+                    dialogs.On<SelectMemberForm>(f =>
+                    {
+                        SetBoxText(f, "txtSearch", "13800000001");
+                        Invoke(f, "BtnOk_Click", null, EventArgs.Empty);
+                        Invoke(f, "BtnOk_Click", null, EventArgs.Empty);
+                    });
+                    Assert.True(page.Shortcut("KeyboardMember"), string.Join(";", dialogs.Messages));
+                    page.Scan(Cola);
+                    decimal total = page.Cart().Sum(p => p.FinalTotal);
+
+                    // The page's member pays what is due from the card, after its password.
+                    dialogs.On("MemberPay4StoredForm", f => Invoke(f, "BtnOk_Click", null, EventArgs.Empty));
+                    dialogs.On("InputMemberPasswordForm", f => { SetContent(f, "txtCheckValue", "123456"); Invoke(f, "BtnOk_Click", null, EventArgs.Empty); });
+                    dialogs.On("SettleAccountsForm", f => PayBy(f, "00003"));
+                    Assert.True(page.Shortcut("KeyboardPayMoney"), string.Join(";", dialogs.Messages));
+
+                    var bill = page.LastBill();
+                    var card = bill.ClientBillPayDetailList.Single(p => p.PaymentWayCode == "00003");
+                    Assert.Equal(total, card.Amount);
+                    Assert.True(card.MemberCardPayLog.MemberPayId > 0);
+                    Assert.Equal(before - total, balance());
+                    if (CommonBasicData.MemberPerson != null)
+                    {
+                        dialogs.Answer = msg => true;
+                        page.Shortcut("KeyboardMember");
+                    }
+                }
+            }, 40);
+        }
+
+        [Fact]
+        public void SettleScreen_CouponBelowItsThreshold_IsRefusedAndStaysUnusedOnTheServer()
+        {
+            _app.Ui.Run(() =>
+            {
+                using (var page = new CashierPage())
+                using (var dialogs = new CashierDialogs())
+                {
+                    page.Scan(Cola);
+                    // 满50减10券 on a bill of 3.00.
+                    dialogs.On("CouponForm", f =>
+                    {
+                        SetBoxText(f, "txtSearch", "YHQ90000003");
+                        Invoke(f, "SearchButton_Click", null, EventArgs.Empty);
+                        Invoke(f, "BtnOk_Click", null, EventArgs.Empty);
+                        f.DialogResult = DialogResult.Cancel;
+                    });
+                    dialogs.On("SettleAccountsForm", f =>
+                    {
+                        PayBy(f, "YH004");
+                        Invoke(f, "BtnCancel_Click", null, EventArgs.Empty);
+                    });
+                    Assert.False(page.Shortcut("KeyboardPayMoney"));
+                    Assert.Contains(dialogs.Messages, m => m.StartsWith("优惠券验券失败|") && m.Contains("未达到使用门槛50.00"));
+                    Assert.NotNull(IocService.NetworkRequestAsync<ICouponAPI, CouponMasterEntity>(NetworkRequestEnum.GetCouponMaster, "YHQ90000003").Result);
+                    Assert.Single(page.Cart());
+                    page.Clear(dialogs);
+                }
+            }, 40);
+        }
+
+        /// <summary>
+        /// Chooses a payment way on the settle screen as its button does; a way paid by typed
+        /// amount gets the amount and the OK button.
+        /// </summary>
+        private static void PayBy(Form settle, string code, string amount = null)
+        {
+            var ways = Field<PaymentWayListControl>(settle, "cirPaymentWays");
+            ways.SelectCurrentDataControl(ways.Datas.Single(w => w.Code == code));
+            if (amount != null)
+            {
+                SetText(settle, "txtPayMoney", amount);
+                Invoke(settle, "BtnOk_Click", null, EventArgs.Empty);
+            }
+        }
+
+        private static void SetContent(object target, string field, string text)
+        {
+            var box = Field<object>(target, field);
+            box.GetType().GetProperty("Content").SetValue(box, text);
+        }
+
+        private static decimal GiftCardBalance(string cardNo)
+        {
+            var input = new GiftCardBatchDetailGetAllInput { CardNo = cardNo, PreciseQueryCardNo = true };
+            return IocService.NetworkRequestAsync<IGiftCardAPI, List<GiftCardBatchDetailResponse>>(NetworkRequestEnum.GetGiftCardBatchDetails, input).Result.Single().SurplusAmount;
+        }
+    }
+}
