@@ -14,7 +14,7 @@ namespace ZalneVio.CashierPlugin
 {
     /// <summary>
     /// 收银端结算窗体（查看实收）：列出收银可用的支付方式，按方式付款（现金找零、其他线下方式、
-    /// 优惠券、礼品卡、会员卡储值、一卡通设备），待付金额为0时结算完成
+    /// 优惠券、礼品卡、会员卡储值、积分抵扣、一卡通设备），待付金额为0时结算完成
     /// </summary>
     public class SettleAccountsForm : BaseSettleAccountsForm
     {
@@ -133,8 +133,8 @@ namespace ZalneVio.CashierPlugin
             GetGotRidOfMoney(surplus);
 
             // Offline paying ways as the quick cash lists them (the network pay has its own key,
-            // receivables and member credit are not chosen by hand), plus coupons, gift cards and
-            // the member card; smart card ways only when the smart card device is on.
+            // receivables and member credit are not chosen by hand), plus coupons and gift cards;
+            // smart card ways only when the smart card device is on.
             var ways = new List<PaymentWayEntity>();
             foreach (var payment in CommonBasicData.PaymentWays ?? new List<PaymentWayEntity>())
             {
@@ -144,7 +144,7 @@ namespace ZalneVio.CashierPlugin
                 }
                 if (payment == CommonBasicData.CouponPaymentWay || payment == CommonBasicData.GiftCardPaymentWay
                     || (payment.PaymentWayType == (int)PaymentWayTypeEnum.Offline && payment != CommonBasicData.VeltaTromentWay
-                        && payment != CommonBasicData.PointPaymentWay && payment != CommonBasicData.WouldPaymentWay && payment != CommonBasicData.MemberCreditPaymentWay))
+                        && payment != CommonBasicData.WouldPaymentWay && payment != CommonBasicData.MemberCreditPaymentWay))
                 {
                     ways.Add(payment);
                 }
@@ -251,6 +251,10 @@ namespace ZalneVio.CashierPlugin
             else if (paymentWay == CommonBasicData.MemberPaymentWay)
             {
                 done = MemberCardPay();
+            }
+            else if (paymentWay == CommonBasicData.PointPaymentWay)
+            {
+                done = MemberPointPay();
             }
             else if (paymentWay.IsSmartCardPay && CommonBasicData.ServerConfig.IsEnableSmartCard)
             {
@@ -367,6 +371,27 @@ namespace ZalneVio.CashierPlugin
                 _nowBill.ClientBillPayDetailList.Add(detail);
             }
             return true;
+        }
+
+        /// <summary>
+        /// 积分抵扣：最多抵扣待付金额，抵扣上限按本单已抵扣的金额、积分计算
+        /// </summary>
+        private bool MemberPointPay()
+        {
+            Func<long, string, decimal> deducted = (memberUserId, kind) => _nowBill.ClientBillPayDetailList
+                .Where(p => p.MemberPointPayLog != null && p.MemberPointPayLog.MemberUserId == memberUserId)
+                .Sum(p => kind == "point" ? p.MemberPointPayLog.PayPoint : p.Amount);
+            using (MemberPointPayForm form = new MemberPointPayForm { MemberPerson = CommonBasicData.MemberPerson, BillPayMoney = _nowBill.FinalTotal, SurplusMoney = _payMoney, MemberProportionMoneyFunc = deducted })
+            {
+                if (form.ShowDialog() != DialogResult.OK || form.MemberPointPayLog == null)
+                {
+                    return false;
+                }
+                var detail = BusinessDataCalculate.CreateBillPayDetail(_nowBill, CommonBasicData.PointPaymentWay, form.PayMoney, form.MemberPointPayLog);
+                detail.MemberUserId = form.MemberPointPayLog.MemberUserId;
+                _nowBill.ClientBillPayDetailList.Add(detail);
+                return true;
+            }
         }
 
         /// <summary>

@@ -188,6 +188,54 @@ namespace ZalneVio.Tests
         }
 
         [Fact]
+        public void SettleScreen_MemberPointsPayPartAtTheCardTypesRateAndCashTheRest_AndThePointsDropOnTheServer()
+        {
+            _app.Ui.Run(() =>
+            {
+                using (var page = new CashierPage())
+                using (var dialogs = new CashierDialogs())
+                {
+                    Func<decimal> points = () => IocService.NetworkRequestAsync<IMemberAPI, MemberPersonEntity>(NetworkRequestEnum.GetMemberInfo, "M000001").Result.MemberUser.LeftPoint;
+                    decimal before = points();
+                    dialogs.On<SelectMemberForm>(f =>
+                    {
+                        SetBoxText(f, "txtSearch", "13800000001");
+                        Invoke(f, "BtnOk_Click", null, EventArgs.Empty);
+                        Invoke(f, "BtnOk_Click", null, EventArgs.Empty);
+                    });
+                    Assert.True(page.Shortcut("KeyboardMember"), string.Join(";", dialogs.Messages));
+                    page.Scan(Cola);
+                    decimal total = page.Cart().Sum(p => p.FinalTotal);
+
+                    // 2.00 of the bill (at the member price) in points (10 points a yuan), after the card's password.
+                    dialogs.On("MemberPointPayForm", f => { SetContent(f, "txtPayMoney", "2"); Invoke(f, "BtnOk_Click", null, EventArgs.Empty); });
+                    dialogs.On("InputMemberPasswordForm", f => { SetContent(f, "txtCheckValue", "123456"); Invoke(f, "BtnOk_Click", null, EventArgs.Empty); });
+                    dialogs.On("SettleAccountsForm", f =>
+                    {
+                        PayBy(f, "00004");
+                        PayBy(f, "00001", "1");
+                    });
+                    Assert.True(page.Shortcut("KeyboardPayMoney"), string.Join(";", dialogs.Messages));
+
+                    var bill = page.LastBill();
+                    var pointPay = bill.ClientBillPayDetailList.Single(p => p.PaymentWayCode == "00004");
+                    Assert.Equal(2m, pointPay.Amount);
+                    Assert.Equal(20m, pointPay.MemberPointPayLog.PayPoint);
+                    Assert.Equal(total - 2m, bill.ClientBillPayDetailList.Single(p => p.PaymentWayCode == "00001").Amount);
+                    // The uploaded member bill earns points of its own.
+                    AutoTask.UploadBills();
+                    var uploaded = IocService.NetworkRequestAsync<IBillAPI, BillMasterEntity>(NetworkRequestEnum.GetBill, bill.BillNumber).Result;
+                    Assert.Equal(before - 20m + (uploaded.ObtainMemberPoint ?? 0m), points());
+                    if (CommonBasicData.MemberPerson != null)
+                    {
+                        dialogs.Answer = msg => true;
+                        page.Shortcut("KeyboardMember");
+                    }
+                }
+            }, 40);
+        }
+
+        [Fact]
         public void SettleScreen_CouponBelowItsThreshold_IsRefusedAndStaysUnusedOnTheServer()
         {
             _app.Ui.Run(() =>

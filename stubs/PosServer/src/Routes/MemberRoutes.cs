@@ -17,6 +17,7 @@ namespace ZalneVio.Stubs.PosServer.Routes
         {
             routes.Api(Member + "GetMemberInfo", GetMemberInfo);
             routes.Api(Member + "MemberPay", MemberPay);
+            routes.Api(Member + "MemberPointPay", MemberPointPay);
         }
 
         /// <summary>
@@ -94,6 +95,48 @@ namespace ZalneVio.Stubs.PosServer.Routes
                 ["Amount"] = amount,
                 ["FromMoney"] = fromMoney,
                 ["FromGivenMoney"] = amount - fromMoney,
+                ["CreationTime"] = JsonUtil.DateText(DateTime.Now),
+                ["CreatorUserId"] = session.Long("UserId")
+            };
+            r.Store.Table("memberPays").Add(pay);
+            r.Store.Dirty = true;
+            return new JObject { ["MemberPayId"] = pay.Long("Id") };
+        }
+
+        /// <summary>
+        /// MemberPointPayRequest {MemberUserId, Point, PayBatchId} -> MemberPointPayResponse
+        /// {MemberPayId}: the points are taken off the card; a disabled card, or one with fewer
+        /// points, is refused.
+        /// </summary>
+        private static object MemberPointPay(ApiRequest r)
+        {
+            var session = r.RequireSession();
+            var body = r.JsonObject;
+            var point = body.Dec("Point");
+            if (point <= 0)
+            {
+                throw new ApiException(0, "支付积分必须大于0");
+            }
+            var member = FindMember(r.Store, session.Long("TenantId"), body.Long("MemberUserId"));
+            if (member == null || !member.Bool("IsActive"))
+            {
+                throw new ApiException(0, member == null ? "会员不存在：" + body.Long("MemberUserId") : "会员卡已停用");
+            }
+            var card = (JObject)member["MemberUser"];
+            if (card.Dec("LeftPoint") < point)
+            {
+                throw new ApiException(0, string.Format("会员积分不足，剩余积分{0:0}，需支付积分{1:0}", card.Dec("LeftPoint"), point));
+            }
+            card["LeftPoint"] = card.Dec("LeftPoint") - point;
+            var pay = new JObject
+            {
+                ["Id"] = r.Store.NextId("memberPays"),
+                ["TenantId"] = session.Long("TenantId"),
+                ["StoreId"] = session.Long("StoreId"),
+                ["MemberUserId"] = card.Long("Id"),
+                ["MemberPayType"] = 3,
+                ["PayBatchId"] = body.Str("PayBatchId"),
+                ["Point"] = point,
                 ["CreationTime"] = JsonUtil.DateText(DateTime.Now),
                 ["CreatorUserId"] = session.Long("UserId")
             };
