@@ -116,6 +116,11 @@ namespace ZalneVio.CashierPlugin
                 cirPaymentWays.SelectCurrentDataControl(payment);
                 return;
             }
+            if (e.KeyCode == Keys.Escape)
+            {
+                BtnCancel_Click(null, null);
+                return;
+            }
             base.Window_KeyDown(sender, e);
         }
 
@@ -223,8 +228,16 @@ namespace ZalneVio.CashierPlugin
             BtnOk_Click(null, null);
         }
 
+        /// <summary>
+        /// 返回：已在服务器完成的支付（会员卡、积分、优惠券、礼品卡）不会退回，先确认
+        /// </summary>
         private void BtnCancel_Click(object sender, EventArgs e)
         {
+            if (_nowBill.ClientBillPayDetailList.Any(p => p.MemberCardPayLog != null || p.MemberCreditPayLog != null || p.MemberPointPayLog != null || p.CouponPayLog != null || p.GiftCardPayLog != null)
+                && !MessageBoxEx.ShowQuestion("账单已有会员、优惠券或礼品卡支付，是否返回？", "返回后这些支付不会退回，账单未结算"))
+            {
+                return;
+            }
             DialogResultCancelClose();
         }
 
