@@ -47,10 +47,16 @@ namespace ZalneVio.Tests
                     {
                         PayBy(f, "YH004");
                         dueAfterCoupon = Field<ShowMoireTextLabel>(f, "payMoney").TextContent;
+                        // Going back now would leave the used coupon behind: the cashier is asked
+                        // (and stays).
+                        dialogs.Answer = msg => false;
+                        Invoke(f, "BtnCancel_Click", null, EventArgs.Empty);
+                        dialogs.Answer = msg => true;
                         PayBy(f, "00001", "10");
                     });
                     Assert.True(page.Shortcut("KeyboardPayMoney"), string.Join(";", dialogs.Messages));
                     Assert.Equal("4.00", dueAfterCoupon);
+                    Assert.Contains(dialogs.Messages, m => m.StartsWith("账单已有会员、优惠券或礼品卡支付，是否返回？"));
                     Assert.Empty(page.Cart());
 
                     var bill = page.LastBill();
