@@ -88,6 +88,7 @@ namespace ZalneVio.Stubs.PosServer
             var broker = mqttPort >= 0 ? new MqttBroker(mqttPort) : null;
             TakeoutRoutes.Register(routes, broker);
             ReportRoutes.Register(routes);
+            CashierRoutes.Register(routes);
 
             var server = new HttpServer(port == 0 ? FreePort() : port, routes, store, testRoutes);
             server.Start();
