@@ -1,11 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
 using Xunit;
 using ZalneVio.CommonData;
 using ZalneVio.Controls;
 using ZalneVio.Entitys.ClientEntity;
 using ZalneVio.Entitys.NetworkEntity;
+using ZalneVio.InterfaceCore.DatabaseService;
 using ZalneVio.InterfaceCore.NetworkService;
 using ZalneVio.Services;
 
@@ -45,10 +47,7 @@ namespace ZalneVio.Tests
                     var line = page.Cart().Single();
                     Assert.Equal(new object[] { barCode, code, "手工酸奶", 4.5m }, new object[] { line.BarCode, line.ProductCode, line.ProductName, line.FinalTotal });
 
-                    var bind = CommonBasicData.PosBindInfo;
-                    var kept = IocService.NetworkRequestAsync<IServerBaseDataAPI, List<ProductEntity>>(NetworkRequestEnum.GetBaseProductList,
-                        new BindInfoRequest { TenantId = bind.TenantId, StoreId = bind.StoreId, ClientPosBindId = bind.Id, MachineMac = bind.MachineMac }).Result;
-                    Assert.Contains(kept, p => p.Code == code && p.Name == "手工酸奶");
+                    Assert.Contains(ServerProducts(), p => p.Code == code && p.Name == "手工酸奶");
 
                     // The client's base data holds it: scanned again, it is found.
                     page.Scan(barCode);
@@ -57,5 +56,103 @@ namespace ZalneVio.Tests
                 }
             }, 40);
         }
+
+        [Fact]
+        public void AddProductKey_CreatesAProductWithASecondUnit_AndTheServerAndTheLocalBaseDataHoldBothUnits()
+        {
+            _app.Ui.Run(() =>
+            {
+                using (var page = new CashierPage())
+                using (var dialogs = new CashierDialogs())
+                {
+                    string code = null;
+                    dialogs.On("AddProductForm", f =>
+                    {
+                        code = FillProduct(f, "6901234000024", "苏打水", "瓶", "2.5", null);
+                        // The unit's button opens the units form: a box of 12 at 28.
+                        Invoke(f, "OperationButton_Click", null, EventArgs.Empty);
+                        Invoke(f, "BtnOk_Click", null, EventArgs.Empty);
+                    });
+                    dialogs.On("AddProductStandardForm", f =>
+                    {
+                        Invoke(f, "Control_ButtonAddClick", null, EventArgs.Empty);
+                        var row = Field<Control>(f, "standardContent").Controls[0];
+                        Field<InputTitleErrorTextBox>(row, "txtStandardName").Content = "箱";
+                        Field<InputTitleErrorTextBox>(row, "txtStandardRelation").Content = "12";
+                        Field<InputTitleErrorTextBox>(row, "txtPrice").Content = "28";
+                        Invoke(f, "BtnOk_Click", null, EventArgs.Empty);
+                    });
+                    Assert.True(page.Shortcut("KeyboardAddProduct"), string.Join(";", dialogs.Messages));
+
+                    var units = new object[] { "瓶", 1m, 2.5m, "箱", 12m, 28m };
+                    var local = IocService.DBOperaion<IBaseDataBLL, ProductDetailEntity>(DatabaseOperationEnum.GetProductDetailByProductCode, code, true);
+                    Assert.Equal(units, local.Standards.OrderBy(s => s.StandardRelation).SelectMany(s => new object[] { s.StandardName, s.StandardRelation, s.RetailPrice }));
+                    var kept = IocService.NetworkRequestAsync<IServerBaseDataAPI, List<ProductStandardEntity>>(NetworkRequestEnum.GetBaseProductStandardList, Bind()).Result;
+                    Assert.Equal(units, kept.Where(s => s.ProductId == local.Product.Id).OrderBy(s => s.StandardRelation).SelectMany(s => new object[] { s.StandardName, s.StandardRelation, s.RetailPrice }));
+                    Assert.Empty(page.Cart());
+                }
+            }, 40);
+        }
+
+        [Theory]
+        [InlineData(null, "", null, "商品名称不能为空，请填写")]
+        [InlineData(null, "豆浆", "5", "会员价不能大于零售价")]
+        [InlineData(Cola, "豆浆", null, "商品条码【6900000000014】已存在")]   // the server's refusal is shown
+        public void AddProductKey_RefusesAnEmptyNameAMemberPriceOverRetailAndATakenBarCode_AndNothingIsCreated(string barCode, string name, string memberPrice, string tip)
+        {
+            _app.Ui.Run(() =>
+            {
+                using (var page = new CashierPage())
+                using (var dialogs = new CashierDialogs())
+                {
+                    int before = ServerProducts().Count;
+                    var tips = new List<string>();
+                    dialogs.On("AddProductForm", f =>
+                    {
+                        FillProduct(f, barCode, name, "杯", "4.5", memberPrice);
+                        Invoke(f, "BtnOk_Click", null, EventArgs.Empty);
+                        foreach (var box in new[] { "txtProductName", "txtMemberPrice" })
+                        {
+                            tips.Add(Field<string>(Field<InputTitleErrorTextBox>(f, box), "_tipErrorText"));
+                        }
+                        Assert.True(f.Visible, "the form stays open");
+                        f.DialogResult = DialogResult.Cancel;
+                    });
+                    Assert.True(page.Shortcut("KeyboardAddProduct"));
+                    Assert.True(tips.Concat(dialogs.Messages).Any(m => m?.Contains(tip) == true), string.Join(";", tips.Concat(dialogs.Messages)));
+                    Assert.Equal(before, ServerProducts().Count);
+                }
+            }, 40);
+        }
+
+        #region add-product helpers
+
+        /// <summary>
+        /// Types a product into AddProductForm (the code from the server's auto code of the first
+        /// category) and returns the code.
+        /// </summary>
+        private static string FillProduct(Form f, string barCode, string name, string unit, string price, string memberPrice)
+        {
+            if (barCode != null) Field<InputTitleErrorTextBox>(f, "txtBarCode").Content = barCode;
+            Field<InputTitleErrorTextBox>(f, "txtProductName").Content = name;
+            Invoke(f, "BtnAutoCode_Click", null, EventArgs.Empty);
+            Field<InputTitleErrorTextBox>(f, "txtSpec").Content = unit;
+            Field<InputTitleErrorTextBox>(f, "txtPrice").Content = price;
+            if (memberPrice != null) Field<InputTitleErrorTextBox>(f, "txtMemberPrice").Content = memberPrice;
+            return Field<InputTitleErrorTextBox>(f, "txtProductCode").Content;
+        }
+
+        private static BindInfoRequest Bind()
+        {
+            var bind = CommonBasicData.PosBindInfo;
+            return new BindInfoRequest { TenantId = bind.TenantId, StoreId = bind.StoreId, ClientPosBindId = bind.Id, MachineMac = bind.MachineMac };
+        }
+
+        private static List<ProductEntity> ServerProducts()
+        {
+            return IocService.NetworkRequestAsync<IServerBaseDataAPI, List<ProductEntity>>(NetworkRequestEnum.GetBaseProductList, Bind()).Result;
+        }
+
+        #endregion
     }
 }
