@@ -1,15 +1,22 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.IO.Ports;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
+using ZalneVio.BusinessControls;
 using Xunit;
 using ZalneVio.CommonData;
+using ZalneVio.CommonLibrary;
 using ZalneVio.Controls;
 using ZalneVio.Entitys.ClientEntity;
 using ZalneVio.Entitys.NetworkEntity;
 using ZalneVio.InterfaceCore.DatabaseService;
 using ZalneVio.InterfaceCore.NetworkService;
 using ZalneVio.Services;
+using ZalneVio.WeighLibrary;
 
 namespace ZalneVio.Tests
 {
@@ -123,6 +130,53 @@ namespace ZalneVio.Tests
                     Assert.Equal(before, ServerProducts().Count);
                 }
             }, 40);
+        }
+
+        [Fact]
+        public void WeighedProduct_TakesTheStableWeightOfTheScaleAsItsQuantity_AndIsPricedByWeightTimesUnitPrice()
+        {
+            const string apple = "6900000000052";   // 红富士苹果, by weight, 12.80 a kilogram
+            var dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "scale-" + Guid.NewGuid().ToString("N"))).FullName;
+            var config = Path.Combine(GlobalField.AppConfigPath, "WeighConfig.xml");
+            var link = Path.Combine(dir, "ttySCALE");
+            File.WriteAllText(Path.Combine(dir, "w.txt"), "1.250");
+            // The scale stand-in offers its serial port as a link; the page opens the scale the
+            // settings name (quick weighing, weight taken without asking).
+            var scale = Process.Start(new ProcessStartInfo(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "serialscale-standin"), $"\"{link}\" \"{Path.Combine(dir, "w.txt")}\"") { UseShellExecute = false, RedirectStandardOutput = true });
+            try
+            {
+                Assert.True(SpinWait.SpinUntil(() => File.Exists(link), 8000), "the scale stand-in offers its port");
+                Assert.True(WeighConfig.SaveWeightConfig(new WeighEntity { DeviceName = "DJOS2X", PointNumber = link, BaudRate = 9600, DataBits = 8, StopBits = StopBits.One, Parity = Parity.None, IsQuickWight = 1, IsAutoOk = 1 }));
+                _app.Ui.Run(() =>
+                {
+                    using (var page = new CashierPage())
+                    using (var dialogs = new CashierDialogs())
+                    {
+                        var weight = Field<BaseWeightControl>(page.Model, "weightControl");
+                        var until = DateTime.Now.AddSeconds(8);
+                        while (DateTime.Now < until && weight.Weight != 1.250m)
+                        {
+                            Application.DoEvents();
+                            Thread.Sleep(20);
+                        }
+                        page.Scan(apple);
+                        var line = page.Cart().SingleOrDefault();
+                        Assert.True(line != null, "weight " + weight.Weight + ";" + string.Join(";", dialogs.Messages));
+                        Assert.Equal(1.250m, line.Qty);
+                        Assert.Equal(16.00m, line.FinalTotal);
+                        page.Clear(dialogs);
+                    }
+                }, 40);
+            }
+            finally
+            {
+                WeighDrive.WeightDrice?.MyDispose();
+                File.Delete(config);
+                scale.Kill();
+                scale.WaitForExit(3000);
+                scale.Dispose();
+                Directory.Delete(dir, true);
+            }
         }
 
         #region add-product helpers
