@@ -67,7 +67,8 @@ namespace ZalneVio.CashierPlugin
                 StandardId = standard?.Id ?? 0,
                 StandardName = standard?.StandardName,
                 RetailPrice = standard?.RetailPrice ?? 0,
-                MemberPrice = standard?.MemberPrice,
+                // A standard without a member price holds int.MaxValue (ProductStandardEntity's marker).
+                MemberPrice = standard?.MemberPrice == int.MaxValue ? null : standard?.MemberPrice,
                 BuyingPrice = standard?.BuyingPrice,
                 MaxBuyingPrice = standard?.MaxBuyingPrice,
                 WholesalePrice = standard?.WholesalePrice,
@@ -97,7 +98,7 @@ namespace ZalneVio.CashierPlugin
                 StandardName = s.StandardName,
                 StandardRelation = s.StandardRelation,
                 RetailPrice = s.RetailPrice,
-                MemberPrice = s.MemberPrice,
+                MemberPrice = s.MemberPrice == int.MaxValue ? null : s.MemberPrice,
                 BuyingPrice = s.BuyingPrice,
                 MaxBuyingPrice = s.MaxBuyingPrice,
                 WholesalePrice = s.WholesalePrice,

@@ -47,7 +47,7 @@ namespace ZalneVio.Tests
                         code = Field<InputTitleErrorTextBox>(f, "txtProductCode").Content;
                         Field<InputTitleErrorTextBox>(f, "txtSpec").Content = "杯";
                         Field<InputTitleErrorTextBox>(f, "txtPrice").Content = "4.5";
-                        Invoke(f, "BtnOk_Click", null, EventArgs.Empty);
+                        Ok(f);
                     });
                     page.Scan(barCode);
                     Assert.True(code == "020001", code + ";" + string.Join(";", dialogs.Messages));
@@ -78,7 +78,7 @@ namespace ZalneVio.Tests
                         code = FillProduct(f, "6901234000024", "苏打水", "瓶", "2.5", null);
                         // The unit's button opens the units form: a box of 12 at 28.
                         Invoke(f, "OperationButton_Click", null, EventArgs.Empty);
-                        Invoke(f, "BtnOk_Click", null, EventArgs.Empty);
+                        Ok(f);
                     });
                     dialogs.On("AddProductStandardForm", f =>
                     {
@@ -87,7 +87,7 @@ namespace ZalneVio.Tests
                         Field<InputTitleErrorTextBox>(row, "txtStandardName").Content = "箱";
                         Field<InputTitleErrorTextBox>(row, "txtStandardRelation").Content = "12";
                         Field<InputTitleErrorTextBox>(row, "txtPrice").Content = "28";
-                        Invoke(f, "BtnOk_Click", null, EventArgs.Empty);
+                        Ok(f);
                     });
                     Assert.True(page.Shortcut("KeyboardAddProduct"), string.Join(";", dialogs.Messages));
 
@@ -114,20 +114,81 @@ namespace ZalneVio.Tests
                 {
                     int before = ServerProducts().Count;
                     var tips = new List<string>();
+                    bool stayedOpen = false;
                     dialogs.On("AddProductForm", f =>
                     {
                         FillProduct(f, barCode, name, "杯", "4.5", memberPrice);
                         Invoke(f, "BtnOk_Click", null, EventArgs.Empty);
+                        stayedOpen = f.Visible;
                         foreach (var box in new[] { "txtProductName", "txtMemberPrice" })
                         {
                             tips.Add(Field<string>(Field<InputTitleErrorTextBox>(f, box), "_tipErrorText"));
                         }
-                        Assert.True(f.Visible, "the form stays open");
                         f.DialogResult = DialogResult.Cancel;
                     });
                     Assert.True(page.Shortcut("KeyboardAddProduct"));
+                    Assert.True(stayedOpen, "the form stays open");
                     Assert.True(tips.Concat(dialogs.Messages).Any(m => m?.Contains(tip) == true), string.Join(";", tips.Concat(dialogs.Messages)));
                     Assert.Equal(before, ServerProducts().Count);
+                }
+            }, 40);
+        }
+
+        [Fact]
+        public void ProductEditKey_ChangesTheChosenProductsPrice_OnTheServerAndInTheLocalBaseData()
+        {
+            _app.Ui.Run(() =>
+            {
+                using (var page = new CashierPage())
+                using (var dialogs = new CashierDialogs())
+                {
+                    const string barCode = "6901234000031";
+                    string code = null;
+                    dialogs.On("AddProductForm", f => { code = FillProduct(f, barCode, "绿豆糕", "盒", "9.9", null); Ok(f); });
+                    Assert.True(page.Shortcut("KeyboardAddProduct"), string.Join(";", dialogs.Messages));
+
+                    // The product is picked from the search, its price changed in the same form.
+                    dialogs.On("SelectProductByStanadrdForm1", f =>
+                    {
+                        SetBoxText(f, "txtSearch", "绿豆糕");
+                        Invoke(f, "SearchButton_Click", null, EventArgs.Empty);
+                        Ok(f);
+                    });
+                    bool codeKept = false;
+                    dialogs.On("AddProductForm", f =>
+                    {
+                        codeKept = Field<InputTitleErrorTextBox>(f, "txtProductCode").TextBox.ReadOnly && Field<InputTitleErrorTextBox>(f, "txtProductCode").Content == code;
+                        Field<InputTitleErrorTextBox>(f, "txtPrice").Content = "12";
+                        Ok(f);
+                    });
+                    Assert.True(page.Shortcut("KeyboardUpdateProduct"), string.Join(";", dialogs.Messages));
+                    Assert.True(codeKept, "the form shows the product's code, read-only");
+
+                    var local = IocService.DBOperaion<IBaseDataBLL, ProductDetailEntity>(DatabaseOperationEnum.GetProductDetailByProductCode, code, true);
+                    Assert.Equal(12m, local.Standards.Single().RetailPrice);
+                    var kept = IocService.NetworkRequestAsync<IServerBaseDataAPI, List<ProductStandardEntity>>(NetworkRequestEnum.GetBaseProductStandardList, Bind()).Result;
+                    Assert.Equal(12m, kept.Single(s => s.ProductId == local.Product.Id).RetailPrice);
+                    page.Scan(barCode);
+                    Assert.Equal(12m, page.Cart().Single().FinalTotal);
+                    page.Clear(dialogs);
+                }
+            }, 40);
+        }
+
+        [Fact]
+        public void MoreButtons_AShortcutKeyPressedInTheList_RunsThatShortcutsJob()
+        {
+            _app.Ui.Run(() =>
+            {
+                using (var page = new CashierPage())
+                using (var dialogs = new CashierDialogs())
+                {
+                    page.Scan(Cola);
+                    // The list's key of 删除商品 (I) deletes the selected line.
+                    var key = CommonKeyboards.KeyboardShortcuts.First(k => k.MethodLocation.EndsWith(".KeyboardDelete")).NewKey;
+                    dialogs.On("MoreButtonForm", f => Invoke(f, "Window_KeyDown", null, new KeyEventArgs((Keys)Enum.Parse(typeof(Keys), key))));
+                    Invoke(page.Model, "MoreButton_Click", null, EventArgs.Empty);
+                    Assert.True(page.Cart().Count == 0, key + ";" + string.Join(";", dialogs.Messages));
                 }
             }, 40);
         }
@@ -194,6 +255,15 @@ namespace ZalneVio.Tests
             Field<InputTitleErrorTextBox>(f, "txtPrice").Content = price;
             if (memberPrice != null) Field<InputTitleErrorTextBox>(f, "txtMemberPrice").Content = memberPrice;
             return Field<InputTitleErrorTextBox>(f, "txtProductCode").Content;
+        }
+
+        /// <summary>
+        /// Presses the form's OK; a form that refuses is cancelled so the job goes on to its assertions.
+        /// </summary>
+        private static void Ok(Form f)
+        {
+            Invoke(f, "BtnOk_Click", null, EventArgs.Empty);
+            if (f.Visible) f.DialogResult = DialogResult.Cancel;
         }
 
         private static BindInfoRequest Bind()
