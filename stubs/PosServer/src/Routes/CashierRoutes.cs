@@ -38,10 +38,9 @@ namespace ZalneVio.Stubs.PosServer.Routes
                 throw new ApiException(0, "未找到商品分类，无法生成编码");
             }
             var prefix = category.Str("Code") ?? string.Empty;
-            long number;
             var last = r.Store.OfTenant("products", session.Long("TenantId"))
                 .Select(p => p.Str("Code") ?? string.Empty)
-                .Where(c => c.Length == prefix.Length + 4 && c.StartsWith(prefix) && long.TryParse(c.Substring(prefix.Length), out number))
+                .Where(c => c.Length == prefix.Length + 4 && c.StartsWith(prefix) && c.Substring(prefix.Length).All(char.IsDigit))
                 .Select(c => long.Parse(c.Substring(prefix.Length)))
                 .DefaultIfEmpty(0).Max();
             return new JObject
