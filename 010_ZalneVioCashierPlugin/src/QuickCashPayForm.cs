@@ -757,6 +757,7 @@ namespace ZalneVio.CashierPlugin
             BillMasterEntity bill = new BillMasterEntity();
             bill.IsFastCash = true;
             bill.BillType = (int)BillTypeEnum.Consume;
+            bill.BillState = BillStateEnum.Completed;
             bill.ClientPosBindId = CommonBasicData.PosBindInfo.Id;
             bill.StoreName = CommonBasicData.PosBindInfo.StoreName;
             bill.ClientShiftKey = CommonBasicData.ShiftData.ShiftKey;

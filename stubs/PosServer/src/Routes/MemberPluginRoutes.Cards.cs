@@ -16,6 +16,7 @@ namespace ZalneVio.Stubs.PosServer.Routes
     {
         private const int Unsold = 0;
         private const int Sold = 10;
+        private const int Returned = 5;
 
         private static void RegisterCards(RouteTable routes)
         {
@@ -30,6 +31,8 @@ namespace ZalneVio.Stubs.PosServer.Routes
             routes.Api("/api/services/app/GiftCardMaster/GiftCardBindMember", GiftCardBindMember);
             routes.Api("/api/services/app/GiftCardMaster/ProjectPackageGiftGiftCard", ProjectPackageGiftGiftCard);
             routes.Api("/api/services/app/Report/GetGiftCardTradeDetail", GetGiftCardTradeDetail);
+            routes.Api("/api/services/app/GiftCardMaster/GetGiftCardBatchDetailWhenReturn", GetGiftCardWhenReturn);
+            routes.Api("/api/services/app/GiftCardMaster/RefunGiftCard", ReturnGiftCard);
 
             // Coupons.
             routes.Api("/api/services/app/PayCoupon/GetList", GetPayCouponList);
@@ -416,6 +419,64 @@ namespace ZalneVio.Stubs.PosServer.Routes
             var page = (JObject)Page(r, rows, Clean);
             page["Sum"] = new JObject { ["Amount"] = rows.Sum(t => t.Dec("Amount")) };
             return page;
+        }
+
+        /// <summary>
+        /// {cardNo} -> the sold card as a card return shows it (GiftCardGetBatchDetailWhenReturnOutput):
+        /// its balance, what was used of it, and whether it may still be returned.
+        /// </summary>
+        private static object GetGiftCardWhenReturn(ApiRequest r)
+        {
+            var card = OfTenant(r, "giftCards").FirstOrDefault(c => c.Str("CardNo") == (r.JsonObject.Str("cardNo") ?? string.Empty).Trim());
+            if (card == null || card.Long("SellStatus") != Sold)
+            {
+                throw new ApiException(0, "礼品卡不存在或未出售");
+            }
+            var master = OfTenant(r, "giftCardMasters").FirstOrDefault(m => m.Long("GiftCardMasterId") == card.Long("GiftCardMasterId"));
+            var returned = card.Long("Status") == Returned;
+            return new JObject
+            {
+                ["Id"] = card.Long("Id"),
+                ["MemberUserId"] = card.Long("MemberUserId"),
+                ["GiftCardMasterId"] = card.Long("GiftCardMasterId"),
+                ["CardNo"] = card.Str("CardNo"),
+                ["CardName"] = master?.Str("Name"),
+                ["CardAmount"] = card.Dec("CardAmount"),
+                ["UsageAmount"] = card.Dec("CardAmount") - card.Dec("Balance"),
+                ["SurplusAmount"] = card.Dec("Balance"),
+                ["Status"] = card.Long("Status"),
+                ["StatusName"] = returned ? "已退卡" : "正常",
+                ["BeginDate"] = card["BeginDate"],
+                ["EndDate"] = card["EndDate"],
+                ["IsAllowRetunCard"] = !returned,
+                ["NotAllowRetunCardMessage"] = returned ? "礼品卡已退卡" : null
+            };
+        }
+
+        /// <summary>
+        /// GiftCardRefunCardInput -> true: a sold card whose check code matches is returned (status
+        /// 5, no balance left) and a trade of the amount paid back is kept.
+        /// </summary>
+        private static object ReturnGiftCard(ApiRequest r)
+        {
+            var body = r.JsonObject;
+            var card = OfTenant(r, "giftCards").FirstOrDefault(c => c.Str("CardNo") == (body.Str("CardNo") ?? string.Empty).Trim());
+            if (card == null || card.Long("SellStatus") != Sold || card.Str("PUK") != body.Str("PUK"))
+            {
+                throw new ApiException(0, "礼品卡号或校验码错误");
+            }
+            if (card.Long("Status") == Returned)
+            {
+                throw new ApiException(0, "礼品卡已退卡");
+            }
+            RequirePaymentWay(r, body.Long("ReturnCardPaymentWay"));
+            card["Status"] = Returned;
+            card["Balance"] = 0m;
+            card["ReturnCardPayAmount"] = body.Dec("ReturnCardPayAmount");
+            var member = card.Long("MemberUserId") > 0 ? RequireMember(r, card.Long("MemberUserId")) : null;
+            AddGiftCardTrade(r, card, member, 4, "退卡", -body.Dec("ReturnCardPayAmount"), body.Long("BusinessManId"));
+            r.Store.Dirty = true;
+            return true;
         }
 
         #endregion
