@@ -82,9 +82,7 @@ namespace ZalneVio.Tests
                         }
                     });
                     Assert.True(page.Shortcut("KeyboardQuickCash"), UserPermission.PosRight_CheckOut_QuickCashier + " " + (CommonBasicData.KSSYProductDetail == null) + " " + CommonBasicData.IsPracticeMode + string.Join(";", dialogs.Messages));
-                    var bill = IocService.DBOperaion<IBillBLL, List<BillMasterEntity>>(DatabaseOperationEnum.GetBills, CommonBasicData.PosBindInfo.Id, new[] { BillStateEnum.Completed }, false, "CreationTime", true, 0, 20, string.Empty).FirstOrDefault(b => b.IsFastCash);
-                    Assert.True(bill != null, string.Join(";", dialogs.Messages));
-                    bill = IocService.DBOperaion<IBillBLL, BillMasterEntity>(DatabaseOperationEnum.GetBill, CommonBasicData.PosBindInfo.Id, bill.BillNumber, bill.BillType);
+                    var bill = LastQuickCashBill();
                     Assert.Equal(15m, bill.FinalTotal);
                     Assert.Equal("kssy", bill.ClientBillOrderDetailList.Single().ProductCode);
                     Assert.Equal("00001", bill.ClientBillPayDetailList.Single().PaymentWayCode);
@@ -105,6 +103,8 @@ namespace ZalneVio.Tests
             _app.Ui.Run(() =>
             {
                 Give(3);
+                Func<decimal> shiftGiftCardRefunds = () => IocService.DBOperaion<IUserInfoBLL, ChangeShiftBillEntity>(DatabaseOperationEnum.GetChangeShiftBill, CommonBasicData.ShiftData.ShiftKey)?.MemberPayGiftCardRefundTotal ?? 0m;
+                var refundedBefore = shiftGiftCardRefunds();
                 using (var page = new CashierPage())
                 using (var dialogs = new CashierDialogs())
                 {
@@ -123,6 +123,8 @@ namespace ZalneVio.Tests
                     var after = IocService.NetworkRequestAsync<IGiftCardAPI, GiftCardGetBatchDetailWhenReturnOutput>(NetworkRequestEnum.GetGiftCardBatchDetailWhenReturn, card).Result;
                     Assert.False(after.IsAllowRetunCard, string.Join(";", dialogs.Messages));
                     Assert.Equal(0m, after.SurplusAmount);
+                    // The 40 paid back is kept in the shift's totals.
+                    Assert.Equal(refundedBefore + 40m, shiftGiftCardRefunds());
                 }
             }, 40);
         }
@@ -154,6 +156,59 @@ namespace ZalneVio.Tests
                     Assert.Equal(-5.6m, refund.ClientBillPayDetailList.Sum(p => p.Amount));
                 }
             }, 40);
+        }
+
+        [Fact]
+        public void OrderRefund_OfAQuickCashBillPaidByMemberCard_ReturnsThePaymentToTheCard()
+        {
+            _app.Ui.Run(() =>
+            {
+                using (var page = new CashierPage())
+                using (var dialogs = new CashierDialogs())
+                {
+                    Func<decimal> balance = () => IocService.NetworkRequestAsync<IMemberAPI, MemberPersonEntity>(NetworkRequestEnum.GetMemberInfo, "13800000001").Result.MemberUser.LeftMoney;
+                    var before = balance();
+
+                    // 8 typed, the member card way picked: the member is looked up and types the card's password.
+                    dialogs.On("QuickCashPayForm", f =>
+                    {
+                        Invoke(f, "TextBoxPay_KeyPress", null, new KeyPressEventArgs('8'));
+                        var ways = Field<PaymentWayListControl>(f, "cirPaymentWays");
+                        ways.SelectCurrentDataControl(CommonBasicData.PaymentWays.Find(p => p.Code == "00003"));
+                    });
+                    dialogs.On("MemberPay4QuickCashForm", f =>
+                    {
+                        SetBoxText(f, "txtMember", "13800000001");
+                        Invoke(f, "SearchButton_Click", null, EventArgs.Empty);
+                        Invoke(f, "BtnOk_Click", null, EventArgs.Empty);
+                    });
+                    dialogs.On("InputMemberPasswordForm", f =>
+                    {
+                        Field<InputTitleErrorTextBox>(f, "txtCheckValue").Content = "123456";
+                        Invoke(f, "BtnOk_Click", null, EventArgs.Empty);
+                    });
+                    Assert.True(page.Shortcut("KeyboardQuickCash"), string.Join(";", dialogs.Messages));
+                    Assert.Equal(before - 8m, balance());
+                    var sold = LastQuickCashBill();
+
+                    string state = null;
+                    dialogs.On("RefundBillForm", f =>
+                    {
+                        SetBoxText(f, "txtBillNumber", sold.BillNumber);
+                        Invoke(f, "BtnSearch_Click", null, EventArgs.Empty);
+                        Invoke(f, "BtnBillRefund_Click", null, EventArgs.Empty);
+                    });
+                    dialogs.On("RefundOrderBillForm", f =>
+                    {
+                        var grid = Field<DataGridView>(f, "dataGrid");
+                        Invoke(f, "BtnOk_Click", null, EventArgs.Empty);
+                        state = grid.RowCount == 1 ? grid[2, 0].Value as string : "rows: " + grid.RowCount;
+                    });
+                    page.Shortcut("KeyboardRefund");
+                    Assert.True(before == balance(), state + ";" + string.Join(";", dialogs.Messages));
+                    Assert.Equal(-8m, RefundOf(sold).FinalTotal);
+                }
+            }, 60);
         }
 
         [Theory]
@@ -233,6 +288,13 @@ namespace ZalneVio.Tests
             var sold = page.LastBill();
             Assert.True(sold.FinalTotal == 2.8m * colas, string.Join(";", sold.ClientBillPayDetailList.Select(p => p.PaymentWayCode + " " + p.Amount)));
             return sold;
+        }
+
+        private static BillMasterEntity LastQuickCashBill()
+        {
+            var bill = IocService.DBOperaion<IBillBLL, List<BillMasterEntity>>(DatabaseOperationEnum.GetBills, CommonBasicData.PosBindInfo.Id, new[] { BillStateEnum.Completed }, false, "CreationTime", true, 0, 20, string.Empty).FirstOrDefault(b => b.IsFastCash);
+            Assert.NotNull(bill);
+            return IocService.DBOperaion<IBillBLL, BillMasterEntity>(DatabaseOperationEnum.GetBill, CommonBasicData.PosBindInfo.Id, bill.BillNumber, bill.BillType);
         }
 
         private static BillMasterEntity RefundOf(BillMasterEntity sold)

@@ -17,6 +17,7 @@ namespace ZalneVio.Stubs.PosServer.Routes
         {
             routes.Api(Member + "GetMemberInfo", GetMemberInfo);
             routes.Api(Member + "MemberPay", MemberPay);
+            routes.Api(Member + "MemberPayRefund", MemberPayRefund);
         }
 
         /// <summary>
@@ -100,6 +101,33 @@ namespace ZalneVio.Stubs.PosServer.Routes
             r.Store.Table("memberPays").Add(pay);
             r.Store.Dirty = true;
             return new JObject { ["MemberPayId"] = pay.Long("Id") };
+        }
+
+        /// <summary>
+        /// MemberPayRefundRequest {MemberPayId} -> true: the card payment goes back to the card it
+        /// was taken from (money and given money as they were taken); a payment that is unknown or
+        /// already refunded is refused.
+        /// </summary>
+        private static object MemberPayRefund(ApiRequest r)
+        {
+            var session = r.RequireSession();
+            var pay = r.Store.OfTenant("memberPays", session.Long("TenantId")).FirstOrDefault(p => p.Long("Id") == r.JsonObject.Long("MemberPayId"));
+            if (pay == null || pay.Bool("Refunded"))
+            {
+                throw new ApiException(0, "会员支付记录不存在或已退款");
+            }
+            var member = FindMember(r.Store, session.Long("TenantId"), pay.Long("MemberUserId"));
+            if (member == null)
+            {
+                throw new ApiException(0, "会员不存在：" + pay.Long("MemberUserId"));
+            }
+            var card = (JObject)member["MemberUser"];
+            card["LeftMoney"] = card.Dec("LeftMoney") + pay.Dec("FromMoney");
+            card["LeftGivenMoney"] = card.Dec("LeftGivenMoney") + pay.Dec("FromGivenMoney");
+            card["PayTotal"] = card.Dec("PayTotal") - pay.Dec("Amount");
+            pay["Refunded"] = true;
+            r.Store.Dirty = true;
+            return true;
         }
     }
 }
