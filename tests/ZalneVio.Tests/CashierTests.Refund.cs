@@ -81,7 +81,7 @@ namespace ZalneVio.Tests
                             Invoke(f, "TextBoxPay_KeyPress", null, new KeyPressEventArgs(key));
                         }
                     });
-                    Assert.True(page.Shortcut("KeyboardQuickCash"), UserPermission.PosRight_CheckOut_QuickCashier + " " + (CommonBasicData.KSSYProductDetail == null) + " " + CommonBasicData.IsPracticeMode + string.Join(";", dialogs.Messages));
+                    Assert.True(page.Shortcut("KeyboardQuickCash"), string.Join(";", dialogs.Messages));
                     var bill = LastQuickCashBill();
                     Assert.Equal(15m, bill.FinalTotal);
                     Assert.Equal("kssy", bill.ClientBillOrderDetailList.Single().ProductCode);
@@ -212,8 +212,8 @@ namespace ZalneVio.Tests
         }
 
         [Theory]
-        [InlineData("12+3\r", "15", "15")]
         [InlineData("2*3-1\r", "5", "5")]      // worked out left to right as each operator is typed
+        [InlineData("9+-4\r", "5", "5")]       // an operator typed after another replaces it
         [InlineData("10/3\r", "3.33", "3.33")]
         [InlineData("5/0\r", "0", "除数不能为零")]
         public void QuickCashCalculator_WorksOutTheTypedExpression(string keys, string amount, string shown)

@@ -7,7 +7,8 @@ namespace ZalneVio.Stubs.PosServer.Routes
 {
     /// <summary>
     /// Members (MemberPersonEntity rows with their MemberUser card and balances) and the card
-    /// payment the cashier takes from them. The member plugin's issue adds its other routes here.
+    /// payment the cashier takes from them and gives back on a refund. The member plugin's issue
+    /// adds its other routes here.
     /// </summary>
     public static class MemberRoutes
     {
