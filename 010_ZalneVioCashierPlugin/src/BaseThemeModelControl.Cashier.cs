@@ -261,11 +261,12 @@ namespace ZalneVio.CashierPlugin
             {
                 return false;
             }
-            // A hand-set price takes the line out of later promotion recalculation.
+            // A hand-set price takes the line out of later promotion recalculation; a price other
+            // than the retail price is a manual discount, paid by the cart's discount line.
             info.FinalPrice = dlg.Result;
             info.HandUpdatePrice = true;
-            info.ProjectMasterId = 0;
-            info.ProjectMasterName = string.Empty;
+            info.ProjectMasterId = info.FinalPrice != info.RetailPrice ? (long)DiscountTypeEnum.Manual : 0;
+            info.ProjectMasterName = ((DiscountTypeEnum)info.ProjectMasterId).GetEnumAttribute<DescriptionAttribute>().Description;
             info.DiscountRate = 0M;
             info.OriginalTotal = (info.RetailPrice * info.Qty).Total();
             info.FinalTotal = (info.FinalPrice * info.Qty).Total();

@@ -145,6 +145,31 @@ namespace ZalneVio.Tests
         }
 
         [Fact]
+        public void HandPrice_IsPaidAsAManualDiscount_AndTheSettledBillChargesTheHandPrice()
+        {
+            _app.Ui.Run(() =>
+            {
+                using (var page = new CashierPage())
+                using (var dialogs = new CashierDialogs())
+                {
+                    page.Scan(Cola);
+                    page.Scan(Water);
+                    // Water 2.00 is hand-priced 1.00; the bill is 3.00 + 1.00, not the retail 5.00.
+                    dialogs.On("InputProductPriceForm", f => { SetText(f, "txtInput", "1"); Invoke(f, "BtnOk_Click", null, EventArgs.Empty); });
+                    Assert.True(page.Shortcut("KeyboardUpdatePrice"), string.Join(";", dialogs.Messages));
+                    dialogs.On("CashPayForm", f => { SetText(f, "txtPayMoney", "10"); Invoke(f, "BtnOk_Click", null, EventArgs.Empty); });
+                    Assert.True(page.Shortcut("KeyboardCashPay"), string.Join(";", dialogs.Messages));
+
+                    var bill = page.LastBill();
+                    Assert.Equal(4m, bill.FinalTotal);
+                    Assert.Equal(6m, bill.OddChangePrice);
+                    Assert.Equal(4m, bill.ClientBillPayDetailList.Single(p => p.PaymentWayId == CommonBasicData.CashPaymentWay.Id).Amount);
+                    Assert.Equal(1m, bill.ClientBillPayDetailList.Single(p => p.PaymentWayId == CommonBasicData.DiscountPaymentWay.Id).Amount);
+                }
+            }, 40);
+        }
+
+        [Fact]
         public void Bill_IsHungUp_AndRestoredIntoTheCart()
         {
             _app.Ui.Run(() =>

@@ -44,7 +44,8 @@ namespace ZalneVio.Tests
         {
             // The program started from a folder of its own (its files linked), with the old settings file.
             var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "startapp-" + Guid.NewGuid().ToString("N"))).FullName;
-            Process.Start("ln", "-s " + string.Join(" ", Directory.GetFiles(GlobalField.AppPath).Select(f => $"\"{f}\"")) + $" \"{folder}\"").WaitForExit();
+            // Bounded: under Mono the ended ln was now and then not reaped, and an unbounded wait hung the run.
+            Process.Start("ln", "-s " + string.Join(" ", Directory.GetFiles(GlobalField.AppPath).Select(f => $"\"{f}\"")) + $" \"{folder}\"").WaitForExit(10000);
             var config = Path.Combine(Directory.CreateDirectory(Path.Combine(folder, "Config")).FullName, "ClientConfig.xml");
             File.WriteAllText(config, $"<?xml version=\"1.0\"?>\n<AppConfigEntity><PrintState>false</PrintState><CashierType>{oldMode}</CashierType></AppConfigEntity>\n");
             var start = new ProcessStartInfo("mono", $"\"{Path.Combine(folder, "ZalneVio.StartupApp.exe")}\"") { UseShellExecute = false };

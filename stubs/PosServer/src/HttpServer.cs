@@ -106,6 +106,9 @@ namespace ZalneVio.Stubs.PosServer
                 context.Response.StatusCode = reply.StatusCode;
                 context.Response.ContentType = reply.ContentType;
                 context.Response.ContentLength64 = bytes.Length;
+                // A new connection a request: Mono's client reused connections the listener had
+                // already dropped and failed with ReceiveFailure under load.
+                context.Response.KeepAlive = false;
                 context.Response.OutputStream.Write(bytes, 0, bytes.Length);
                 context.Response.OutputStream.Close();
             }
