@@ -457,7 +457,7 @@ namespace ZalneVio.MemberPlugin
             _currentTallyCard.Times *= qty;
             _currentTallyCard.GiftTimes = giftCount * qty;
             _currentTallyCard.Total *= qty;
-            PrintManager.PrintBillService<BuyTallyCardBill>(_currentTallyCard, printBill, wShiftEnt.ShiftPaymentWays[0]);
+            PrintManager.PrintBillService<BuyTallyCardBill>(_currentTallyCard, printBill, wShiftEnt.ShiftPaymentWays[0], _assistantUser);
             ClearSelectInfo();
             LogLibrary.DebugLoggerWrite(@"购买计次卡操作成功",
                 $"会员({MemberInfo.Id}){MemberInfo.PersonName}购买计次卡成功：次卡Id {_currentTallyCard.Id}，" +

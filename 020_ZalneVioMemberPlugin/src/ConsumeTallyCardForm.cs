@@ -328,7 +328,7 @@ namespace ZalneVio.MemberPlugin
 
             // Printing and logging read _currentTallyCard, so they must run before ClearSelectInfo
             // sets it to null.
-            PrintManager.PrintBillService<ConsumeTallyCardBill>(_currentTallyCard, bill, consumeCount);
+            PrintManager.PrintBillService<ConsumeTallyCardBill>(_currentTallyCard, bill, consumeCount, _assistantUser);
             LogLibrary.DebugLoggerWrite("消费计次卡操作成功", $"会员({MemberInfo.Id}){MemberInfo.PersonName}消费计次卡成功：次卡Id {_currentTallyCard.Id}");
 
             this.ClearSelectInfo();

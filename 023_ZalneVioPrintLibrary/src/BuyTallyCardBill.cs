@@ -43,7 +43,7 @@ namespace ZalneVio.PrintLibrary
             printEntity.TallyCardProject = temp;
             printEntity.TallyCardPaymentWay = paymentWay.PaymentWayName;
             printEntity.TallyCardPayMoney = paymentWay.Amount.ToString("0.00");
-            printEntity.AssistantUser = assistantUser.Name;
+            printEntity.AssistantUser = assistantUser?.Name;
         }
 
 

@@ -29,7 +29,7 @@ namespace ZalneVio.PrintLibrary
             printEntity.MemberCard = CommonProcess.HideKeyInfoString(bill.MemberUserCardNumber, false);
             printEntity.MemberName = bill.MemberPersonName;//结算会员姓名
 
-            printEntity.AssistantUser = assistantUser.Name;//服务美容师
+            printEntity.AssistantUser = assistantUser?.Name;//服务美容师
             printEntity.TallyCardName = tallyCardData.Name;//消费计次卡名称
             // The total is printed only when Times is above zero. Otherwise TallyCardCount stays
             // unset and the slip shows no total.

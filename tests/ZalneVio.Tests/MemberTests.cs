@@ -240,7 +240,9 @@ namespace ZalneVio.Tests
                     var cards = _app.Cards(phone);
                     Assert.Single(cards);
                     Assert.Equal(10m, cards[0].SurplusTimes);
+                    Assert.True(_app.Printed("吴十"), "the purchase receipt reaches the printer stand-in");
 
+                    page.Search(phone);
                     dialogs.On("ConsumeTallyCardForm", f =>
                     {
                         ClickRow(f, r => r.Tag is TallyCardsResponse);
