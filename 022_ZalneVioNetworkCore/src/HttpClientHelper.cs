@@ -23,7 +23,9 @@ namespace ZalneVio.NetworkCore
         /// GetResponse sets this to the caller's RequestParameter before building the request.
         /// SetHttpParameterEncoding writes a detected charset into its Encoding, so that encoding
         /// stays on the caller's object and later calls with it skip detection.
+        /// One per thread, as the base data download runs its requests in parallel.
         /// </summary>
+        [ThreadStatic]
         private static RequestParameter _httpParameter;
 
         //HTTP通讯日志事件
