@@ -164,7 +164,8 @@ namespace ZalneVio.CashierPlugin
 
                 //标志退款是否成功。
                 bool flag = true;
-                dataGrid.AlternatingRowsDefaultCellStyle = null;
+                // A new default style, as null gives on .NET: under Mono the grid keeps a null and its rows fail to draw.
+                dataGrid.AlternatingRowsDefaultCellStyle = new DataGridViewCellStyle();
                 for (int i = 0; i < dataGrid.RowCount; i++)
                 {
                     DataGridViewCell cell2 = dataGrid[2, i];

@@ -121,7 +121,8 @@ namespace ZalneVio.CashierPlugin
 
                 bool isRefund = true;
 
-                dataGrid.AlternatingRowsDefaultCellStyle = null;
+                // A new default style, as null gives on .NET: under Mono the grid keeps a null and its rows fail to draw.
+                dataGrid.AlternatingRowsDefaultCellStyle = new DataGridViewCellStyle();
 
                 for (int i = 0; i < dataGrid.RowCount; i++)
                 {

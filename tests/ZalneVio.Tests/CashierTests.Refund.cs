@@ -191,22 +191,42 @@ namespace ZalneVio.Tests
                     Assert.Equal(before - 8m, balance());
                     var sold = LastQuickCashBill();
 
-                    string state = null;
-                    dialogs.On("RefundBillForm", f =>
-                    {
-                        SetBoxText(f, "txtBillNumber", sold.BillNumber);
-                        Invoke(f, "BtnSearch_Click", null, EventArgs.Empty);
-                        Invoke(f, "BtnBillRefund_Click", null, EventArgs.Empty);
-                    });
-                    dialogs.On("RefundOrderBillForm", f =>
-                    {
-                        var grid = Field<DataGridView>(f, "dataGrid");
-                        Invoke(f, "BtnOk_Click", null, EventArgs.Empty);
-                        state = grid.RowCount == 1 ? grid[2, 0].Value as string : "rows: " + grid.RowCount;
-                    });
-                    page.Shortcut("KeyboardRefund");
+                    var state = RefundWholeOrder(page, dialogs, sold.BillNumber);
                     Assert.True(before == balance(), state + ";" + string.Join(";", dialogs.Messages));
                     Assert.Equal(-8m, RefundOf(sold).FinalTotal);
+                }
+            }, 60);
+        }
+
+        [Fact]
+        public void OrderRefund_OfABillPaidByCouponGiftCardAndCash_GivesTheCouponAndTheCardsAmountBack()
+        {
+            _app.Ui.Run(() =>
+            {
+                using (var page = new CashierPage())
+                using (var dialogs = new CashierDialogs())
+                {
+                    // 9.00: the 5元代金券 YHQ90000002, 2.00 off the gift card, 2.00 cash.
+                    page.Scan(Cola);
+                    page.Scan(Cola);
+                    page.Scan(Cola);
+                    decimal before = GiftCardBalance("LP100000901");
+                    UseCoupon(dialogs, "YHQ90000002");
+                    UseGiftCard(dialogs, "2");
+                    dialogs.On("SettleAccountsForm", f =>
+                    {
+                        PayBy(f, "YH004");
+                        PayBy(f, "YH007");
+                        PayBy(f, "00001", "2");
+                    });
+                    Assert.True(page.Shortcut("KeyboardPayMoney"), string.Join(";", dialogs.Messages));
+                    var sold = page.LastBill();
+                    Assert.Equal(before - 2m, GiftCardBalance("LP100000901"));
+
+                    var states = RefundWholeOrder(page, dialogs, sold.BillNumber);
+                    Assert.True(before == GiftCardBalance("LP100000901"), states + ";" + string.Join(";", dialogs.Messages));
+                    Assert.NotNull(IocService.NetworkRequestAsync<ICouponAPI, CouponMasterEntity>(NetworkRequestEnum.GetCouponMaster, "YHQ90000002").Result);
+                    Assert.Equal(-9m, RefundOf(sold).FinalTotal);
                 }
             }, 60);
         }
@@ -295,6 +315,29 @@ namespace ZalneVio.Tests
             var bill = IocService.DBOperaion<IBillBLL, List<BillMasterEntity>>(DatabaseOperationEnum.GetBills, CommonBasicData.PosBindInfo.Id, new[] { BillStateEnum.Completed }, false, "CreationTime", true, 0, 20, string.Empty).FirstOrDefault(b => b.IsFastCash);
             Assert.NotNull(bill);
             return IocService.DBOperaion<IBillBLL, BillMasterEntity>(DatabaseOperationEnum.GetBill, CommonBasicData.PosBindInfo.Id, bill.BillNumber, bill.BillType);
+        }
+
+        /// <summary>
+        /// The refund key's whole-order refund of the local bill of the number, every payment row
+        /// given back; the rows' states after it, as listed.
+        /// </summary>
+        private static string RefundWholeOrder(CashierPage page, CashierDialogs dialogs, string billNumber)
+        {
+            string states = null;
+            dialogs.On("RefundBillForm", f =>
+            {
+                SetBoxText(f, "txtBillNumber", billNumber);
+                Invoke(f, "BtnSearch_Click", null, EventArgs.Empty);
+                Invoke(f, "BtnBillRefund_Click", null, EventArgs.Empty);
+            });
+            dialogs.On("RefundOrderBillForm", f =>
+            {
+                var grid = Field<DataGridView>(f, "dataGrid");
+                Invoke(f, "BtnOk_Click", null, EventArgs.Empty);
+                states = string.Join(",", grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[2].Value));
+            });
+            page.Shortcut("KeyboardRefund");
+            return states;
         }
 
         private static BillMasterEntity RefundOf(BillMasterEntity sold)

@@ -36,12 +36,7 @@ namespace ZalneVio.Tests
                     Assert.Equal(9m, total);
 
                     // The seeded 5元代金券 YHQ90000002 pays 5.00; 10 cash pays the other 4.00.
-                    dialogs.On("CouponForm", f =>
-                    {
-                        SetBoxText(f, "txtSearch", "YHQ90000002");
-                        Invoke(f, "SearchButton_Click", null, EventArgs.Empty);
-                        Invoke(f, "BtnOk_Click", null, EventArgs.Empty);
-                    });
+                    UseCoupon(dialogs, "YHQ90000002");
                     string dueAfterCoupon = null;
                     dialogs.On("SettleAccountsForm", f =>
                     {
@@ -89,15 +84,8 @@ namespace ZalneVio.Tests
                 {
                     page.Scan(Cola);
                     decimal before = GiftCardBalance("LP100000901");
-                    dialogs.On("GiftCardForm", f =>
-                    {
-                        SetBoxText(f, "txtSearch", "LP100000901");
-                        Invoke(f, "SearchButton_Click", null, EventArgs.Empty);
-                        SetContent(f, "txtPayMoney", "2");
-                        Invoke(f, "BtnOk_Click", null, EventArgs.Empty);
-                    });
                     // The card is not bound to a member: its check code is asked for.
-                    dialogs.On("PUKValidateForm", f => { SetText(f, "txtInput", "880012"); Invoke(f, "BtnOk_Click", null, EventArgs.Empty); });
+                    UseGiftCard(dialogs, "2");
                     dialogs.On("SettleAccountsForm", f =>
                     {
                         PayBy(f, "YH007");
@@ -270,6 +258,35 @@ namespace ZalneVio.Tests
                     page.Clear(dialogs);
                 }
             }, 40);
+        }
+
+        /// <summary>
+        /// The coupon dialog the settle screen opens finds the coupon of the number and takes it.
+        /// </summary>
+        private static void UseCoupon(CashierDialogs dialogs, string couponNo)
+        {
+            dialogs.On("CouponForm", f =>
+            {
+                SetBoxText(f, "txtSearch", couponNo);
+                Invoke(f, "SearchButton_Click", null, EventArgs.Empty);
+                Invoke(f, "BtnOk_Click", null, EventArgs.Empty);
+            });
+        }
+
+        /// <summary>
+        /// The gift card dialog the settle screen opens pays the amount off the seeded card
+        /// LP100000901, its check code given when asked.
+        /// </summary>
+        private static void UseGiftCard(CashierDialogs dialogs, string amount)
+        {
+            dialogs.On("GiftCardForm", f =>
+            {
+                SetBoxText(f, "txtSearch", "LP100000901");
+                Invoke(f, "SearchButton_Click", null, EventArgs.Empty);
+                SetContent(f, "txtPayMoney", amount);
+                Invoke(f, "BtnOk_Click", null, EventArgs.Empty);
+            });
+            dialogs.On("PUKValidateForm", f => { SetText(f, "txtInput", "880012"); Invoke(f, "BtnOk_Click", null, EventArgs.Empty); });
         }
 
         /// <summary>

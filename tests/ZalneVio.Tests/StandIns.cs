@@ -3,7 +3,6 @@ using System.Collections;
 using System.Diagnostics;
 using System.IO;
 using System.Reflection;
-using System.Threading;
 using System.Threading.Tasks;
 using ZalneVio.CommonLibrary;
 using ZalneVio.Services;
@@ -105,14 +104,13 @@ namespace ZalneVio.Tests
     {
         /// <summary>
         /// What a test class's start needs from the one test process that earlier classes used: the
-        /// closed pages of those classes taken out of the static events, pool threads enough for the
-        /// parallel base data download while their leftover work still holds some (the program's own
-        /// process holds one start), and the service registration once.
+        /// closed pages of those classes taken out of the static events, and the service
+        /// registration once. (The pool threads their leftover work holds are allowed for by the
+        /// test host's MONO_THREADS_PER_CPU, see the test project.)
         /// </summary>
         public static void StartOfClass()
         {
             ProgramState.LeaveClosedPages();
-            ThreadPool.SetMinThreads(64, 64);
             RegisterNetworkServicesOnce();
         }
 

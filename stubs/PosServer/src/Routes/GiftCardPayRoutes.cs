@@ -20,6 +20,8 @@ namespace ZalneVio.Stubs.PosServer.Routes
         {
             routes.Api(GiftCard + "GetGiftCardBatchDetails", GetGiftCardBatchDetails);
             routes.Api(GiftCard + "GiftCardPay", GiftCardPay);
+            routes.Api(GiftCard + "GiftCardRefund", GiftCardRefund);
+            routes.Api(GiftCard + "GetGiftCardBatchDetailStatusByPayTrade", GetGiftCardBatchDetailStatusByPayTrade);
         }
 
         /// <summary>
@@ -90,6 +92,68 @@ namespace ZalneVio.Stubs.PosServer.Routes
             r.Store.Table("giftCardPays").Add(pay);
             r.Store.Dirty = true;
             return new JObject { ["GiftCardPayTradeId"] = pay.Long("Id"), ["SurplusAmount"] = card.Dec("Balance") };
+        }
+
+        /// <summary>
+        /// GiftCardRefundInput {GiftCardPayTradeId, MemberUserId, BusinessManId, Amount} ->
+        /// GiftCardRefundResponse {GiftCardRefundTradeId}: the amount goes back on the card the
+        /// payment took it from (kept in giftCardRefunds); an unknown payment, or an amount over
+        /// what of it is not refunded yet, is refused.
+        /// </summary>
+        private static object GiftCardRefund(ApiRequest r)
+        {
+            var session = r.RequireSession();
+            var body = r.JsonObject;
+            var amount = body.Dec("Amount");
+            var pay = r.Store.OfTenant("giftCardPays", session.Long("TenantId")).FirstOrDefault(p => p.Long("Id") == body.Long("GiftCardPayTradeId"));
+            if (pay == null)
+            {
+                throw new ApiException(0, "礼品卡支付记录不存在：" + body.Long("GiftCardPayTradeId"));
+            }
+            var left = pay.Dec("Amount") - pay.Dec("RefundedAmount");
+            if (amount <= 0 || amount > left)
+            {
+                throw new ApiException(0, string.Format("礼品卡退款金额无效，可退{0:0.00}，需退{1:0.00}", left, amount));
+            }
+            var card = r.Store.OfTenant("giftCards", session.Long("TenantId")).FirstOrDefault(c => c.Long("Id") == pay.Long("GiftCardBatchDetailId"));
+            if (card == null)
+            {
+                throw new ApiException(0, "礼品卡不存在");
+            }
+            card["Balance"] = card.Dec("Balance") + amount;
+            pay["RefundedAmount"] = pay.Dec("RefundedAmount") + amount;
+            var refund = new JObject
+            {
+                ["Id"] = r.Store.NextId("giftCardRefunds"),
+                ["TenantId"] = session.Long("TenantId"),
+                ["StoreId"] = session.Long("StoreId"),
+                ["GiftCardPayTradeId"] = pay.Long("Id"),
+                ["GiftCardBatchDetailId"] = card.Long("Id"),
+                ["CardNo"] = card.Str("CardNo"),
+                ["Amount"] = amount,
+                ["BusinessManId"] = body.Long("BusinessManId"),
+                ["CreationTime"] = JsonUtil.DateText(DateTime.Now),
+                ["CreatorUserId"] = session.Long("UserId")
+            };
+            r.Store.Table("giftCardRefunds").Add(refund);
+            r.Store.Dirty = true;
+            return new JObject { ["GiftCardRefundTradeId"] = refund.Long("Id") };
+        }
+
+        /// <summary>
+        /// giftCardPayTradeId -> the Status of the card that payment was taken from (5 once the
+        /// card is returned); an unknown payment is refused.
+        /// </summary>
+        private static object GetGiftCardBatchDetailStatusByPayTrade(ApiRequest r)
+        {
+            var session = r.RequireSession();
+            var pay = r.Store.OfTenant("giftCardPays", session.Long("TenantId")).FirstOrDefault(p => p.Long("Id") == r.QLong("giftCardPayTradeId"));
+            var card = pay == null ? null : r.Store.OfTenant("giftCards", session.Long("TenantId")).FirstOrDefault(c => c.Long("Id") == pay.Long("GiftCardBatchDetailId"));
+            if (card == null)
+            {
+                throw new ApiException(0, "礼品卡支付记录不存在：" + r.QLong("giftCardPayTradeId"));
+            }
+            return card.Long("Status");
         }
 
         /// <summary>

@@ -20,6 +20,8 @@ namespace ZalneVio.Stubs.PosServer.Routes
             routes.Api(Member + "MemberPay", MemberPay);
             routes.Api(Member + "MemberPointPay", MemberPointPay);
             routes.Api(Member + "MemberPayRefund", MemberPayRefund);
+            routes.Api(Member + "MemberPointPayRefund", MemberPointPayRefund);
+            routes.Api(Member + "MemberCreditPayRefund", MemberCreditPayRefund);
         }
 
         /// <summary>
@@ -169,6 +171,57 @@ namespace ZalneVio.Stubs.PosServer.Routes
             card["LeftMoney"] = card.Dec("LeftMoney") + pay.Dec("FromMoney");
             card["LeftGivenMoney"] = card.Dec("LeftGivenMoney") + pay.Dec("FromGivenMoney");
             card["PayTotal"] = card.Dec("PayTotal") - pay.Dec("Amount");
+            pay["Refunded"] = true;
+            r.Store.Dirty = true;
+            return true;
+        }
+
+        /// <summary>
+        /// MemberPointPayRefundRequest {MemberPayId} -> true: the points of the point payment go
+        /// back on its card; a payment that is unknown, no point payment or already refunded is
+        /// refused.
+        /// </summary>
+        private static object MemberPointPayRefund(ApiRequest r)
+        {
+            var session = r.RequireSession();
+            var pay = r.Store.OfTenant("memberPays", session.Long("TenantId")).FirstOrDefault(p => p.Long("Id") == r.JsonObject.Long("MemberPayId") && p.Long("MemberPayType") == 3);
+            if (pay == null || pay.Bool("Refunded"))
+            {
+                throw new ApiException(0, "会员积分支付记录不存在或已退款");
+            }
+            var member = FindMember(r.Store, session.Long("TenantId"), pay.Long("MemberUserId"));
+            if (member == null)
+            {
+                throw new ApiException(0, "会员不存在：" + pay.Long("MemberUserId"));
+            }
+            var card = (JObject)member["MemberUser"];
+            card["LeftPoint"] = card.Dec("LeftPoint") + pay.Dec("Point");
+            pay["Refunded"] = true;
+            r.Store.Dirty = true;
+            return true;
+        }
+
+        /// <summary>
+        /// MemberPayRefundRequest {MemberPayId: the credit payment's Id} -> true: what of the credit
+        /// payment (memberCreditPays) is not repaid yet is no longer owed and goes back to the
+        /// card's credit line; a payment that is unknown or already refunded is refused.
+        /// </summary>
+        private static object MemberCreditPayRefund(ApiRequest r)
+        {
+            var session = r.RequireSession();
+            var pay = r.Store.OfTenant("memberCreditPays", session.Long("TenantId")).FirstOrDefault(p => p.Long("Id") == r.JsonObject.Long("MemberPayId"));
+            if (pay == null || pay.Bool("Refunded"))
+            {
+                throw new ApiException(0, "会员挂账记录不存在或已退款");
+            }
+            var member = FindMember(r.Store, session.Long("TenantId"), pay.Long("MemberUserId"));
+            if (member == null)
+            {
+                throw new ApiException(0, "会员不存在：" + pay.Long("MemberUserId"));
+            }
+            var card = (JObject)member["MemberUser"];
+            card["LeftCredit"] = Math.Min(card.Dec("Credit"), card.Dec("LeftCredit") + pay.Dec("UnSettleAmount"));
+            pay["UnSettleAmount"] = 0m;
             pay["Refunded"] = true;
             r.Store.Dirty = true;
             return true;

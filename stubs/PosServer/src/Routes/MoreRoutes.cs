@@ -25,6 +25,7 @@ namespace ZalneVio.Stubs.PosServer.Routes
             routes.Api("/api/services/app/Coupon/GetCouponMaster", GetCouponMaster);
             routes.Api("/api/services/app/Coupon/GetMemberCouponMaster", GetMemberCouponMaster);
             routes.Api("/api/services/app/Coupon/UseCoupon", UseCoupon);
+            routes.Api("/api/services/app/Coupon/RevokeCoupon", RevokeCoupon);
         }
 
         /// <summary>
@@ -67,6 +68,26 @@ namespace ZalneVio.Stubs.PosServer.Routes
             issued["IsUsed"] = true;
             issued["UseTime"] = JsonUtil.DateText(DateTime.Now);
             issued["UseStoreId"] = session.Long("StoreId");
+            r.Store.Dirty = true;
+            return true;
+        }
+
+        /// <summary>
+        /// { CouponNo } -> bool: a used issued coupon is given back unused (a refund); an unknown
+        /// or unused number is refused with false.
+        /// </summary>
+        private static object RevokeCoupon(ApiRequest r)
+        {
+            var session = r.RequireSession();
+            var no = (r.JsonObject.Str("CouponNo") ?? string.Empty).Trim();
+            var issued = r.Store.OfTenant("memberCoupons", session.Long("TenantId")).FirstOrDefault(c => c.Str("CouponNo") == no);
+            if (issued == null || !issued.Bool("IsUsed"))
+            {
+                return false;
+            }
+            issued["IsUsed"] = false;
+            issued.Remove("UseTime");
+            issued.Remove("UseStoreId");
             r.Store.Dirty = true;
             return true;
         }
