@@ -225,6 +225,19 @@ namespace ZalneVio.Tests
                         dialogs.Answer = msg => true;
                         page.Shortcut("KeyboardMember");
                     }
+
+                    // Read again, the member has the uploaded bill's cola among the often bought.
+                    dialogs.On<SelectMemberForm>(f =>
+                    {
+                        SetBoxText(f, "txtSearch", "13800000001");
+                        Invoke(f, "BtnOk_Click", null, EventArgs.Empty);
+                        Invoke(f, "BtnOk_Click", null, EventArgs.Empty);
+                    });
+                    Assert.True(page.Shortcut("KeyboardMember"), string.Join(";", dialogs.Messages));
+                    var panel = Field<object>(page.Model, "panelMember");
+                    var often = (List<ProductStandardEntity>)panel.GetType().GetProperty("MemberStandards").GetValue(panel);
+                    Assert.Contains(bill.ClientBillOrderDetailList.Single().ProductStandardId, often.Select(s => s.Id));
+                    page.Shortcut("KeyboardMember");
                 }
             }, 40);
         }

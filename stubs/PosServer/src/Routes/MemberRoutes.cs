@@ -17,6 +17,7 @@ namespace ZalneVio.Stubs.PosServer.Routes
         public static void Register(RouteTable routes)
         {
             routes.Api(Member + "GetMemberInfo", GetMemberInfo);
+            routes.Api(Member + "GetOftenPurchase", GetOftenPurchase);
             routes.Api(Member + "MemberPay", MemberPay);
             routes.Api(Member + "MemberPointPay", MemberPointPay);
             routes.Api(Member + "MemberPayRefund", MemberPayRefund);
@@ -51,6 +52,23 @@ namespace ZalneVio.Stubs.PosServer.Routes
                 return card.Str("CardNumber") == keyword || m.Str("PersonPhone") == keyword || card.Long("Id").ToString() == keyword || m.Long("Id").ToString() == keyword;
             });
             return member == null ? null : MemberPluginRoutes.View(r.Store, member);
+        }
+
+        /// <summary>
+        /// MemberUserId -> List&lt;long&gt;: the standard Ids on the sale bills (BillType 1) of the
+        /// member the tenant's stores uploaded, the one on most bills first.
+        /// </summary>
+        private static object GetOftenPurchase(ApiRequest r)
+        {
+            var session = r.RequireSession();
+            var memberUserId = r.QLong("MemberUserId");
+            return r.Store.OfTenant("bills", session.Long("TenantId"))
+                .Where(b => memberUserId > 0 && b.Long("MemberUserId") == memberUserId && b.Long("BillType") == 1)
+                .SelectMany(b => ((b.Get("ClientBillOrderDetailList") as JArray) ?? new JArray()).OfType<JObject>().Select(d => d.Long("ProductStandardId")).Where(id => id > 0).Distinct())
+                .GroupBy(id => id)
+                .OrderByDescending(g => g.Count())
+                .Select(g => g.Key)
+                .ToList();
         }
 
         /// <summary>
