@@ -222,7 +222,7 @@ namespace ZalneVio.Tests
         }
 
         [Fact]
-        public void TallyCard_IsBought_AndConsumed_LeavingItsRemainingUses()
+        public void TallyCard_IsBoughtWithGivenUses_AndConsumed_LeavingItsRemainingUses_AndTheUseIsListed()
         {
             _app.Ui.Run(() =>
             {
@@ -234,23 +234,38 @@ namespace ZalneVio.Tests
                     dialogs.On("BuyTallyCardForm", f =>
                     {
                         ClickRow(f, r => (r.Tag as BuyTallyCardsResponse)?.Code == "CK001");
+                        Set(f, "txtGiftCount", "2");
                         Ok(f);
                     });
                     page.Operation("WouldBuy");
                     var cards = _app.Cards(phone);
                     Assert.Single(cards);
-                    Assert.Equal(10m, cards[0].SurplusTimes);
+                    Assert.Equal(12m, cards[0].SurplusTimes);
                     Assert.True(_app.Printed("吴十"), "the purchase receipt reaches the printer stand-in");
 
                     page.Search(phone);
+                    var total = string.Empty;
                     dialogs.On("ConsumeTallyCardForm", f =>
                     {
                         ClickRow(f, r => r.Tag is TallyCardsResponse);
+                        total = Field<DataGridView>(f, "dataGrid").Rows[0].Cells[6].Value?.ToString();
                         Ok(f);
                     });
                     dialogs.On("TallyCardConsumeCountForm", f => { Field<TextBox>(f, "txtInput").Text = "3"; Ok(f); });
                     page.Operation("WouldConsume");
-                    Assert.Equal(7m, _app.Cards(phone)[0].SurplusTimes);
+                    Assert.Equal("12", total);
+                    Assert.Equal(9m, _app.Cards(phone)[0].SurplusTimes);
+
+                    // The card's consumption detail of today (whole days picked) lists the use.
+                    page.Search(phone);
+                    var rows = new List<string>();
+                    dialogs.On("MemberCounterCardTradeDetailForm", f =>
+                    {
+                        rows.AddRange(Field<DataGridView>(f, "dataGrid").Rows.Cast<DataGridViewRow>().Select(r => $"{r.Cells[1].Value}|{r.Cells[3].Value}"));
+                        f.Close();
+                    });
+                    page.Operation("CounterCardTradeDetail");
+                    Assert.Equal(new[] { "CK001|3" }, rows);
                 }
             });
         }

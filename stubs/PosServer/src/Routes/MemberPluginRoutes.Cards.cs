@@ -406,7 +406,7 @@ namespace ZalneVio.Stubs.PosServer.Routes
         private static object GetGiftCardTradeDetail(ApiRequest r)
         {
             var begin = ParseDate(r.Q("BeginDate")) ?? DateTime.MinValue;
-            var end = ParseDate(r.Q("EndDate")) ?? DateTime.MaxValue;
+            var end = EndDate(r.Q("EndDate"));
             var cardNo = (r.Q("CardNo") ?? string.Empty).Trim();
             var rows = OfTenant(r, "giftCardTrades")
                 .Where(t => t.Long("MemberUserId") == r.QLong("MemberUserId") && (cardNo.Length == 0 || t.Str("CardNo").Contains(cardNo)))

@@ -847,7 +847,7 @@ namespace ZalneVio.Stubs.PosServer.Routes
         /// <summary>
         /// BuyTallyCardRequest {MemberUserId, CounterCardId, BuyQty, GivenTime, Total, PaymentWayId,
         /// MemberPayId, BusinessManId} -> MemberPersonEntity. The member gets BuyQty cards, each
-        /// with the card's uses plus the given ones and an end date from its validity days; the
+        /// with the card's uses, the given ones kept apart, and an end date from its validity days; the
         /// total must be the card's price times the copies unless the card allows another.
         /// A payment by member card must name the member's kept card payment of that total.
         /// </summary>
@@ -893,7 +893,7 @@ namespace ZalneVio.Stubs.PosServer.Routes
                         ["Name"] = definition.Str("Name"),
                         ["CounterCardCategoryId"] = definition.Long("CounterCardCategoryId"),
                         ["CounterCardCategoryName"] = definition.Str("CounterCardCategoryName"),
-                        ["Times"] = times,
+                        ["Times"] = definition.Dec("Times"),
                         ["SurplusTimes"] = times,
                         ["GivenTimes"] = given,
                         ["EffectiveDays"] = days,
@@ -1064,7 +1064,7 @@ namespace ZalneVio.Stubs.PosServer.Routes
                 ["UserCode"] = user?.Str("UserName"),
                 ["UserName"] = user?.Str("Name"),
                 ["CreationTime"] = Now(),
-                ["TotalTimes"] = record.Dec("Times"),
+                ["TotalTimes"] = record.Dec("Times") + record.Dec("GivenTimes"),
                 ["SurplusTimes"] = record.Dec("SurplusTimes"),
                 ["AfterSurplusTimes"] = afterTimes,
                 ["ConsumeTimes"] = times,
@@ -1085,7 +1085,7 @@ namespace ZalneVio.Stubs.PosServer.Routes
         {
             var tenantId = r.RequireSession().Long("TenantId");
             var begin = ParseDate(r.Q("BeginDate")) ?? DateTime.MinValue;
-            var end = ParseDate(r.Q("EndDate")) ?? DateTime.MaxValue;
+            var end = EndDate(r.Q("EndDate"));
             var name = (r.Q("CounterCardMasterCodeOrName") ?? string.Empty).Trim();
             var rows = r.Store.OfTenant("counterCardTrades", tenantId)
                 .Where(t => t.Str("TradeTypeName") == "消费" && t.Long("MemberUserId") == r.QLong("MemberUserId"))
@@ -1143,6 +1143,16 @@ namespace ZalneVio.Stubs.PosServer.Routes
                 return value;
             }
             return null;
+        }
+
+        /// <summary>
+        /// The end of a period as the client writes it in a query; a date without a time takes in
+        /// the whole day.
+        /// </summary>
+        private static DateTime EndDate(string text)
+        {
+            var end = ParseDate(text);
+            return end == null ? DateTime.MaxValue : end.Value.TimeOfDay == TimeSpan.Zero ? end.Value.AddDays(1).AddTicks(-1) : end.Value;
         }
 
         /// <summary>
