@@ -139,11 +139,12 @@ namespace ZalneVio.CashierPlugin
 
             // Offline paying ways as the quick cash lists them (the network pay has its own key,
             // receivables and member credit are not chosen by hand), plus coupons and gift cards;
-            // smart card ways only when the smart card device is on.
+            // smart card ways only when the smart card device is on; only the ways set to show on
+            // the cashier (付款方式设置).
             var ways = new List<PaymentWayEntity>();
             foreach (var payment in CommonBasicData.PaymentWays ?? new List<PaymentWayEntity>())
             {
-                if (payment.IsSmartCardPay && !CommonBasicData.ServerConfig.IsEnableSmartCard)
+                if (!payment.IsCashier || payment.IsSmartCardPay && !CommonBasicData.ServerConfig.IsEnableSmartCard)
                 {
                     continue;
                 }

@@ -162,6 +162,48 @@ namespace ZalneVio.Tests
         }
 
         [Fact]
+        public void SystemSettings_ChangedOnTheFontPaymentWayAndQuickTabs_AreSavedWhereTheProgramReadsThem()
+        {
+            Run(() =>
+            {
+                var cash = CommonBasicData.PaymentWays.Single(p => p.Code == "00001");
+                var reference = !CommonLocationConfigs.GetConfigData<LocationFontConfig>("NowPayInfoReferenceTotal").IsActive;
+                bool cashier = !cash.IsCashier, fast = !cash.IsFastCashier;
+                using (var dialogs = new Dialogs())
+                using (var form = new SystemConfigForm1())
+                {
+                    dialogs.On<SystemConfigForm1>(f =>
+                    {
+                        // Each tab opened, the check cell of one row clicked: the reference cost
+                        // total's font style switched, cash shown on the cashier and in quick cash switched.
+                        var categories = f.Controls.Find("panelCategory", true).Single();
+                        foreach (var tab in new[] { "字段设置|FontStyle|NowPayInfoReferenceTotal", "付款方式设置|PaymentWay|", "快速收银设置|Quick|" }.Select(t => t.Split('|')))
+                        {
+                            Dialogs.Call(categories, "P_Click", categories.Controls.OfType<CommonPanel>().Single(c => c.TextContent == tab[0]), EventArgs.Empty);
+                            var grid = (DataGridView)f.Controls.Find(tab[1], true).Single().Controls.Find("dataGrid", true).Single();
+                            Pump(() => grid.RowCount > 0);
+                            var row = grid.Rows.Cast<DataGridViewRow>().Single(r => tab[2] == "" ? r.Tag == cash : (r.Tag as LocationConfigEntity)?.Key == tab[2]);
+                            Dialogs.Call(grid, "OnCellClick", new DataGridViewCellEventArgs(0, row.Index));
+                        }
+                        Dialogs.Ok(f);
+                    });
+                    Assert.Equal(DialogResult.OK, form.ShowDialog());
+                    Assert.Empty(dialogs.Errors);
+                    Assert.Empty(dialogs.Messages);
+                }
+
+                // The payment ways the settle and quick cash screens list, and the local database's
+                // flags the next base data download keeps; the location configs the next start reads.
+                Assert.Equal(new[] { cashier, fast }, new[] { cash.IsCashier, cash.IsFastCashier });
+                var saved = IocService.DBOperaion<IBaseDataBLL, System.Collections.Generic.List<PaymentWayEntity>>(DatabaseOperationEnum.GetAllPaymentWay).Single(p => p.Id == cash.Id);
+                Assert.Equal(new[] { cashier, fast }, new[] { saved.IsCashier, saved.IsFastCashier });
+                CommonLocationConfigs.LocationConfigs = null;
+                BaseDataHandle.LocationConfigDataHandle();
+                Assert.Equal(reference, CommonLocationConfigs.GetConfigData<LocationFontConfig>("NowPayInfoReferenceTotal").IsActive);
+            });
+        }
+
+        [Fact]
         public void ChangeShift_ShowsTheTotalsOfTheShiftsBills_PrintsAndUploadsTheShift()
         {
             Run(() =>
