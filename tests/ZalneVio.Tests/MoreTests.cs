@@ -406,6 +406,54 @@ namespace ZalneVio.Tests
         }
 
         [Fact]
+        public void AIWeighSetupYY5_OpensTheDevicesSetupPage_WhoseActivationIsRefused()
+        {
+            Run(() =>
+            {
+                // Windows' explorer opens the page the form hands it: here a script on PATH notes it.
+                var bin = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "explorer-" + Guid.NewGuid().ToString("N"))).FullName;
+                var opened = System.IO.Path.Combine(bin, "opened.txt");
+                System.IO.File.WriteAllText(System.IO.Path.Combine(bin, "explorer"), "#!/bin/sh\necho \"$1\" > '" + opened + "'\n");
+                System.Diagnostics.Process.Start("chmod", "+x " + System.IO.Path.Combine(bin, "explorer")).WaitForExit();
+                var path = Environment.GetEnvironmentVariable("PATH");
+                Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
+                Assert.True(WeighPluginAIDrive.SetWeighPluginAIConfig(new WeighPluginAIConfigEntity { AIType = PluginAITypeEnum.Obnorio5 }));
+                Assert.NotNull(WeighPluginAIDrive.InitAIDirve(false));
+                try
+                {
+                    var host = ((Obnorio5AIDirve)WeighPluginAIDrive.AIDrive).Host;
+                    using (var web = new WebClient { Encoding = System.Text.Encoding.UTF8 })
+                    {
+                        // As after the cashier page's start: the service is up and answers its page.
+                        string page = null;
+                        for (int i = 0; i < 100 && page == null; i++)
+                        {
+                            try { page = web.DownloadString(host); } catch (WebException) { System.Threading.Thread.Sleep(200); }
+                        }
+                        using (var dialogs = new Dialogs())
+                        using (var form = new Obnorio5WeighAISetForm { AIConfig = WeighPluginAIDrive.GetWeighPluginAIConfig() })
+                        {
+                            Assert.Equal(DialogResult.OK, form.ShowDialog());
+                            Assert.Empty(dialogs.Messages);
+                        }
+                        Assert.Equal(host, System.IO.File.ReadAllText(opened).Trim());
+                        Assert.Contains("激活", page);
+                        var refused = web.UploadString(host + "/ActivateRequest", "activation_code=ANY-KEY-1234").JsonToEntity<BaseObnorio5Dto>();
+                        Assert.NotEqual(0, refused.Code);
+                        Assert.StartsWith("激活失败", refused.Msg);
+                    }
+                    Assert.False(WeighPluginAIDrive.AIDrive.IsActive());
+                }
+                finally
+                {
+                    WeighPluginAIDrive.DisposeAIDirve();
+                    Environment.SetEnvironmentVariable("PATH", path);
+                    System.IO.Directory.Delete(bin, true);
+                }
+            });
+        }
+
+        [Fact]
         public void RequestStatistics_ListTheDaysRequestLogs_AndShowOnesDetail()
         {
             Run(() =>
