@@ -454,6 +454,45 @@ namespace ZalneVio.Tests
         }
 
         [Fact]
+        public void AIWeighSetupSF_ActivationIsRefusedByThePlugin()
+        {
+            Run(() =>
+            {
+                Assert.True(WeighPluginAIDrive.SetWeighPluginAIConfig(new WeighPluginAIConfigEntity { AIType = PluginAITypeEnum.Shifang }));
+                Assert.NotNull(WeighPluginAIDrive.InitAIDirve(false));
+                try
+                {
+                    using (var dialogs = new Dialogs())
+                    using (var form = new ShifangWeighAISetForm { AIConfig = WeighPluginAIDrive.GetWeighPluginAIConfig() })
+                    {
+                        string license = null, activeButton = null;
+                        dialogs.On<ShifangWeighAISetForm>(f =>
+                        {
+                            // Not activated: the account and licence boxes show; they are filled and 激活 pressed.
+                            var txtLicense = (InputTitleErrorTextBox)f.Controls.Find("txtLicense", true).Single();
+                            license = txtLicense.Visible ? "shown" : "hidden";
+                            ((InputTitleErrorTextBox)f.Controls.Find("txtActiveNo", true).Single()).Content = "0001";
+                            txtLicense.Content = "ANY-KEY-1234";
+                            Dialogs.Call(f, "BtnActive_Click", null, EventArgs.Empty);
+                            activeButton = ((CommonPanel)f.Controls.Find("btnActive", true).Single()).TextContent;
+                            f.DialogResult = DialogResult.Cancel;
+                        });
+                        form.ShowDialog();
+                        Assert.Empty(dialogs.Errors);
+                        Assert.Equal("shown", license);
+                        Assert.Contains(dialogs.Messages, m => m.StartsWith("激活设备出错|激活失败"));
+                        Assert.Equal("激    活", activeButton);
+                    }
+                    Assert.False(WeighPluginAIDrive.AIDrive.IsActive());
+                }
+                finally
+                {
+                    WeighPluginAIDrive.DisposeAIDirve();
+                }
+            });
+        }
+
+        [Fact]
         public void RequestStatistics_ListTheDaysRequestLogs_AndShowOnesDetail()
         {
             Run(() =>
