@@ -82,6 +82,16 @@ namespace ZalneVio.CashierPlugin
         }
 
         /// <summary>
+        /// A resize rebuilds the buttons empty (e.g. when the page is docked to its final size after
+        /// it loaded), so the loaded categories are laid on them again; the selection is kept by data.
+        /// </summary>
+        protected override void BaseContentPagingControl_SizeChanged(object sender, EventArgs e)
+        {
+            base.BaseContentPagingControl_SizeChanged(sender, e);
+            base.InitPropertys();
+        }
+
+        /// <summary>
         /// 设置为会员
         /// </summary>
         /// <param name="mStandards"></param>

@@ -33,9 +33,8 @@ namespace ZalneVio.Tests
                     using (var dialogs = new CashierDialogs())
                     {
                         // The harness adds the layout to a shown window, so it loads before
-                        // docking sizes it and its lists are rebuilt empty; MainWindow loads it at
-                        // its final size. The layout's own relayout fills them as that load does.
-                        Invoke(page.Model, "RefreshLayout");
+                        // docking widens it: the category buttons are rebuilt then and must be
+                        // filled again.
                         var categories = Field<Control>(page.Model, "panelCategory");
                         Click(categories.Controls.Cast<Control>().First(c => (c.Tag as ProductCategoryEntity)?.Name == "食品"));
                         var buttons = Field<Control>(page.Model, "panelStandard").Controls.Cast<Control>()
