@@ -303,9 +303,9 @@ namespace ZalneVio.MemberPlugin
             this.panelContent.Location = new Point((this.Width - this.panelKeyboard.Width - this.panelContent.Width) / 2, this.panelKeyboard.Location.Y);
             var stateIcon = this.panelContent.Controls["stateIcon"];
             var lbl = this.panelContent.Controls["lblState"];
-            // The state icon sits 105 px right of the state label, the same offset as the label's
-            // value text.
-            stateIcon.Location = new Point(lbl.Location.X + 105, stateIcon.Location.Y);
+            // The state icon sits right after the state label's value text (105 px in, two
+            // characters wide): on it, its blank area would hide 启用/停用.
+            stateIcon.Location = new Point(lbl.Location.X + 105 + TextRenderer.MeasureText("启用", lbl.Font).Width, stateIcon.Location.Y);
 
 
             for (int i = 0; i < this.panelDownBar.Controls.Count; i++)

@@ -130,6 +130,16 @@ namespace ZalneVio.Tests
                     // A stopped card is still found by the typed search, and shown as stopped.
                     page.Search(phone);
                     Assert.Equal("停用", page.Label("lblState"));
+                    // and drawn on screen: its value area (105 px in) is not one colour.
+                    var state = Field<Control>(page.Page, "lblState");
+                    state.Parent.Refresh();
+                    Application.DoEvents();
+                    using (var shot = new System.Drawing.Bitmap(40, state.Height))
+                    {
+                        using (var g = System.Drawing.Graphics.FromImage(shot))
+                            g.CopyFromScreen(state.PointToScreen(new System.Drawing.Point(105, 0)), System.Drawing.Point.Empty, shot.Size);
+                        Assert.True(Enumerable.Range(0, 40 * shot.Height).Select(i => shot.GetPixel(i % 40, i / 40)).Distinct().Count() > 1);
+                    }
                     dialogs.On("OnOffCardForm", Ok);
                     page.Operation("CardOnOff");
                     Assert.True(_app.Member(phone).IsActive);
