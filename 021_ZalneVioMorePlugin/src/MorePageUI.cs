@@ -598,7 +598,7 @@ namespace ZalneVio.MorePlugin
                 var dirs = Directory.GetDirectories(logPath);
                 foreach (var dir in dirs)
                 {
-                    string dirName = dir.Substring(dir.LastIndexOf('\\') + 1);
+                    string dirName = Path.GetFileName(dir);
                     // Only the log subfolders the user selected are copied. Files within them
                     // overwrite same-named copies.
                     if (logPaths.Find(l => l.Equals(dir)) != null)

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Reflection;
@@ -448,6 +449,37 @@ namespace ZalneVio.Tests
                     Assert.Equal("4321毫秒", elapsed);
                     statistics.ExitBusiness();
                 }
+            });
+        }
+
+        [Fact]
+        public void UpdateLoadLog_UploadsTheTickedLogsZip_AndLeavesTheDaysLogsAsTheyWere()
+        {
+            Run(() =>
+            {
+                // A line in the day's logs, as the program writes them.
+                var line = "日志上传-" + Guid.NewGuid().ToString("N");
+                LogLibrary.DebugLoggerWrite(line);
+                var day = Path.GetDirectoryName(LogLibrary.GetLogFilePath("Debug", DateTime.Now));
+                var before = Directory.GetFiles(day).ToDictionary(f => f, File.ReadAllText);
+                using (var host = new Form { Size = new Size(1024, 768) })
+                using (var dialogs = new Dialogs())
+                {
+                    var page = (MorePageUI)OpenMorePage(host);
+                    // The debug log and the newest log folders start ticked: OK.
+                    dialogs.On<SelectLogFileListForm>(Dialogs.Ok);
+                    page.ExecuteOrdinaryMethod(nameof(ModelTypeEnum.UpdateLoadLog));
+                    Assert.Empty(dialogs.Errors);
+                    Assert.True(dialogs.Messages.Any(m => m.StartsWith("日志上传完成")), string.Join(";", dialogs.Messages));
+                }
+                // The day's logs are as they were (lines written since come after them).
+                foreach (var log in before) Assert.StartsWith(log.Value, File.ReadAllText(log.Key));
+                // The file server keeps the zip, which holds the day's log folder.
+                var uploads = Newtonsoft.Json.Linq.JArray.Parse(new WebClient().DownloadString(Environment.GetEnvironmentVariable(ServerHostSetting.VariableName) + "/__test/uploads"));
+                var unzipped = Path.Combine(Path.GetTempPath(), "logs-" + Guid.NewGuid().ToString("N"));
+                Assert.True(ExtensionLibrary.DecompressionZip((string)uploads.Last["Path"], unzipped) > 0);
+                Assert.Contains(line, File.ReadAllText(Path.Combine(unzipped, Path.GetFileName(day), "Debug.log")));
+                Directory.Delete(unzipped, true);
             });
         }
 

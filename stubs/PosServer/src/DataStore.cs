@@ -56,6 +56,14 @@ namespace ZalneVio.Stubs.PosServer
         }
 
         /// <summary>
+        /// The work folder the store is kept in (uploaded files are kept beside it).
+        /// </summary>
+        public string WorkFolder
+        {
+            get { return Path.GetDirectoryName(_storeFile); }
+        }
+
+        /// <summary>
         /// Rows of a table; an unknown table is empty.
         /// </summary>
         public List<JObject> Table(string name)

@@ -30,6 +30,7 @@
 // client, answered 404 unless --test-routes):
 //   POST /__test/payments/paid?outTradeNo=X   marks the payment order X (order or bill number) paid
 //   GET  /__test/payments                     lists the payment orders
+//   GET  /__test/uploads                      lists the files uploaded to the file server (日志上传)
 //   POST /__test/takeout/orders               a platform's new takeout order for a store (see TakeoutRoutes)
 using System;
 using System.IO;

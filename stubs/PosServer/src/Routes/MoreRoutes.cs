@@ -1,6 +1,10 @@
 // Part of PosServer, a stand-in for the cashier client's back end and payment providers (see Program.cs).
 using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Text;
+using System.Text.RegularExpressions;
 using Newtonsoft.Json.Linq;
 
 namespace ZalneVio.Stubs.PosServer.Routes
@@ -8,7 +12,8 @@ namespace ZalneVio.Stubs.PosServer.Routes
     /// <summary>
     /// Routes of the More page (021): the shift records and their statistics computed from the
     /// uploaded shifts and bills, the signed-in user's password change, the print template file a
-    /// store uploads and downloads, and the coupon check and consumption (核销) of issued coupons.
+    /// store uploads and downloads, the log zip a till uploads to the file server, and the coupon
+    /// check and consumption (核销) of issued coupons.
     /// </summary>
     public static class MoreRoutes
     {
@@ -22,6 +27,8 @@ namespace ZalneVio.Stubs.PosServer.Routes
             routes.Api("/api/services/app/Upload/UploadFileByBase64", UploadFile);
             routes.Api("/api/services/app/Upload/GetFileUrl", GetFileUrl);
             routes.Raw("/files/print-template", DownloadFile);
+            routes.Api("/api/services/app/file-system/upload", UploadLogs);
+            routes.Raw("/__test/uploads", r => r.TestRoutesEnabled ? ApiReply.RawJson(r.Store.Table("uploadedFiles")) : ApiReply.Text("not found", 404));
             routes.Api("/api/services/app/Coupon/GetCouponMaster", GetCouponMaster);
             routes.Api("/api/services/app/Coupon/GetMemberCouponMaster", GetMemberCouponMaster);
             routes.Api("/api/services/app/Coupon/UseCoupon", UseCoupon);
@@ -246,6 +253,68 @@ namespace ZalneVio.Stubs.PosServer.Routes
             }
             var host = r.Headers["Host"] ?? "127.0.0.1";
             return $"http://{host}/files/print-template?storeId={session.Long("StoreId")}";
+        }
+
+        /// <summary>
+        /// multipart/form-data (UploadModule, ClientId, FormFile) -> the kept file's name and size:
+        /// the file server's upload of the log zip (日志上传). The file is kept in
+        /// &lt;work&gt;/uploads/&lt;ClientId&gt;/ and listed in the table uploadedFiles (the test-only
+        /// route GET /__test/uploads lists it); a body without a file is refused.
+        /// </summary>
+        private static object UploadLogs(ApiRequest r)
+        {
+            var type = r.Headers["Content-Type"] ?? string.Empty;
+            var at = type.IndexOf("boundary=", StringComparison.OrdinalIgnoreCase);
+            var fields = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+            string fileName = null;
+            byte[] file = null;
+            if (at >= 0)
+            {
+                // Each part follows "\r\n--boundary" (the first one "--boundary"): its headers, a
+                // blank line, its content.
+                var latin = Encoding.GetEncoding(28591);
+                var body = latin.GetString(r.BodyBytes ?? new byte[0]);
+                var delimiter = "\r\n--" + type.Substring(at + 9).Trim().Trim('"');
+                foreach (var part in ("\r\n" + body).Split(new[] { delimiter }, StringSplitOptions.None).Skip(1))
+                {
+                    var end = part.IndexOf("\r\n\r\n", StringComparison.Ordinal);
+                    if (part.StartsWith("--") || end < 0)
+                    {
+                        continue;
+                    }
+                    var head = part.Substring(0, end);
+                    var name = Regex.Match(head, "name=\"([^\"]*)\"", RegexOptions.IgnoreCase);
+                    var named = Regex.Match(head, "filename=\"([^\"]*)\"", RegexOptions.IgnoreCase);
+                    var content = part.Substring(end + 4);
+                    if (named.Success)
+                    {
+                        fileName = Path.GetFileName(Encoding.UTF8.GetString(latin.GetBytes(named.Groups[1].Value)));
+                        file = latin.GetBytes(content);
+                    }
+                    else if (name.Success)
+                    {
+                        fields[name.Groups[1].Value] = Encoding.UTF8.GetString(latin.GetBytes(content));
+                    }
+                }
+            }
+            if (file == null || file.Length == 0 || string.IsNullOrWhiteSpace(fileName))
+            {
+                throw new ApiException(0, "没有上传的文件");
+            }
+            string clientId;
+            fields.TryGetValue("ClientId", out clientId);
+            // The client id ("tenant/bindId_posCode") names the folder; nothing of it leaves the uploads folder.
+            var folder = Path.Combine(r.Store.WorkFolder, "uploads", Regex.Replace(clientId ?? string.Empty, "[^A-Za-z0-9_-]", "_"));
+            Directory.CreateDirectory(folder);
+            var path = Path.Combine(folder, fileName);
+            File.WriteAllBytes(path, file);
+            string module;
+            fields.TryGetValue("UploadModule", out module);
+            var files = r.Store.Table("uploadedFiles");
+            files.RemoveAll(f => f.Str("Path") == path);
+            files.Add(new JObject { ["UploadModule"] = module, ["ClientId"] = clientId, ["FileName"] = fileName, ["Path"] = path, ["Size"] = file.Length, ["UploadTime"] = JsonUtil.DateText(DateTime.Now) });
+            r.Store.Dirty = true;
+            return new JObject { ["FileName"] = fileName, ["Size"] = file.Length };
         }
 
         private static ApiReply DownloadFile(ApiRequest r)
