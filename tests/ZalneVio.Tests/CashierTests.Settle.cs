@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.IO.Ports;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -10,6 +12,7 @@ using ZalneVio.Entitys.ClientEntity;
 using ZalneVio.Entitys.NetworkEntity;
 using ZalneVio.InterfaceCore.DatabaseService;
 using ZalneVio.InterfaceCore.NetworkService;
+using ZalneVio.IOSerialDevice;
 using ZalneVio.Services;
 
 namespace ZalneVio.Tests
@@ -176,6 +179,57 @@ namespace ZalneVio.Tests
                     {
                         dialogs.Answer = msg => true;
                         page.Shortcut("KeyboardMember");
+                    }
+                }
+            }, 40);
+        }
+
+        [Fact]
+        public void SettleScreen_SmartCardWay_AsksTheTerminalForTheAmountAndWithNoCardTheBillStaysDue()
+        {
+            _app.Ui.Run(() =>
+            {
+                using (var dir = new DeviceTests.TempDir())
+                using (new DeviceTests.ConfigFile("IOSerialDeviceConfig.xml"))
+                using (new DeviceTests.SerialStandIn("serialpos-standin", dir.File("ttyPOS"), dir.File("pos.log")))
+                using (var page = new CashierPage())
+                using (var dialogs = new CashierDialogs())
+                {
+                    // The 一卡通 terminal as its set-up form saves it.
+                    var old = CommonBasicData.IOSerialDEviceConfig;
+                    CommonBasicData.IOSerialDEviceConfig = new IOSerialDeviceEntity { DeviceName = "LCT_POS_Device", PointNumber = dir.File("ttyPOS"), BaudRate = 9600, DataBits = 8, StopBits = StopBits.One, Parity = Parity.None };
+                    Assert.True(IOSerialDeviceConfig.SaveIODeviceConfig(CommonBasicData.IOSerialDEviceConfig));
+                    try
+                    {
+                        page.Scan(Cola);
+                        string due = null;
+                        // No card is presented: after the terminal is polled the cashier cancels.
+                        dialogs.On("ConsumerDevicePayForm", f =>
+                        {
+                            var until = DateTime.Now.AddSeconds(10);
+                            while (!File.ReadAllText(dir.File("pos.log")).Contains(":S:0:QP") && DateTime.Now < until)
+                            {
+                                Application.DoEvents();
+                                System.Threading.Thread.Sleep(20);
+                            }
+                            Invoke(f, "BtnCancel_Click", null, EventArgs.Empty);
+                        });
+                        dialogs.On("SettleAccountsForm", f =>
+                        {
+                            PayBy(f, "00005");
+                            due = Field<ShowMoireTextLabel>(f, "payMoney").TextContent;
+                            Invoke(f, "BtnCancel_Click", null, EventArgs.Empty);
+                        });
+                        Assert.False(page.Shortcut("KeyboardPayMoney"), string.Join(";", dialogs.Messages));
+                        Assert.Equal("3.00", due);
+                        Assert.Contains(":S:0:KR:300,", File.ReadAllText(dir.File("pos.log")));
+                        Assert.Single(page.Cart());
+                        page.Clear(dialogs);
+                    }
+                    finally
+                    {
+                        IOSerialDeviceManager.ExitIOSerialPortDevice();
+                        CommonBasicData.IOSerialDEviceConfig = old;
                     }
                 }
             }, 40);

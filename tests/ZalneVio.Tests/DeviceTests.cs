@@ -30,7 +30,7 @@ namespace ZalneVio.Tests
         /// <summary>
         /// A new folder under the temp path, deleted on dispose.
         /// </summary>
-        private sealed class TempDir : IDisposable
+        internal sealed class TempDir : IDisposable
         {
             public readonly string Path = Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "device-" + Guid.NewGuid().ToString("N"))).FullName;
 
@@ -59,7 +59,7 @@ namespace ZalneVio.Tests
         /// <summary>
         /// Keeps a config file of bin/app/Config as it was (or absent) and puts it back on dispose.
         /// </summary>
-        private sealed class ConfigFile : IDisposable
+        internal sealed class ConfigFile : IDisposable
         {
             private readonly string _path;
             private readonly byte[] _saved;
@@ -83,7 +83,7 @@ namespace ZalneVio.Tests
         /// <summary>
         /// A serial stand-in program of bin/app offering its port as a link; SIGTERM on dispose removes the link.
         /// </summary>
-        private sealed class SerialStandIn : IDisposable
+        internal sealed class SerialStandIn : IDisposable
         {
             private readonly Process _process;
 
