@@ -203,11 +203,12 @@ namespace ZalneVio.Tests
                     {
                         page.Scan(Cola);
                         string due = null;
-                        // No card is presented: after the terminal is polled the cashier cancels.
+                        // No card is presented: once the terminal's answer to a poll is shown (and
+                        // before the next poll) the cashier cancels.
                         dialogs.On("ConsumerDevicePayForm", f =>
                         {
                             var until = DateTime.Now.AddSeconds(10);
-                            while (!File.ReadAllText(dir.File("pos.log")).Contains(":S:0:QP") && DateTime.Now < until)
+                            while (!Field<Control>(f, "lblTip").Text.Contains("正在识别") && DateTime.Now < until)
                             {
                                 Application.DoEvents();
                                 System.Threading.Thread.Sleep(20);
