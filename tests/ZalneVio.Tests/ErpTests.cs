@@ -456,6 +456,7 @@ namespace ZalneVio.Tests
                 var bill = Assert.Single(bills);
                 Assert.Equal(ErpBillState.Bookkeeping, bill.BillState);
                 Assert.StartsWith("YHD-", bill.BillCode);
+                Assert.Equal(1, bill.PrintedCount); // printed once as it was posted
 
                 var openedLines = OpenDetail(list, 0);
                 Assert.NotNull(openedLines);
@@ -465,6 +466,54 @@ namespace ZalneVio.Tests
 
                 var printed = File.ReadAllText(_erp.PrintFile).Substring(printedBefore);
                 Assert.Contains(bill.BillCode, printed);
+            }
+            finally
+            {
+                ClosePage(page);
+            }
+        }
+
+        /// <summary>
+        /// A stocktaking of two products, one found by its code and one by its bar code, each counted
+        /// once: saving posts it, the warehouse stock becomes the counts, and the list opens the bill.
+        /// </summary>
+        [Fact]
+        public void StockTaking_OfTwoProducts_IsPostedListedAndOpened()
+        {
+            var page = OpenPage();
+            try
+            {
+                Click(Find(page, "StockTaking"));
+                var taking = Screen<CalmebexStockTakingOrderControl>(page);
+                var counted = _erp.Ui(() => ErpStandIn.Field<System.Collections.IDictionary>(taking, "_stockTakeProductList"));
+                // Its search box is an InputSearchEnterTextBox: typed and Enter pressed as Scan does.
+                foreach (var code in new[] { "200001", "6900000000021" })
+                {
+                    _erp.Ui(() =>
+                    {
+                        var search = ErpStandIn.Field<InputSearchEnterTextBox>(taking, "txtSearch");
+                        search.TextBoxText = code;
+                        ErpStandIn.Call(taking, "ContentTextBox_KeyDown", search.ContentTextBox, new KeyEventArgs(Keys.Return));
+                    });
+                }
+                Assert.Equal(2, _erp.Ui(() => counted.Count));
+                Click(ErpStandIn.Field<Control>(taking, "btnSaveExit"));
+                _erp.Pump(1000);
+                Assert.Equal(0, _erp.Ui(() => counted.Count));
+
+                // Products 2 and 3; the one left of each still serves the sale and transfer tests.
+                var stock = IocService.NetworkRequestAsync<IErpAPI, VELNOLIAStockTakingProductListResponse>(NetworkRequestEnum.GetStockTakingProductList, null, new List<long> { 2, 3 }, 0, 10).Result;
+                Assert.Equal(new[] { 1m, 1m }, stock.Items.Select(p => p.Qty).ToArray());
+
+                _erp.Ui(() => taking.ExitBusiness());
+                Click(Find(page, "StockTakingList"));
+                var list = Screen<CalmebexStockTakingOrderListControl>(page);
+                var bill = Assert.Single(Rows<CalmebexStockTakingOrderResponse>(list));
+                Assert.StartsWith("PDD-", bill.BillCode);
+                var lines = OpenDetail(list, 0);
+                Assert.Equal(2, lines.Count);
+                Assert.Contains(lines, l => l.Contains("全麦面包"));
+                Assert.Contains(lines, l => l.Contains("矿泉水550ml"));
             }
             finally
             {

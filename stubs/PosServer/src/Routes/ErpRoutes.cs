@@ -16,7 +16,8 @@ namespace ZalneVio.Stubs.PosServer.Routes
     /// Every document is kept in the table "erpBills" (kind, tenant, store) as posted, with the
     /// server's fields added (id, state, names, totals, product info); lists and details answer
     /// what was kept. Posting a stock document changes "erpStocks" (loss, sale, purchase back and
-    /// delivery take stock out; overflow, purchase and sale back put it in).
+    /// delivery take stock out; overflow, purchase and sale back put it in; a stocktaking sets it to
+    /// the counted quantities). List rows carry the times each document was printed.
     /// Seed: erpSettings (the store's default warehouse), erpWarehouses, erpStocks, erpCompanies
     /// (suppliers and customers), erpPaymentWays, erpControls (price/stock/cost control settings).
     /// </summary>
@@ -44,7 +45,7 @@ namespace ZalneVio.Stubs.PosServer.Routes
 
         /// <summary>
         /// One kind of document: its path under V1/Erp/, bill type, list route and how posting it
-        /// moves stock (-1 out, +1 in, 0 none).
+        /// moves stock (-1 out, +1 in, 0 none; a stocktaking counts it).
         /// </summary>
         private class DocKind
         {
@@ -53,6 +54,7 @@ namespace ZalneVio.Stubs.PosServer.Routes
             public int BillType;
             public string ListPath;
             public int StockSign;
+            public bool Counts;
         }
 
         private static readonly DocKind[] Kinds =
@@ -60,7 +62,7 @@ namespace ZalneVio.Stubs.PosServer.Routes
             new DocKind { Name = "DemandGoods", Path = "Bill/DemandGoods/", BillType = 801, ListPath = "Bill/DemandGoods/GetAll", StockSign = 0 },
             new DocKind { Name = "Lose", Path = "Bill/Stock/Lose/", BillType = 302, ListPath = "Report/Stock/StockLoseBill/GetAll", StockSign = -1 },
             new DocKind { Name = "Overflow", Path = "Bill/Stock/Overflow/", BillType = 303, ListPath = "Report/Stock/OverFlowBill/GetAll", StockSign = 1 },
-            new DocKind { Name = "StockCheck", Path = "Bill/Stock/Check/", BillType = 301, ListPath = "Bill/Stock/Check/GetAll", StockSign = 0 },
+            new DocKind { Name = "StockCheck", Path = "Bill/Stock/Check/", BillType = 301, ListPath = "Bill/Stock/Check/GetAll", StockSign = 0, Counts = true },
             new DocKind { Name = "MoveTj", Path = "Bill/MoveTj/", BillType = 201, ListPath = "Bill/MoveTj/GetAllPOS", StockSign = 0 },
             new DocKind { Name = "Buy", Path = "Bill/Buy/", BillType = 502, ListPath = "Bill/Buy/GetAll", StockSign = 1 },
             new DocKind { Name = "BuyBack", Path = "Bill/BuyBack/", BillType = 503, ListPath = "Bill/BuyBack/GetAll", StockSign = -1 },
@@ -206,13 +208,20 @@ namespace ZalneVio.Stubs.PosServer.Routes
         /// Create or Update of a document: the bill must name a bill code, a store of the tenant and
         /// at least one line, every line a product of the tenant with a quantity other than 0.
         /// An update replaces a draft of the same store (a posted bill can no longer be changed).
-        /// Posting moves the stock of the kind. Answers the kept document (its Id is the
-        /// ErpBillCreateResult the client reads).
+        /// Posting moves the stock of the kind. A stocktaking sends its lines as StockSerial (kept
+        /// as BillSerial) and is posted as it is saved: the store hands in what it counted.
+        /// Answers the kept document (its Id is the ErpBillCreateResult the client reads).
         /// </summary>
         private static object Save(ApiRequest r, DocKind kind, bool update)
         {
             var session = r.RequireSession();
             var body = (JObject)r.JsonObject.DeepClone();
+            if (kind.Counts)
+            {
+                body["BillSerial"] = body.Get("StockSerial");
+                body.Remove("StockSerial");
+                body["Draft"] = false;
+            }
             var bills = r.Store.Table("erpBills");
             JObject kept = null;
             if (update)
@@ -318,12 +327,13 @@ namespace ZalneVio.Stubs.PosServer.Routes
             doc["Total"] = total;
             doc["RealTotal"] = total - doc.Dec("DiscountTotal");
 
-            if (!draft && kind.StockSign != 0)
+            if (!draft && (kind.StockSign != 0 || kind.Counts))
             {
                 foreach (var line in lines)
                 {
                     var stock = StockRow(r, session, line.Long("ShopId"), doc.Long("WhsId"), line.Long("StandardId"), true);
-                    stock["Qty"] = stock.Dec("Qty") + kind.StockSign * BasicQty(line);
+                    // A stocktaking line's Qty is its whole count in the basic unit.
+                    stock["Qty"] = kind.Counts ? line.Dec("Qty") : stock.Dec("Qty") + kind.StockSign * BasicQty(line);
                 }
             }
             if (kept != null)
@@ -364,7 +374,8 @@ namespace ZalneVio.Stubs.PosServer.Routes
         /// A document list: the session's tenant, the asked stores (ShopId / ShopIds / FromShopIds,
         /// else the session's store), bill dates within the asked days (StartTime/EndTime or
         /// StartDate/EndDate), bill code containing the asked text, the asked state; newest first,
-        /// paged by SkipCount / MaxResultCount. Read from the query (GET lists) or the body.
+        /// paged by SkipCount / MaxResultCount, each with its print count. Read from the query (GET
+        /// lists) or the body.
         /// </summary>
         private static object List(ApiRequest r, DocKind kind)
         {
@@ -388,7 +399,7 @@ namespace ZalneVio.Stubs.PosServer.Routes
                 .Where(b => string.IsNullOrWhiteSpace(state) || b.Long("BillState").ToString() == state)
                 .OrderByDescending(b => b.Long("Id"))
                 .ToList();
-            return Page(rows.Select(Shown).ToList(), args);
+            return Page(rows.Select(b => ListRow(r, b, kind.BillType)).ToList(), args);
         }
 
         private static JObject FindBill(ApiRequest r, JObject session, DocKind kind, long id)
@@ -410,6 +421,18 @@ namespace ZalneVio.Stubs.PosServer.Routes
             shown.Remove("TenantId");
             shown.Remove("Kind");
             return shown;
+        }
+
+        /// <summary>
+        /// A document as a list row: shown, with the times it was printed as the bill type given
+        /// (PrintControl/IncrementPrintCount counts them by bill type and Id).
+        /// </summary>
+        private static JObject ListRow(ApiRequest r, JObject doc, long billType)
+        {
+            var row = Shown(doc);
+            var count = PrintControlRoutes.Count(r, doc.Long("TenantId"), billType, doc.Long("Id").ToString());
+            row["PrintedCount"] = count == null ? 0 : count.Long("Count");
+            return row;
         }
 
         private static List<JObject> Lines(JObject bill)
@@ -567,8 +590,9 @@ namespace ZalneVio.Stubs.PosServer.Routes
 
         /// <summary>
         /// ProductSelectorGetAllInput -> PagedResultDto&lt;ProductSelectorDto&gt;: the tenant's
-        /// products (by ProductIds / Keyword), each with its stock in the asked store and warehouse
-        /// and its stock cost; IncludeOutOfStock false leaves out products without stock.
+        /// products (by ProductIds / Keyword on code, name, pinyin or a standard's bar code), each
+        /// with its stock in the asked store and warehouse and its stock cost; IncludeOutOfStock
+        /// false leaves out products without stock.
         /// </summary>
         private static object SelectorProducts(ApiRequest r)
         {
@@ -583,11 +607,12 @@ namespace ZalneVio.Stubs.PosServer.Routes
             foreach (var product in Tenant(r, "products").Where(p => !p.Bool("IsDeleted")))
             {
                 if (ids.Count > 0 && !ids.Contains(product.Long("Id"))) continue;
-                if (!Matches(keyword, product.Str("Code"), product.Str("Name"), product.Str("PyCode"))) continue;
+                var info = ProductInfo(r, product);
+                var barCodes = info["Standards"].SelectMany(s => s["ProductBarCodeList"].Values<string>());
+                if (!Matches(keyword, new[] { product.Str("Code"), product.Str("Name"), product.Str("PyCode") }.Concat(barCodes).ToArray())) continue;
                 var stocks = r.Store.Table("erpStocks").Where(s => s.Long("TenantId") == session.Long("TenantId") && s.Long("StoreId") == shopId && s.Long("ProductId") == product.Long("Id") && (whsId == 0 || s.Long("WhsId") == whsId)).ToList();
                 decimal qty = stocks.Sum(s => s.Dec("Qty"));
                 if (!includeOut && qty <= 0) continue;
-                var info = ProductInfo(r, product);
                 info["Qty"] = qty;
                 info["CostPrice"] = stocks.Select(s => s.Dec("CostPrice")).FirstOrDefault();
                 info["IsDeleted"] = false;
@@ -725,7 +750,7 @@ namespace ZalneVio.Stubs.PosServer.Routes
                 .Where(b => b.Long("ToShopId") == session.Long("StoreId") || b.Long("ToShopId") == 0)
                 .Where(b => string.IsNullOrWhiteSpace(code) || (b.Str("BillCode") ?? string.Empty).Contains(code))
                 .OrderByDescending(b => b.Long("Id"))
-                .Select(Shown)
+                .Select(b => ListRow(r, b, 902))
                 .ToList();
             return Page(rows, args);
         }
@@ -1095,6 +1120,7 @@ namespace ZalneVio.Stubs.PosServer.Routes
                     ["StandardId"] = standard.Long("Id"),
                     ["StandardName"] = standard.Str("StandardName"),
                     ["IsBasicStandard"] = standard.Dec("StandardRelation") == 1,
+                    ["IsBasicStandardId"] = standard.Dec("StandardRelation") == 1,
                     ["StandardRelation"] = standard.Dec("StandardRelation") > 0 ? standard.Dec("StandardRelation") : 1,
                     ["ProductBarCodeList"] = new JArray(barCodes),
                     ["BarCode"] = barCodes.FirstOrDefault(),

@@ -25,7 +25,7 @@ namespace ZalneVio.Stubs.PosServer.Routes
             return r.Store.OfTenant("printControls", tenantId).FirstOrDefault();
         }
 
-        private static JObject Count(ApiRequest r, long tenantId, long billType, string billId)
+        public static JObject Count(ApiRequest r, long tenantId, long billType, string billId)
         {
             return r.Store.OfTenant("printCounts", tenantId).FirstOrDefault(c => c.Long("BillType") == billType && c.Str("BillId") == billId);
         }
