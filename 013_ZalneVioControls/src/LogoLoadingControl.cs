@@ -62,7 +62,9 @@ namespace ZalneVio.Controls
 
                     //加载图片计数
                     int current = 0;
-                    while (this.Visible)
+                    // A disposed control can still read as visible (Mono), so the animation also
+                    // ends with the control instead of taking a pool thread for ever.
+                    while (this.Visible && !this.IsDisposed)
                     {
                         Image loadimge = Theme.GetResToImage("loading_" + current.ToString().PadLeft(5, '0'));
                         try
