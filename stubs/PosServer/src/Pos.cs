@@ -42,6 +42,15 @@ namespace ZalneVio.Stubs.PosServer
         }
 
         /// <summary>
+        /// The ERP type a binding works with: its store's own where the store names one, else its tenant's.
+        /// </summary>
+        public static long ErpType(DataStore store, JObject bind)
+        {
+            var own = store.ById("stores", bind.Long("StoreId")).Long("ErpType");
+            return own != 0 ? own : store.ById("tenants", bind.Long("TenantId")).Long("ErpType");
+        }
+
+        /// <summary>
         /// PosInfoEntity of a binding: the binding's own fields with its store's and tenant's.
         /// </summary>
         public static JObject PosInfo(DataStore store, JObject bind)
@@ -75,7 +84,7 @@ namespace ZalneVio.Stubs.PosServer
                 ["TenancyName"] = tenant.Str("TenancyName"),
                 ["CompanyVersion"] = tenant.Long("CompanyVersion"),
                 ["CompanyVersionName"] = tenant.Str("CompanyVersionName"),
-                ["ErpType"] = tenant.Long("ErpType"),
+                ["ErpType"] = ErpType(store, bind),
                 ["IsGetBaseData"] = false,
                 ["PayType"] = shop.Long("PayType"),
                 ["PayAccount"] = shop.Str("PayAccount"),

@@ -89,7 +89,7 @@ namespace ZalneVio.Stubs.PosServer.Routes
             routes.Api(BaseInfo + "GetBaseProductStandardList", r => Standards(r, Products(r, Pos.BindOfQuery(r)).Where(p => !p.Bool("IsDeleted"))));
             routes.Api(BaseInfo + "GetBaseProductStandardBarCodeList", r => BarCodes(r, Standards(r, Products(r, Pos.BindOfQuery(r)).Where(p => !p.Bool("IsDeleted")))));
             routes.Api(BaseInfo + "GetChangeProductList_V2", GetChangeProductList);
-            routes.Api(BaseInfo + "GetIsDockingErp", r => r.Store.ById("tenants", Pos.BindOfQuery(r).Long("TenantId")).Long("ErpType") != 0);
+            routes.Api(BaseInfo + "GetIsDockingErp", r => Pos.ErpType(r.Store, Pos.BindOfQuery(r)) != 0);
             routes.Api("/api/services/app/Transmit/Get", GetTransmitDatas);
             routes.Api("/api/services/app/Transmit/Set", SetTransmitDatas);
         }
