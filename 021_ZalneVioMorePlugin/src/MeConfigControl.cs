@@ -57,8 +57,8 @@ namespace ZalneVio.MorePlugin
         /// </summary>
         private void MeConfigControl_Load(object sender, EventArgs e)
         {
-            // The version shown is the file version of CalmebexCashClient.exe in the app folder, not
-            // this plugin's. If that file is missing, GetVersionInfo throws FileNotFoundException.
+            // The version shown is the file version of the program (CalmebexCashClient.exe), not
+            // this plugin's.
             string path = Path.Combine(GlobalField.AppPath, @"CalmebexCashClient.exe");
             this.lblVersion.Text = "当前版本：" + FileVersionInfo.GetVersionInfo(path).FileVersion;
             // This must run after the text is set, because the AutoSize label's Width then fits

@@ -73,7 +73,7 @@ namespace ZalneVio.StartupForm
         public MainWindow()
         {
             //获取版本号
-            string ver = FileVersionInfo.GetVersionInfo(Application.ExecutablePath).FileVersion.ToString();
+            string ver = FileVersionInfo.GetVersionInfo(Path.Combine(GlobalField.AppPath, "CalmebexCashClient.exe")).FileVersion.ToString();
             CommonBasicData.AppVersion = ver.Substring(0, ver.LastIndexOf('.'));
             InitializeComponent();
             InitControl();
@@ -479,7 +479,7 @@ namespace ZalneVio.StartupForm
             {
                 if (isManual && isReset == false)
                 {
-                    string tempConfigBasePath = Application.ExecutablePath;
+                    string tempConfigBasePath = Path.Combine(GlobalField.AppPath, "CalmebexCashClient.exe");
                     request.CurrentVersion = FileVersionInfo.GetVersionInfo(tempConfigBasePath).FileVersion.ToString();
                 }
                 else

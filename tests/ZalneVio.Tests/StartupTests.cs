@@ -48,7 +48,7 @@ namespace ZalneVio.Tests
             Process.Start("ln", "-s " + string.Join(" ", Directory.GetFiles(GlobalField.AppPath).Select(f => $"\"{f}\"")) + $" \"{folder}\"").WaitForExit(10000);
             var config = Path.Combine(Directory.CreateDirectory(Path.Combine(folder, "Config")).FullName, "ClientConfig.xml");
             File.WriteAllText(config, $"<?xml version=\"1.0\"?>\n<AppConfigEntity><PrintState>false</PrintState><CashierType>{oldMode}</CashierType></AppConfigEntity>\n");
-            var start = new ProcessStartInfo("mono", $"\"{Path.Combine(folder, "ZalneVio.StartupApp.exe")}\"") { UseShellExecute = false };
+            var start = new ProcessStartInfo("mono", $"\"{Path.Combine(folder, "CalmebexCashClient.exe")}\"") { UseShellExecute = false };
             start.EnvironmentVariables["ZALNEVIO_SERVER"] = "http://127.0.0.1:9";
             string saved = null;
             using (var program = Process.Start(start))
@@ -241,6 +241,37 @@ namespace ZalneVio.Tests
             });
         }
 
+        [Fact]
+        public void AboutUs_InTheSettingsDialog_ShowsTheProgramsFileVersion_AndCheckUpdateGetsTheServersAnswer()
+        {
+            // 更多 → 系统设置 of the main window's More page, its last category 关于我们, then 检查更新
+            // (the main window's update check).
+            var more = (BaseUserControl)_start.PluginButtons().Single(b => b.Name == "MorePage").Plugin;
+            string version = null;
+            var shown = new List<string>();
+            _start.Ui.Run(() =>
+            {
+                using (var dialogs = new Dialogs())
+                using (MessageBoxes.Close(shown))
+                {
+                    dialogs.On(more.GetType().Assembly.GetType("ZalneVio.MorePlugin.SystemConfigForm1", true), f =>
+                    {
+                        var categories = f.Controls.Find("panelCategory", true).Single();
+                        Dialogs.Call(categories, "P_Click", categories.Controls.OfType<CommonPanel>().Single(c => c.TextContent == "关于我们"), EventArgs.Empty);
+                        var about = f.Controls.Find("Me", true).Single();
+                        version = about.Controls.Find("lblVersion", true).Single().Text;
+                        Dialogs.Call(about, "BtnCheckVersion_Click", null, EventArgs.Empty);
+                        f.DialogResult = DialogResult.Cancel;
+                    });
+                    more.ExecuteOrdinaryMethod("SystemConfigSet");
+                    Assert.Empty(dialogs.Errors);
+                }
+            });
+
+            Assert.Equal("当前版本：" + FileVersionInfo.GetVersionInfo(Path.Combine(GlobalField.AppPath, "CalmebexCashClient.exe")).FileVersion, version);
+            Assert.Equal(new[] { "已是最新版本！|" }, shown);
+        }
+
         private static LoginForm LoginForm()
         {
             return new LoginForm { Users = IocService.DBOperaion<IUserInfoBLL, List<UserInfoEntity>>(DatabaseOperationEnum.SelectList) };
@@ -344,6 +375,7 @@ namespace ZalneVio.Tests
             private void Start()
             {
                 CommonBasicData.AppConfig = new AppConfigEntity { PrintState = false };
+                ExtensionLibrary.SaveConfig(CommonBasicData.AppConfig, GlobalField.AppConfigFilePath);
                 CommonBasicData.MainThreadId = Thread.CurrentThread.ManagedThreadId;
                 CommonLocationConfigs.Theme = ThemeManager.GetTheme(CommonBasicData.AppConfig.CashierType);
                 CommonLocationConfigs.MainScreenSize = Screen.PrimaryScreen.Bounds.Size;
