@@ -411,7 +411,7 @@ namespace ZalneVio.Tests
         }
 
         [Fact]
-        public void AIWeighSetup_ActivationIsRefusedByTheRecognitionService()
+        public void AIWeighSetup_ActivationIsRefusedByTheRecognitionService_AndItsUpdateIsTheServersAnswer()
         {
             Run(() =>
             {
@@ -419,10 +419,14 @@ namespace ZalneVio.Tests
                 Assert.NotNull(WeighPluginAIDrive.InitAIDirve(false));
                 try
                 {
+                    using (var host = new Form { Size = new Size(1024, 768) })
                     using (var dialogs = new Dialogs())
                     using (var form = new ObnorioWeighAISetForm { AIConfig = WeighPluginAIDrive.GetWeighPluginAIConfig() })
                     {
+                        // The More page the form is opened from serves its plugin update (ShowTaskForm).
+                        OpenMorePage(host);
                         string license = null, activeButton = null;
+                        var afterUpdate = false;
                         dialogs.On<ObnorioWeighAISetForm>(f =>
                         {
                             // Not activated: the licence box shows; a key is typed and 激活 pressed.
@@ -431,6 +435,9 @@ namespace ZalneVio.Tests
                             txtLicense.Content = "ANY-KEY-1234";
                             Dialogs.Call(f, "BtnActive_Click", null, EventArgs.Empty);
                             activeButton = ((CommonPanel)f.Controls.Find("btnActive", true).Single()).TextContent;
+                            // 更新服务插件: the server's version check, then back on the form.
+                            Dialogs.Call(f, "BtnDownOrUpdate_Click", null, EventArgs.Empty);
+                            afterUpdate = f.Visible;
                             f.DialogResult = DialogResult.Cancel;
                         });
                         form.ShowDialog();
@@ -438,6 +445,8 @@ namespace ZalneVio.Tests
                         Assert.Equal("shown", license);
                         Assert.Contains(dialogs.Messages, m => m.StartsWith("激活设备出错"));
                         Assert.Equal("激    活", activeButton);
+                        Assert.Contains("服务插件已是最新版本，无需更新！|", dialogs.Messages);
+                        Assert.True(afterUpdate);
                     }
                     Assert.False(WeighPluginAIDrive.AIDrive.IsActive());
                 }
@@ -497,7 +506,7 @@ namespace ZalneVio.Tests
         }
 
         [Fact]
-        public void AIWeighSetupSF_ActivationIsRefusedByThePlugin()
+        public void AIWeighSetupSF_ActivationIsRefusedByThePlugin_AndItsUpdateIsTheServersAnswer()
         {
             Run(() =>
             {
@@ -505,10 +514,14 @@ namespace ZalneVio.Tests
                 Assert.NotNull(WeighPluginAIDrive.InitAIDirve(false));
                 try
                 {
+                    using (var host = new Form { Size = new Size(1024, 768) })
                     using (var dialogs = new Dialogs())
                     using (var form = new ShifangWeighAISetForm { AIConfig = WeighPluginAIDrive.GetWeighPluginAIConfig() })
                     {
+                        // The More page the form is opened from serves its plugin update (ShowTaskForm).
+                        OpenMorePage(host);
                         string license = null, activeButton = null;
+                        var afterUpdate = false;
                         dialogs.On<ShifangWeighAISetForm>(f =>
                         {
                             // Not activated: the account and licence boxes show; they are filled and 激活 pressed.
@@ -518,6 +531,9 @@ namespace ZalneVio.Tests
                             txtLicense.Content = "ANY-KEY-1234";
                             Dialogs.Call(f, "BtnActive_Click", null, EventArgs.Empty);
                             activeButton = ((CommonPanel)f.Controls.Find("btnActive", true).Single()).TextContent;
+                            // 更新服务插件: the server's version check, then back on the form.
+                            Dialogs.Call(f, "BtnDownOrUpdate_Click", null, EventArgs.Empty);
+                            afterUpdate = f.Visible;
                             f.DialogResult = DialogResult.Cancel;
                         });
                         form.ShowDialog();
@@ -525,12 +541,40 @@ namespace ZalneVio.Tests
                         Assert.Equal("shown", license);
                         Assert.Contains(dialogs.Messages, m => m.StartsWith("激活设备出错|激活失败"));
                         Assert.Equal("激    活", activeButton);
+                        Assert.Contains("服务插件已是最新版本，无需更新！|", dialogs.Messages);
+                        Assert.True(afterUpdate);
                     }
                     Assert.False(WeighPluginAIDrive.AIDrive.IsActive());
                 }
                 finally
                 {
                     WeighPluginAIDrive.DisposeAIDirve();
+                }
+            });
+        }
+
+        [Fact]
+        public void FaceCollect_OpensItsCameraView_TheFaceComponentFoundInstalled()
+        {
+            Run(() =>
+            {
+                using (var host = new Form { Size = new Size(1024, 768) })
+                using (var dialogs = new Dialogs())
+                using (var form = new ZalneVio.BusinessControls.FaceCollectForm())
+                {
+                    // 添加人脸 of the More page's device set-up: the page serves the face component's check
+                    // (ShowTaskForm), which finds FaceCore there and downloads nothing.
+                    OpenMorePage(host);
+                    var running = false;
+                    dialogs.On<ZalneVio.BusinessControls.FaceCollectForm>(f =>
+                    {
+                        running = ((AForge.Controls.VideoSourcePlayer)f.Controls.Find("videoSourceControl", true).Single()).IsRunning;
+                        f.DialogResult = DialogResult.Cancel;
+                    });
+                    form.ShowDialog();
+                    Assert.Empty(dialogs.Errors);
+                    Assert.Empty(dialogs.Messages);
+                    Assert.True(running);
                 }
             });
         }
