@@ -551,7 +551,7 @@ namespace ZalneVio.Stubs.PosServer.Routes
             r.RequireSession();
             var args = Args(r);
             var keyword = First(args, "keyword");
-            var rows = Tenant(r, "erpCompanies").Where(c => c.Bool(flag) && Matches(keyword, c.Str("Code"), c.Str("Name"), c.Str("PyCode")))
+            var rows = Tenant(r, "erpCompanies").Where(c => c.Bool(flag) && c.Get("StoreId") == null && Matches(keyword, c.Str("Code"), c.Str("Name"), c.Str("PyCode")))
                 .Select(c => new JObject
                 {
                     ["Id"] = c.Long("Id"),
@@ -687,8 +687,9 @@ namespace ZalneVio.Stubs.PosServer.Routes
             var session = r.RequireSession();
             var args = Args(r);
             var keyword = First(args, "Keyword", "KeyWords", "keyword");
+            long storeId = args.Long("StoreId");
             var rows = new List<JObject>();
-            foreach (var stock in StockRows(r))
+            foreach (var stock in StockRows(r).Where(s => storeId == 0 || s.Long("StoreId") == storeId))
             {
                 var product = Product(r, session, stock.Long("ProductId"));
                 if (product == null || !Matches(keyword, product.Str("Code"), product.Str("Name"), product.Str("PyCode"))) continue;
@@ -985,15 +986,19 @@ namespace ZalneVio.Stubs.PosServer.Routes
         #region EvtaNix and LorveVia
 
         /// <summary>
-        /// The tenant's customers in the shape each family reads: EvtaNix {Code, Message, Pagetotal,
-        /// Response: [{userCode, fullName, name, artotal}]}, LorveVia {…Response: [{companyID,
-        /// companyCode, companyName}]}; by SearchStr, paged by PageIndex / PageSize.
+        /// The customers of the session's store (the rows of erpCompanies naming that store) in the
+        /// shape each family reads: EvtaNix {Code, Message, Pagetotal, Response: [{userCode, fullName,
+        /// name, artotal}]} by FullName and Code, LorveVia {…Response: [{companyID, companyCode,
+        /// companyName}]} by SearchStr; paged by PageIndex / PageSize.
         /// </summary>
         private static object FamilyCustomers(ApiRequest r, bool evtanix)
         {
-            r.RequireSession();
-            var keyword = r.Q("SearchStr");
-            var customers = Tenant(r, "erpCompanies").Where(c => c.Bool("IsCustomer") && Matches(keyword, c.Str("Code"), c.Str("Name"), c.Str("PyCode"))).ToList();
+            var session = r.RequireSession();
+            var customers = Tenant(r, "erpCompanies").Where(c => c.Bool("IsCustomer") && c.Long("StoreId") == session.Long("StoreId"))
+                .Where(c => evtanix
+                    ? Matches(r.Q("FullName"), c.Str("Name"), c.Str("PyCode")) && Matches(r.Q("Code"), c.Str("Code"))
+                    : Matches(r.Q("SearchStr"), c.Str("Code"), c.Str("Name"), c.Str("PyCode")))
+                .ToList();
             int pageIndex = (int)Math.Max(1, r.QLong("PageIndex", 1));
             int pageSize = (int)Math.Max(1, r.QLong("PageSize", 20));
             var page = customers.Skip((pageIndex - 1) * pageSize).Take(pageSize)
@@ -1006,7 +1011,8 @@ namespace ZalneVio.Stubs.PosServer.Routes
 
         /// <summary>
         /// A family's sale bill: needs a customer and goods lines of the tenant; kept, answered by a
-        /// message with its bill code.
+        /// message with its bill code. Posting (not a draft) takes the goods (gifts too) out of the
+        /// warehouse the store's ERP setting names (WhsTypeId).
         /// </summary>
         private static object FamilySale(ApiRequest r, string kind)
         {
@@ -1026,6 +1032,20 @@ namespace ZalneVio.Stubs.PosServer.Routes
                 if (Product(r, session, line.Long("ProductId")) == null)
                 {
                     throw new ApiException(0, "商品不存在：" + line.Str("ProductName"));
+                }
+            }
+            if (!bill.Bool("Draft"))
+            {
+                var setting = BaseDataRoutes.Rows(r, session, kind == "EvtanixSale" ? "evtanixErpSettings" : "lorveviaErpSettings").FirstOrDefault();
+                if (setting == null)
+                {
+                    throw new ApiException(0, "ERP门店信息未配置");
+                }
+                foreach (var line in lines)
+                {
+                    var standard = Standard(r, line.Long("ProductStandardId"));
+                    var stock = StockRow(r, session, session.Long("StoreId"), setting.Long("WhsTypeId"), line.Long("ProductStandardId"), true);
+                    stock["Qty"] = stock.Dec("Qty") - line.Dec("Qty") * (standard.Dec("StandardRelation") > 0 ? standard.Dec("StandardRelation") : 1);
                 }
             }
             var bills = r.Store.Table("erpFamilyBills");
