@@ -27,9 +27,25 @@ namespace ZalneVio.ErpPlugin
         public LorveviaSaleBillControl()
         {
             billType = ErpBillTypeEnum.XSD;
+            // As on the default sale bill, prices show (and may be changed) only with wholesale-price permission.
+            this._showWeightFormPrice = CommonBasicData.UserInfo.IsVisibleWholePrice;
+            this._showWeightFormPriceString = "***";
             this.cirTop.TextContent = "销售出库单";
             this.btnPost.Click += Button_ShortcutsButtonClick;
             this.btnDraft.Click += Button_ShortcutsButtonClick;
+            this.btnDynamic.Click += BtnDynamic_Click;
+        }
+
+        /// <summary>
+        /// 更多：the sale bill's functions (MoreButtonForm), run through the same dispatcher as the keys
+        /// </summary>
+        private void BtnDynamic_Click(object sender, EventArgs e)
+        {
+            MoreButtonForm form = new MoreButtonForm();
+            form.ModelType = ModelTypeEnum.CalmebexSaleBill;
+            if (form.ShowDialog() != DialogResult.OK)
+                return;
+            ExecuteKeyboardsMethod(form.ClickKeyboardShortcut);
         }
 
         /// <summary>
@@ -130,6 +146,87 @@ namespace ZalneVio.ErpPlugin
             _customer = null;
             _billRemark = string.Empty;
             this.cirTop.TextContent = "销售出库单";
+        }
+
+        /// <summary>
+        /// 商品赠送
+        /// </summary>
+        [KeyboardMethod("ZalneVio.ErpPlugin.ErpPageUI.KeyboardErpLargess")]
+        private void KeyboardLargess()
+        {
+            ProductGift();
+        }
+
+        /// <summary>
+        /// 商品折扣
+        /// </summary>
+        [KeyboardMethod("ZalneVio.ErpPlugin.ErpPageUI.KeyboardErpProductDiscount")]
+        private void KeyboardProductDiscount()
+        {
+            ProductDiscount();
+        }
+
+        /// <summary>
+        /// 整单优惠
+        /// </summary>
+        [KeyboardMethod("ZalneVio.ErpPlugin.ErpPageUI.KeyboardErpOrderDiscount")]
+        private void KeyboardOrderDiscount()
+        {
+            OrderDiscount();
+        }
+
+        /// <summary>
+        /// 商品改价
+        /// </summary>
+        [KeyboardMethod("ZalneVio.ErpPlugin.ErpPageUI.KeyboardErpUpdatePrice")]
+        private void KeyboardUpdatePrice()
+        {
+            UpdateProductPrice();
+        }
+
+        /// <summary>
+        /// 修改数量
+        /// </summary>
+        [KeyboardMethod("ZalneVio.ErpPlugin.ErpPageUI.KeyboardErpUpdateQty")]
+        private void KeyboardOrderUpdateQty()
+        {
+            UpdateProductQty();
+        }
+
+        /// <summary>
+        /// 删除商品
+        /// </summary>
+        [KeyboardMethod("ZalneVio.ErpPlugin.ErpPageUI.KeyboardErpProductDelete")]
+        private void KeyboardOrderProductDelete()
+        {
+            ProductDelete();
+        }
+
+        /// <summary>
+        /// 整单取消
+        /// </summary>
+        [KeyboardMethod("ZalneVio.ErpPlugin.ErpPageUI.KeyboardErpAllCancel")]
+        private void KeyboardAllCancel()
+        {
+            ClearShoppingCart();
+        }
+
+        /// <summary>
+        /// 整单备注
+        /// </summary>
+        [KeyboardMethod("ZalneVio.ErpPlugin.ErpPageUI.KeyboardErpBillRemark")]
+        private void KeyboardBillRemark()
+        {
+            BillRemark();
+        }
+
+        /// <summary>
+        /// 单品备注
+        /// </summary>
+        [KeyboardMethod("ZalneVio.ErpPlugin.ErpPageUI.KeyboardErpProductRemark")]
+        private void KeyboardProductRemark()
+        {
+            ProductRemark();
         }
 
         [KeyboardMethod("ZalneVio.ErpPlugin.ErpPageUI.KeyboardOrderDraft")]

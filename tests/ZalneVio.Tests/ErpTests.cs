@@ -140,11 +140,20 @@ namespace ZalneVio.Tests
             CommonLocationConfigs.Theme = ThemeManager.GetTheme(CommonBasicData.AppConfig.CashierType);
             CommonLocationConfigs.MainScreenSize = Screen.PrimaryScreen.Bounds.Size;
             BaseDataHandle.LocationConfigDataHandle();
+            Bind("0001");
+        }
 
+        /// <summary>
+        /// BindForm's binding to a store of the demo tenant (the POS info, its ERP type included, is
+        /// the server's answer), the base data download, the server settings and admin's sign-in.
+        /// Runs on the UI thread.
+        /// </summary>
+        public void Bind(string storeCode)
+        {
             var pos = IocService.NetworkRequestAsync<IStorePosAPI, PosInfoEntity>(NetworkRequestEnum.BindPOS, new BindPosRequest
             {
                 TenancyName = "demo",
-                StoreCode = "0001",
+                StoreCode = storeCode,
                 MachineName = "erp-test",
                 MachineMac = Guid.NewGuid().ToString().ToUpper()
             }).Result;
@@ -894,6 +903,160 @@ namespace ZalneVio.Tests
             finally
             {
                 ClosePage(page);
+            }
+        }
+
+        /// <summary>
+        /// Answers the dialogs of a sale bill's line keys: 更多 picks the button of the key named in
+        /// <paramref name="key"/>[0], the discount takes 80%, the tax rate the text in
+        /// <paramref name="taxRate"/>[0] (¥N: a tax-inclusive price of N), the line remark 轻放;
+        /// pickers take their first row.
+        /// </summary>
+        private static Func<Form, bool> LineKeyDialogs(string[] key, string[] taxRate)
+        {
+            return form =>
+            {
+                if (form is MoreButtonForm more)
+                {
+                    var button = ErpStandIn.Field<Control>(more, "cirContent").Controls.OfType<ShortcutsButton>().First(b => b.ShortcutsKeyId.EndsWith("Keyboard" + key[0]));
+                    ErpStandIn.Call(more, "SControl_Click", button, EventArgs.Empty);
+                    return true;
+                }
+                var input = form is InputDiscountForm ? "80" : form is InputErpTaxRateForm ? taxRate[0] : form is RemarkForm ? "轻放" : null;
+                if (input == null) return PickFirst(form);
+                if (input.StartsWith("¥"))
+                {
+                    // F2: the tax-inclusive unit price instead of the rate.
+                    ErpStandIn.Call(form, "Window_KeyDown", null, new KeyEventArgs(Keys.F2));
+                    input = input.Substring(1);
+                }
+                ErpStandIn.Field<Control>(form, form is RemarkForm ? "txtRemark" : "txtInput").Text = input;
+                ErpStandIn.Call(form, "BtnOk_Click", null, EventArgs.Empty);
+                return true;
+            };
+        }
+
+        /// <summary>Selects a cart line as a click on its card does.</summary>
+        private void SelectLine(Control screen, object line)
+        {
+            _erp.Ui(() =>
+            {
+                var cart = ErpStandIn.Field<ShoppingCartProductListControl>(screen, "panelShoppingCart");
+                cart.CurrentSelectControl = cart.Controls.OfType<CommonPanel>().First(c => c.Tag == line);
+            });
+        }
+
+        /// <summary>
+        /// The LorveVia (store 0005, ErpType 21) and EvtaNix (0006, ErpType 25) sale bills, on a till
+        /// bound to that store: the line keys of 更多 (gift, discount, EvtaNix's tax rate, remark) and
+        /// 删除商品 change the lines the bill sends, the store's own customer is picked, and posting
+        /// takes the goods out of the stock 库存查询 lists. (These types offer no bill list.)
+        /// </summary>
+        [Theory]
+        [InlineData("0005", ErpTypeEnum.LorveVia)]
+        [InlineData("0006", ErpTypeEnum.EvtaNix)]
+        public void FamilySaleBill_WithLineKeys_IsPostedAndTakesTheStock(string storeCode, int erpType)
+        {
+            _erp.Ui(() => _erp.Bind(storeCode));
+            var page = OpenPage();
+            var key = new string[1];
+            _erp.DialogHandler = LineKeyDialogs(key, new[] { "13" });
+            try
+            {
+                Assert.Equal(erpType, CommonBasicData.PosBindInfo.ErpType);
+                Click(Find(page, "CalmebexSaleBill"));
+                var sale = Screen<BaseCalmebexBusinessControl>(page);
+                Assert.IsType(erpType == ErpTypeEnum.LorveVia ? typeof(LorveviaSaleBillControl) : typeof(EvtanixSaleBillControl), sale);
+                foreach (var code in new[] { "6900000000014", "6900000000021", "6900000000038" })
+                {
+                    Scan(sale, code);
+                }
+                var lines = Cart(sale).Cast<ShoppingCartProduct4VELNOLIAWholeEntity>().ToList();
+                var cola = lines.Single(l => l.ProductName == "可口可乐330ml");
+                var water = lines.Single(l => l.ProductName == "矿泉水550ml");
+                SelectLine(sale, cola);
+                key[0] = "ErpLargess";
+                Click(ErpStandIn.Field<Control>(sale, "btnDynamic"));
+                SelectLine(sale, water);
+                foreach (var name in erpType == ErpTypeEnum.EvtaNix ? new[] { "ErpProductDiscount", "ErpProductTaxRate", "ErpProductRemark" } : new[] { "ErpProductDiscount", "ErpProductRemark" })
+                {
+                    key[0] = name;
+                    Click(ErpStandIn.Field<Control>(sale, "btnDynamic"));
+                }
+                SelectLine(sale, lines.Single(l => l.ProductName == "全麦面包"));
+                Click(ErpStandIn.Field<Control>(sale, "btnProductDelete"));
+                Assert.Equal(2, Cart(sale).Count);
+
+                // What the bill sends for these lines (the customer is asked for here).
+                var bill = _erp.Ui(() => ErpStandIn.Call(sale, "CreateSaleBill", false));
+                if (bill is EvtanixSaleBillRequest evtanix)
+                {
+                    Assert.Equal("EvtaNix客户", evtanix.CustomerFullName);
+                    Assert.True(evtanix.BillSerial.Single(l => l.ProductName == cola.ProductName).IsGift);
+                    var line = evtanix.BillSerial.Single(l => l.ProductName == water.ProductName);
+                    Assert.Equal((water.BuyingPrice * 0.8m).Total(), line.FinalTotal);
+                    Assert.Equal(13m, line.Tax);
+                    Assert.Equal("轻放", line.Remark);
+                }
+                else
+                {
+                    var lorvevia = (LorveviaSaleBillRequest)bill;
+                    Assert.Equal("LorveVia客户", lorvevia.CompanyName);
+                    Assert.True(lorvevia.BillSerial.Single(l => l.ProductName == cola.ProductName).IsGift);
+                    var line = lorvevia.BillSerial.Single(l => l.ProductName == water.ProductName);
+                    Assert.Equal(water.BuyingPrice * 0.8m, line.Price);
+                    Assert.Equal("轻放", line.Remark);
+                }
+
+                _erp.Messages.Clear();
+                Click(ErpStandIn.Field<Control>(sale, "btnPost"));
+                _erp.Pump(1000);
+                Assert.Empty(Cart(sale));
+                Assert.DoesNotContain(_erp.Messages, m => m.StartsWith("EXCEPTION"));
+
+                _erp.Ui(() => sale.ExitBusiness());
+                Click(Find(page, "RepertoryQuery"));
+                var stock = Rows<ProductStockResponse>(Screen<RepertoryQueryControl>(page));
+                Assert.Equal(29m, stock.Single(s => s.ProductName == cola.ProductName).StockQty);
+                Assert.Equal(29m, stock.Single(s => s.ProductName == water.ProductName).StockQty);
+            }
+            finally
+            {
+                _erp.DialogHandler = null;
+                ClosePage(page);
+                _erp.Ui(() => _erp.Bind("0001"));
+            }
+        }
+
+        /// <summary>
+        /// A family sale bill is refused by its own checks before anything is sent: no goods, then a
+        /// customer picker closed without a choice.
+        /// </summary>
+        [Fact]
+        public void FamilySaleBill_WithoutGoodsOrCustomer_IsRefused()
+        {
+            _erp.Ui(() => _erp.Bind("0005"));
+            var page = OpenPage();
+            try
+            {
+                Click(Find(page, "CalmebexSaleBill"));
+                var sale = Screen<LorveviaSaleBillControl>(page);
+                var requests = _erp.RequestCount;
+                Click(ErpStandIn.Field<Control>(sale, "btnPost"));
+                Assert.Contains("请添加商品", _erp.Ui(ShownTips));
+                Assert.Equal(requests, _erp.RequestCount);
+
+                Scan(sale, "6900000000014");
+                _erp.DialogHandler = form => form is SelectLorveviaCustomerForm && (form.DialogResult = DialogResult.Cancel) == DialogResult.Cancel;
+                Click(ErpStandIn.Field<Control>(sale, "btnPost"));
+                Assert.Contains("请选择客户", _erp.Ui(ShownTips));
+                Assert.Single(Cart(sale));
+            }
+            finally
+            {
+                _erp.DialogHandler = null;
+                ClosePage(page);
+                _erp.Ui(() => _erp.Bind("0001"));
             }
         }
 
