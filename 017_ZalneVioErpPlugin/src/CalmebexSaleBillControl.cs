@@ -1269,6 +1269,40 @@ namespace ZalneVio.ErpPlugin
         }
 
         /// <summary>
+        /// 商品税率功能快捷键（更多 → 税率）：the line's Tax, shown in the cart as 税率; the bill's
+        /// request has no field for it.
+        /// </summary>
+        [KeyboardMethod("ZalneVio.ErpPlugin.ErpPageUI.KeyboardErpProductTaxRate")]
+        private void KeyboardProductTaxRate()
+        {
+            this.ExecuteShortcutKeysFunction(() =>
+            {
+                var pDetail = this.panelShoppingCart.CurrentSelectData as ShoppingCartProduct4VELNOLIAWholeEntity;
+                if (pDetail == null)
+                {
+                    MessageBoxEx.ShowComonTipDisposedHideTip(this, "无效的操作");
+                    return;
+                }
+                InputErpTaxRateForm taxRateForm = new InputErpTaxRateForm();
+                taxRateForm.FormTitle = "商品税率";
+                taxRateForm.FinalPrice = pDetail.FinalPrice;
+                taxRateForm.Qty = pDetail.Qty;
+                taxRateForm.OriginalTaxRate = pDetail.Tax > 0 ? pDetail.Tax : (decimal?)null;
+                if (taxRateForm.ShowDialog() != DialogResult.OK)
+                    return;
+                if (taxRateForm.TaxRate < 0)
+                {
+                    MessageBoxEx.ShowMessage("税率必须大于0", "");
+                    return;
+                }
+                pDetail.Tax = taxRateForm.TaxRate;
+                LogLibrary.InfoLoggerWrite(CommonBasicData.UserInfo.UserName + "对商品进行税率", $"名称：{pDetail.ProductName},税率：{pDetail.Tax:0.##}%,操作时间：{CommonBasicData.AppDateTime}");
+                this.panelShoppingCart.OnShoppingCartChanged();
+                this.panelShoppingCart.RefreshControlLayout();
+            });
+        }
+
+        /// <summary>
         /// 单据折扣功能快捷键
         /// </summary>
         [KeyboardMethod("ZalneVio.ErpPlugin.ErpPageUI.KeyboardErpOrderDiscount")]

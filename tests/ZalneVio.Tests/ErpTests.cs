@@ -1029,6 +1029,42 @@ namespace ZalneVio.Tests
         }
 
         /// <summary>
+        /// 更多 → 税率 on the default sale bill sets the selected line's rate, which the cart shows as
+        /// 税率; a tax-inclusive price below the line's price gives a negative rate, refused.
+        /// </summary>
+        [Fact]
+        public void SaleBill_MoreTaxRate_SetsTheLinesRate_AndRefusesANegativeOne()
+        {
+            var page = OpenPage();
+            var taxRate = new string[1];
+            _erp.DialogHandler = LineKeyDialogs(new[] { "ErpProductTaxRate" }, taxRate);
+            try
+            {
+                Click(Find(page, "CalmebexSaleBill"));
+                var sale = Screen<CalmebexSaleBillControl>(page);
+                Scan(sale, "6900000000014");
+                var line = (ShoppingCartProduct4VELNOLIAWholeEntity)Assert.Single(Cart(sale));
+
+                _erp.Messages.Clear();
+                taxRate[0] = "¥0.5";
+                Click(ErpStandIn.Field<Control>(sale, "btnDynamic"));
+                Assert.Contains("税率必须大于0|", _erp.Messages);
+                Assert.Equal(0m, line.Tax);
+
+                taxRate[0] = "13";
+                Click(ErpStandIn.Field<Control>(sale, "btnDynamic"));
+                Assert.Equal(13m, line.Tax);
+                var card = _erp.Ui(() => ErpStandIn.Field<Control>(sale, "panelShoppingCart").Controls.OfType<Product2ShoppingCartControl>().First(c => c.Tag == line));
+                Assert.Contains("税率：13%", (List<string>)_erp.Ui(() => ErpStandIn.Call(card, "GetExtraRows", line)));
+            }
+            finally
+            {
+                _erp.DialogHandler = null;
+                ClosePage(page);
+            }
+        }
+
+        /// <summary>
         /// A family sale bill is refused by its own checks before anything is sent: no goods, then a
         /// customer picker closed without a choice.
         /// </summary>
