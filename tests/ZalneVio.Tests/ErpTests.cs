@@ -27,8 +27,9 @@ namespace ZalneVio.Tests
     /// start does after CheckServerState; then the page's own screens are driven the way their
     /// buttons are. The local database, the machine id and the print output go to temp folders.
     /// </summary>
-    public sealed class ErpStandIn : IDisposable
+    public class ErpStandIn : IDisposable
     {
+        private readonly string _storeCode;
         private readonly Process _server;
         private readonly string _temp;
         private readonly string _backup;
@@ -69,8 +70,14 @@ namespace ZalneVio.Tests
             return File.Exists(file) ? Assembly.LoadFrom(file) : null;
         }
 
-        public ErpStandIn()
+        public ErpStandIn() : this("0001")
         {
+        }
+
+        /// <summary>The same start bound to another store of the demo tenant.</summary>
+        protected ErpStandIn(string storeCode)
+        {
+            _storeCode = storeCode;
             AppDomain.CurrentDomain.AssemblyResolve += ResolvePlugin;
             try
             {
@@ -144,7 +151,7 @@ namespace ZalneVio.Tests
             var pos = IocService.NetworkRequestAsync<IStorePosAPI, PosInfoEntity>(NetworkRequestEnum.BindPOS, new BindPosRequest
             {
                 TenancyName = "demo",
-                StoreCode = "0001",
+                StoreCode = _storeCode,
                 MachineName = "erp-test",
                 MachineMac = Guid.NewGuid().ToString().ToUpper()
             }).Result;
@@ -319,19 +326,19 @@ namespace ZalneVio.Tests
     }
 
     /// <summary>
-    /// The jobs of the ERP page for the family the seeded ErpType (1, the default ERP) selects.
+    /// The steps the ERP page tests take on the page their fixture's binding opens.
     /// </summary>
-    public class ErpTests : IClassFixture<ErpStandIn>
+    public abstract class ErpPageTests
     {
-        private readonly ErpStandIn _erp;
+        protected readonly ErpStandIn _erp;
 
-        public ErpTests(ErpStandIn erp)
+        protected ErpPageTests(ErpStandIn erp)
         {
             _erp = erp;
         }
 
         /// <summary>The ERP page as MainWindow hosts it, switched to (buttons built, ERP settings read).</summary>
-        private Control OpenPage()
+        protected Control OpenPage()
         {
             return _erp.Ui(() =>
             {
@@ -344,32 +351,32 @@ namespace ZalneVio.Tests
             });
         }
 
-        private void ClosePage(Control page)
+        protected void ClosePage(Control page)
         {
             _erp.Ui(() => page.FindForm()?.Close());
         }
 
         /// <summary>Clicks a control the way the user does (its Click handlers run).</summary>
-        private void Click(Control control)
+        protected void Click(Control control)
         {
             _erp.Ui(() => ErpStandIn.Call(control, "OnClick", EventArgs.Empty));
             _erp.Pump(300);
         }
 
-        private static Control Find(Control root, string name)
+        protected static Control Find(Control root, string name)
         {
             return root.Controls.Find(name, true).FirstOrDefault();
         }
 
         /// <summary>The screen the page shows after a button.</summary>
-        private T Screen<T>(Control page) where T : class
+        protected T Screen<T>(Control page) where T : class
         {
             _erp.Pump(500);
             return ((ErpPageUI)page)._currentBusinessControl as T;
         }
 
         /// <summary>Types a bar code or product code in the search box and presses Enter.</summary>
-        private void Scan(Control screen, string code)
+        protected void Scan(Control screen, string code)
         {
             _erp.Ui(() =>
             {
@@ -381,19 +388,19 @@ namespace ZalneVio.Tests
         }
 
         /// <summary>The cart lines of a document screen (BaseShowShoppingCartProductEntity).</summary>
-        private List<object> Cart(Control screen)
+        protected List<object> Cart(Control screen)
         {
             return _erp.Ui(() => ErpStandIn.Field<ShoppingCartProductListControl>(screen, "panelShoppingCart").Datas.Cast<object>().ToList());
         }
 
         /// <summary>Rows of a list screen's grid: the Tag of each row.</summary>
-        private List<T> Rows<T>(Control list) where T : class
+        protected List<T> Rows<T>(Control list) where T : class
         {
             return _erp.Ui(() => ErpStandIn.Field<DataGridViewEx>(list, "dataGrid").Rows.Cast<DataGridViewRow>().Select(r => r.Tag as T).Where(t => t != null).ToList());
         }
 
         /// <summary>Clicks a cell of a list screen's grid by column name.</summary>
-        private void ClickCell(Control list, int row, string column)
+        protected void ClickCell(Control list, int row, string column)
         {
             _erp.Ui(() =>
             {
@@ -408,7 +415,7 @@ namespace ZalneVio.Tests
         /// Clicks a list row's "查看" and reads the detail dialog the list opens: the text of each
         /// grid row (cells joined by |); the dialog is then closed.
         /// </summary>
-        private List<string> OpenDetail(Control list, int row)
+        protected List<string> OpenDetail(Control list, int row)
         {
             List<string> lines = null;
             _erp.DialogHandler = form =>
@@ -429,6 +436,40 @@ namespace ZalneVio.Tests
                 _erp.DialogHandler = null;
             }
             return lines;
+        }
+
+        /// <summary>
+        /// Picks the first row of a pick-one dialog (customer, supplier, warehouse...) and confirms.
+        /// </summary>
+        protected static bool PickFirst(Form form)
+        {
+            if (!(form is BaseOrderConditionsForm picker)) return false;
+            if (picker.Result == null) return false;
+            picker.DialogResult = DialogResult.OK;
+            return true;
+        }
+
+        /// <summary>
+        /// The texts of the tips (MessageBoxEx.ShowComonTipDisposedHideTip) on screen now: Mono keeps
+        /// each tip in a ToolTipWindow among the open native windows.
+        /// </summary>
+        protected static List<string> ShownTips()
+        {
+            var windows = (System.Collections.Hashtable)typeof(NativeWindow).GetField("window_collection", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            return windows.Values.OfType<NativeWindow>()
+                .Select(w => w.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(w) as Control)
+                .Where(c => c != null && c.GetType().Name == "ToolTipWindow" && c.Visible)
+                .Select(c => c.Text).ToList();
+        }
+    }
+
+    /// <summary>
+    /// The jobs of the ERP page for the family the seeded ErpType (1, the default ERP) selects.
+    /// </summary>
+    public class ErpTests : ErpPageTests, IClassFixture<ErpStandIn>
+    {
+        public ErpTests(ErpStandIn erp) : base(erp)
+        {
         }
 
         [Fact]
@@ -587,17 +628,6 @@ namespace ZalneVio.Tests
             }
         }
 
-        /// <summary>
-        /// Picks the first row of a pick-one dialog (customer, supplier, warehouse...) and confirms.
-        /// </summary>
-        private static bool PickFirst(Form form)
-        {
-            if (!(form is BaseOrderConditionsForm picker)) return false;
-            if (picker.Result == null) return false;
-            picker.DialogResult = DialogResult.OK;
-            return true;
-        }
-
         [Fact]
         public void SaleBill_WithCustomerWarehouseAndPayment_IsPostedAndListed()
         {
@@ -704,67 +734,6 @@ namespace ZalneVio.Tests
             finally
             {
                 ClosePage(page);
-            }
-        }
-
-        /// <summary>
-        /// The VELLEZO family (ErpType 24) through the same page: a branch transfer out is created
-        /// from its list with a goods line and an in-warehouse, saved, and the list shows it.
-        /// </summary>
-        [Fact]
-        public void BranchTransferOut_OfTheVellezoFamily_IsSavedAndListed()
-        {
-            var erpType = CommonBasicData.PosBindInfo.ErpType;
-            CommonBasicData.PosBindInfo.ErpType = ErpTypeEnum.VELLEZO;
-            var page = OpenPage();
-            try
-            {
-                Assert.NotNull(CommonBasicData.VELLEZOStoreSettingInfo);
-                Click(Find(page, "BranchTransfersOutOrder"));
-                var list = Screen<VELLEZOBranchTransfersOutOrderControl>(page);
-                Assert.NotNull(list);
-                _erp.Ui(() => ErpStandIn.Call(list, "KeyboardErpAddOrder"));
-                _erp.Pump(800);
-                var outOrder = _erp.Ui(() => list.Parent.Controls.OfType<VELLEZOBranchTransfersOutOrder4DemandGoodsControl>().Single());
-
-                _erp.Ui(() =>
-                {
-                    var barCode = ErpStandIn.Field<InputSearchTextBox>(outOrder, "txtSearchBarCode");
-                    barCode.TextBoxText = "6900000000014";
-                    ErpStandIn.Call(outOrder, "ContentTextBox_KeyDown", barCode.ContentTextBox, new KeyEventArgs(Keys.Return));
-                });
-                _erp.Pump(300);
-                Assert.Single(Cart(outOrder));
-
-                _erp.DialogHandler = form =>
-                {
-                    if (!(form is SelectVELLEZOWarehousesForm warehouses)) return false;
-                    var grid = ErpStandIn.Field<DataGridViewEx>(warehouses, "dataGrid");
-                    var other = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Tag as VELLEZOWarehousesResponse).FirstOrDefault(w => w != null && w.WhsID != CommonBasicData.VELLEZOStoreSettingInfo.WhsID);
-                    if (other == null) return false;
-                    warehouses.Result = other;
-                    warehouses.DialogResult = DialogResult.OK;
-                    return true;
-                };
-                try
-                {
-                    Click(ErpStandIn.Field<Control>(outOrder, "btnDraft"));
-                    _erp.Pump(1000);
-                }
-                finally
-                {
-                    _erp.DialogHandler = null;
-                }
-                var bills = Rows<YLSSTypeBillOutSearchResponse>(list);
-                var bill = Assert.Single(bills);
-                Assert.StartsWith("StoreMoveOutBill-", bill.BillCode);
-            }
-            finally
-            {
-                ClosePage(page);
-                CommonBasicData.PosBindInfo.ErpType = erpType;
-                CommonBasicData.VELLEZOStoreSettingInfo = null;
-                CommonBasicData.VELLEZOCategoryList = null;
             }
         }
 
@@ -896,18 +865,232 @@ namespace ZalneVio.Tests
                 ClosePage(page);
             }
         }
+    }
+
+    /// <summary>The ERP page start bound to store 0004, whose own ERP type is 24 (VELLEZO).</summary>
+    public class VellezoErpStandIn : ErpStandIn
+    {
+        public VellezoErpStandIn() : base("0004")
+        {
+        }
+    }
+
+    /// <summary>
+    /// The jobs of the ERP page for the VELLEZO family, on a till bound to store 0004: the server
+    /// gives the binding ErpType 24, which picks the VELLEZO screens.
+    /// </summary>
+    public class ErpVellezoTests : ErpPageTests, IClassFixture<VellezoErpStandIn>
+    {
+        public ErpVellezoTests(VellezoErpStandIn erp) : base(erp)
+        {
+        }
+
+        /// <summary>Types a bar code in a VELLEZO screen's bar code box and presses Enter.</summary>
+        private void ScanGoods(Control screen, string barCode)
+        {
+            _erp.Ui(() =>
+            {
+                var search = ErpStandIn.Field<InputSearchTextBox>(screen, "txtSearchBarCode");
+                search.TextBoxText = barCode;
+                ErpStandIn.Call(screen, "ContentTextBox_KeyDown", search.ContentTextBox, new KeyEventArgs(Keys.Return));
+            });
+            _erp.Pump(200);
+        }
+
+        /// <summary>Stock of a product code in a warehouse, as the stocktaking screen reads it.</summary>
+        private static decimal Stock(string code, int whsId)
+        {
+            var goods = IocService.NetworkRequestAsync<IErpAPI, VELLEZOProductList4StockCheckResponse>(NetworkRequestEnum.GetObneniaGoodsUnits4StockCheck, 1, 10, code, string.Empty, whsId).Result;
+            return goods.Items.Single().StockQty;
+        }
+
+        /// <summary>What the printer stand-in printed from the given length of its file on.</summary>
+        private string PrintedSince(int length)
+        {
+            return File.Exists(_erp.PrintFile) ? File.ReadAllText(_erp.PrintFile).Substring(length) : string.Empty;
+        }
+
+        private int PrintedLength()
+        {
+            return File.Exists(_erp.PrintFile) ? File.ReadAllText(_erp.PrintFile).Length : 0;
+        }
+
+        /// <summary>Picks the warehouse of a code in a warehouse picker.</summary>
+        private static Func<Form, bool> PickWarehouse(string code)
+        {
+            return form =>
+            {
+                if (!(form is SelectVELLEZOWarehousesForm warehouses)) return false;
+                var grid = ErpStandIn.Field<DataGridViewEx>(warehouses, "dataGrid");
+                var found = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Tag as VELLEZOWarehousesResponse).FirstOrDefault(w => w != null && w.WhsCode == code);
+                if (found == null) return false;
+                warehouses.Result = found;
+                warehouses.DialogResult = DialogResult.OK;
+                return true;
+            };
+        }
 
         /// <summary>
-        /// The texts of the tips (MessageBoxEx.ShowComonTipDisposedHideTip) on screen now: Mono keeps
-        /// each tip in a ToolTipWindow among the open native windows.
+        /// The page's set-up on a till bound to 0004: the store's own ERP type picks the VELLEZO
+        /// buttons, the store setting and the goods categories come from the server.
         /// </summary>
-        private static List<string> ShownTips()
+        [Fact]
+        public void Page_OfAStoreWithTheVellezoType_OffersItsScreensWithItsSetting()
         {
-            var windows = (System.Collections.Hashtable)typeof(NativeWindow).GetField("window_collection", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-            return windows.Values.OfType<NativeWindow>()
-                .Select(w => w.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(w) as Control)
-                .Where(c => c != null && c.GetType().Name == "ToolTipWindow" && c.Visible)
-                .Select(c => c.Text).ToList();
+            var page = OpenPage();
+            try
+            {
+                Assert.Equal(ErpTypeEnum.VELLEZO, CommonBasicData.PosBindInfo.ErpType);
+                Assert.Equal("0401", CommonBasicData.VELLEZOStoreSettingInfo.WhsCode);
+                Assert.Contains(CommonBasicData.VELLEZOCategoryList, c => c.CategoryName == "饮料");
+                foreach (var name in new[] { "BuyOrder", "ProcurementOrder", "RefundOrder", "TransfersOrder", "StockTaking", "DemandGoodsOrder", "LoseOrder", "ProcurementOrderList", "DeliveryCheckOrder", "BranchTransfersInOrder", "BranchTransfersOutOrder", "BranchDemandGoodsOrder", "BranchDeliveryCheckOrder" })
+                {
+                    Assert.NotNull(Find(page, name));
+                }
+                Assert.Null(Find(page, "CalmebexSaleBill"));
+            }
+            finally
+            {
+                ClosePage(page);
+            }
+        }
+
+        /// <summary>
+        /// A buy order: goods scanned, paid by the first settlement account after the supplier is
+        /// picked, and posted (the cart is emptied once the server has kept it; a buy order has no
+        /// list and no print type of its own).
+        /// </summary>
+        [Fact]
+        public void BuyOrder_PaidWithASupplier_IsPosted()
+        {
+            var page = OpenPage();
+            try
+            {
+                var seen = new List<string>();
+                _erp.DialogHandler = form =>
+                {
+                    seen.Add(form.GetType().Name);
+                    if (PickFirst(form)) return true;
+                    if (!(form is VELLEZOPayMoneyForm pay)) return false;
+                    ErpStandIn.Call(pay, "PayMoneyOk_Click", null, EventArgs.Empty);
+                    ErpStandIn.Call(pay, "BtnPost_Click", null, EventArgs.Empty);
+                    return true;
+                };
+                try
+                {
+                    Click(Find(page, "BuyOrder"));
+                    var order = Screen<VELLEZOBuyOrderControl>(page);
+                    ScanGoods(order, "6900000000014");
+                    ScanGoods(order, "6900000000021");
+                    Assert.Equal(2, Cart(order).Count);
+                    Click(ErpStandIn.Field<Control>(order, "btnPayMoney"));
+                    _erp.Pump(1500);
+                    Assert.Empty(Cart(order));
+                }
+                finally
+                {
+                    _erp.DialogHandler = null;
+                }
+                Assert.Equal(new[] { "SelectVELLEZOInstitutionsForm", "VELLEZOPayMoneyForm" }, seen.Distinct().ToArray());
+            }
+            finally
+            {
+                ClosePage(page);
+            }
+        }
+
+        /// <summary>
+        /// A purchase in saved as a draft is listed, edited from the list (one line's quantity) and
+        /// posted there: the warehouse's stock goes up by the edited quantities, and the list of
+        /// posted bills opens it.
+        /// </summary>
+        [Fact]
+        public void ProcurementOrder_SavedEditedAndPostedFromItsList_PutsItsStockIn()
+        {
+            var page = OpenPage();
+            try
+            {
+                var cola = Stock("100001", 3);
+                var water = Stock("100002", 3);
+                var printed = PrintedLength();
+                _erp.DialogHandler = PickFirst;
+                try
+                {
+                    Click(Find(page, "ProcurementOrder"));
+                    var order = Screen<VELLEZOProcurementOrderControl>(page);
+                    ScanGoods(order, "6900000000014");
+                    ScanGoods(order, "6900000000021");
+                    Click(ErpStandIn.Field<Control>(order, "btnDraft"));
+                    _erp.Pump(1000);
+                    Assert.Empty(Cart(order));
+                    _erp.Ui(() => order.ExitBusiness());
+                }
+                finally
+                {
+                    _erp.DialogHandler = null;
+                }
+                Assert.Equal(cola, Stock("100001", 3));
+
+                Click(Find(page, "ProcurementOrderList"));
+                var list = Screen<VELLEZOProcurementOrderListControl>(page);
+                var draft = Assert.Single(Rows<BuyBillResponse>(list));
+                Assert.StartsWith("BuyBill-", draft.BillCode);
+                Assert.Equal("演示供应商", draft.DBName);
+                Assert.Equal(2, draft.Detail.Count);
+                Assert.Contains(draft.BillCode, PrintedSince(printed));
+
+                var edited = false;
+                _erp.DialogHandler = form =>
+                {
+                    if (!(form is VELLEZOBuyBillUpdateForm edit) || edited) return false;
+                    edited = true;
+                    var lines = ErpStandIn.Field<DataGridViewEx>(edit, "dataGrid").Rows.Cast<DataGridViewRow>().Select(r => (BuyBillDetailResponse)r.Tag);
+                    lines.Single(l => l.PName == "可口可乐330ml").MQty = 5;
+                    // Posted after the handler returns: the form then shows its message, which the watcher closes.
+                    edit.BeginInvoke(new Action(() => ErpStandIn.Call(edit, "BtnPost_Click", null, EventArgs.Empty)));
+                    return true;
+                };
+                try
+                {
+                    ClickCell(list, 0, "operation");
+                    _erp.Pump(1000);
+                }
+                finally
+                {
+                    _erp.DialogHandler = null;
+                }
+                Assert.Equal(cola + 5, Stock("100001", 3));
+                Assert.Equal(water + 1, Stock("100002", 3));
+                Assert.Empty(Rows<BuyBillResponse>(list));
+
+                _erp.Ui(() => ErpStandIn.Field<InputTitleComboBox>(list, "cmbState").ComboBox.SelectedIndex = 1);
+                Click(ErpStandIn.Field<Control>(list, "btnSearch"));
+                var posted = Assert.Single(Rows<BuyBillResponse>(list));
+                Assert.Equal(draft.BillCode, posted.BillCode);
+                List<string> lines = null;
+                _erp.DialogHandler = form =>
+                {
+                    if (!(form is VELLEZOBuyBillListDetailForm detail)) return false;
+                    lines = ErpStandIn.Field<DataGridViewEx>(detail, "dataGrid").Rows.Cast<DataGridViewRow>()
+                        .Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)))).ToList();
+                    form.Close();
+                    return true;
+                };
+                try
+                {
+                    ClickCell(list, 0, "operation");
+                }
+                finally
+                {
+                    _erp.DialogHandler = null;
+                }
+                Assert.Equal(2, lines.Count);
+                Assert.Contains(lines, l => l.Contains("|可口可乐330ml|") && l.Contains("|5|"));
+            }
+            finally
+            {
+                ClosePage(page);
+            }
         }
     }
 }

@@ -12,7 +12,8 @@ namespace ZalneVio.Stubs.PosServer.Routes
     /// (requisitions, purchase in/back, sales out/back, transfers, stocktaking, loss and overflow,
     /// delivery bills and their checks) with their lists, details and deletion, the checks before
     /// posting, the selectors (suppliers, customers, stores, warehouses, settlement modes, products,
-    /// stock), and the VELLEZO / EvtaNix / LorveVia calls of the other ERP families.
+    /// stock), and the EvtaNix / LorveVia calls of those ERP families (VELLEZO's are in
+    /// ErpRoutes.Vellezo.cs).
     /// Every document is kept in the table "erpBills" (kind, tenant, store) as posted, with the
     /// server's fields added (id, state, names, totals, product info); lists and details answer
     /// what was kept. Posting a stock document changes "erpStocks" (loss, sale, purchase back and
@@ -21,7 +22,7 @@ namespace ZalneVio.Stubs.PosServer.Routes
     /// Seed: erpSettings (the store's default warehouse), erpWarehouses, erpStocks, erpCompanies
     /// (suppliers and customers), erpPaymentWays, erpControls (price/stock/cost control settings).
     /// </summary>
-    public static class ErpRoutes
+    public static partial class ErpRoutes
     {
         private const string Erp = "/api/services/app/V1/Erp/";
         private const string ErpBill = "/api/services/app/ErpBill/";
@@ -113,29 +114,7 @@ namespace ZalneVio.Stubs.PosServer.Routes
             routes.Api(Erp + "Bill/BuyOrder/Browse/Get", r => new JObject { ["TotalCount"] = 0, ["Items"] = new JArray() });
             routes.Api(Erp + "Bill/SaleOrder/Browse/Get", r => new JObject { ["TotalCount"] = 0, ["Items"] = new JArray() });
 
-            // VELLEZO
-            routes.Api("/api/services/app/BaseInfo/GetStoreSettingByOBNENIA", VellezoStoreSetting);
-            routes.Api(ErpBasic + "GetGoodsCategoryList", VellezoCategories);
-            routes.Api(ErpBasic + "GetObneniaGoodsUnits", VellezoGoods);
-            routes.Api(ErpBasic + "GetObneniaGoodsUnits4StockCheck", VellezoGoods);
-            routes.Api(ErpBasic + "GetObneniaCompany", VellezoCompanies);
-            routes.Api(ErpBasic + "GetObneniaWhs", VellezoWarehouses);
-            routes.Api(ErpBasic + "GetObneniaSubject", r => Tenant(r, "erpPaymentWays").Select(p => new JObject { ["SubjectID"] = p.Long("Id"), ["SubjectCode"] = p.Str("Code"), ["SubjectName"] = p.Str("Name") }).ToList());
-            foreach (var insert in new[] { "BuyOrderInsert", "BuyBillInsert", "BuyBackBillInsert", "DeyApplyBillInsert", "CheckDeyBillInsert", "StockCheckInsert", "MoveBillInsert", "LoseBillInsert", "StoreMoveInBillInsert", "StoreMoveOutBillInsert", "StoreMoveDemandBillInsert", "StoreMoveBillChecked", "BillPost" })
-            {
-                var name = insert;
-                routes.Api(ErpBill + name, r => VellezoInsert(r, name));
-            }
-            routes.Api(ErpBill + "BuyBillList", r => VellezoList(r, "BuyBillInsert"));
-            routes.Api(ErpBill + "StoreMoveInBillSearch", r => VellezoList(r, "StoreMoveInBillInsert"));
-            routes.Api(ErpBill + "StoreMoveOutBillSearch", r => VellezoList(r, "StoreMoveOutBillInsert"));
-            routes.Api(ErpBill + "StoreMoveInBillCheckSearch", r => VellezoList(r, "StoreMoveOutBillInsert"));
-            routes.Api(ErpBill + "StoreDeyBillSearch", r => VellezoList(r, "DeyApplyBillInsert"));
-            routes.Api(ErpBill + "StoreMoveInBillGet", VellezoGet);
-            routes.Api(ErpBill + "StoreMoveOutBillGet", VellezoGet);
-            routes.Api(ErpBill + "StoreMoveBillCheckGet", VellezoGet);
-            routes.Api(ErpBill + "BuyBillQtyUpdateDeal", VellezoQtyUpdate);
-            routes.Api(ErpBill + "BillBatchDel", VellezoDelete);
+            RegisterVellezo(routes);
 
             // EvtaNix and LorveVia sales
             routes.Api("/api/services/app/ErpEvtanixCustomer/GetCustomerList", r => FamilyCustomers(r, true));
@@ -785,199 +764,6 @@ namespace ZalneVio.Stubs.PosServer.Routes
             }
             r.Store.Dirty = true;
             return "验收成功";
-        }
-
-        #endregion
-
-        #region VELLEZO
-
-        private static object VellezoStoreSetting(ApiRequest r)
-        {
-            var bind = Pos.BindOfQuery(r);
-            var setting = BaseDataRoutes.Rows(r, bind, "erpSettings").FirstOrDefault();
-            var store = r.Store.ById("stores", bind.Long("StoreId"));
-            if (setting == null)
-            {
-                return null;
-            }
-            return new JObject
-            {
-                ["BranchName"] = store.Str("Name"),
-                ["BranchCode"] = store.Str("Code"),
-                ["WhsID"] = setting.Long("WhsId"),
-                ["WhsCode"] = setting.Str("WhsCode"),
-                ["WhsName"] = setting.Str("WhsName"),
-                ["EmployeeCode"] = "001",
-                ["EmployeeName"] = "管理员",
-                ["CheckerCode"] = "001"
-            };
-        }
-
-        private static object VellezoCategories(ApiRequest r)
-        {
-            r.RequireSession();
-            return Tenant(r, "categories").Where(c => !c.Bool("IsDeleted") && !c.Bool("IsQuickCategory"))
-                .Select(c => new JObject { ["CategoryCode"] = c.Str("Code"), ["CategoryName"] = c.Str("Name") }).ToList();
-        }
-
-        /// <summary>
-        /// Goods units by goods code / bar code / category code, paged by PageNO and PageSize.
-        /// </summary>
-        private static object VellezoGoods(ApiRequest r)
-        {
-            var session = r.RequireSession();
-            var keyword = r.Q("keywords") ?? r.Q("GoodsCode") ?? r.Q("goodsCode");
-            var entry = r.Q("entryCode") ?? r.Q("EntryCode");
-            var category = r.Q("categoryCode") ?? r.Q("CategoryCode");
-            var items = new List<JObject>();
-            foreach (var product in Tenant(r, "products").Where(p => !p.Bool("IsDeleted") && !p.Bool("IsHide")))
-            {
-                var cat = r.Store.ById("categories", product.Long("ProductCategoryId"));
-                if (!string.IsNullOrEmpty(category) && (cat == null || cat.Str("Code") != category)) continue;
-                if (!Matches(keyword, product.Str("Code"), product.Str("Name"), product.Str("PyCode"))) continue;
-                foreach (var standard in r.Store.Table("standards").Where(s => s.Long("ProductId") == product.Long("Id")))
-                {
-                    var barCode = r.Store.Table("barcodes").FirstOrDefault(b => b.Long("BaseProductStandardId") == standard.Long("Id"));
-                    if (!string.IsNullOrEmpty(entry) && (barCode == null || barCode.Str("BarCode") != entry)) continue;
-                    var stock = StockRow(r, session, session.Long("StoreId"), 1, standard.Long("Id"), false);
-                    items.Add(new JObject
-                    {
-                        ["GoodsCode"] = product.Str("Code"),
-                        ["GoodsName"] = product.Str("Name"),
-                        ["UnitsCode"] = standard.Long("Id").ToString(),
-                        ["UnitName"] = standard.Str("StandardName"),
-                        ["BarCode"] = barCode == null ? null : barCode.Str("BarCode"),
-                        ["Rate"] = standard.Dec("StandardRelation") > 0 ? standard.Dec("StandardRelation") : 1,
-                        ["PreBuyPrice1"] = standard.Dec("BuyingPrice"),
-                        ["RetailPrice"] = standard.Dec("RetailPrice"),
-                        ["StockQty"] = stock == null ? 0 : stock.Dec("Qty"),
-                        ["IfUseGoodsNum"] = 0,
-                        ["GoodsNumbers"] = new JArray()
-                    });
-                }
-            }
-            int pageNo = (int)Math.Max(1, r.QLong("pageNo", r.QLong("PageNO", 1)));
-            int pageSize = (int)Math.Max(1, r.QLong("pageSize", r.QLong("PageSize", 20)));
-            return new JObject { ["TotalCount"] = items.Count, ["Items"] = new JArray(items.Skip((pageNo - 1) * pageSize).Take(pageSize)) };
-        }
-
-        private static object VellezoCompanies(ApiRequest r)
-        {
-            r.RequireSession();
-            var keyword = r.Q("SearchStr");
-            var items = Tenant(r, "erpCompanies").Where(c => c.Bool("IsSupplier") && Matches(keyword, c.Str("Code"), c.Str("Name"), c.Str("PyCode")))
-                .Select(c => new JObject { ["CompanyID"] = c.Long("Id"), ["CompanyCode"] = c.Str("Code"), ["CompanyName"] = c.Str("Name") }).ToList();
-            return VellezoPage(r, items);
-        }
-
-        private static object VellezoWarehouses(ApiRequest r)
-        {
-            var session = r.RequireSession();
-            var keyword = r.Q("SearchStr");
-            var items = Tenant(r, "erpWarehouses").Where(w => Matches(keyword, w.Str("Code"), w.Str("Name"), w.Str("PyCode")))
-                .Select(w => new JObject { ["WhsID"] = w.Long("Id"), ["WhsCode"] = w.Str("Code"), ["WhsName"] = w.Str("Name") }).ToList();
-            return VellezoPage(r, items);
-        }
-
-        private static JObject VellezoPage(ApiRequest r, List<JObject> items)
-        {
-            int pageNo = (int)Math.Max(1, r.QLong("PageNO", 1));
-            int pageSize = (int)Math.Max(1, r.QLong("PageSize", 20));
-            return new JObject { ["TotalCount"] = items.Count, ["Items"] = new JArray(items.Skip((pageNo - 1) * pageSize).Take(pageSize)) };
-        }
-
-        /// <summary>
-        /// A VELLEZO bill posted by name (the insert route): kept with a bill code of its own and
-        /// answered as VELLEZOResultResponse. A bill without goods lines is refused.
-        /// </summary>
-        private static object VellezoInsert(ApiRequest r, string name)
-        {
-            var session = r.RequireSession();
-            var bill = (JObject)r.JsonObject.DeepClone();
-            var lines = bill.Get("Detail") as JArray ?? bill.Get("BillSerial") as JArray ?? bill.Get("Details") as JArray;
-            if (name != "StoreMoveBillChecked" && name != "BillPost" && (lines == null || lines.Count == 0))
-            {
-                return new JObject { ["Result"] = false, ["Info"] = "单据没有商品", ["BillCode"] = null };
-            }
-            var bills = r.Store.Table("erpVellezoBills");
-            long id = r.Store.NextId("erpVellezoBills");
-            string code = string.Format("{0}-{1:yyyyMMdd}-{2:0000}", name.Replace("Insert", string.Empty), DateTime.Today, bills.Count(b => b.Str("Kind") == name) + 1);
-            bill["Id"] = id;
-            bill["BillNumberID"] = id;
-            bill["EName"] = bill.Str("EmployeeName");
-            bill["ECode"] = bill.Str("EmployeeCode");
-            bill["IfAudit"] = bill.Long("IsCheck") == 1 ? "1" : "0";
-            bill["Kind"] = name;
-            bill["TenantId"] = session.Long("TenantId");
-            bill["StoreId"] = session.Long("StoreId");
-            bill["BillCode"] = code;
-            bill["BillDate"] = bill.Str("BillDate") ?? JsonUtil.DateText(DateTime.Now);
-            bills.Add(bill);
-            r.Store.Dirty = true;
-            return new JObject { ["Result"] = true, ["Info"] = string.Empty, ["BillCode"] = code };
-        }
-
-        private static object VellezoList(ApiRequest r, string name)
-        {
-            var session = r.RequireSession();
-            var args = Args(r);
-            var code = First(args, "BillCode", "billCode");
-            var items = r.Store.Table("erpVellezoBills")
-                .Where(b => b.Long("TenantId") == session.Long("TenantId") && b.Long("StoreId") == session.Long("StoreId") && b.Str("Kind") == name)
-                .Where(b => string.IsNullOrWhiteSpace(code) || b.Str("BillCode").Contains(code))
-                .OrderByDescending(b => b.Long("Id"))
-                .Select(Shown).ToList();
-            long page = args.Long("PageNumber") != 0 ? args.Long("PageNumber") : args.Long("PageNO") != 0 ? args.Long("PageNO") : args.Long("PageIndex");
-            int pageNo = (int)Math.Max(1, page);
-            int pageSize = (int)Math.Max(1, args.Long("PageSize") != 0 ? args.Long("PageSize") : 20);
-            var rows = new JArray(items.Skip((pageNo - 1) * pageSize).Take(pageSize));
-            // Purchase lists read {TotalCount, Items}; the store bill searches {PageRowsCount, PageNumberCount, EntityList}.
-            return new JObject
-            {
-                ["TotalCount"] = items.Count,
-                ["Items"] = rows,
-                ["PageRowsCount"] = items.Count,
-                ["PageNumberCount"] = (items.Count + pageSize - 1) / pageSize,
-                ["EntityList"] = rows.DeepClone()
-            };
-        }
-
-        private static object VellezoGet(ApiRequest r)
-        {
-            var session = r.RequireSession();
-            long id = r.QLong("billNumberId", r.QLong("BillNumberId"));
-            var code = r.Q("billCode") ?? r.Q("BillCode");
-            var bill = r.Store.Table("erpVellezoBills").FirstOrDefault(b => b.Long("TenantId") == session.Long("TenantId") && (b.Long("Id") == id || (!string.IsNullOrEmpty(code) && b.Str("BillCode") == code)));
-            if (bill == null)
-            {
-                throw new ApiException(0, "单据不存在：" + (code ?? id.ToString()));
-            }
-            return Shown(bill);
-        }
-
-        private static object VellezoQtyUpdate(ApiRequest r)
-        {
-            var session = r.RequireSession();
-            var body = r.JsonObject;
-            var bill = r.Store.Table("erpVellezoBills").FirstOrDefault(b => b.Long("TenantId") == session.Long("TenantId") && b.Str("BillCode") == body.Str("BillCode"));
-            if (bill == null)
-            {
-                return false;
-            }
-            bill["Detail"] = body.Get("Detail") != null ? body.Get("Detail").DeepClone() : bill.Get("Detail");
-            r.Store.Dirty = true;
-            return true;
-        }
-
-        private static object VellezoDelete(ApiRequest r)
-        {
-            var session = r.RequireSession();
-            var body = r.JsonObject;
-            var codes = (body.Get("BillCodes") as JArray ?? new JArray()).Select(t => t.ToString()).ToList();
-            if (body.Str("BillCode") != null) codes.Add(body.Str("BillCode"));
-            int removed = r.Store.Table("erpVellezoBills").RemoveAll(b => b.Long("TenantId") == session.Long("TenantId") && codes.Contains(b.Str("BillCode")));
-            r.Store.Dirty = true;
-            return removed > 0;
         }
 
         #endregion
