@@ -1092,5 +1092,168 @@ namespace ZalneVio.Tests
                 ClosePage(page);
             }
         }
+
+        /// <summary>Clicks a column of a list's first (newest) row, as ClickCell does by name.</summary>
+        private void ClickFirstRow(Control list, int column)
+        {
+            _erp.Ui(() =>
+            {
+                var grid = ErpStandIn.Field<DataGridViewEx>(list, "dataGrid");
+                grid.CurrentCell = grid[column, 0];
+                ErpStandIn.Call(list, "DataGrid_CellClick", grid, new DataGridViewCellEventArgs(column, 0));
+            });
+            _erp.Pump(500);
+        }
+
+        /// <summary>
+        /// The documents that take a line of cola out of the store's warehouse when posted: a
+        /// purchase back to the supplier, a loss and a transfer to the store's back warehouse
+        /// (which gets it); each is printed with its code.
+        /// </summary>
+        [Theory]
+        [InlineData("RefundOrder", null, "BuyBackBill-")]
+        [InlineData("LoseOrder", null, "LoseBill-")]
+        [InlineData("TransfersOrder", "0402", "MoveBill-")]
+        public void StockOutDocument_Posted_TakesItsLineOutOfTheWarehouse(string screenButton, string inWarehouse, string code)
+        {
+            var page = OpenPage();
+            try
+            {
+                var cola = Stock("100001", 3);
+                var back = Stock("100001", 4);
+                var printed = PrintedLength();
+                _erp.DialogHandler = inWarehouse == null ? (Func<Form, bool>)PickFirst : PickWarehouse(inWarehouse);
+                try
+                {
+                    Click(Find(page, screenButton));
+                    var screen = Screen<VELLEZOProductModelControl>(page);
+                    ScanGoods(screen, "6900000000014");
+                    Assert.Single(Cart(screen));
+                    Click(ErpStandIn.Field<Control>(screen, "btnPost"));
+                    _erp.Pump(1000);
+                    Assert.Empty(Cart(screen));
+                }
+                finally
+                {
+                    _erp.DialogHandler = null;
+                }
+                Assert.Equal(cola - 1, Stock("100001", 3));
+                Assert.Equal(inWarehouse == null ? back : back + 1, Stock("100001", 4));
+                var text = PrintedSince(printed);
+                Assert.Contains(code, text);
+                Assert.Contains("可口可乐330ml", text);
+            }
+            finally
+            {
+                ClosePage(page);
+            }
+        }
+
+        /// <summary>
+        /// A stocktaking of cola counted twice (scanned twice) and water once sets the warehouse's
+        /// stock to the counts.
+        /// </summary>
+        [Fact]
+        public void StockTaking_OfTwoProducts_SetsTheWarehouseStockToTheCounts()
+        {
+            var page = OpenPage();
+            try
+            {
+                Click(Find(page, "StockTaking"));
+                var taking = Screen<VELLEZOStockTakingOrderControl>(page);
+                foreach (var barCode in new[] { "6900000000014", "6900000000014", "6900000000021" })
+                {
+                    ScanGoods(taking, barCode);
+                }
+                Assert.Equal(2, Rows<VELLEZOProduct4StockCheckResponse>(taking).Count);
+                Click(ErpStandIn.Field<Control>(taking, "btnSaveExit"));
+                _erp.Pump(1000);
+                Assert.Empty(Rows<VELLEZOProduct4StockCheckResponse>(taking));
+                Assert.Equal(2m, Stock("100001", 3));
+                Assert.Equal(1m, Stock("100002", 3));
+            }
+            finally
+            {
+                ClosePage(page);
+            }
+        }
+
+        /// <summary>
+        /// Demand goods from store 0001's warehouse: saved and printed, then accepted on the delivery
+        /// check, which moves the goods into the store's warehouse; a quantity beyond what was asked
+        /// is refused by the check form, and a finished demand is refused a second check.
+        /// </summary>
+        [Fact]
+        public void DemandGoods_SavedAndCheckedIn_MovesTheGoodsIntoTheStore()
+        {
+            var page = OpenPage();
+            try
+            {
+                var cola = Stock("100001", 3);
+                var sent = Stock("100001", 1);
+                var printed = PrintedLength();
+                _erp.DialogHandler = PickWarehouse("01");
+                try
+                {
+                    Click(Find(page, "DemandGoodsOrder"));
+                    var order = Screen<VELLEZODemandGoodsOrderControl>(page);
+                    ScanGoods(order, "6900000000014");
+                    ScanGoods(order, "6900000000014");
+                    ScanGoods(order, "6900000000021");
+                    Click(ErpStandIn.Field<Control>(order, "btnPost"));
+                    _erp.Pump(1000);
+                    Assert.Empty(Cart(order));
+                    _erp.Ui(() => order.ExitBusiness());
+                }
+                finally
+                {
+                    _erp.DialogHandler = null;
+                }
+                Assert.Contains("DeyApplyBill-", PrintedSince(printed));
+
+                Click(Find(page, "DeliveryCheckOrder"));
+                var list = Screen<VELLEZODeliveryCheckOrderControl>(page);
+                var demand = Rows<VELLEZODeliveryCheckOrderResponse>(list).First();
+                Assert.Equal(3m, demand.CheckQtyTotal);
+                Assert.Equal("门店仓", demand.KName);
+
+                var tips = new List<string>();
+                var checkedIn = false;
+                _erp.DialogHandler = form =>
+                {
+                    if (!(form is VELLEZODeliveryCheckForm check) || checkedIn) return false;
+                    checkedIn = true;
+                    var grid = ErpStandIn.Field<DataGridViewEx>(check, "dataGrid");
+                    var colaRow = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells[2].Value) == "可口可乐330ml");
+                    colaRow.Cells[7].Value = "3";
+                    ErpStandIn.Call(check, "BtnOk_Click", null, EventArgs.Empty);
+                    tips.AddRange(ShownTips());
+                    colaRow.Cells[7].Value = "2";
+                    check.BeginInvoke(new Action(() => ErpStandIn.Call(check, "BtnOk_Click", null, EventArgs.Empty)));
+                    return true;
+                };
+                try
+                {
+                    ClickFirstRow(list, 9);
+                    _erp.Pump(1000);
+                }
+                finally
+                {
+                    _erp.DialogHandler = null;
+                }
+                Assert.Contains("请输入正确验收数量", tips);
+                Assert.Equal(cola + 2, Stock("100001", 3));
+                Assert.Equal(sent - 2, Stock("100001", 1));
+                Assert.Equal(0m, Rows<VELLEZODeliveryCheckOrderResponse>(list).First().CheckQtyTotal);
+
+                _erp.Messages.Clear();
+                ClickFirstRow(list, 9);
+                Assert.Contains("配送验收单已完成，禁止重复验收|", _erp.Messages);
+            }
+            finally
+            {
+                ClosePage(page);
+            }
+        }
     }
 }
