@@ -1000,9 +1000,10 @@ namespace ZalneVio.Tests
         }
 
         /// <summary>
-        /// A purchase in saved as a draft is listed, edited from the list (one line's quantity) and
-        /// posted there: the warehouse's stock goes up by the edited quantities, and the list of
-        /// posted bills opens it.
+        /// Two purchases in saved as drafts from the list's add screen are listed when it goes back
+        /// to the list; one is deleted from the list, the other edited
+        /// there (one line's quantity) and posted: the warehouse's stock goes up by the edited
+        /// quantities, and the list of posted bills opens it.
         /// </summary>
         [Fact]
         public void ProcurementOrder_SavedEditedAndPostedFromItsList_PutsItsStockIn()
@@ -1016,13 +1017,17 @@ namespace ZalneVio.Tests
                 _erp.DialogHandler = PickFirst;
                 try
                 {
-                    Click(Find(page, "ProcurementOrder"));
+                    Click(Find(page, "ProcurementOrderList"));
+                    Click(ErpStandIn.Field<Control>(Screen<VELLEZOProcurementOrderListControl>(page), "btnAdd"));
                     var order = Screen<VELLEZOProcurementOrderControl>(page);
                     ScanGoods(order, "6900000000014");
                     ScanGoods(order, "6900000000021");
                     Click(ErpStandIn.Field<Control>(order, "btnDraft"));
                     _erp.Pump(1000);
                     Assert.Empty(Cart(order));
+                    ScanGoods(order, "6900000000038");
+                    Click(ErpStandIn.Field<Control>(order, "btnDraft"));
+                    _erp.Pump(1000);
                     _erp.Ui(() => order.ExitBusiness());
                 }
                 finally
@@ -1031,8 +1036,9 @@ namespace ZalneVio.Tests
                 }
                 Assert.Equal(cola, Stock("100001", 3));
 
-                Click(Find(page, "ProcurementOrderList"));
                 var list = Screen<VELLEZOProcurementOrderListControl>(page);
+                Assert.Equal(2, Rows<BuyBillResponse>(list).Count);
+                ClickCell(list, 0, "operation1");
                 var draft = Assert.Single(Rows<BuyBillResponse>(list));
                 Assert.StartsWith("BuyBill-", draft.BillCode);
                 Assert.Equal("演示供应商", draft.DBName);
@@ -1249,6 +1255,232 @@ namespace ZalneVio.Tests
                 _erp.Messages.Clear();
                 ClickFirstRow(list, 9);
                 Assert.Contains("配送验收单已完成，禁止重复验收|", _erp.Messages);
+            }
+            finally
+            {
+                ClosePage(page);
+            }
+        }
+
+        /// <summary>
+        /// A store transfer out to store 0001's warehouse: saved from its list's add screen, listed,
+        /// opened, and posted from the list, which takes the goods out of the store (the store
+        /// transfers have no print type: their print jobs print nothing).
+        /// </summary>
+        [Fact]
+        public void BranchTransferOut_SavedListedOpenedAndPosted_LeavesTheStore()
+        {
+            var page = OpenPage();
+            try
+            {
+                Click(Find(page, "BranchTransfersOutOrder"));
+                var list = Screen<VELLEZOBranchTransfersOutOrderControl>(page);
+                _erp.Ui(() => ErpStandIn.Call(list, "KeyboardErpAddOrder"));
+                _erp.Pump(800);
+                var outOrder = _erp.Ui(() => list.Parent.Controls.OfType<VELLEZOBranchTransfersOutOrder4DemandGoodsControl>().Single());
+                ScanGoods(outOrder, "6900000000014");
+                Assert.Single(Cart(outOrder));
+                _erp.DialogHandler = PickWarehouse("01");
+                try
+                {
+                    Click(ErpStandIn.Field<Control>(outOrder, "btnDraft"));
+                    _erp.Pump(1000);
+                }
+                finally
+                {
+                    _erp.DialogHandler = null;
+                }
+                var bill = Assert.Single(Rows<YLSSTypeBillOutSearchResponse>(list));
+                Assert.StartsWith("StoreMoveOutBill-", bill.BillCode);
+                Assert.Equal("演示VELLEZO门店", bill.SName);
+
+                List<string> lines = null;
+                _erp.DialogHandler = form =>
+                {
+                    if (!(form is VELLEZOBranchTransfersOutOrderDetailForm detail)) return false;
+                    lines = ErpStandIn.Field<DataGridViewEx>(detail, "dataGrid").Rows.Cast<DataGridViewRow>()
+                        .Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)))).ToList();
+                    form.Close();
+                    return true;
+                };
+                try
+                {
+                    ClickFirstRow(list, 7);
+                }
+                finally
+                {
+                    _erp.DialogHandler = null;
+                }
+                Assert.Contains("可口可乐330ml", Assert.Single(lines));
+
+                var cola = Stock("100001", 3);
+                ClickFirstRow(list, 6);
+                _erp.Pump(500);
+                Assert.Equal(cola - 1, Stock("100001", 3));
+                Assert.Empty(Rows<YLSSTypeBillOutSearchResponse>(list));
+            }
+            finally
+            {
+                ClosePage(page);
+            }
+        }
+
+        /// <summary>
+        /// A store demand on store 0001's warehouse is saved; once that store has posted
+        /// the transfer out made from it, the store's delivery check lists it and checks it into the
+        /// store's warehouse.
+        /// </summary>
+        [Fact]
+        public void BranchDemand_SentByTheOtherStore_IsCheckedIntoTheStore()
+        {
+            var page = OpenPage();
+            try
+            {
+                _erp.DialogHandler = PickWarehouse("01");
+                try
+                {
+                    Click(Find(page, "BranchDemandGoodsOrder"));
+                    var demand = Screen<VELLEZOBranchDemandGoodsOrderControl>(page);
+                    ScanGoods(demand, "6900000000021");
+                    Click(ErpStandIn.Field<Control>(demand, "btnDraft"));
+                    _erp.Pump(1000);
+                    Assert.Empty(Cart(demand));
+                    _erp.Ui(() => demand.ExitBusiness());
+                }
+                finally
+                {
+                    _erp.DialogHandler = null;
+                }
+
+                // Store 0001 posts the transfer out the demand made, as its own till would.
+                var sent = Stock("100002", 1);
+                var outBills = IocService.NetworkRequestAsync<IErpAPI, YLSSTypeBillOutSearchItemResponse>(NetworkRequestEnum.StoreMoveOutBillSearch, new YLSSTypeBillSearchRequest { KCode = "01", PageSize = 20 }).Result;
+                var outBill = Assert.Single(outBills.EntityList);
+                Assert.Equal("VELLEZO门店仓", outBill.InKName);
+                IocService.NetworkRequestAsync<IErpAPI, VELLEZOResultResponse>(NetworkRequestEnum.BranchBillPost, new VELLEZOBranchBillPostRequest { BillType = 187, BillNumberId = outBill.BillNumberId }).Wait();
+                Assert.Equal(sent - 1, Stock("100002", 1));
+
+                var water = Stock("100002", 3);
+                Click(Find(page, "BranchDeliveryCheckOrder"));
+                var checks = Screen<VELLEZOBranchDeliveryCheckOrderControl>(page);
+                Assert.StartsWith("StoreMoveDemandBill-", outBill.BillCode);
+                Assert.Equal(outBill.BillCode, Assert.Single(Rows<YLSSTypeBillOutSearchResponse>(checks)).BillCode);
+                var accepted = false;
+                _erp.DialogHandler = form =>
+                {
+                    if (!(form is VELLEZOBranchDeliveryCheckForm check) || accepted) return false;
+                    accepted = true;
+                    check.BeginInvoke(new Action(() => ErpStandIn.Call(check, "BtnOk_Click", null, EventArgs.Empty)));
+                    return true;
+                };
+                try
+                {
+                    ClickFirstRow(checks, 6);
+                    _erp.Pump(1000);
+                }
+                finally
+                {
+                    _erp.DialogHandler = null;
+                }
+                Assert.True(accepted);
+                Assert.Equal(water + 1, Stock("100002", 3));
+                Assert.Empty(Rows<YLSSTypeBillOutSearchResponse>(checks));
+            }
+            finally
+            {
+                ClosePage(page);
+            }
+        }
+
+        /// <summary>
+        /// A store transfer in from store 0001's warehouse: saved from its list's add screen,
+        /// listed, and posted from its detail, which moves the goods into the store's warehouse.
+        /// </summary>
+        [Fact]
+        public void BranchTransferIn_SavedAndPostedFromItsDetail_MovesTheGoodsIn()
+        {
+            var page = OpenPage();
+            try
+            {
+                Click(Find(page, "BranchTransfersInOrder"));
+                var list = Screen<VELLEZOBranchTransfersInOrderControl>(page);
+                _erp.Ui(() => ErpStandIn.Call(list, "KeyboardErpAddOrder"));
+                _erp.Pump(800);
+                var inOrder = _erp.Ui(() => list.Parent.Controls.OfType<VELLEZOBranchTransfersInOrder4DemandGoodsControl>().Single());
+                ScanGoods(inOrder, "6900000000014");
+                _erp.DialogHandler = PickWarehouse("01");
+                try
+                {
+                    Click(ErpStandIn.Field<Control>(inOrder, "btnDraft"));
+                    _erp.Pump(1000);
+                }
+                finally
+                {
+                    _erp.DialogHandler = null;
+                }
+                var bill = Assert.Single(Rows<YLSSTypeBillInSearchResponse>(list));
+                Assert.StartsWith("StoreMoveInBill-", bill.BillCode);
+                Assert.Equal("门店仓", bill.KName);
+
+                var cola = Stock("100001", 3);
+                var sent = Stock("100001", 1);
+                var posted = false;
+                _erp.DialogHandler = form =>
+                {
+                    if (!(form is VELLEZOBranchTransfersInOrderDetailForm detail) || posted) return false;
+                    posted = true;
+                    detail.BeginInvoke(new Action(() => ErpStandIn.Call(detail, "BtnOk_Click", null, EventArgs.Empty)));
+                    return true;
+                };
+                try
+                {
+                    ClickFirstRow(list, 7);
+                    _erp.Pump(1000);
+                }
+                finally
+                {
+                    _erp.DialogHandler = null;
+                }
+                Assert.True(posted);
+                Assert.Equal(cola + 1, Stock("100001", 3));
+                Assert.Equal(sent - 1, Stock("100001", 1));
+                Assert.Empty(Rows<YLSSTypeBillInSearchResponse>(list));
+            }
+            finally
+            {
+                ClosePage(page);
+            }
+        }
+
+        /// <summary>
+        /// A document whose other warehouse is the store's own is refused by the screen, and its
+        /// line stays in the cart.
+        /// </summary>
+        [Theory]
+        [InlineData("TransfersOrder", "btnPost")]
+        [InlineData("DemandGoodsOrder", "btnPost")]
+        [InlineData("BranchDemandGoodsOrder", "btnDraft")]
+        public void Document_WithTheStoresOwnWarehouseAsTheOther_IsRefused(string screenButton, string saveButton)
+        {
+            var page = OpenPage();
+            try
+            {
+                Click(Find(page, screenButton));
+                var screen = Screen<VELLEZOProductModelControl>(page);
+                ScanGoods(screen, "6900000000014");
+                List<string> tips;
+                _erp.DialogHandler = PickWarehouse("0401");
+                try
+                {
+                    Click(ErpStandIn.Field<Control>(screen, saveButton));
+                    tips = _erp.Ui(ShownTips);
+                }
+                finally
+                {
+                    _erp.DialogHandler = null;
+                }
+                Assert.Contains("要货-发货仓库不能相同", tips);
+                Assert.Single(Cart(screen));
             }
             finally
             {
