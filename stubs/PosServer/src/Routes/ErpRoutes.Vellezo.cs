@@ -235,10 +235,13 @@ namespace ZalneVio.Stubs.PosServer.Routes
             {
                 bill["InWhs"] = VellezoWarehouse(r, session, body.Str(kind.InWhs)).Str("Code");
             }
+            // Line ids are unique among all documents: a check names the line it accepts by its id.
+            long detailId = r.Store.Table(VellezoTable).SelectMany(b => (b["Lines"] as JArray ?? new JArray()).OfType<JObject>())
+                .Select(l => l.Long("DetailId")).DefaultIfEmpty(0).Max();
             var lines = new JArray();
             foreach (var line in (body.Get(kind.Lines) as JArray ?? new JArray()).OfType<JObject>())
             {
-                lines.Add(VellezoLine(r, session, line, lines.Count + 1, kind.Counts));
+                lines.Add(VellezoLine(r, session, line, ++detailId, kind.Counts));
             }
             if (lines.Count == 0)
             {
@@ -263,7 +266,7 @@ namespace ZalneVio.Stubs.PosServer.Routes
         /// MUnitCode), its quantity in the basic unit (Qty, else MQty times the unit's rate) and in
         /// its unit, its price per basic unit (sent, else the unit's buying price) and total.
         /// </summary>
-        private static JObject VellezoLine(ApiRequest r, JObject session, JObject line, int detailId, bool mayBeZero)
+        private static JObject VellezoLine(ApiRequest r, JObject session, JObject line, long detailId, bool mayBeZero)
         {
             var code = line.Str("GoodsCode") ?? line.Str("PCode");
             var product = Tenant(r, "products").FirstOrDefault(p => p.Str("Code") == code);
@@ -644,8 +647,7 @@ namespace ZalneVio.Stubs.PosServer.Routes
             var moves = new List<KeyValuePair<JObject, decimal>>();
             foreach (var detail in (body.Get("Detail") as JArray ?? new JArray()).OfType<JObject>())
             {
-                var bill = demands.FirstOrDefault(b => b.Str("InWhs") == detail.Str("InKCode") && b.Str("OutWhs") == detail.Str("OutKCode")
-                    && ((JArray)b["Lines"]).OfType<JObject>().Any(l => l.Long("DetailId") == detail.Long("DeliveryId") && l.Str("GoodsCode") == detail.Str("PCode")));
+                var bill = demands.FirstOrDefault(b => ((JArray)b["Lines"]).OfType<JObject>().Any(l => l.Long("DetailId") == detail.Long("DeliveryId")));
                 if (bill == null || (demand != null && bill != demand))
                 {
                     return new JObject { ["Result"] = false, ["Info"] = "要货单明细不存在：" + detail.Str("PName") };
