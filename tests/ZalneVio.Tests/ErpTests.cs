@@ -885,34 +885,41 @@ namespace ZalneVio.Tests
         {
         }
 
-        /// <summary>Types a bar code in a VELLEZO screen's bar code box and presses Enter.</summary>
-        private void ScanGoods(Control screen, string barCode)
+        /// <summary>Runs steps with a handler for the dialogs they open.</summary>
+        private void WithDialogs(Func<Form, bool> handler, Action steps)
         {
-            _erp.Ui(() =>
+            _erp.DialogHandler = handler;
+            try { steps(); }
+            finally { _erp.DialogHandler = null; }
+        }
+
+        /// <summary>
+        /// Handles the first dialog of a type once, after the watcher's turn (the dialog may then
+        /// show message boxes of its own, which the watcher closes).
+        /// </summary>
+        private static Func<Form, bool> OnceLater<T>(Action<T> action) where T : Form
+        {
+            var done = false;
+            return form =>
             {
-                var search = ErpStandIn.Field<InputSearchTextBox>(screen, "txtSearchBarCode");
-                search.TextBoxText = barCode;
-                ErpStandIn.Call(screen, "ContentTextBox_KeyDown", search.ContentTextBox, new KeyEventArgs(Keys.Return));
-            });
-            _erp.Pump(200);
+                if (!(form is T dialog) || done) return false;
+                done = true;
+                dialog.BeginInvoke(new Action(() => action(dialog)));
+                return true;
+            };
         }
 
-        /// <summary>Stock of a product code in a warehouse, as the stocktaking screen reads it.</summary>
-        private static decimal Stock(string code, int whsId)
+        /// <summary>Reads the grid rows of a dialog of a type (cells joined by |) and closes it.</summary>
+        private static Func<Form, bool> ReadLines<T>(List<string> lines) where T : Form
         {
-            var goods = IocService.NetworkRequestAsync<IErpAPI, VELLEZOProductList4StockCheckResponse>(NetworkRequestEnum.GetObneniaGoodsUnits4StockCheck, 1, 10, code, string.Empty, whsId).Result;
-            return goods.Items.Single().StockQty;
-        }
-
-        /// <summary>What the printer stand-in printed from the given length of its file on.</summary>
-        private string PrintedSince(int length)
-        {
-            return File.Exists(_erp.PrintFile) ? File.ReadAllText(_erp.PrintFile).Substring(length) : string.Empty;
-        }
-
-        private int PrintedLength()
-        {
-            return File.Exists(_erp.PrintFile) ? File.ReadAllText(_erp.PrintFile).Length : 0;
+            return form =>
+            {
+                if (!(form is T)) return false;
+                lines.AddRange(ErpStandIn.Field<DataGridViewEx>(form, "dataGrid").Rows.Cast<DataGridViewRow>()
+                    .Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)))));
+                form.Close();
+                return true;
+            };
         }
 
         /// <summary>Picks the warehouse of a code in a warehouse picker.</summary>
@@ -922,12 +929,71 @@ namespace ZalneVio.Tests
             {
                 if (!(form is SelectVELLEZOWarehousesForm warehouses)) return false;
                 var grid = ErpStandIn.Field<DataGridViewEx>(warehouses, "dataGrid");
-                var found = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Tag as VELLEZOWarehousesResponse).FirstOrDefault(w => w != null && w.WhsCode == code);
-                if (found == null) return false;
-                warehouses.Result = found;
+                warehouses.Result = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Tag as VELLEZOWarehousesResponse).FirstOrDefault(w => w != null && w.WhsCode == code);
+                if (warehouses.Result == null) return false;
                 warehouses.DialogResult = DialogResult.OK;
                 return true;
             };
+        }
+
+        /// <summary>Types a bar code in a VELLEZO screen's bar code box and presses Enter.</summary>
+        private void ScanGoods(Control screen, params string[] barCodes)
+        {
+            foreach (var barCode in barCodes)
+            {
+                _erp.Ui(() =>
+                {
+                    var search = ErpStandIn.Field<InputSearchTextBox>(screen, "txtSearchBarCode");
+                    search.TextBoxText = barCode;
+                    ErpStandIn.Call(screen, "ContentTextBox_KeyDown", search.ContentTextBox, new KeyEventArgs(Keys.Return));
+                });
+                _erp.Pump(200);
+            }
+        }
+
+        /// <summary>Clicks a screen's button and waits for what it sends.</summary>
+        private void Press(Control screen, string button)
+        {
+            Click(ErpStandIn.Field<Control>(screen, button));
+            _erp.Pump(1000);
+        }
+
+        /// <summary>Clicks a column of a list's first (newest) row, as ClickCell does by name.</summary>
+        private void ClickFirstRow(Control list, int column)
+        {
+            _erp.Ui(() =>
+            {
+                var grid = ErpStandIn.Field<DataGridViewEx>(list, "dataGrid");
+                grid.CurrentCell = grid[column, 0];
+                ErpStandIn.Call(list, "DataGrid_CellClick", grid, new DataGridViewCellEventArgs(column, 0));
+            });
+            _erp.Pump(1000);
+        }
+
+        /// <summary>The add screen a store transfer list puts over itself.</summary>
+        private T AddFrom<T>(Control list) where T : Control
+        {
+            _erp.Ui(() => ErpStandIn.Call(list, "KeyboardErpAddOrder"));
+            _erp.Pump(800);
+            return _erp.Ui(() => list.Parent.Controls.OfType<T>().Single());
+        }
+
+        /// <summary>Stock of a product code in a warehouse, as the stocktaking screen reads it.</summary>
+        private static decimal Stock(string code, int whsId)
+        {
+            var goods = IocService.NetworkRequestAsync<IErpAPI, VELLEZOProductList4StockCheckResponse>(NetworkRequestEnum.GetObneniaGoodsUnits4StockCheck, 1, 10, code, string.Empty, whsId).Result;
+            return goods.Items.Single().StockQty;
+        }
+
+        private int PrintedLength()
+        {
+            return File.Exists(_erp.PrintFile) ? File.ReadAllText(_erp.PrintFile).Length : 0;
+        }
+
+        /// <summary>What the printer stand-in printed from the given length of its file on.</summary>
+        private string PrintedSince(int length)
+        {
+            return File.Exists(_erp.PrintFile) ? File.ReadAllText(_erp.PrintFile).Substring(length) : string.Empty;
         }
 
         /// <summary>
@@ -967,7 +1033,7 @@ namespace ZalneVio.Tests
             try
             {
                 var seen = new List<string>();
-                _erp.DialogHandler = form =>
+                WithDialogs(form =>
                 {
                     seen.Add(form.GetType().Name);
                     if (PickFirst(form)) return true;
@@ -975,22 +1041,15 @@ namespace ZalneVio.Tests
                     ErpStandIn.Call(pay, "PayMoneyOk_Click", null, EventArgs.Empty);
                     ErpStandIn.Call(pay, "BtnPost_Click", null, EventArgs.Empty);
                     return true;
-                };
-                try
+                }, () =>
                 {
                     Click(Find(page, "BuyOrder"));
                     var order = Screen<VELLEZOBuyOrderControl>(page);
-                    ScanGoods(order, "6900000000014");
-                    ScanGoods(order, "6900000000021");
+                    ScanGoods(order, "6900000000014", "6900000000021");
                     Assert.Equal(2, Cart(order).Count);
-                    Click(ErpStandIn.Field<Control>(order, "btnPayMoney"));
-                    _erp.Pump(1500);
+                    Press(order, "btnPayMoney");
                     Assert.Empty(Cart(order));
-                }
-                finally
-                {
-                    _erp.DialogHandler = null;
-                }
+                });
                 Assert.Equal(new[] { "SelectVELLEZOInstitutionsForm", "VELLEZOPayMoneyForm" }, seen.Distinct().ToArray());
             }
             finally
@@ -1001,9 +1060,9 @@ namespace ZalneVio.Tests
 
         /// <summary>
         /// Two purchases in saved as drafts from the list's add screen are listed when it goes back
-        /// to the list; one is deleted from the list, the other edited
-        /// there (one line's quantity) and posted: the warehouse's stock goes up by the edited
-        /// quantities, and the list of posted bills opens it.
+        /// to the list (and printed); one is deleted there, the other edited there (one line's
+        /// quantity) and posted: the warehouse's stock goes up by the edited quantities, and the
+        /// list of posted bills opens it.
         /// </summary>
         [Fact]
         public void ProcurementOrder_SavedEditedAndPostedFromItsList_PutsItsStockIn()
@@ -1014,26 +1073,18 @@ namespace ZalneVio.Tests
                 var cola = Stock("100001", 3);
                 var water = Stock("100002", 3);
                 var printed = PrintedLength();
-                _erp.DialogHandler = PickFirst;
-                try
+                WithDialogs(PickFirst, () =>
                 {
                     Click(Find(page, "ProcurementOrderList"));
                     Click(ErpStandIn.Field<Control>(Screen<VELLEZOProcurementOrderListControl>(page), "btnAdd"));
                     var order = Screen<VELLEZOProcurementOrderControl>(page);
-                    ScanGoods(order, "6900000000014");
-                    ScanGoods(order, "6900000000021");
-                    Click(ErpStandIn.Field<Control>(order, "btnDraft"));
-                    _erp.Pump(1000);
+                    ScanGoods(order, "6900000000014", "6900000000021");
+                    Press(order, "btnDraft");
                     Assert.Empty(Cart(order));
                     ScanGoods(order, "6900000000038");
-                    Click(ErpStandIn.Field<Control>(order, "btnDraft"));
-                    _erp.Pump(1000);
+                    Press(order, "btnDraft");
                     _erp.Ui(() => order.ExitBusiness());
-                }
-                finally
-                {
-                    _erp.DialogHandler = null;
-                }
+                });
                 Assert.Equal(cola, Stock("100001", 3));
 
                 var list = Screen<VELLEZOProcurementOrderListControl>(page);
@@ -1045,70 +1096,28 @@ namespace ZalneVio.Tests
                 Assert.Equal(2, draft.Detail.Count);
                 Assert.Contains(draft.BillCode, PrintedSince(printed));
 
-                var edited = false;
-                _erp.DialogHandler = form =>
+                WithDialogs(OnceLater<VELLEZOBuyBillUpdateForm>(edit =>
                 {
-                    if (!(form is VELLEZOBuyBillUpdateForm edit) || edited) return false;
-                    edited = true;
                     var lines = ErpStandIn.Field<DataGridViewEx>(edit, "dataGrid").Rows.Cast<DataGridViewRow>().Select(r => (BuyBillDetailResponse)r.Tag);
                     lines.Single(l => l.PName == "可口可乐330ml").MQty = 5;
-                    // Posted after the handler returns: the form then shows its message, which the watcher closes.
-                    edit.BeginInvoke(new Action(() => ErpStandIn.Call(edit, "BtnPost_Click", null, EventArgs.Empty)));
-                    return true;
-                };
-                try
-                {
-                    ClickCell(list, 0, "operation");
-                    _erp.Pump(1000);
-                }
-                finally
-                {
-                    _erp.DialogHandler = null;
-                }
+                    ErpStandIn.Call(edit, "BtnPost_Click", null, EventArgs.Empty);
+                }), () => ClickFirstRow(list, 7));
                 Assert.Equal(cola + 5, Stock("100001", 3));
                 Assert.Equal(water + 1, Stock("100002", 3));
                 Assert.Empty(Rows<BuyBillResponse>(list));
 
                 _erp.Ui(() => ErpStandIn.Field<InputTitleComboBox>(list, "cmbState").ComboBox.SelectedIndex = 1);
                 Click(ErpStandIn.Field<Control>(list, "btnSearch"));
-                var posted = Assert.Single(Rows<BuyBillResponse>(list));
-                Assert.Equal(draft.BillCode, posted.BillCode);
-                List<string> lines = null;
-                _erp.DialogHandler = form =>
-                {
-                    if (!(form is VELLEZOBuyBillListDetailForm detail)) return false;
-                    lines = ErpStandIn.Field<DataGridViewEx>(detail, "dataGrid").Rows.Cast<DataGridViewRow>()
-                        .Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)))).ToList();
-                    form.Close();
-                    return true;
-                };
-                try
-                {
-                    ClickCell(list, 0, "operation");
-                }
-                finally
-                {
-                    _erp.DialogHandler = null;
-                }
-                Assert.Equal(2, lines.Count);
-                Assert.Contains(lines, l => l.Contains("|可口可乐330ml|") && l.Contains("|5|"));
+                Assert.Equal(draft.BillCode, Assert.Single(Rows<BuyBillResponse>(list)).BillCode);
+                var detail = new List<string>();
+                WithDialogs(ReadLines<VELLEZOBuyBillListDetailForm>(detail), () => ClickFirstRow(list, 7));
+                Assert.Equal(2, detail.Count);
+                Assert.Contains(detail, l => l.Contains("|可口可乐330ml|") && l.Contains("|5|"));
             }
             finally
             {
                 ClosePage(page);
             }
-        }
-
-        /// <summary>Clicks a column of a list's first (newest) row, as ClickCell does by name.</summary>
-        private void ClickFirstRow(Control list, int column)
-        {
-            _erp.Ui(() =>
-            {
-                var grid = ErpStandIn.Field<DataGridViewEx>(list, "dataGrid");
-                grid.CurrentCell = grid[column, 0];
-                ErpStandIn.Call(list, "DataGrid_CellClick", grid, new DataGridViewCellEventArgs(column, 0));
-            });
-            _erp.Pump(500);
         }
 
         /// <summary>
@@ -1128,21 +1137,15 @@ namespace ZalneVio.Tests
                 var cola = Stock("100001", 3);
                 var back = Stock("100001", 4);
                 var printed = PrintedLength();
-                _erp.DialogHandler = inWarehouse == null ? (Func<Form, bool>)PickFirst : PickWarehouse(inWarehouse);
-                try
+                WithDialogs(inWarehouse == null ? (Func<Form, bool>)PickFirst : PickWarehouse(inWarehouse), () =>
                 {
                     Click(Find(page, screenButton));
                     var screen = Screen<VELLEZOProductModelControl>(page);
                     ScanGoods(screen, "6900000000014");
                     Assert.Single(Cart(screen));
-                    Click(ErpStandIn.Field<Control>(screen, "btnPost"));
-                    _erp.Pump(1000);
+                    Press(screen, "btnPost");
                     Assert.Empty(Cart(screen));
-                }
-                finally
-                {
-                    _erp.DialogHandler = null;
-                }
+                });
                 Assert.Equal(cola - 1, Stock("100001", 3));
                 Assert.Equal(inWarehouse == null ? back : back + 1, Stock("100001", 4));
                 var text = PrintedSince(printed);
@@ -1167,13 +1170,9 @@ namespace ZalneVio.Tests
             {
                 Click(Find(page, "StockTaking"));
                 var taking = Screen<VELLEZOStockTakingOrderControl>(page);
-                foreach (var barCode in new[] { "6900000000014", "6900000000014", "6900000000021" })
-                {
-                    ScanGoods(taking, barCode);
-                }
+                ScanGoods(taking, "6900000000014", "6900000000014", "6900000000021");
                 Assert.Equal(2, Rows<VELLEZOProduct4StockCheckResponse>(taking).Count);
-                Click(ErpStandIn.Field<Control>(taking, "btnSaveExit"));
-                _erp.Pump(1000);
+                Press(taking, "btnSaveExit");
                 Assert.Empty(Rows<VELLEZOProduct4StockCheckResponse>(taking));
                 Assert.Equal(2m, Stock("100001", 3));
                 Assert.Equal(1m, Stock("100002", 3));
@@ -1198,23 +1197,15 @@ namespace ZalneVio.Tests
                 var cola = Stock("100001", 3);
                 var sent = Stock("100001", 1);
                 var printed = PrintedLength();
-                _erp.DialogHandler = PickWarehouse("01");
-                try
+                WithDialogs(PickWarehouse("01"), () =>
                 {
                     Click(Find(page, "DemandGoodsOrder"));
                     var order = Screen<VELLEZODemandGoodsOrderControl>(page);
-                    ScanGoods(order, "6900000000014");
-                    ScanGoods(order, "6900000000014");
-                    ScanGoods(order, "6900000000021");
-                    Click(ErpStandIn.Field<Control>(order, "btnPost"));
-                    _erp.Pump(1000);
+                    ScanGoods(order, "6900000000014", "6900000000014", "6900000000021");
+                    Press(order, "btnPost");
                     Assert.Empty(Cart(order));
                     _erp.Ui(() => order.ExitBusiness());
-                }
-                finally
-                {
-                    _erp.DialogHandler = null;
-                }
+                });
                 Assert.Contains("DeyApplyBill-", PrintedSince(printed));
 
                 Click(Find(page, "DeliveryCheckOrder"));
@@ -1224,29 +1215,16 @@ namespace ZalneVio.Tests
                 Assert.Equal("门店仓", demand.KName);
 
                 var tips = new List<string>();
-                var checkedIn = false;
-                _erp.DialogHandler = form =>
+                WithDialogs(OnceLater<VELLEZODeliveryCheckForm>(check =>
                 {
-                    if (!(form is VELLEZODeliveryCheckForm check) || checkedIn) return false;
-                    checkedIn = true;
                     var grid = ErpStandIn.Field<DataGridViewEx>(check, "dataGrid");
                     var colaRow = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells[2].Value) == "可口可乐330ml");
                     colaRow.Cells[7].Value = "3";
                     ErpStandIn.Call(check, "BtnOk_Click", null, EventArgs.Empty);
                     tips.AddRange(ShownTips());
                     colaRow.Cells[7].Value = "2";
-                    check.BeginInvoke(new Action(() => ErpStandIn.Call(check, "BtnOk_Click", null, EventArgs.Empty)));
-                    return true;
-                };
-                try
-                {
-                    ClickFirstRow(list, 9);
-                    _erp.Pump(1000);
-                }
-                finally
-                {
-                    _erp.DialogHandler = null;
-                }
+                    ErpStandIn.Call(check, "BtnOk_Click", null, EventArgs.Empty);
+                }), () => ClickFirstRow(list, 9));
                 Assert.Contains("请输入正确验收数量", tips);
                 Assert.Equal(cola + 2, Stock("100001", 3));
                 Assert.Equal(sent - 2, Stock("100001", 1));
@@ -1275,47 +1253,20 @@ namespace ZalneVio.Tests
             {
                 Click(Find(page, "BranchTransfersOutOrder"));
                 var list = Screen<VELLEZOBranchTransfersOutOrderControl>(page);
-                _erp.Ui(() => ErpStandIn.Call(list, "KeyboardErpAddOrder"));
-                _erp.Pump(800);
-                var outOrder = _erp.Ui(() => list.Parent.Controls.OfType<VELLEZOBranchTransfersOutOrder4DemandGoodsControl>().Single());
+                var outOrder = AddFrom<VELLEZOBranchTransfersOutOrder4DemandGoodsControl>(list);
                 ScanGoods(outOrder, "6900000000014");
                 Assert.Single(Cart(outOrder));
-                _erp.DialogHandler = PickWarehouse("01");
-                try
-                {
-                    Click(ErpStandIn.Field<Control>(outOrder, "btnDraft"));
-                    _erp.Pump(1000);
-                }
-                finally
-                {
-                    _erp.DialogHandler = null;
-                }
+                WithDialogs(PickWarehouse("01"), () => Press(outOrder, "btnDraft"));
                 var bill = Assert.Single(Rows<YLSSTypeBillOutSearchResponse>(list));
                 Assert.StartsWith("StoreMoveOutBill-", bill.BillCode);
                 Assert.Equal("演示VELLEZO门店", bill.SName);
 
-                List<string> lines = null;
-                _erp.DialogHandler = form =>
-                {
-                    if (!(form is VELLEZOBranchTransfersOutOrderDetailForm detail)) return false;
-                    lines = ErpStandIn.Field<DataGridViewEx>(detail, "dataGrid").Rows.Cast<DataGridViewRow>()
-                        .Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)))).ToList();
-                    form.Close();
-                    return true;
-                };
-                try
-                {
-                    ClickFirstRow(list, 7);
-                }
-                finally
-                {
-                    _erp.DialogHandler = null;
-                }
+                var lines = new List<string>();
+                WithDialogs(ReadLines<VELLEZOBranchTransfersOutOrderDetailForm>(lines), () => ClickFirstRow(list, 7));
                 Assert.Contains("可口可乐330ml", Assert.Single(lines));
 
                 var cola = Stock("100001", 3);
                 ClickFirstRow(list, 6);
-                _erp.Pump(500);
                 Assert.Equal(cola - 1, Stock("100001", 3));
                 Assert.Empty(Rows<YLSSTypeBillOutSearchResponse>(list));
             }
@@ -1326,9 +1277,9 @@ namespace ZalneVio.Tests
         }
 
         /// <summary>
-        /// A store demand on store 0001's warehouse is saved; once that store has posted
-        /// the transfer out made from it, the store's delivery check lists it and checks it into the
-        /// store's warehouse.
+        /// A store demand on store 0001's warehouse is saved; once that store has posted the transfer
+        /// out made from it, the store's delivery check lists it and checks it into the store's
+        /// warehouse.
         /// </summary>
         [Fact]
         public void BranchDemand_SentByTheOtherStore_IsCheckedIntoTheStore()
@@ -1336,26 +1287,21 @@ namespace ZalneVio.Tests
             var page = OpenPage();
             try
             {
-                _erp.DialogHandler = PickWarehouse("01");
-                try
+                WithDialogs(PickWarehouse("01"), () =>
                 {
                     Click(Find(page, "BranchDemandGoodsOrder"));
                     var demand = Screen<VELLEZOBranchDemandGoodsOrderControl>(page);
                     ScanGoods(demand, "6900000000021");
-                    Click(ErpStandIn.Field<Control>(demand, "btnDraft"));
-                    _erp.Pump(1000);
+                    Press(demand, "btnDraft");
                     Assert.Empty(Cart(demand));
                     _erp.Ui(() => demand.ExitBusiness());
-                }
-                finally
-                {
-                    _erp.DialogHandler = null;
-                }
+                });
 
                 // Store 0001 posts the transfer out the demand made, as its own till would.
                 var sent = Stock("100002", 1);
                 var outBills = IocService.NetworkRequestAsync<IErpAPI, YLSSTypeBillOutSearchItemResponse>(NetworkRequestEnum.StoreMoveOutBillSearch, new YLSSTypeBillSearchRequest { KCode = "01", PageSize = 20 }).Result;
                 var outBill = Assert.Single(outBills.EntityList);
+                Assert.StartsWith("StoreMoveDemandBill-", outBill.BillCode);
                 Assert.Equal("VELLEZO门店仓", outBill.InKName);
                 IocService.NetworkRequestAsync<IErpAPI, VELLEZOResultResponse>(NetworkRequestEnum.BranchBillPost, new VELLEZOBranchBillPostRequest { BillType = 187, BillNumberId = outBill.BillNumberId }).Wait();
                 Assert.Equal(sent - 1, Stock("100002", 1));
@@ -1363,26 +1309,9 @@ namespace ZalneVio.Tests
                 var water = Stock("100002", 3);
                 Click(Find(page, "BranchDeliveryCheckOrder"));
                 var checks = Screen<VELLEZOBranchDeliveryCheckOrderControl>(page);
-                Assert.StartsWith("StoreMoveDemandBill-", outBill.BillCode);
                 Assert.Equal(outBill.BillCode, Assert.Single(Rows<YLSSTypeBillOutSearchResponse>(checks)).BillCode);
-                var accepted = false;
-                _erp.DialogHandler = form =>
-                {
-                    if (!(form is VELLEZOBranchDeliveryCheckForm check) || accepted) return false;
-                    accepted = true;
-                    check.BeginInvoke(new Action(() => ErpStandIn.Call(check, "BtnOk_Click", null, EventArgs.Empty)));
-                    return true;
-                };
-                try
-                {
-                    ClickFirstRow(checks, 6);
-                    _erp.Pump(1000);
-                }
-                finally
-                {
-                    _erp.DialogHandler = null;
-                }
-                Assert.True(accepted);
+                WithDialogs(OnceLater<VELLEZOBranchDeliveryCheckForm>(check => ErpStandIn.Call(check, "BtnOk_Click", null, EventArgs.Empty)),
+                    () => ClickFirstRow(checks, 6));
                 Assert.Equal(water + 1, Stock("100002", 3));
                 Assert.Empty(Rows<YLSSTypeBillOutSearchResponse>(checks));
             }
@@ -1393,8 +1322,8 @@ namespace ZalneVio.Tests
         }
 
         /// <summary>
-        /// A store transfer in from store 0001's warehouse: saved from its list's add screen,
-        /// listed, and posted from its detail, which moves the goods into the store's warehouse.
+        /// A store transfer in from store 0001's warehouse: saved from its list's add screen, listed,
+        /// and posted from its detail, which moves the goods into the store's warehouse.
         /// </summary>
         [Fact]
         public void BranchTransferIn_SavedAndPostedFromItsDetail_MovesTheGoodsIn()
@@ -1404,44 +1333,17 @@ namespace ZalneVio.Tests
             {
                 Click(Find(page, "BranchTransfersInOrder"));
                 var list = Screen<VELLEZOBranchTransfersInOrderControl>(page);
-                _erp.Ui(() => ErpStandIn.Call(list, "KeyboardErpAddOrder"));
-                _erp.Pump(800);
-                var inOrder = _erp.Ui(() => list.Parent.Controls.OfType<VELLEZOBranchTransfersInOrder4DemandGoodsControl>().Single());
+                var inOrder = AddFrom<VELLEZOBranchTransfersInOrder4DemandGoodsControl>(list);
                 ScanGoods(inOrder, "6900000000014");
-                _erp.DialogHandler = PickWarehouse("01");
-                try
-                {
-                    Click(ErpStandIn.Field<Control>(inOrder, "btnDraft"));
-                    _erp.Pump(1000);
-                }
-                finally
-                {
-                    _erp.DialogHandler = null;
-                }
+                WithDialogs(PickWarehouse("01"), () => Press(inOrder, "btnDraft"));
                 var bill = Assert.Single(Rows<YLSSTypeBillInSearchResponse>(list));
                 Assert.StartsWith("StoreMoveInBill-", bill.BillCode);
                 Assert.Equal("门店仓", bill.KName);
 
                 var cola = Stock("100001", 3);
                 var sent = Stock("100001", 1);
-                var posted = false;
-                _erp.DialogHandler = form =>
-                {
-                    if (!(form is VELLEZOBranchTransfersInOrderDetailForm detail) || posted) return false;
-                    posted = true;
-                    detail.BeginInvoke(new Action(() => ErpStandIn.Call(detail, "BtnOk_Click", null, EventArgs.Empty)));
-                    return true;
-                };
-                try
-                {
-                    ClickFirstRow(list, 7);
-                    _erp.Pump(1000);
-                }
-                finally
-                {
-                    _erp.DialogHandler = null;
-                }
-                Assert.True(posted);
+                WithDialogs(OnceLater<VELLEZOBranchTransfersInOrderDetailForm>(detail => ErpStandIn.Call(detail, "BtnOk_Click", null, EventArgs.Empty)),
+                    () => ClickFirstRow(list, 7));
                 Assert.Equal(cola + 1, Stock("100001", 3));
                 Assert.Equal(sent - 1, Stock("100001", 1));
                 Assert.Empty(Rows<YLSSTypeBillInSearchResponse>(list));
@@ -1468,17 +1370,12 @@ namespace ZalneVio.Tests
                 Click(Find(page, screenButton));
                 var screen = Screen<VELLEZOProductModelControl>(page);
                 ScanGoods(screen, "6900000000014");
-                List<string> tips;
-                _erp.DialogHandler = PickWarehouse("0401");
-                try
+                var tips = new List<string>();
+                WithDialogs(PickWarehouse("0401"), () =>
                 {
                     Click(ErpStandIn.Field<Control>(screen, saveButton));
-                    tips = _erp.Ui(ShownTips);
-                }
-                finally
-                {
-                    _erp.DialogHandler = null;
-                }
+                    tips.AddRange(_erp.Ui(ShownTips));
+                });
                 Assert.Contains("要货-发货仓库不能相同", tips);
                 Assert.Single(Cart(screen));
             }
