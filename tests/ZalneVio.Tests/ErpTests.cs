@@ -27,8 +27,9 @@ namespace ZalneVio.Tests
     /// start does after CheckServerState; then the page's own screens are driven the way their
     /// buttons are. The local database, the machine id and the print output go to temp folders.
     /// </summary>
-    public sealed class ErpStandIn : IDisposable
+    public class ErpStandIn : IDisposable
     {
+        private readonly string _storeCode;
         private readonly Process _server;
         private readonly string _temp;
         private readonly string _backup;
@@ -69,8 +70,14 @@ namespace ZalneVio.Tests
             return File.Exists(file) ? Assembly.LoadFrom(file) : null;
         }
 
-        public ErpStandIn()
+        public ErpStandIn() : this("0001")
         {
+        }
+
+        /// <summary>The same start bound to another store of the demo tenant.</summary>
+        protected ErpStandIn(string storeCode)
+        {
+            _storeCode = storeCode;
             AppDomain.CurrentDomain.AssemblyResolve += ResolvePlugin;
             try
             {
@@ -140,7 +147,7 @@ namespace ZalneVio.Tests
             CommonLocationConfigs.Theme = ThemeManager.GetTheme(CommonBasicData.AppConfig.CashierType);
             CommonLocationConfigs.MainScreenSize = Screen.PrimaryScreen.Bounds.Size;
             BaseDataHandle.LocationConfigDataHandle();
-            Bind("0001");
+            Bind(_storeCode);
         }
 
         /// <summary>
@@ -328,19 +335,19 @@ namespace ZalneVio.Tests
     }
 
     /// <summary>
-    /// The jobs of the ERP page for the family the seeded ErpType (1, the default ERP) selects.
+    /// The steps the ERP page tests take on the page their fixture's binding opens.
     /// </summary>
-    public class ErpTests : IClassFixture<ErpStandIn>
+    public abstract class ErpPageTests
     {
-        private readonly ErpStandIn _erp;
+        protected readonly ErpStandIn _erp;
 
-        public ErpTests(ErpStandIn erp)
+        protected ErpPageTests(ErpStandIn erp)
         {
             _erp = erp;
         }
 
         /// <summary>The ERP page as MainWindow hosts it, switched to (buttons built, ERP settings read).</summary>
-        private Control OpenPage()
+        protected Control OpenPage()
         {
             return _erp.Ui(() =>
             {
@@ -353,32 +360,32 @@ namespace ZalneVio.Tests
             });
         }
 
-        private void ClosePage(Control page)
+        protected void ClosePage(Control page)
         {
             _erp.Ui(() => page.FindForm()?.Close());
         }
 
         /// <summary>Clicks a control the way the user does (its Click handlers run).</summary>
-        private void Click(Control control)
+        protected void Click(Control control)
         {
             _erp.Ui(() => ErpStandIn.Call(control, "OnClick", EventArgs.Empty));
             _erp.Pump(300);
         }
 
-        private static Control Find(Control root, string name)
+        protected static Control Find(Control root, string name)
         {
             return root.Controls.Find(name, true).FirstOrDefault();
         }
 
         /// <summary>The screen the page shows after a button.</summary>
-        private T Screen<T>(Control page) where T : class
+        protected T Screen<T>(Control page) where T : class
         {
             _erp.Pump(500);
             return ((ErpPageUI)page)._currentBusinessControl as T;
         }
 
         /// <summary>Types a bar code or product code in the search box and presses Enter.</summary>
-        private void Scan(Control screen, string code)
+        protected void Scan(Control screen, string code)
         {
             _erp.Ui(() =>
             {
@@ -390,19 +397,19 @@ namespace ZalneVio.Tests
         }
 
         /// <summary>The cart lines of a document screen (BaseShowShoppingCartProductEntity).</summary>
-        private List<object> Cart(Control screen)
+        protected List<object> Cart(Control screen)
         {
             return _erp.Ui(() => ErpStandIn.Field<ShoppingCartProductListControl>(screen, "panelShoppingCart").Datas.Cast<object>().ToList());
         }
 
         /// <summary>Rows of a list screen's grid: the Tag of each row.</summary>
-        private List<T> Rows<T>(Control list) where T : class
+        protected List<T> Rows<T>(Control list) where T : class
         {
             return _erp.Ui(() => ErpStandIn.Field<DataGridViewEx>(list, "dataGrid").Rows.Cast<DataGridViewRow>().Select(r => r.Tag as T).Where(t => t != null).ToList());
         }
 
         /// <summary>Clicks a cell of a list screen's grid by column name.</summary>
-        private void ClickCell(Control list, int row, string column)
+        protected void ClickCell(Control list, int row, string column)
         {
             _erp.Ui(() =>
             {
@@ -417,7 +424,7 @@ namespace ZalneVio.Tests
         /// Clicks a list row's "查看" and reads the detail dialog the list opens: the text of each
         /// grid row (cells joined by |); the dialog is then closed.
         /// </summary>
-        private List<string> OpenDetail(Control list, int row)
+        protected List<string> OpenDetail(Control list, int row)
         {
             List<string> lines = null;
             _erp.DialogHandler = form =>
@@ -438,6 +445,40 @@ namespace ZalneVio.Tests
                 _erp.DialogHandler = null;
             }
             return lines;
+        }
+
+        /// <summary>
+        /// Picks the first row of a pick-one dialog (customer, supplier, warehouse...) and confirms.
+        /// </summary>
+        protected static bool PickFirst(Form form)
+        {
+            if (!(form is BaseOrderConditionsForm picker)) return false;
+            if (picker.Result == null) return false;
+            picker.DialogResult = DialogResult.OK;
+            return true;
+        }
+
+        /// <summary>
+        /// The texts of the tips (MessageBoxEx.ShowComonTipDisposedHideTip) on screen now: Mono keeps
+        /// each tip in a ToolTipWindow among the open native windows.
+        /// </summary>
+        protected static List<string> ShownTips()
+        {
+            var windows = (System.Collections.Hashtable)typeof(NativeWindow).GetField("window_collection", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            return windows.Values.OfType<NativeWindow>()
+                .Select(w => w.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(w) as Control)
+                .Where(c => c != null && c.GetType().Name == "ToolTipWindow" && c.Visible)
+                .Select(c => c.Text).ToList();
+        }
+    }
+
+    /// <summary>
+    /// The jobs of the ERP page for the family the seeded ErpType (1, the default ERP) selects.
+    /// </summary>
+    public class ErpTests : ErpPageTests, IClassFixture<ErpStandIn>
+    {
+        public ErpTests(ErpStandIn erp) : base(erp)
+        {
         }
 
         [Fact]
@@ -596,17 +637,6 @@ namespace ZalneVio.Tests
             }
         }
 
-        /// <summary>
-        /// Picks the first row of a pick-one dialog (customer, supplier, warehouse...) and confirms.
-        /// </summary>
-        private static bool PickFirst(Form form)
-        {
-            if (!(form is BaseOrderConditionsForm picker)) return false;
-            if (picker.Result == null) return false;
-            picker.DialogResult = DialogResult.OK;
-            return true;
-        }
-
         [Fact]
         public void SaleBill_WithCustomerWarehouseAndPayment_IsPostedAndListed()
         {
@@ -713,67 +743,6 @@ namespace ZalneVio.Tests
             finally
             {
                 ClosePage(page);
-            }
-        }
-
-        /// <summary>
-        /// The VELLEZO family (ErpType 24) through the same page: a branch transfer out is created
-        /// from its list with a goods line and an in-warehouse, saved, and the list shows it.
-        /// </summary>
-        [Fact]
-        public void BranchTransferOut_OfTheVellezoFamily_IsSavedAndListed()
-        {
-            var erpType = CommonBasicData.PosBindInfo.ErpType;
-            CommonBasicData.PosBindInfo.ErpType = ErpTypeEnum.VELLEZO;
-            var page = OpenPage();
-            try
-            {
-                Assert.NotNull(CommonBasicData.VELLEZOStoreSettingInfo);
-                Click(Find(page, "BranchTransfersOutOrder"));
-                var list = Screen<VELLEZOBranchTransfersOutOrderControl>(page);
-                Assert.NotNull(list);
-                _erp.Ui(() => ErpStandIn.Call(list, "KeyboardErpAddOrder"));
-                _erp.Pump(800);
-                var outOrder = _erp.Ui(() => list.Parent.Controls.OfType<VELLEZOBranchTransfersOutOrder4DemandGoodsControl>().Single());
-
-                _erp.Ui(() =>
-                {
-                    var barCode = ErpStandIn.Field<InputSearchTextBox>(outOrder, "txtSearchBarCode");
-                    barCode.TextBoxText = "6900000000014";
-                    ErpStandIn.Call(outOrder, "ContentTextBox_KeyDown", barCode.ContentTextBox, new KeyEventArgs(Keys.Return));
-                });
-                _erp.Pump(300);
-                Assert.Single(Cart(outOrder));
-
-                _erp.DialogHandler = form =>
-                {
-                    if (!(form is SelectVELLEZOWarehousesForm warehouses)) return false;
-                    var grid = ErpStandIn.Field<DataGridViewEx>(warehouses, "dataGrid");
-                    var other = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Tag as VELLEZOWarehousesResponse).FirstOrDefault(w => w != null && w.WhsID != CommonBasicData.VELLEZOStoreSettingInfo.WhsID);
-                    if (other == null) return false;
-                    warehouses.Result = other;
-                    warehouses.DialogResult = DialogResult.OK;
-                    return true;
-                };
-                try
-                {
-                    Click(ErpStandIn.Field<Control>(outOrder, "btnDraft"));
-                    _erp.Pump(1000);
-                }
-                finally
-                {
-                    _erp.DialogHandler = null;
-                }
-                var bills = Rows<YLSSTypeBillOutSearchResponse>(list);
-                var bill = Assert.Single(bills);
-                Assert.StartsWith("StoreMoveOutBill-", bill.BillCode);
-            }
-            finally
-            {
-                ClosePage(page);
-                CommonBasicData.PosBindInfo.ErpType = erpType;
-                CommonBasicData.VELLEZOStoreSettingInfo = null;
-                CommonBasicData.VELLEZOCategoryList = null;
             }
         }
 
@@ -1095,18 +1064,524 @@ namespace ZalneVio.Tests
                 _erp.Ui(() => _erp.Bind("0001"));
             }
         }
+    }
+
+    /// <summary>The ERP page start bound to store 0004, whose own ERP type is 24 (VELLEZO).</summary>
+    public class VellezoErpStandIn : ErpStandIn
+    {
+        public VellezoErpStandIn() : base("0004")
+        {
+        }
+    }
+
+    /// <summary>
+    /// The jobs of the ERP page for the VELLEZO family, on a till bound to store 0004: the server
+    /// gives the binding ErpType 24, which picks the VELLEZO screens.
+    /// </summary>
+    public class ErpVellezoTests : ErpPageTests, IClassFixture<VellezoErpStandIn>
+    {
+        public ErpVellezoTests(VellezoErpStandIn erp) : base(erp)
+        {
+        }
+
+        /// <summary>Runs steps with a handler for the dialogs they open.</summary>
+        private void WithDialogs(Func<Form, bool> handler, Action steps)
+        {
+            _erp.DialogHandler = handler;
+            try { steps(); }
+            finally { _erp.DialogHandler = null; }
+        }
 
         /// <summary>
-        /// The texts of the tips (MessageBoxEx.ShowComonTipDisposedHideTip) on screen now: Mono keeps
-        /// each tip in a ToolTipWindow among the open native windows.
+        /// Handles the first dialog of a type once, after the watcher's turn (the dialog may then
+        /// show message boxes of its own, which the watcher closes).
         /// </summary>
-        private static List<string> ShownTips()
+        private static Func<Form, bool> OnceLater<T>(Action<T> action) where T : Form
         {
-            var windows = (System.Collections.Hashtable)typeof(NativeWindow).GetField("window_collection", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-            return windows.Values.OfType<NativeWindow>()
-                .Select(w => w.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(w) as Control)
-                .Where(c => c != null && c.GetType().Name == "ToolTipWindow" && c.Visible)
-                .Select(c => c.Text).ToList();
+            var done = false;
+            return form =>
+            {
+                if (!(form is T dialog) || done) return false;
+                done = true;
+                dialog.BeginInvoke(new Action(() => action(dialog)));
+                return true;
+            };
+        }
+
+        /// <summary>Reads the grid rows of a dialog of a type (cells joined by |) and closes it.</summary>
+        private static Func<Form, bool> ReadLines<T>(List<string> lines) where T : Form
+        {
+            return form =>
+            {
+                if (!(form is T)) return false;
+                lines.AddRange(ErpStandIn.Field<DataGridViewEx>(form, "dataGrid").Rows.Cast<DataGridViewRow>()
+                    .Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)))));
+                form.Close();
+                return true;
+            };
+        }
+
+        /// <summary>Picks the warehouse of a code in a warehouse picker.</summary>
+        private static Func<Form, bool> PickWarehouse(string code)
+        {
+            return form =>
+            {
+                if (!(form is SelectVELLEZOWarehousesForm warehouses)) return false;
+                var grid = ErpStandIn.Field<DataGridViewEx>(warehouses, "dataGrid");
+                warehouses.Result = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Tag as VELLEZOWarehousesResponse).FirstOrDefault(w => w != null && w.WhsCode == code);
+                if (warehouses.Result == null) return false;
+                warehouses.DialogResult = DialogResult.OK;
+                return true;
+            };
+        }
+
+        /// <summary>Types a bar code in a VELLEZO screen's bar code box and presses Enter.</summary>
+        private void ScanGoods(Control screen, params string[] barCodes)
+        {
+            foreach (var barCode in barCodes)
+            {
+                _erp.Ui(() =>
+                {
+                    var search = ErpStandIn.Field<InputSearchTextBox>(screen, "txtSearchBarCode");
+                    search.TextBoxText = barCode;
+                    ErpStandIn.Call(screen, "ContentTextBox_KeyDown", search.ContentTextBox, new KeyEventArgs(Keys.Return));
+                });
+                _erp.Pump(200);
+            }
+        }
+
+        /// <summary>Clicks a screen's button and waits for what it sends.</summary>
+        private void Press(Control screen, string button)
+        {
+            Click(ErpStandIn.Field<Control>(screen, button));
+            _erp.Pump(1000);
+        }
+
+        /// <summary>Clicks a column of a list's first (newest) row, as ClickCell does by name.</summary>
+        private void ClickFirstRow(Control list, int column)
+        {
+            _erp.Ui(() =>
+            {
+                var grid = ErpStandIn.Field<DataGridViewEx>(list, "dataGrid");
+                grid.CurrentCell = grid[column, 0];
+                ErpStandIn.Call(list, "DataGrid_CellClick", grid, new DataGridViewCellEventArgs(column, 0));
+            });
+            _erp.Pump(1000);
+        }
+
+        /// <summary>The add screen a store transfer list puts over itself.</summary>
+        private T AddFrom<T>(Control list) where T : Control
+        {
+            _erp.Ui(() => ErpStandIn.Call(list, "KeyboardErpAddOrder"));
+            _erp.Pump(800);
+            return _erp.Ui(() => list.Parent.Controls.OfType<T>().Single());
+        }
+
+        /// <summary>Stock of a product code in a warehouse, as the stocktaking screen reads it.</summary>
+        private static decimal Stock(string code, int whsId)
+        {
+            var goods = IocService.NetworkRequestAsync<IErpAPI, VELLEZOProductList4StockCheckResponse>(NetworkRequestEnum.GetObneniaGoodsUnits4StockCheck, 1, 10, code, string.Empty, whsId).Result;
+            return goods.Items.Single().StockQty;
+        }
+
+        private int PrintedLength()
+        {
+            return File.Exists(_erp.PrintFile) ? File.ReadAllText(_erp.PrintFile).Length : 0;
+        }
+
+        /// <summary>What the printer stand-in printed from the given length of its file on.</summary>
+        private string PrintedSince(int length)
+        {
+            return File.Exists(_erp.PrintFile) ? File.ReadAllText(_erp.PrintFile).Substring(length) : string.Empty;
+        }
+
+        /// <summary>
+        /// The page's set-up on a till bound to 0004: the store's own ERP type picks the VELLEZO
+        /// buttons, the store setting and the goods categories come from the server.
+        /// </summary>
+        [Fact]
+        public void Page_OfAStoreWithTheVellezoType_OffersItsScreensWithItsSetting()
+        {
+            var page = OpenPage();
+            try
+            {
+                Assert.Equal(ErpTypeEnum.VELLEZO, CommonBasicData.PosBindInfo.ErpType);
+                Assert.Equal("0401", CommonBasicData.VELLEZOStoreSettingInfo.WhsCode);
+                Assert.Contains(CommonBasicData.VELLEZOCategoryList, c => c.CategoryName == "饮料");
+                foreach (var name in new[] { "BuyOrder", "ProcurementOrder", "RefundOrder", "TransfersOrder", "StockTaking", "DemandGoodsOrder", "LoseOrder", "ProcurementOrderList", "DeliveryCheckOrder", "BranchTransfersInOrder", "BranchTransfersOutOrder", "BranchDemandGoodsOrder", "BranchDeliveryCheckOrder" })
+                {
+                    Assert.NotNull(Find(page, name));
+                }
+                Assert.Null(Find(page, "CalmebexSaleBill"));
+            }
+            finally
+            {
+                ClosePage(page);
+            }
+        }
+
+        /// <summary>
+        /// A buy order: goods scanned, paid by the first settlement account after the supplier is
+        /// picked, and posted (the cart is emptied once the server has kept it; a buy order has no
+        /// list and no print type of its own).
+        /// </summary>
+        [Fact]
+        public void BuyOrder_PaidWithASupplier_IsPosted()
+        {
+            var page = OpenPage();
+            try
+            {
+                var seen = new List<string>();
+                WithDialogs(form =>
+                {
+                    seen.Add(form.GetType().Name);
+                    if (PickFirst(form)) return true;
+                    if (!(form is VELLEZOPayMoneyForm pay)) return false;
+                    ErpStandIn.Call(pay, "PayMoneyOk_Click", null, EventArgs.Empty);
+                    ErpStandIn.Call(pay, "BtnPost_Click", null, EventArgs.Empty);
+                    return true;
+                }, () =>
+                {
+                    Click(Find(page, "BuyOrder"));
+                    var order = Screen<VELLEZOBuyOrderControl>(page);
+                    ScanGoods(order, "6900000000014", "6900000000021");
+                    Assert.Equal(2, Cart(order).Count);
+                    Press(order, "btnPayMoney");
+                    Assert.Empty(Cart(order));
+                });
+                Assert.Equal(new[] { "SelectVELLEZOInstitutionsForm", "VELLEZOPayMoneyForm" }, seen.Distinct().ToArray());
+            }
+            finally
+            {
+                ClosePage(page);
+            }
+        }
+
+        /// <summary>
+        /// Two purchases in saved as drafts from the list's add screen are listed when it goes back
+        /// to the list (and printed); one is deleted there, the other edited there (one line's
+        /// quantity) and posted: the warehouse's stock goes up by the edited quantities, and the
+        /// list of posted bills opens it.
+        /// </summary>
+        [Fact]
+        public void ProcurementOrder_SavedEditedAndPostedFromItsList_PutsItsStockIn()
+        {
+            var page = OpenPage();
+            try
+            {
+                var cola = Stock("100001", 3);
+                var water = Stock("100002", 3);
+                var printed = PrintedLength();
+                WithDialogs(PickFirst, () =>
+                {
+                    Click(Find(page, "ProcurementOrderList"));
+                    Click(ErpStandIn.Field<Control>(Screen<VELLEZOProcurementOrderListControl>(page), "btnAdd"));
+                    var order = Screen<VELLEZOProcurementOrderControl>(page);
+                    ScanGoods(order, "6900000000014", "6900000000021");
+                    Press(order, "btnDraft");
+                    Assert.Empty(Cart(order));
+                    ScanGoods(order, "6900000000038");
+                    Press(order, "btnDraft");
+                    _erp.Ui(() => order.ExitBusiness());
+                });
+                Assert.Equal(cola, Stock("100001", 3));
+
+                var list = Screen<VELLEZOProcurementOrderListControl>(page);
+                Assert.Equal(2, Rows<BuyBillResponse>(list).Count);
+                ClickCell(list, 0, "operation1");
+                var draft = Assert.Single(Rows<BuyBillResponse>(list));
+                Assert.StartsWith("BuyBill-", draft.BillCode);
+                Assert.Equal("演示供应商", draft.DBName);
+                Assert.Equal(2, draft.Detail.Count);
+                Assert.Contains(draft.BillCode, PrintedSince(printed));
+
+                WithDialogs(OnceLater<VELLEZOBuyBillUpdateForm>(edit =>
+                {
+                    var lines = ErpStandIn.Field<DataGridViewEx>(edit, "dataGrid").Rows.Cast<DataGridViewRow>().Select(r => (BuyBillDetailResponse)r.Tag);
+                    lines.Single(l => l.PName == "可口可乐330ml").MQty = 5;
+                    ErpStandIn.Call(edit, "BtnPost_Click", null, EventArgs.Empty);
+                }), () => ClickFirstRow(list, 7));
+                Assert.Equal(cola + 5, Stock("100001", 3));
+                Assert.Equal(water + 1, Stock("100002", 3));
+                Assert.Empty(Rows<BuyBillResponse>(list));
+
+                _erp.Ui(() => ErpStandIn.Field<InputTitleComboBox>(list, "cmbState").ComboBox.SelectedIndex = 1);
+                Click(ErpStandIn.Field<Control>(list, "btnSearch"));
+                Assert.Equal(draft.BillCode, Assert.Single(Rows<BuyBillResponse>(list)).BillCode);
+                var detail = new List<string>();
+                WithDialogs(ReadLines<VELLEZOBuyBillListDetailForm>(detail), () => ClickFirstRow(list, 7));
+                Assert.Equal(2, detail.Count);
+                Assert.Contains(detail, l => l.Contains("|可口可乐330ml|") && l.Contains("|5|"));
+            }
+            finally
+            {
+                ClosePage(page);
+            }
+        }
+
+        /// <summary>
+        /// The documents that take a line of cola out of the store's warehouse when posted: a
+        /// purchase back to the supplier, a loss and a transfer to the store's back warehouse
+        /// (which gets it); each is printed with its code.
+        /// </summary>
+        [Theory]
+        [InlineData("RefundOrder", null, "BuyBackBill-")]
+        [InlineData("LoseOrder", null, "LoseBill-")]
+        [InlineData("TransfersOrder", "0402", "MoveBill-")]
+        public void StockOutDocument_Posted_TakesItsLineOutOfTheWarehouse(string screenButton, string inWarehouse, string code)
+        {
+            var page = OpenPage();
+            try
+            {
+                var cola = Stock("100001", 3);
+                var back = Stock("100001", 4);
+                var printed = PrintedLength();
+                WithDialogs(inWarehouse == null ? (Func<Form, bool>)PickFirst : PickWarehouse(inWarehouse), () =>
+                {
+                    Click(Find(page, screenButton));
+                    var screen = Screen<VELLEZOProductModelControl>(page);
+                    ScanGoods(screen, "6900000000014");
+                    Assert.Single(Cart(screen));
+                    Press(screen, "btnPost");
+                    Assert.Empty(Cart(screen));
+                });
+                Assert.Equal(cola - 1, Stock("100001", 3));
+                Assert.Equal(inWarehouse == null ? back : back + 1, Stock("100001", 4));
+                var text = PrintedSince(printed);
+                Assert.Contains(code, text);
+                Assert.Contains("可口可乐330ml", text);
+            }
+            finally
+            {
+                ClosePage(page);
+            }
+        }
+
+        /// <summary>
+        /// A stocktaking of cola counted twice (scanned twice) and water once sets the warehouse's
+        /// stock to the counts.
+        /// </summary>
+        [Fact]
+        public void StockTaking_OfTwoProducts_SetsTheWarehouseStockToTheCounts()
+        {
+            var page = OpenPage();
+            try
+            {
+                Click(Find(page, "StockTaking"));
+                var taking = Screen<VELLEZOStockTakingOrderControl>(page);
+                ScanGoods(taking, "6900000000014", "6900000000014", "6900000000021");
+                Assert.Equal(2, Rows<VELLEZOProduct4StockCheckResponse>(taking).Count);
+                Press(taking, "btnSaveExit");
+                Assert.Empty(Rows<VELLEZOProduct4StockCheckResponse>(taking));
+                Assert.Equal(2m, Stock("100001", 3));
+                Assert.Equal(1m, Stock("100002", 3));
+            }
+            finally
+            {
+                ClosePage(page);
+            }
+        }
+
+        /// <summary>
+        /// Demand goods from store 0001's warehouse: saved and printed, then accepted on the delivery
+        /// check, which moves the goods into the store's warehouse; a quantity beyond what was asked
+        /// is refused by the check form, and a finished demand is refused a second check.
+        /// </summary>
+        [Fact]
+        public void DemandGoods_SavedAndCheckedIn_MovesTheGoodsIntoTheStore()
+        {
+            var page = OpenPage();
+            try
+            {
+                var cola = Stock("100001", 3);
+                var sent = Stock("100001", 1);
+                var printed = PrintedLength();
+                WithDialogs(PickWarehouse("01"), () =>
+                {
+                    Click(Find(page, "DemandGoodsOrder"));
+                    var order = Screen<VELLEZODemandGoodsOrderControl>(page);
+                    ScanGoods(order, "6900000000014", "6900000000014", "6900000000021");
+                    Press(order, "btnPost");
+                    Assert.Empty(Cart(order));
+                    _erp.Ui(() => order.ExitBusiness());
+                });
+                Assert.Contains("DeyApplyBill-", PrintedSince(printed));
+
+                Click(Find(page, "DeliveryCheckOrder"));
+                var list = Screen<VELLEZODeliveryCheckOrderControl>(page);
+                var demand = Rows<VELLEZODeliveryCheckOrderResponse>(list).First();
+                Assert.Equal(3m, demand.CheckQtyTotal);
+                Assert.Equal("门店仓", demand.KName);
+
+                var tips = new List<string>();
+                WithDialogs(OnceLater<VELLEZODeliveryCheckForm>(check =>
+                {
+                    var grid = ErpStandIn.Field<DataGridViewEx>(check, "dataGrid");
+                    var colaRow = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells[2].Value) == "可口可乐330ml");
+                    colaRow.Cells[7].Value = "3";
+                    ErpStandIn.Call(check, "BtnOk_Click", null, EventArgs.Empty);
+                    tips.AddRange(ShownTips());
+                    colaRow.Cells[7].Value = "2";
+                    ErpStandIn.Call(check, "BtnOk_Click", null, EventArgs.Empty);
+                }), () => ClickFirstRow(list, 9));
+                Assert.Contains("请输入正确验收数量", tips);
+                Assert.Equal(cola + 2, Stock("100001", 3));
+                Assert.Equal(sent - 2, Stock("100001", 1));
+                Assert.Equal(0m, Rows<VELLEZODeliveryCheckOrderResponse>(list).First().CheckQtyTotal);
+
+                _erp.Messages.Clear();
+                ClickFirstRow(list, 9);
+                Assert.Contains("配送验收单已完成，禁止重复验收|", _erp.Messages);
+            }
+            finally
+            {
+                ClosePage(page);
+            }
+        }
+
+        /// <summary>
+        /// A store transfer out to store 0001's warehouse: saved from its list's add screen, listed,
+        /// opened, and posted from the list, which takes the goods out of the store (the store
+        /// transfers have no print type: their print jobs print nothing).
+        /// </summary>
+        [Fact]
+        public void BranchTransferOut_SavedListedOpenedAndPosted_LeavesTheStore()
+        {
+            var page = OpenPage();
+            try
+            {
+                Click(Find(page, "BranchTransfersOutOrder"));
+                var list = Screen<VELLEZOBranchTransfersOutOrderControl>(page);
+                var outOrder = AddFrom<VELLEZOBranchTransfersOutOrder4DemandGoodsControl>(list);
+                ScanGoods(outOrder, "6900000000014");
+                Assert.Single(Cart(outOrder));
+                WithDialogs(PickWarehouse("01"), () => Press(outOrder, "btnDraft"));
+                var bill = Assert.Single(Rows<YLSSTypeBillOutSearchResponse>(list));
+                Assert.StartsWith("StoreMoveOutBill-", bill.BillCode);
+                Assert.Equal("演示VELLEZO门店", bill.SName);
+
+                var lines = new List<string>();
+                WithDialogs(ReadLines<VELLEZOBranchTransfersOutOrderDetailForm>(lines), () => ClickFirstRow(list, 7));
+                Assert.Contains("可口可乐330ml", Assert.Single(lines));
+
+                var cola = Stock("100001", 3);
+                ClickFirstRow(list, 6);
+                Assert.Equal(cola - 1, Stock("100001", 3));
+                Assert.Empty(Rows<YLSSTypeBillOutSearchResponse>(list));
+            }
+            finally
+            {
+                ClosePage(page);
+            }
+        }
+
+        /// <summary>
+        /// A store demand on store 0001's warehouse is saved; once that store has posted the transfer
+        /// out made from it, the store's delivery check lists it and checks it into the store's
+        /// warehouse.
+        /// </summary>
+        [Fact]
+        public void BranchDemand_SentByTheOtherStore_IsCheckedIntoTheStore()
+        {
+            var page = OpenPage();
+            try
+            {
+                WithDialogs(PickWarehouse("01"), () =>
+                {
+                    Click(Find(page, "BranchDemandGoodsOrder"));
+                    var demand = Screen<VELLEZOBranchDemandGoodsOrderControl>(page);
+                    ScanGoods(demand, "6900000000021");
+                    Press(demand, "btnDraft");
+                    Assert.Empty(Cart(demand));
+                    _erp.Ui(() => demand.ExitBusiness());
+                });
+
+                // Store 0001 posts the transfer out the demand made, as its own till would.
+                var sent = Stock("100002", 1);
+                var outBills = IocService.NetworkRequestAsync<IErpAPI, YLSSTypeBillOutSearchItemResponse>(NetworkRequestEnum.StoreMoveOutBillSearch, new YLSSTypeBillSearchRequest { KCode = "01", PageSize = 20 }).Result;
+                var outBill = Assert.Single(outBills.EntityList);
+                Assert.StartsWith("StoreMoveDemandBill-", outBill.BillCode);
+                Assert.Equal("VELLEZO门店仓", outBill.InKName);
+                IocService.NetworkRequestAsync<IErpAPI, VELLEZOResultResponse>(NetworkRequestEnum.BranchBillPost, new VELLEZOBranchBillPostRequest { BillType = 187, BillNumberId = outBill.BillNumberId }).Wait();
+                Assert.Equal(sent - 1, Stock("100002", 1));
+
+                var water = Stock("100002", 3);
+                Click(Find(page, "BranchDeliveryCheckOrder"));
+                var checks = Screen<VELLEZOBranchDeliveryCheckOrderControl>(page);
+                Assert.Equal(outBill.BillCode, Assert.Single(Rows<YLSSTypeBillOutSearchResponse>(checks)).BillCode);
+                WithDialogs(OnceLater<VELLEZOBranchDeliveryCheckForm>(check => ErpStandIn.Call(check, "BtnOk_Click", null, EventArgs.Empty)),
+                    () => ClickFirstRow(checks, 6));
+                Assert.Equal(water + 1, Stock("100002", 3));
+                Assert.Empty(Rows<YLSSTypeBillOutSearchResponse>(checks));
+            }
+            finally
+            {
+                ClosePage(page);
+            }
+        }
+
+        /// <summary>
+        /// A store transfer in from store 0001's warehouse: saved from its list's add screen, listed,
+        /// and posted from its detail, which moves the goods into the store's warehouse.
+        /// </summary>
+        [Fact]
+        public void BranchTransferIn_SavedAndPostedFromItsDetail_MovesTheGoodsIn()
+        {
+            var page = OpenPage();
+            try
+            {
+                Click(Find(page, "BranchTransfersInOrder"));
+                var list = Screen<VELLEZOBranchTransfersInOrderControl>(page);
+                var inOrder = AddFrom<VELLEZOBranchTransfersInOrder4DemandGoodsControl>(list);
+                ScanGoods(inOrder, "6900000000014");
+                WithDialogs(PickWarehouse("01"), () => Press(inOrder, "btnDraft"));
+                var bill = Assert.Single(Rows<YLSSTypeBillInSearchResponse>(list));
+                Assert.StartsWith("StoreMoveInBill-", bill.BillCode);
+                Assert.Equal("门店仓", bill.KName);
+
+                var cola = Stock("100001", 3);
+                var sent = Stock("100001", 1);
+                WithDialogs(OnceLater<VELLEZOBranchTransfersInOrderDetailForm>(detail => ErpStandIn.Call(detail, "BtnOk_Click", null, EventArgs.Empty)),
+                    () => ClickFirstRow(list, 7));
+                Assert.Equal(cola + 1, Stock("100001", 3));
+                Assert.Equal(sent - 1, Stock("100001", 1));
+                Assert.Empty(Rows<YLSSTypeBillInSearchResponse>(list));
+            }
+            finally
+            {
+                ClosePage(page);
+            }
+        }
+
+        /// <summary>
+        /// A document whose other warehouse is the store's own is refused by the screen, and its
+        /// line stays in the cart.
+        /// </summary>
+        [Theory]
+        [InlineData("TransfersOrder", "btnPost")]
+        [InlineData("DemandGoodsOrder", "btnPost")]
+        [InlineData("BranchDemandGoodsOrder", "btnDraft")]
+        public void Document_WithTheStoresOwnWarehouseAsTheOther_IsRefused(string screenButton, string saveButton)
+        {
+            var page = OpenPage();
+            try
+            {
+                Click(Find(page, screenButton));
+                var screen = Screen<VELLEZOProductModelControl>(page);
+                ScanGoods(screen, "6900000000014");
+                var tips = new List<string>();
+                WithDialogs(PickWarehouse("0401"), () =>
+                {
+                    Click(ErpStandIn.Field<Control>(screen, saveButton));
+                    tips.AddRange(_erp.Ui(ShownTips));
+                });
+                Assert.Contains("要货-发货仓库不能相同", tips);
+                Assert.Single(Cart(screen));
+            }
+            finally
+            {
+                ClosePage(page);
+            }
         }
     }
 }
