@@ -333,6 +333,22 @@ namespace ZalneVio.CashierPlugin
                 }
             }
         }
+        /// <summary>
+        /// 切换收银模式（更多-系统设置-常用设置）：如收银页面的主题键，页面换成该模式的布局
+        /// </summary>
+        /// <param name="cashierType">收银模式</param>
+        /// <returns>切换成功</returns>
+        [ZalneVioCommonMethodAttribute(ZalneVioCommonMethodTypeEnum.PosCounterBitByBit)]
+        private bool PosCounterBitByBit(CashierTypeEnum cashierType)
+        {
+            CommonBasicData.AppConfig.CashierType = cashierType;
+            // A page not shown yet builds the chosen layout when it is first shown.
+            if (_currentModelControl != null)
+            {
+                SwitchCashierModel(false);
+            }
+            return true;
+        }
         #endregion
 
     }

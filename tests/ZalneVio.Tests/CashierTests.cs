@@ -287,6 +287,59 @@ namespace ZalneVio.Tests
         }
 
         [Fact]
+        public void WholesaleMode_SwitchedOnTheTopBar_SellsAtTheWholesalePriceAsAWholesaleBill_AndSwitchesBack()
+        {
+            _app.Ui.Run(() =>
+            {
+                // The product layout, whose product list shows the prices.
+                CommonBasicData.AppConfig.CashierType = CashierTypeEnum.ProductWhite;
+                using (var page = new CashierPage())
+                using (var dialogs = new CashierDialogs())
+                using (var topBar = new ZalneVio.StartupForm.TopBarControl())
+                {
+                    CommonBasicData.AppConfig.CashierType = CashierTypeEnum.NoneWhite;
+                    Func<decimal> listedCola = () => Field<Control>(page.Model, "panelStandard").Controls.Cast<Control>()
+                        .Select(c => c.GetType().GetProperty("Product")?.GetValue(c) as ProductBriefInfoEntity).First(p => p?.ProductName == "可口可乐330ml").RetailPrice;
+                    Assert.Equal(3m, listedCola());
+
+                    // The main window's 批发模式 button, its question answered yes.
+                    var marker = Field<Control>(topBar, "wholesaleModeMarkedControl");
+                    Invoke(topBar, "ChangeTheCashierModeControl_Click", null, EventArgs.Empty);
+                    Assert.True(CommonBasicData.IsWholesaleMode, string.Join(";", dialogs.Messages));
+                    try
+                    {
+                        Assert.True(marker.Visible);
+                        Assert.Equal(2.5m, listedCola());
+                        // The cola at its wholesale price 2.50 (retail 3.00); with it in the cart the
+                        // mode is not switched back.
+                        page.Scan(Cola);
+                        Assert.Equal(2.5m, page.Cart().Single().FinalPrice);
+                        Invoke(topBar, "ChangeTheCashierModeControl_Click", null, EventArgs.Empty);
+                        Assert.True(CommonBasicData.IsWholesaleMode);
+                        Assert.Contains(dialogs.Messages, m => m.StartsWith("购物车中还有商品"));
+
+                        dialogs.On("CashPayForm", f => { SetText(f, "txtPayMoney", "5"); Invoke(f, "BtnOk_Click", null, EventArgs.Empty); });
+                        Assert.True(page.Shortcut("KeyboardCashPay"), string.Join(";", dialogs.Messages));
+                        var saved = IocService.DBOperaion<IBillBLL, BillMasterEntity>(DatabaseOperationEnum.GetBill, CommonBasicData.PosBindInfo.Id, page.LastBill().BillNumber, 1);
+                        Assert.Equal(BillTypeDetailEnum.WholesaleOrder, saved.BillTypeDetail);
+                        Assert.Equal(2.5m, saved.FinalTotal);
+                    }
+                    finally
+                    {
+                        if (page.Cart().Count > 0) page.Clear(dialogs);
+                        Invoke(topBar, "ChangeTheCashierModeControl_Click", null, EventArgs.Empty);
+                    }
+                    Assert.False(CommonBasicData.IsWholesaleMode);
+                    Assert.False(marker.Visible);
+                    Assert.Equal(3m, listedCola());
+                    page.Scan(Cola);
+                    Assert.Equal(3m, page.Cart().Single().FinalPrice);
+                    page.Clear(dialogs);
+                }
+            }, 40);
+        }
+
+        [Fact]
         public void LockedScreen_StaysLockedUntilTheUsersPasswordIsTyped()
         {
             _app.Ui.Run(() =>

@@ -163,6 +163,51 @@ namespace ZalneVio.Tests
         }
 
         [Fact]
+        public void SystemSettings_ThemeChosenOnTheCommonTab_IsSavedAndTheCashierPageShowsItsLayout()
+        {
+            Run(() =>
+            {
+                // The main window answers the theme change (its static handlers are left to the fixture's).
+                var window = new ZalneVio.StartupForm.MainWindow();
+                ProgramState.Unhook(t => t == window);
+                window.AddMethods();
+                try
+                {
+                    using (var host = new Form { Size = new Size(1280, 800), ShowInTaskbar = false })
+                    using (var dialogs = new Dialogs())
+                    {
+                        var cashier = (UserControl)Activator.CreateInstance(Type.GetType("ZalneVio.CashierPlugin.CashierPageUI, ZalneVio.CashierPlugin", true));
+                        cashier.Size = new Size(1200, 760);
+                        host.Controls.Add(cashier);
+                        var page = (MorePageUI)OpenMorePage(host);
+                        Dialogs.Call(cashier, "SwitchPluginHandle");
+                        // 常用设置 (the tab open first): 新商品模式(白) chosen, OK.
+                        dialogs.On<SystemConfigForm1>(f =>
+                        {
+                            Pump(() => f.Controls.Find(nameof(CashierTypeEnum.ProductWhite), true).Any());
+                            Dialogs.Call(f.Controls.Find("Theme", true).Single(), "T_Click", f.Controls.Find(nameof(CashierTypeEnum.ProductWhite), true).Single(), EventArgs.Empty);
+                            Dialogs.Ok(f);
+                        });
+                        page.ExecuteOrdinaryMethod(nameof(ModelTypeEnum.SystemConfigSet));
+                        Assert.Empty(dialogs.Errors);
+                        Assert.Equal(CashierTypeEnum.ProductWhite, GlobalField.AppConfigFilePath.GetConfig<AppConfigEntity>().CashierType);
+
+                        // The left bar's cashier button switches to the page: the product layout.
+                        Dialogs.Call(cashier, "SwitchPluginHandle");
+                        Assert.Equal("ProductThemeControl_v2", cashier.Controls.Cast<Control>().Single().GetType().Name);
+                    }
+                }
+                finally
+                {
+                    window.Dispose();
+                    CommonBasicData.AppConfig.CashierType = CashierTypeEnum.NoneWhite;
+                    ExtensionLibrary.SaveConfig(CommonBasicData.AppConfig, GlobalField.AppConfigFilePath);
+                    CommonLocationConfigs.Theme = ZalneVio.Resources.ThemeManager.GetTheme(CashierTypeEnum.NoneWhite);
+                }
+            });
+        }
+
+        [Fact]
         public void SystemSettings_ChangedOnTheFontPaymentWayAndQuickTabs_AreSavedWhereTheProgramReadsThem()
         {
             Run(() =>
