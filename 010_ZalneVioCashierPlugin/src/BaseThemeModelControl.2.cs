@@ -679,19 +679,12 @@ namespace ZalneVio.CashierPlugin
             return true;
         }
         /// <summary>
-        /// 切换批发或零售模式（或批发模式下更换批发价）前检查：商品价格随模式更换，购物车中还有商品时不切换
+        /// 切换批发或零售模式（或批发模式下更换批发价）前检查：商品价格随模式更换，购物车中的商品先作废（清空购物车）
         /// </summary>
         [ZalneVioCommonMethod(ZalneVioCommonMethodTypeEnum.切换批发或零售模式)]
         protected bool CheckCashierModeChange()
         {
-            // The bill's type follows the mode at settlement, so lines priced in the other mode
-            // are settled or cancelled first.
-            if (panelShoppingCart.Datas.Count > 0)
-            {
-                MessageBoxEx.ShowWarning("购物车中还有商品，请结算或整单取消后再切换批发/零售价格");
-                return false;
-            }
-            return true;
+            return ClearShoppingCartProduct();
         }
         /// <summary>
         /// 执行当前批发/零售模式：重新加载页面上的商品，商品和购物车新加的商品按本地数据库中该模式的价格

@@ -310,25 +310,28 @@ namespace ZalneVio.Tests
                     {
                         Assert.True(marker.Visible);
                         Assert.Equal(2.5m, listedCola());
-                        // The cola at its wholesale price 2.50 (retail 3.00); with it in the cart the
-                        // mode is not switched back.
+                        // The cola at its wholesale price 2.50 (retail 3.00), settled as a wholesale order.
                         page.Scan(Cola);
                         Assert.Equal(2.5m, page.Cart().Single().FinalPrice);
-                        Invoke(topBar, "ChangeTheCashierModeControl_Click", null, EventArgs.Empty);
-                        Assert.True(CommonBasicData.IsWholesaleMode);
-                        Assert.Contains(dialogs.Messages, m => m.StartsWith("购物车中还有商品"));
-
                         dialogs.On("CashPayForm", f => { SetText(f, "txtPayMoney", "5"); Invoke(f, "BtnOk_Click", null, EventArgs.Empty); });
                         Assert.True(page.Shortcut("KeyboardCashPay"), string.Join(";", dialogs.Messages));
                         var saved = IocService.DBOperaion<IBillBLL, BillMasterEntity>(DatabaseOperationEnum.GetBill, CommonBasicData.PosBindInfo.Id, page.LastBill().BillNumber, 1);
                         Assert.Equal(BillTypeDetailEnum.WholesaleOrder, saved.BillTypeDetail);
                         Assert.Equal(2.5m, saved.FinalTotal);
+
+                        // With a line in the cart the switch first voids it: kept when that is refused.
+                        page.Scan(Cola);
+                        dialogs.Answer = msg => !msg.StartsWith("当前操作将清空当前购物车信息");
+                        Invoke(topBar, "ChangeTheCashierModeControl_Click", null, EventArgs.Empty);
+                        Assert.True(CommonBasicData.IsWholesaleMode);
+                        Assert.Single(page.Cart());
                     }
                     finally
                     {
-                        if (page.Cart().Count > 0) page.Clear(dialogs);
+                        dialogs.Answer = msg => true;
                         Invoke(topBar, "ChangeTheCashierModeControl_Click", null, EventArgs.Empty);
                     }
+                    Assert.Empty(page.Cart());
                     Assert.False(CommonBasicData.IsWholesaleMode);
                     Assert.False(marker.Visible);
                     Assert.Equal(3m, listedCola());
