@@ -18,8 +18,7 @@ namespace ZalneVio.Stubs.PosServer.Routes
     /// rows of "erpStocks" in the basic unit: posting (IsCheck 1, or BillPost of a saved one)
     /// takes a purchase in, takes a purchase back / loss out, moves a transfer, sets a stocktaking's
     /// counts; a store transfer out leaves its out warehouse when posted and enters the in
-    /// warehouse when that store checks it; a checked demand moves what was accepted. Taking out
-    /// more than a warehouse holds is refused when the tenant's StockQtyControl (erpControls) is 2.
+    /// warehouse when that store checks it; a checked demand moves what was accepted.
     /// </summary>
     public static partial class ErpRoutes
     {
@@ -361,8 +360,7 @@ namespace ZalneVio.Stubs.PosServer.Routes
 
         /// <summary>
         /// Moves quantities (basic unit) of lines into (+1) or out of (-1) a warehouse; nothing when
-        /// there is no warehouse. Taking out more than the warehouse holds of any line is refused,
-        /// before anything moves, when the tenant's stock control refuses it.
+        /// there is no warehouse.
         /// </summary>
         private static void VellezoMoveStock(ApiRequest r, JObject session, string whsCode, List<KeyValuePair<JObject, decimal>> moves, int sign)
         {
@@ -371,20 +369,6 @@ namespace ZalneVio.Stubs.PosServer.Routes
                 return;
             }
             var whs = VellezoWarehouse(r, session, whsCode);
-            var control = Tenant(r, "erpControls").FirstOrDefault();
-            if (sign < 0 && control != null && control.Long("StockQtyControl") == 2)
-            {
-                foreach (var product in moves.GroupBy(m => m.Key.Long("StandardId")))
-                {
-                    var stock = StockRow(r, session, whs.Long("StoreId"), whs.Long("Id"), product.Key, false);
-                    decimal held = stock == null ? 0 : stock.Dec("Qty");
-                    decimal need = product.Sum(m => m.Value);
-                    if (held < need)
-                    {
-                        throw new ApiException(0, string.Format("商品【{0}】库存不足：{1}现有{2:0.###}，需要{3:0.###}", product.First().Key.Str("GoodsName"), whs.Str("Name"), held, need));
-                    }
-                }
-            }
             foreach (var move in moves)
             {
                 var stock = StockRow(r, session, whs.Long("StoreId"), whs.Long("Id"), move.Key.Long("StandardId"), true);
