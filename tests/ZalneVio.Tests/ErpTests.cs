@@ -37,6 +37,8 @@ namespace ZalneVio.Tests
         private readonly Thread _uiThread;
         private Form _uiForm;
         private readonly ManualResetEventSlim _uiReady = new ManualResetEventSlim();
+        // Once disposed the watcher answers nothing more: a later class's boxes are its own.
+        private volatile bool _disposed;
 
         /// <summary>Server stand-in URL.</summary>
         public string Url { get; private set; }
@@ -254,6 +256,7 @@ namespace ZalneVio.Tests
 
         private void CloseDialogs()
         {
+            if (_disposed) return;
             foreach (var form in Application.OpenForms.Cast<Form>().ToList())
             {
                 if (form == _uiForm || !form.Modal || !form.Visible)
@@ -320,6 +323,7 @@ namespace ZalneVio.Tests
 
         public void Dispose()
         {
+            _disposed = true;
             try { _uiForm?.Invoke(new Action(() => _uiForm.Close())); } catch { }
             IocService.BeforeNetworkRequest -= Headers;
             AppDomain.CurrentDomain.AssemblyResolve -= ResolvePlugin;

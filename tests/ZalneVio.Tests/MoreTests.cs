@@ -533,6 +533,8 @@ namespace ZalneVio.Tests
                             Assert.Equal(DialogResult.OK, form.ShowDialog());
                             Assert.Empty(dialogs.Messages);
                         }
+                        // explorer runs apart from the form: its note may come a little later.
+                        for (int i = 0; i < 100 && !(System.IO.File.Exists(opened) && new System.IO.FileInfo(opened).Length > 0); i++) System.Threading.Thread.Sleep(100);
                         Assert.Equal(host, System.IO.File.ReadAllText(opened).Trim());
                         Assert.Contains("激活", page);
                         var refused = web.UploadString(host + "/ActivateRequest", "activation_code=ANY-KEY-1234").JsonToEntity<BaseObnorio5Dto>();
