@@ -5,7 +5,7 @@ namespace DorlaVan.TakeoutPlugin
     /// 特性中的映射：首段为默认按钮文字；其后每段为"平台@按钮文字^状态码,状态码"，
     /// 平台为 InsidePlatformTypeEnum 的名称，状态码为 PlatformOrderMsgTypeEnum 的值，
     /// 订单的平台与状态码都在映射中出现时显示该按钮（打印、厨打、详情始终显示；
-    /// 取消配送、同意退款、拒绝退款、拣货另按订单数据判断）。
+    /// 取消配送、恢复、同意退款、拒绝退款、拣货另按订单数据判断）。
     /// 按钮按值从小到大自右向左排列。
     /// </summary>
     public enum TakeoutButtonEnum

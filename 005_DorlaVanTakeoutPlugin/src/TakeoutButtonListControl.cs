@@ -270,6 +270,20 @@ namespace DorlaVan.TakeoutPlugin
                     }
                     break;
                 case TakeoutButtonEnum.Recovery:
+                    // 恢复：重新发起已取消的第三方配送单
+                    if (MessageBoxEx.ShowQuestion("确定发起配送订单吗？"))
+                    {
+                        LoadingWaitForm.ShowLoadingForm(() =>
+                        {
+                            orderState = IocService.NetworkRequestAsync<ITakeoutAPI, MeiTuanDistributionOrderStateEntity>(
+                                NetworkRequestEnum.CreateDistributionOrder, CommonBasicData.PosBindInfo.StoreId.ToString(), data.Platform, data.OrderID).Result;
+                        });
+                        if (orderState == null)
+                            return;
+
+                        TakeoutData.MeituanDistributionState = orderState.MeituanDistributionState;
+                        RefreshButtonsState?.Invoke(TakeoutData, e);
+                    }
                     break;
                 case TakeoutButtonEnum.CancelDistribution:
                     if (MessageBoxEx.ShowQuestion("是否立即取消发单?"))

@@ -606,6 +606,15 @@ namespace DorlaVan.TakeoutPlugin
                                 continue;
                             }
                         }
+                        // 配送单已取消：可恢复（重新发单）
+                        else if (_takeoutData.MeituanDistributionState == MeituanDistributionStateEnum.配送单已取消)
+                        {
+                            if (enumValue == TakeoutButtonEnum.Recovery)
+                            {
+                                buttonList.Add(content);
+                                continue;
+                            }
+                        }
                     }
                 }
 

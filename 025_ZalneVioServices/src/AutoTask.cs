@@ -267,137 +267,10 @@ namespace ZalneVio.Services
                 {
                     while (true)
                     {
-                        //如果客户端没有登陆，则等待1秒重试
-                        if (CommonBasicData.Token == null || !CommonBasicData.NetworkState)
+                        if (!GetDistributionStates())
                         {
                             Thread.Sleep(1000);
                             continue;
-                        }
-
-                        WaiMaiDistributionSettingEntity dSetting = CommonBasicData.WaiMaiDistributionSetting;
-                        if (dSetting == null)
-                        {
-                            // After the first successful fetch the setting is cached in
-                            // CommonBasicData and is not fetched again by this loop while it stays
-                            // non-null.
-                            dSetting = IocService.NetworkRequestAsync<ITakeoutAPI, WaiMaiDistributionSettingEntity>(NetworkRequestEnum.GetDistributionSetting, new object[] { CommonBasicData.PosBindInfo.StoreId.ToString() }).Result;
-                            if (dSetting == null)
-                            {
-                                Thread.Sleep(1000);
-                                continue;
-                            }
-                            else CommonBasicData.WaiMaiDistributionSetting = dSetting;
-                        }
-
-                        //有开通配送
-                        if (!dSetting.IsMall && !dSetting.IsMeiTuan && !dSetting.IsMeiTuanShanGou && !dSetting.IsEleme && !dSetting.IsElemeRetail)
-                        {
-                            // No delivery platform is enabled. Because the setting is cached, the
-                            // loop keeps waiting here until the cached setting changes.
-                            Thread.Sleep(1000);
-                            continue;
-                        }
-
-                        //待发货订单
-                        List<TakeoutDataEntity> tDatas = IocService.DBOperaion<ITakeoutBLL, List<TakeoutDataEntity>>(DatabaseOperationEnum.GetTakeoutDataList, new object[]
-                        {
-                            DateTime.MinValue, DateTime.MaxValue, string.Empty, TakeoutTypeEnum.UnKnown, TakeoutStateTypeEnum.UnShip, TakeoutDeliveryTimesTypeEnum.All, 0, int.MaxValue
-                        });
-
-                        if (tDatas.Count > 0)
-                        {
-                            // Keeps only orders of enabled platforms. The IsMall case also needs
-                            // MallExtend present with DeliveryMode 1.
-                            List<TakeoutDataEntity> nSenderTakeouts = tDatas.Where(tData =>
-                            {
-                                if (dSetting != null)
-                                {
-                                    if ((dSetting.IsMall && tData.MallExtend != null && tData.MallExtend.DeliveryMode == 1 && tData.Platform == InsidePlatformTypeEnum.WeiXinMiniProgram)
-                                        || (dSetting.IsMeiTuan && tData.Platform == InsidePlatformTypeEnum.Meituan)
-                                        || (dSetting.IsMeiTuanShanGou && tData.Platform == InsidePlatformTypeEnum.MeituanShangou)
-                                        || (dSetting.IsEleme && tData.Platform == InsidePlatformTypeEnum.Eleme)
-                                        || (dSetting.IsElemeRetail && tData.Platform == InsidePlatformTypeEnum.ElemeRetail))
-                                    {
-                                        return true;
-                                    }
-                                    return false;
-                                }
-                                return false;
-
-                            }).ToList();
-
-                            if (nSenderTakeouts.Count > 0)
-                            {
-                                try
-                                {
-                                    List<MeiTuanDistributionOrderStateEntity> data = IocService.NetworkRequestAsync<ITakeoutAPI, List<MeiTuanDistributionOrderStateEntity>>(NetworkRequestEnum.GetDistributionStates, new object[] { tDatas.Select(s => s.OrderID).ToList() }).Result;
-
-                                    if (data.Count > 0)
-                                    {
-                                        foreach (var item in data)
-                                        {
-                                            // Results are matched only against the filtered
-                                            // orders; state for any other order id is ignored.
-                                            TakeoutDataEntity tData = nSenderTakeouts.Find(f => f.OrderID == item.OrderId);
-                                            // Comparing with the stored state means unchanged
-                                            // orders cause no save, and each change is handled
-                                            // once, provided the save succeeds.
-                                            if (tData != null && tData.MeituanDistributionState != item.MeituanDistributionState)
-                                            {
-                                                tData.MeituanDistributionState = item.MeituanDistributionState;
-
-                                                // A delivered state triggers the completion request.
-                                                // The returned trade status is saved with the order,
-                                                // and statistics are raised only when the save
-                                                // succeeds.
-                                                if (item.MeituanDistributionState == MeituanDistributionStateEnum.AlreadySendWaiter)
-                                                {
-                                                    CompleteParameterRequest parameterEntity = new CompleteParameterRequest();
-                                                    parameterEntity.orderID = tData.OrderID;
-                                                    parameterEntity.platformType = tData.Platform;
-                                                    try
-                                                    {
-                                                        TakeoutDataResponse res = IocService.NetworkRequestAsync<ITakeoutAPI, TakeoutDataResponse>(NetworkRequestEnum.OutStorageAllOrder, new object[] { parameterEntity }).Result;
-                                                        // A null response saves nothing, so the stored state
-                                                        // is unchanged and the same delivery is handled
-                                                        // again next round.
-                                                        if (res != null)
-                                                        {
-                                                            tData.TradStatusCode = res.TradeStatus;
-                                                            if (IocService.DBOperaion<ITakeoutBLL, bool>(DatabaseOperationEnum.InsertTakeoutData, new object[] { tData }))
-                                                            {
-                                                                CommonMethodExecution.ExecutionMethod(ZalneVioCommonMethodTypeEnum.StatisticsTakeoutSended, new object[] { tData });
-                                                                LogLibrary.DebugLoggerWrite($"自动完成外卖订单，{item.OrderId}");
-                                                            }
-                                                            else LogLibrary.DebugLoggerWrite($"自动完成外卖订单，插入数据库失败。{item.OrderId}");
-                                                        }
-                                                    }
-                                                    catch (Exception ex)
-                                                    {
-                                                        LogLibrary.ErrorLoggerWrite($"自动完成外卖订单失败{item.OrderId}，ERR：{ex}");
-                                                    }
-                                                }
-                                                else
-                                                {
-                                                    //状态有变化则保存
-                                                    //20210121 修复送达美团任务单会再次把状态恢复到待送达状态后再送达，造成TradeStatus状态异常（完成发货已完成）/也存在配送订单未送达，但在后台就会提示你送达需要完成发货操作的问题。
-                                                    if (IocService.DBOperaion<ITakeoutBLL, bool>(DatabaseOperationEnum.InsertTakeoutData, new object[] { tData }))
-                                                    {
-                                                        // Other state changes are saved without a completion
-                                                        // request; statistics are raised only after a
-                                                        // successful save.
-                                                        CommonMethodExecution.ExecutionMethod(ZalneVioCommonMethodTypeEnum.StatisticsTakeoutSended, new object[] { tData });
-                                                    }
-                                                }
-                                            }
-                                        }
-                                    }
-                                }
-                                catch (Exception ex)
-                                {
-                                    LogLibrary.ErrorLoggerWrite($"获取美团配送订单状态时出现异常，ERR：{ex}");
-                                }
-                            }
                         }
 
                         //自动上传保持30秒明细查询
@@ -410,6 +283,144 @@ namespace ZalneVio.Services
                     }
                 });
             }
+        }
+
+        /// <summary>
+        /// 查询第三方配送单的配送状态（外卖配送查询任务的一轮）：状态有变化的订单保存并刷新外卖页面，已送达的订单完成出库
+        /// </summary>
+        /// <returns>未登录、未取得配送设置或未开通配送时为 false（稍后再试）</returns>
+        public static bool GetDistributionStates()
+        {
+            //如果客户端没有登陆，则等待1秒重试
+            if (CommonBasicData.Token == null || !CommonBasicData.NetworkState)
+            {
+                return false;
+            }
+
+            WaiMaiDistributionSettingEntity dSetting = CommonBasicData.WaiMaiDistributionSetting;
+            if (dSetting == null)
+            {
+                // After the first successful fetch the setting is cached in
+                // CommonBasicData and is not fetched again by this loop while it stays
+                // non-null.
+                dSetting = IocService.NetworkRequestAsync<ITakeoutAPI, WaiMaiDistributionSettingEntity>(NetworkRequestEnum.GetDistributionSetting, new object[] { CommonBasicData.PosBindInfo.StoreId.ToString() }).Result;
+                if (dSetting == null)
+                {
+                    return false;
+                }
+                else CommonBasicData.WaiMaiDistributionSetting = dSetting;
+            }
+
+            //有开通配送
+            if (!dSetting.IsMall && !dSetting.IsMeiTuan && !dSetting.IsMeiTuanShanGou && !dSetting.IsEleme && !dSetting.IsElemeRetail)
+            {
+                // No delivery platform is enabled. Because the setting is cached, the
+                // loop keeps waiting here until the cached setting changes.
+                return false;
+            }
+
+            //待发货订单
+            List<TakeoutDataEntity> tDatas = IocService.DBOperaion<ITakeoutBLL, List<TakeoutDataEntity>>(DatabaseOperationEnum.GetTakeoutDataList, new object[]
+            {
+                DateTime.MinValue, DateTime.MaxValue, string.Empty, TakeoutTypeEnum.UnKnown, TakeoutStateTypeEnum.UnShip, TakeoutDeliveryTimesTypeEnum.All, 0, int.MaxValue
+            });
+
+            if (tDatas.Count > 0)
+            {
+                // Keeps only orders of enabled platforms. The IsMall case also needs
+                // MallExtend present with DeliveryMode 1.
+                List<TakeoutDataEntity> nSenderTakeouts = tDatas.Where(tData =>
+                {
+                    if (dSetting != null)
+                    {
+                        if ((dSetting.IsMall && tData.MallExtend != null && tData.MallExtend.DeliveryMode == 1 && tData.Platform == InsidePlatformTypeEnum.WeiXinMiniProgram)
+                            || (dSetting.IsMeiTuan && tData.Platform == InsidePlatformTypeEnum.Meituan)
+                            || (dSetting.IsMeiTuanShanGou && tData.Platform == InsidePlatformTypeEnum.MeituanShangou)
+                            || (dSetting.IsEleme && tData.Platform == InsidePlatformTypeEnum.Eleme)
+                            || (dSetting.IsElemeRetail && tData.Platform == InsidePlatformTypeEnum.ElemeRetail))
+                        {
+                            return true;
+                        }
+                        return false;
+                    }
+                    return false;
+
+                }).ToList();
+
+                if (nSenderTakeouts.Count > 0)
+                {
+                    try
+                    {
+                        List<MeiTuanDistributionOrderStateEntity> data = IocService.NetworkRequestAsync<ITakeoutAPI, List<MeiTuanDistributionOrderStateEntity>>(NetworkRequestEnum.GetDistributionStates, new object[] { tDatas.Select(s => s.OrderID).ToList() }).Result;
+
+                        if (data.Count > 0)
+                        {
+                            foreach (var item in data)
+                            {
+                                // Results are matched only against the filtered
+                                // orders; state for any other order id is ignored.
+                                TakeoutDataEntity tData = nSenderTakeouts.Find(f => f.OrderID == item.OrderId);
+                                // Comparing with the stored state means unchanged
+                                // orders cause no save, and each change is handled
+                                // once, provided the save succeeds.
+                                if (tData != null && tData.MeituanDistributionState != item.MeituanDistributionState)
+                                {
+                                    tData.MeituanDistributionState = item.MeituanDistributionState;
+
+                                    // A delivered state triggers the completion request.
+                                    // The returned trade status is saved with the order,
+                                    // and statistics are raised only when the save
+                                    // succeeds.
+                                    if (item.MeituanDistributionState == MeituanDistributionStateEnum.AlreadySendWaiter)
+                                    {
+                                        CompleteParameterRequest parameterEntity = new CompleteParameterRequest();
+                                        parameterEntity.orderID = tData.OrderID;
+                                        parameterEntity.platformType = tData.Platform;
+                                        try
+                                        {
+                                            TakeoutDataResponse res = IocService.NetworkRequestAsync<ITakeoutAPI, TakeoutDataResponse>(NetworkRequestEnum.OutStorageAllOrder, new object[] { parameterEntity }).Result;
+                                            // A null response saves nothing, so the stored state
+                                            // is unchanged and the same delivery is handled
+                                            // again next round.
+                                            if (res != null)
+                                            {
+                                                tData.TradStatusCode = res.TradeStatus;
+                                                if (IocService.DBOperaion<ITakeoutBLL, bool>(DatabaseOperationEnum.InsertTakeoutData, new object[] { tData }))
+                                                {
+                                                    CommonMethodExecution.ExecutionMethod(ZalneVioCommonMethodTypeEnum.StatisticsTakeoutSended, new object[] { tData });
+                                                    LogLibrary.DebugLoggerWrite($"自动完成外卖订单，{item.OrderId}");
+                                                }
+                                                else LogLibrary.DebugLoggerWrite($"自动完成外卖订单，插入数据库失败。{item.OrderId}");
+                                            }
+                                        }
+                                        catch (Exception ex)
+                                        {
+                                            LogLibrary.ErrorLoggerWrite($"自动完成外卖订单失败{item.OrderId}，ERR：{ex}");
+                                        }
+                                    }
+                                    else
+                                    {
+                                        //状态有变化则保存
+                                        //20210121 修复送达美团任务单会再次把状态恢复到待送达状态后再送达，造成TradeStatus状态异常（完成发货已完成）/也存在配送订单未送达，但在后台就会提示你送达需要完成发货操作的问题。
+                                        if (IocService.DBOperaion<ITakeoutBLL, bool>(DatabaseOperationEnum.InsertTakeoutData, new object[] { tData }))
+                                        {
+                                            // Other state changes are saved without a completion
+                                            // request; statistics are raised only after a
+                                            // successful save.
+                                            CommonMethodExecution.ExecutionMethod(ZalneVioCommonMethodTypeEnum.StatisticsTakeoutSended, new object[] { tData });
+                                        }
+                                    }
+                                }
+                            }
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        LogLibrary.ErrorLoggerWrite($"获取美团配送订单状态时出现异常，ERR：{ex}");
+                    }
+                }
+            }
+            return true;
         }
 
         public static void SaveTransmitDataList(List<TransmitEntity> datas)

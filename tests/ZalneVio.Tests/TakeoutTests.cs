@@ -307,7 +307,7 @@ namespace ZalneVio.Tests
     /// the page's order buttons back to the stand-in.
     /// </summary>
     [Collection("TakeoutPage")]
-    public class TakeoutTests
+    public partial class TakeoutTests
     {
         private const int Meituan = 8, Eleme = 7;
         private readonly TakeoutStart _start;

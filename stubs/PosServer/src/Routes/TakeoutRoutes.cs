@@ -15,7 +15,16 @@ namespace ZalneVio.Stubs.PosServer.Routes
     /// MsgType (the new PlatformOrderMsgTypeEnum value), MsgIdentification, ClientId and JsonData
     /// {"orderId": ...}. A state change the order's state does not allow is refused.
     /// New orders come from the platforms: here the test-only route POST /__test/takeout/orders
-    /// (--test-routes) creates one from the posted order and publishes it.
+    /// (--test-routes) creates one from the posted order and publishes it; a customer's refund
+    /// request comes the same way (POST /__test/takeout/refunds) and the store agrees to it or
+    /// refuses it (AgreeRefund, DisAgreeRefund).
+    /// Third-party delivery (the store's waiMaiDistributionSettings): an accepted order of a platform
+    /// the setting turns on, delivered neither by the platform, the store's delivery man nor the
+    /// crowd (WmDeliveryTypeCode other than 1, 2, 3), is sent to the courier service at once
+    /// (MeituanDistributionState 0, dispatching); the store cancels that delivery order and
+    /// creates it again (CancelDistributionOrder 99, CreateDistributionOrder 0), and the client's
+    /// poll reads the states (GetDistributionStates). Delivery states are not published: the
+    /// channel carries the order states only.
     /// </summary>
     public static class TakeoutRoutes
     {
@@ -63,7 +72,39 @@ namespace ZalneVio.Stubs.PosServer.Routes
         /// <summary>
         /// Fields of a kept order that only the server reads.
         /// </summary>
-        private static readonly string[] ServerFields = { "TenantId", "StoreId", "PushedMsgType", "History", "CancelReasonCode", "CancelRemark", "DeliverName", "DeliverPhone", "DeliveryCode", "ZbFee", "ZbTip" };
+        private static readonly string[] ServerFields = { "TenantId", "StoreId", "PushedMsgType", "History", "CancelReasonCode", "CancelRemark", "DeliverName", "DeliverPhone", "DeliveryCode", "ZbFee", "ZbTip", "RefundFromState", "RefundReason", "RefundAnswer" };
+
+        /// <summary>
+        /// The refund messages of the platforms that have them: the message type (TakeoutMsg4Refund)
+        /// and its reasonCode for the customer's request, the store's agreement and its refusal
+        /// (Meituan 113, 115, 114; Eleme 20, 23, 21).
+        /// </summary>
+        private class RefundCodes
+        {
+            public int MsgType;
+            public string Requested, Agreed, Refused;
+        }
+
+        private static readonly Dictionary<int, RefundCodes> Refunds = new Dictionary<int, RefundCodes>
+        {
+            { 7, new RefundCodes { MsgType = 20009, Requested = "20", Agreed = "23", Refused = "21" } },
+            { 8, new RefundCodes { MsgType = 20009, Requested = "113", Agreed = "115", Refused = "114" } },
+            { 100, new RefundCodes { MsgType = 20009, Requested = "113", Agreed = "115", Refused = "114" } },
+        };
+
+        /// <summary>
+        /// The platform's flag in waiMaiDistributionSettings (WaiMaiDistributionSettingEntity).
+        /// </summary>
+        private static readonly Dictionary<int, string> DistributionFlags = new Dictionary<int, string>
+        {
+            { 5, "IsMall" }, { 7, "IsEleme" }, { 8, "IsMeiTuan" }, { 12, "IsElemeRetail" }, { 100, "IsMeiTuanShanGou" }
+        };
+
+        /// <summary>
+        /// Third-party delivery states (MeituanDistributionStateEnum): none, dispatching, courier
+        /// accepted, taken, delivered, cancelled.
+        /// </summary>
+        private const int NoDelivery = -1, Dispatching = 0, CourierAccepted = 20, Taken = 30, Cancelled = 99;
 
         public static void Register(RouteTable routes, MqttBroker broker)
         {
@@ -77,7 +118,13 @@ namespace ZalneVio.Stubs.PosServer.Routes
             routes.Api(Bill + "ZbDeliveryFeeQuery", ZbDeliveryFeeQuery);
             routes.Api(Bill + "DeliverZbCall", ZbDeliverCall);
             routes.Api(Bill + "GetDistributionSetting", GetDistributionSetting);
+            routes.Api(Bill + "AgreeRefund", AgreeRefund);
+            routes.Api(Bill + "DisAgreeRefund", DisAgreeRefund);
+            routes.Api(Bill + "CreateDistributionOrder", CreateDistributionOrder);
+            routes.Api(Bill + "CancelDistributionOrder", CancelDistributionOrder);
+            routes.Api(Bill + "GetDistributionStates", GetDistributionStates);
             routes.Raw("/__test/takeout/orders", CreateOrder);
+            routes.Raw("/__test/takeout/refunds", RequestRefund);
         }
 
         #region client routes
@@ -121,6 +168,10 @@ namespace ZalneVio.Stubs.PosServer.Routes
             if (order.Long("TradStatusCode") != codes.New)
             {
                 throw new ApiException(0, "订单当前状态不能接单");
+            }
+            if (ThirdPartyDelivery(r, session, order) && order.Long("MeituanDistributionState") == NoDelivery)
+            {
+                order["MeituanDistributionState"] = Dispatching;
             }
             return Change(r, order, codes.Accepted, "接单", null);
         }
@@ -262,6 +313,109 @@ namespace ZalneVio.Stubs.PosServer.Routes
             };
         }
 
+        /// <summary>
+        /// Agree to the customer's refund request (ConsentRefundOrderParameterRequest: Reason): the
+        /// refund is done; the order stays refunded (TakeoutMsg4Refund) with the agreed code.
+        /// </summary>
+        private static object AgreeRefund(ApiRequest r)
+        {
+            var session = r.RequireSession();
+            var body = r.JsonObject;
+            var order = RequireRefundRequest(r, session, body);
+            var codes = Refunds[(int)order.Long("Platform")];
+            order["TradStatusCodeExtend"] = codes.Agreed;
+            order["RefundAnswer"] = body.Str("Reason");
+            order.Remove("RefundFromState");
+            return Change(r, order, codes.MsgType, "同意退款", new JObject { ["reasonCode"] = codes.Agreed, ["reason"] = body.Str("Reason") });
+        }
+
+        /// <summary>
+        /// Refuse the customer's refund request (RefuseRefundOrderParameterRequest: Reason): the
+        /// order goes back to the state it had before the request; the refusal is published as a
+        /// refund message with the refused code (the client reads the order again on it).
+        /// </summary>
+        private static object DisAgreeRefund(ApiRequest r)
+        {
+            var session = r.RequireSession();
+            var body = r.JsonObject;
+            var order = RequireRefundRequest(r, session, body);
+            var codes = Refunds[(int)order.Long("Platform")];
+            order["TradStatusCodeExtend"] = codes.Refused;
+            order["RefundAnswer"] = body.Str("Reason");
+            order["TradStatusCode"] = order.Long("RefundFromState");
+            order.Remove("RefundFromState");
+            r.Store.Dirty = true;
+            Publish(r, order, "拒绝退款", new JObject { ["reasonCode"] = codes.Refused, ["reason"] = body.Str("Reason") }, codes.MsgType);
+            return new JObject
+            {
+                ["OrderID"] = order.Str("OrderID"),
+                ["TradeStatus"] = order.Long("TradStatusCode"),
+                ["SendTime"] = JsonUtil.DateText(DateTime.Now)
+            };
+        }
+
+        /// <summary>
+        /// POST {storeId, platformType, orderID}: (again) sends the order of a platform the store's
+        /// third-party delivery setting turns on to the courier service: an order with no delivery
+        /// order or a cancelled one is dispatching; answers the order's delivery state
+        /// (MeiTuanDistributionOrderStateEntity).
+        /// </summary>
+        private static object CreateDistributionOrder(ApiRequest r)
+        {
+            var session = r.RequireSession();
+            var body = r.JsonObject;
+            var order = Require(r, session, body.Str("orderID"), body.Long("platformType"));
+            if (!ThirdPartyDelivery(r, session, order))
+            {
+                throw new ApiException(0, "门店未开通该平台订单的第三方配送");
+            }
+            var state = order.Long("MeituanDistributionState");
+            if (state == NoDelivery || state == Cancelled)
+            {
+                order["MeituanDistributionState"] = Dispatching;
+                r.Store.Dirty = true;
+            }
+            return DistributionState(order);
+        }
+
+        /// <summary>
+        /// POST {storeId, orderID}: cancels the order's delivery order while no courier has
+        /// delivered it (dispatching, accepted or taken become cancelled); answers the order's
+        /// delivery state, unchanged when there is nothing to cancel.
+        /// </summary>
+        private static object CancelDistributionOrder(ApiRequest r)
+        {
+            var session = r.RequireSession();
+            var body = r.JsonObject;
+            var order = Require(r, session, body.Str("orderID"), null);
+            var state = order.Long("MeituanDistributionState");
+            if (state == Dispatching || state == CourierAccepted || state == Taken)
+            {
+                order["MeituanDistributionState"] = Cancelled;
+                r.Store.Dirty = true;
+            }
+            return DistributionState(order);
+        }
+
+        /// <summary>
+        /// POST [orderId, ...]: the delivery states of the store's orders among them.
+        /// </summary>
+        private static object GetDistributionStates(ApiRequest r)
+        {
+            var session = r.RequireSession();
+            var ids = r.Json as JArray ?? new JArray();
+            var list = new JArray();
+            foreach (var id in ids.Select(i => i.ToString()).Distinct())
+            {
+                var order = Find(r, session, id, null);
+                if (order != null)
+                {
+                    list.Add(DistributionState(order));
+                }
+            }
+            return list;
+        }
+
         #endregion
 
         #region test-only
@@ -371,6 +525,41 @@ namespace ZalneVio.Stubs.PosServer.Routes
             return ApiReply.RawJson(ClientView(order));
         }
 
+        /// <summary>
+        /// Test-only (--test-routes): POST /__test/takeout/refunds {OrderID, Reason}, the customer's
+        /// refund request as the platform sends it, for an order of a platform with refund
+        /// messages (Meituan, Meituan Shangou, Eleme) that is neither cancelled, refunded nor
+        /// already asked for. The order keeps its state to go back to, becomes refund requested
+        /// (TakeoutMsg4Refund with the request code) and is published; answers the kept order.
+        /// </summary>
+        private static ApiReply RequestRefund(ApiRequest r)
+        {
+            if (!r.TestRoutesEnabled)
+            {
+                return ApiReply.Text("not found", 404);
+            }
+            var body = r.JsonObject;
+            var order = r.Store.Table(Table).FirstOrDefault(o => o.Str("OrderID") == body.Str("OrderID"));
+            if (order == null)
+            {
+                return ApiEnvelope.Fail(0, "外卖订单不存在：" + body.Str("OrderID"));
+            }
+            if (!Refunds.TryGetValue((int)order.Long("Platform"), out var codes))
+            {
+                return ApiEnvelope.Fail(0, "该平台订单没有退款申请");
+            }
+            var state = order.Long("TradStatusCode");
+            if (state == Codes(order).Cancelled || state == codes.MsgType)
+            {
+                return ApiEnvelope.Fail(0, "订单当前状态不能申请退款");
+            }
+            order["RefundFromState"] = state;
+            order["RefundReason"] = body.Str("Reason");
+            order["TradStatusCodeExtend"] = codes.Requested;
+            Change(r, order, codes.MsgType, "申请退款", new JObject { ["reasonCode"] = codes.Requested, ["reason"] = body.Str("Reason") });
+            return ApiReply.RawJson(ClientView(order));
+        }
+
         #endregion
 
         #region helpers
@@ -395,6 +584,51 @@ namespace ZalneVio.Stubs.PosServer.Routes
         private static StateCodes Codes(JObject order)
         {
             return Platforms[(int)order.Long("Platform")];
+        }
+
+        /// <summary>
+        /// The order with the customer's refund request waiting for the store's answer.
+        /// </summary>
+        private static JObject RequireRefundRequest(ApiRequest r, JObject session, JObject body)
+        {
+            var order = Require(r, session, body.Str("orderID"), body.Long("platformType"));
+            if (order.Get("RefundFromState") == null)
+            {
+                throw new ApiException(0, "订单没有待处理的退款申请");
+            }
+            return order;
+        }
+
+        /// <summary>
+        /// Whether the store's third-party delivery setting turns on the order's platform and the
+        /// order is delivered by none of the platform, a delivery man or the crowd (a mall order
+        /// by delivery, DeliveryMode 1).
+        /// </summary>
+        private static bool ThirdPartyDelivery(ApiRequest r, JObject session, JObject order)
+        {
+            var setting = r.Store.OfTenant("waiMaiDistributionSettings", session.Long("TenantId")).FirstOrDefault(s => s.Long("StoreId") == session.Long("StoreId"));
+            if (setting == null || !DistributionFlags.TryGetValue((int)order.Long("Platform"), out var flag) || !setting.Bool(flag))
+            {
+                return false;
+            }
+            if (order.Long("Platform") == 5)
+            {
+                return (order.Get("MallExtend") as JObject)?.Long("DeliveryMode") == 1;
+            }
+            var type = order.Str("WmDeliveryTypeCode");
+            return type != "1" && type != "2" && type != "3";
+        }
+
+        /// <summary>
+        /// The order's delivery state as the client reads it (MeiTuanDistributionOrderStateEntity).
+        /// </summary>
+        private static JObject DistributionState(JObject order)
+        {
+            return new JObject
+            {
+                ["OrderId"] = order.Str("OrderID"),
+                ["MeituanDistributionState"] = order.Long("MeituanDistributionState")
+            };
         }
 
         /// <summary>
@@ -436,7 +670,7 @@ namespace ZalneVio.Stubs.PosServer.Routes
             };
         }
 
-        private static void Publish(ApiRequest r, JObject order, string action, JObject extra)
+        private static void Publish(ApiRequest r, JObject order, string action, JObject extra, long? msgType = null)
         {
             var now = DateTime.Now;
             var tenant = r.Store.ById("tenants", order.Long("TenantId"));
@@ -449,7 +683,7 @@ namespace ZalneVio.Stubs.PosServer.Routes
             var message = new JObject
             {
                 ["Platform"] = order.Long("Platform"),
-                ["MsgType"] = order.Long("TradStatusCode"),
+                ["MsgType"] = msgType ?? order.Long("TradStatusCode"),
                 ["MsgIdentification"] = $"{tenant?.Str("TenancyName")}-{order.Str("OrderID")}-{new DateTimeOffset(now).ToUnixTimeMilliseconds()}",
                 ["ClientId"] = store?.Str("Code") ?? string.Empty,
                 ["JsonData"] = data
@@ -459,7 +693,7 @@ namespace ZalneVio.Stubs.PosServer.Routes
             {
                 ["Time"] = JsonUtil.DateText(now),
                 ["Action"] = action,
-                ["MsgType"] = order.Long("TradStatusCode"),
+                ["MsgType"] = msgType ?? order.Long("TradStatusCode"),
                 ["Subscribers"] = sent
             });
         }
