@@ -27,7 +27,7 @@ namespace ZalneVio.CashierPlugin
             {
                 var cell = this.Controls[i] as Product2ShoppingCartControl;
                 //套餐商品或加购商品
-                if (cell.ProductDetail != null && (cell.ProductDetail.ProductAttribute == (int)ProductAttributeEnum.Package || cell.ProductDetail.IsEnableSerialNumber || cell.ProductDetail.Tastes?.Count > 0 || cell.ProductDetail.ProductAttribute == (int)ProductAttributeEnum.Package)) //--套餐或启用序列号
+                if (cell.ProductDetail != null && (cell.ProductDetail.ProductAttribute == (int)ProductAttributeEnum.Combination || cell.ProductDetail.IsEnableSerialNumber || cell.ProductDetail.Tastes?.Count > 0 || cell.ProductDetail.ProductAttribute == (int)ProductAttributeEnum.Package)) //--套餐或启用序列号
                 {
                     int count = 0; //的商品数量
 

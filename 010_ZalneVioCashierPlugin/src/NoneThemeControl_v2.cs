@@ -1014,7 +1014,7 @@ namespace ZalneVio.CashierPlugin
             this.shoppingCartControl.AutoLayoutSpace = 20;
             this.shoppingCartControl.AutoScroll = true;
             this.shoppingCartControl.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(236)))), ((int)(((byte)(240)))), ((int)(((byte)(245)))));
-            this.shoppingCartControl.BillState = ZalneVio.Entitys.ClientEntity.BillStateEnum.Unknow;
+            this.shoppingCartControl.BillState = ZalneVio.Entitys.ClientEntity.BillStateEnum.Normal;
             this.shoppingCartControl.BorderColor = System.Drawing.Color.Empty;
             this.shoppingCartControl.BorderWidth = 0;
             this.shoppingCartControl.ContentControlSize = new System.Drawing.Size(100, 40);
