@@ -32,6 +32,7 @@
 //   GET  /__test/payments                     lists the payment orders
 //   GET  /__test/uploads                      lists the files uploaded to the file server (日志上传)
 //   POST /__test/takeout/orders               a platform's new takeout order for a store (see TakeoutRoutes)
+//   GET  /__test/captchas?phone=X             the last SMS code sent to the phone (see StockCreditCaptchaPosterRoutes)
 using System;
 using System.IO;
 using System.Net;
@@ -91,6 +92,7 @@ namespace ZalneVio.Stubs.PosServer
             TakeoutRoutes.Register(routes, broker);
             ReportRoutes.Register(routes);
             CashierRoutes.Register(routes);
+            StockCreditCaptchaPosterRoutes.Register(routes, store);
 
             var server = new HttpServer(port == 0 ? FreePort() : port, routes, store, testRoutes);
             server.Start();
