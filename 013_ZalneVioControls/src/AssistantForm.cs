@@ -215,7 +215,9 @@ namespace ZalneVio.Controls
 
         private void DataGrid_SelectionChanged(object sender, EventArgs e)
         {
-            if (dataGrid.CurrentRow.Tag != null)
+            // Mono raises SelectionChanged twice for one move of the current row: the second time
+            // the row is already the selected user and stays so.
+            if (dataGrid.CurrentRow.Tag != null && dataGrid.CurrentRow.Tag != SelectUser)
             {
                 // The selection follows the current row. The click handler only sets SelectUser
                 // when that row was not already checked.

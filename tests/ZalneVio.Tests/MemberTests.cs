@@ -51,7 +51,7 @@ namespace ZalneVio.Tests
     /// the forms it opens are filled and confirmed through their own handlers, and the result is read
     /// back from the server.
     /// </summary>
-    public class MemberTests : IClassFixture<MemberTests.BehindExpiryCheck>
+    public partial class MemberTests : IClassFixture<MemberTests.BehindExpiryCheck>
     {
         private readonly BehindExpiryCheck _app;
 

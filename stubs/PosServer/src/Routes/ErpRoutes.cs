@@ -99,6 +99,7 @@ namespace ZalneVio.Stubs.PosServer.Routes
             routes.Api(Erp + "Selector/Customer/GetAll", r => Companies(r, "IsCustomer"));
             routes.Api(Erp + "Selector/Shop/GetAll", Stores);
             routes.Api(Erp + "Selector/Agency/GetAll", Stores);
+            routes.Api(Erp + "Selector/Employee/GetAll", Employees);
             routes.Api(Erp + "Selector/Project/GetSettlementModes", r => Tenant(r, "erpPaymentWays").Select(p => new JObject { ["Id"] = p.Long("Id"), ["Code"] = p.Str("Code"), ["Name"] = p.Str("Name") }).ToList());
             routes.Api(Erp + "Selector/Product/GetAll", SelectorProducts);
             routes.Api(Erp + "Selector/Product/Standard/GetCount", r => StockRows(r).Count);
@@ -554,6 +555,23 @@ namespace ZalneVio.Stubs.PosServer.Routes
             var rows = Tenant(r, "stores").Where(s => s.Get("IsActive") == null || s.Bool("IsActive"))
                 .Where(s => Matches(keyword, s.Str("Code"), s.Str("Name"), s.Str("PyCode")))
                 .Select(s => new JObject { ["Id"] = s.Long("Id"), ["Code"] = s.Str("Code"), ["Name"] = s.Str("Name"), ["BusinessType"] = s.Long("BusinessType") })
+                .ToList();
+            return Page(rows, args);
+        }
+
+        /// <summary>
+        /// GetAllUsersInput {ShopId, SkipCount, MaxResultCount} -> PagedResultDto&lt;UserInfoEntity&gt;:
+        /// the tenant's enabled users of the shop (those naming no store work in every shop of the
+        /// tenant), one page of them.
+        /// </summary>
+        private static object Employees(ApiRequest r)
+        {
+            var session = r.RequireSession();
+            var args = Args(r);
+            long shopId = args.Long("ShopId") > 0 ? args.Long("ShopId") : session.Long("StoreId");
+            var rows = r.Store.OfTenant("users", session.Long("TenantId"))
+                .Where(u => (u.Get("IsActive") == null || u.Bool("IsActive")) && (u.Get("StoreId") == null || u.Long("StoreId") == shopId))
+                .Select(DataStore.Public)
                 .ToList();
             return Page(rows, args);
         }

@@ -21,6 +21,7 @@ namespace ZalneVio.Stubs.PosServer.Routes
             routes.Api(Member + "MemberPay", MemberPay);
             routes.Api(Member + "MemberPointPay", MemberPointPay);
             routes.Api(Member + "MemberPayRefund", MemberPayRefund);
+            routes.Api(Member + "SectionRefundMemberMoeny", SectionRefundMemberMoeny);
             routes.Api(Member + "MemberPointPayRefund", MemberPointPayRefund);
             routes.Api(Member + "MemberCreditPayRefund", MemberCreditPayRefund);
         }
@@ -192,6 +193,86 @@ namespace ZalneVio.Stubs.PosServer.Routes
             pay["Refunded"] = true;
             r.Store.Dirty = true;
             return true;
+        }
+
+        /// <summary>
+        /// List&lt;SectionRefundMemberPayRequest&gt; {MemberUserId, PayType (0 card payment, 1 credit
+        /// payment, as the part refund sends them), PayId, Amount} -> List&lt;SectionRefundMemberMoneyResponse&gt;
+        /// {MemberUserId, PayType, OriginalPayId, PayId, Amount}: the part of each payment goes back
+        /// to the member. A card payment gives it back to the card's money up to what the payment
+        /// took from the money, the rest to its given money; a credit payment's part is no longer owed
+        /// and goes back to the credit line. Each part is kept as a new negative payment of the same
+        /// table (its Id is the answer's PayId). A payment that is unknown, not the member's, fully
+        /// refunded or with less left than the part refuses the whole request.
+        /// </summary>
+        private static object SectionRefundMemberMoeny(ApiRequest r)
+        {
+            var session = r.RequireSession();
+            var tenantId = session.Long("TenantId");
+            var items = (r.Json as JArray ?? new JArray()).OfType<JObject>().ToList();
+            var found = items.Select(item =>
+            {
+                var table = item.Long("PayType") == 1 ? "memberCreditPays" : "memberPays";
+                var pay = r.Store.OfTenant(table, tenantId).FirstOrDefault(p => p.Long("Id") == item.Long("PayId") && p.Long("MemberPayType") != 3);
+                var member = pay == null ? null : FindMember(r.Store, tenantId, pay.Long("MemberUserId"));
+                var amount = item.Dec("Amount");
+                if (pay == null || member == null || pay.Bool("Refunded") || pay.Long("MemberUserId") != item.Long("MemberUserId"))
+                {
+                    throw new ApiException(0, "会员支付记录不存在或已退款：" + item.Long("PayId"));
+                }
+                if (amount <= 0 || amount > pay.Dec("Amount") - pay.Dec("BackAmount"))
+                {
+                    throw new ApiException(0, string.Format("退款金额超出可退金额，可退{0:0.00}，需退{1:0.00}", pay.Dec("Amount") - pay.Dec("BackAmount"), amount));
+                }
+                return new { Item = item, Table = table, Pay = pay, Card = (JObject)member["MemberUser"], Amount = amount };
+            }).ToList();
+
+            var results = new JArray();
+            foreach (var f in found)
+            {
+                var back = new JObject
+                {
+                    ["Id"] = r.Store.NextId(f.Table),
+                    ["TenantId"] = tenantId,
+                    ["StoreId"] = session.Long("StoreId"),
+                    ["MemberUserId"] = f.Card.Long("Id"),
+                    ["OriginalPayId"] = f.Pay.Long("Id"),
+                    ["Amount"] = -f.Amount,
+                    ["CreationTime"] = JsonUtil.DateText(DateTime.Now),
+                    ["CreatorUserId"] = session.Long("UserId")
+                };
+                if (f.Table == "memberPays")
+                {
+                    var toMoney = Math.Min(f.Amount, Math.Max(0m, f.Pay.Dec("FromMoney") - f.Pay.Dec("BackFromMoney")));
+                    f.Card["LeftMoney"] = f.Card.Dec("LeftMoney") + toMoney;
+                    f.Card["LeftGivenMoney"] = f.Card.Dec("LeftGivenMoney") + (f.Amount - toMoney);
+                    f.Card["PayTotal"] = f.Card.Dec("PayTotal") - f.Amount;
+                    f.Pay["BackFromMoney"] = f.Pay.Dec("BackFromMoney") + toMoney;
+                    back["PayBatchId"] = f.Pay.Str("PayBatchId");
+                    back["FromMoney"] = -toMoney;
+                    back["FromGivenMoney"] = -(f.Amount - toMoney);
+                }
+                else
+                {
+                    var owed = Math.Min(f.Amount, f.Pay.Dec("UnSettleAmount"));
+                    f.Pay["UnSettleAmount"] = f.Pay.Dec("UnSettleAmount") - owed;
+                    f.Card["LeftCredit"] = Math.Min(f.Card.Dec("Credit"), f.Card.Dec("LeftCredit") + owed);
+                    back["BillNumber"] = f.Pay.Str("BillNumber");
+                    back["UnSettleAmount"] = 0m;
+                }
+                f.Pay["BackAmount"] = f.Pay.Dec("BackAmount") + f.Amount;
+                r.Store.Table(f.Table).Add(back);
+                results.Add(new JObject
+                {
+                    ["MemberUserId"] = f.Card.Long("Id"),
+                    ["PayType"] = f.Item.Long("PayType"),
+                    ["OriginalPayId"] = f.Pay.Long("Id"),
+                    ["PayId"] = back.Long("Id"),
+                    ["Amount"] = f.Amount
+                });
+            }
+            r.Store.Dirty = true;
+            return results;
         }
 
         /// <summary>

@@ -24,6 +24,7 @@ namespace ZalneVio.Stubs.PosServer.Routes
             routes.Api("/api/services/app/Auth/TryConnect", r => true);
             routes.Api("/api/services/app/Auth/CheckVersion", CheckVersion);
             routes.Api("/api/services/app/Auth/GetServerDateTime", r => new JObject { ["ServerDateTime"] = JsonUtil.DateText(DateTime.Now) });
+            routes.Api("/api/services/app/Auth/GetInvoiceUrl", GetInvoiceUrl);
             routes.Api("/api/services/app/BaseInfo/IsNeedReBind", IsNeedReBind);
             routes.Api("/api/services/app/BaseInfo/GetExpire", GetExpire);
             routes.Api("/api/services/app/Auth/Bind", Bind);
@@ -191,6 +192,16 @@ namespace ZalneVio.Stubs.PosServer.Routes
                 ["ExpireInSeconds"] = TokenSeconds,
                 ["Permission"] = user.Str("Permission")
             };
+        }
+
+        /// <summary>
+        /// (token) -> string: the invoice address of the signed-in session's tenant (its
+        /// InvoiceUrl), which the receipt's invoice code leads to; null when the tenant has none.
+        /// </summary>
+        private static object GetInvoiceUrl(ApiRequest r)
+        {
+            var session = r.RequireSession();
+            return r.Store.ById("tenants", session.Long("TenantId")).Str("InvoiceUrl");
         }
 
         /// <summary>
