@@ -229,7 +229,7 @@ namespace ZalneVio.BusinessControls
                 }
                 var input = new FaceRecogCreateInput
                 {
-                    FaceRecogType = FaceCollect?.FaceRecogType ?? FaceRecogTypeEnum.Member,
+                    FaceRecogType = FaceCollect?.FaceRecogType ?? FaceRecogTypeEnum.Recognition,
                     BusinessData = txtCardNumber.Content,
                     FaceImageBase64 = strImageBase64
                 };

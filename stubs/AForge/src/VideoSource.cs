@@ -1,10 +1,13 @@
 // Stand-in for the AForge.NET camera classes the project calls (AForge.Video,
 // AForge.Video.DirectShow), written for this project from its callers. There is no camera
-// here: the device list holds one stand-in camera whose frames are blank (white) bitmaps.
+// here: the device list holds one stand-in camera whose frames show the image file named by
+// the setting ZALNEVIO_CAMERA_IMAGE (read again for every frame, so a try can change it),
+// stretched to the frame; with no such file the frames are blank (white) bitmaps.
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
 
 namespace AForge.Video
 {
@@ -118,10 +121,16 @@ namespace AForge.Video.DirectShow
     }
 
     /// <summary>
-    /// A capture device. The stand-in camera gives blank 640x480 frames while running.
+    /// A capture device. The stand-in camera gives 640x480 frames while running: the image file
+    /// named by ZALNEVIO_CAMERA_IMAGE, or blank without one.
     /// </summary>
     public class VideoCaptureDevice : IVideoSource
     {
+        /// <summary>
+        /// The setting naming the image file the stand-in camera shows.
+        /// </summary>
+        public const string ImageFileVariable = "ZALNEVIO_CAMERA_IMAGE";
+
         private volatile bool _running;
 
         /// <summary>
@@ -174,6 +183,22 @@ namespace AForge.Video.DirectShow
             using (var g = Graphics.FromImage(frame))
             {
                 g.Clear(Color.White);
+                var file = Environment.GetEnvironmentVariable(ImageFileVariable);
+                if (!string.IsNullOrEmpty(file) && File.Exists(file))
+                {
+                    try
+                    {
+                        using (var stream = new MemoryStream(File.ReadAllBytes(file)))
+                        using (var image = Image.FromStream(stream))
+                        {
+                            g.DrawImage(image, new Rectangle(Point.Empty, FrameSize));
+                        }
+                    }
+                    catch (Exception)
+                    {
+                        // Not an image (or being rewritten): a blank frame.
+                    }
+                }
             }
             return frame;
         }

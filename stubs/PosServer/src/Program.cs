@@ -91,6 +91,7 @@ namespace ZalneVio.Stubs.PosServer
             TakeoutRoutes.Register(routes, broker);
             ReportRoutes.Register(routes);
             CashierRoutes.Register(routes);
+            FaceRecogRoutes.Register(routes);
 
             var server = new HttpServer(port == 0 ? FreePort() : port, routes, store, testRoutes);
             server.Start();

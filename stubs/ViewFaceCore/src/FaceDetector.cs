@@ -1,8 +1,11 @@
 // Stand-in for the ViewFaceCore face detection classes the project calls, written for this
 // project from its callers (the real library needs native Windows libraries). FaceDetector
-// finds no face until a test sets the faces it reports with FaceDetector.StandInFaces.
+// reports the face it finds in the pixels of the image: the region that stands out from the
+// image's background (the colour of its top-left corner); a blank frame has none.
 using System;
 using System.Drawing;
+using System.Drawing.Imaging;
+using System.Runtime.InteropServices;
 using ViewFaceCore.Configs;
 using ViewFaceCore.Model;
 
@@ -66,12 +69,18 @@ namespace ViewFaceCore.Model
         public int Height { get; }
 
         /// <summary>
-        /// An image of the size.
+        /// The pixels, row by row, as 0xRRGGBB.
         /// </summary>
-        public FaceImage(int width, int height)
+        public int[] Pixels { get; }
+
+        /// <summary>
+        /// An image of the size with its pixels.
+        /// </summary>
+        public FaceImage(int width, int height, int[] pixels)
         {
             Width = width;
             Height = height;
+            Pixels = pixels;
         }
 
         /// <inheritdoc/>
@@ -108,15 +117,14 @@ namespace ViewFaceCore.Configs
 namespace ViewFaceCore.Core
 {
     /// <summary>
-    /// Face detector. Reports the faces set in StandInFaces (none by default) that lie inside
-    /// the image and are at least FaceSize wide and high.
+    /// Face detector. Reports one face: the smallest rectangle holding every pixel that differs
+    /// from the background (the top-left pixel's colour) by more than 48 in a colour channel,
+    /// when it is at least FaceSize wide and high; its score is the share of such pixels in it.
+    /// A blank image (one colour) has none.
     /// </summary>
     public sealed class FaceDetector : IDisposable
     {
-        /// <summary>
-        /// Faces every detector reports; set by a test. Empty: no face is found.
-        /// </summary>
-        public static FaceInfo[] StandInFaces { get; set; } = new FaceInfo[0];
+        private const int Threshold = 48;
 
         private readonly FaceDetectConfig _config;
 
@@ -137,12 +145,52 @@ namespace ViewFaceCore.Core
             {
                 throw new ArgumentNullException(nameof(image));
             }
-            var faces = StandInFaces ?? new FaceInfo[0];
-            return Array.FindAll(faces, f =>
-                f.Location.Width >= _config.FaceSize && f.Location.Height >= _config.FaceSize
-                && f.Location.X >= 0 && f.Location.Y >= 0
-                && f.Location.X + f.Location.Width <= image.Width
-                && f.Location.Y + f.Location.Height <= image.Height);
+            if (image.Width <= 0 || image.Height <= 0 || image.Width > _config.MaxWidth || image.Height > _config.MaxHeight)
+            {
+                return new FaceInfo[0];
+            }
+            int background = image.Pixels[0];
+            int left = image.Width, top = image.Height, right = -1, bottom = -1, count = 0;
+            for (int y = 0; y < image.Height; y++)
+            {
+                for (int x = 0; x < image.Width; x++)
+                {
+                    if (!Differs(image.Pixels[y * image.Width + x], background))
+                    {
+                        continue;
+                    }
+                    count++;
+                    left = Math.Min(left, x);
+                    right = Math.Max(right, x);
+                    top = Math.Min(top, y);
+                    bottom = Math.Max(bottom, y);
+                }
+            }
+            int width = right - left + 1, height = bottom - top + 1;
+            if (count == 0 || width < _config.FaceSize || height < _config.FaceSize)
+            {
+                return new FaceInfo[0];
+            }
+            return new[]
+            {
+                new FaceInfo
+                {
+                    Location = new FaceRect { X = left, Y = top, Width = width, Height = height },
+                    Score = (float)count / (width * height)
+                }
+            };
+        }
+
+        private static bool Differs(int a, int b)
+        {
+            for (int shift = 0; shift <= 16; shift += 8)
+            {
+                if (Math.Abs(((a >> shift) & 0xFF) - ((b >> shift) & 0xFF)) > Threshold)
+                {
+                    return true;
+                }
+            }
+            return false;
         }
 
         /// <inheritdoc/>
@@ -160,7 +208,7 @@ namespace ViewFaceCore
     public static class ViewFaceSystemDrawingExtension
     {
         /// <summary>
-        /// The image as a detector image.
+        /// The image as a detector image (its pixels copied).
         /// </summary>
         public static FaceImage ToFaceImage(this Image image)
         {
@@ -168,7 +216,28 @@ namespace ViewFaceCore
             {
                 throw new ArgumentNullException(nameof(image));
             }
-            return new FaceImage(image.Width, image.Height);
+            using (var bitmap = new Bitmap(image))
+            {
+                var rect = new Rectangle(0, 0, bitmap.Width, bitmap.Height);
+                var data = bitmap.LockBits(rect, ImageLockMode.ReadOnly, PixelFormat.Format32bppArgb);
+                try
+                {
+                    var pixels = new int[bitmap.Width * bitmap.Height];
+                    for (int y = 0; y < bitmap.Height; y++)
+                    {
+                        Marshal.Copy(data.Scan0 + y * data.Stride, pixels, y * bitmap.Width, bitmap.Width);
+                    }
+                    for (int i = 0; i < pixels.Length; i++)
+                    {
+                        pixels[i] &= 0xFFFFFF;
+                    }
+                    return new FaceImage(bitmap.Width, bitmap.Height, pixels);
+                }
+                finally
+                {
+                    bitmap.UnlockBits(data);
+                }
+            }
         }
     }
 }
