@@ -77,6 +77,8 @@ namespace ZalneVio.Tests
                         });
                         Dialogs.Call(m, "BtnFaceAdd_Click", null, EventArgs.Empty);
                         listed.Add(string.Join(",", grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["cardNumber"].Value)));
+                        // Kept as a 一卡通 face, the type the pay form looks faces up by.
+                        listed.AddRange(IocService.NetworkRequestAsync<IMemberAPI, List<string>>(NetworkRequestEnum.GetExistDatas, FaceRecogTypeEnum.Recognition, new List<string> { "305419896" }).Result);
 
                         // 编辑: the card number changes, the face is kept.
                         dialogs.On<FaceCollectForm>(c =>
@@ -99,7 +101,7 @@ namespace ZalneVio.Tests
                     page.ExecuteOrdinaryMethod(nameof(ModelTypeEnum.IOSerialDeviceSet));
                     Assert.Empty(dialogs.Errors);
                     Assert.False(blankCollected);
-                    Assert.Equal(new[] { "305419896", "305419897", "0", "0" }, listed);
+                    Assert.Equal(new[] { "305419896", "305419896", "305419897", "0", "0" }, listed);
                     Assert.Contains("识别数据删除后无法恢复，是否继续？|删除数据将删除包含当前数据的人脸识别数据，删除后无法恢复，请谨慎操作。", dialogs.Messages);
                 }
             }));
