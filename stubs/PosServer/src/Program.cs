@@ -93,6 +93,7 @@ namespace ZalneVio.Stubs.PosServer
             ReportRoutes.Register(routes);
             CashierRoutes.Register(routes);
             StockCreditCaptchaPosterRoutes.Register(routes, store);
+            FaceRecogRoutes.Register(routes);
 
             var server = new HttpServer(port == 0 ? FreePort() : port, routes, store, testRoutes);
             server.Start();
