@@ -290,6 +290,7 @@ namespace ZalneVio.ErpPlugin
                 // then keeps its previous value.
                 switch (BillType)
                 {
+                    case ErpBillTypeEnum.CGD:
                     case ErpBillTypeEnum.CGRK:
                         {
                             showPrice = CommonBasicData.UserInfo.IsVisibleCostPrice;
@@ -355,6 +356,7 @@ namespace ZalneVio.ErpPlugin
 
             switch (BillType)
             {
+                case ErpBillTypeEnum.CGD:
                 case ErpBillTypeEnum.CGRK:
                     {
                         showPrice = CommonBasicData.UserInfo.IsVisibleCostPrice;

@@ -87,6 +87,7 @@ namespace ZalneVio.Stubs.PosServer.Routes
                 response["LeftPoint"] = memberUser.Dec("LeftPoint");
             }
             bills.Add(row);
+            ErpRoutes.TillSerialNumbers(r, session, row);
             r.Store.Dirty = true;
             response["IsOk"] = true;
             return response;

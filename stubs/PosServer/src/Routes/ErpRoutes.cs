@@ -111,10 +111,9 @@ namespace ZalneVio.Stubs.PosServer.Routes
             routes.Api(Erp + "Bill/DeliveryCheckBill/GetPaged", DeliveryChecks);
             routes.Api(Erp + "Bill/DeliveryCheckBill/Get", DeliveryCheckDetail);
             routes.Api(Erp + "Bill/DeliveryCheckBill/Update", DeliveryCheckUpdate);
-            routes.Api(Erp + "Bill/BuyOrder/Browse/Get", r => new JObject { ["TotalCount"] = 0, ["Items"] = new JArray() });
-            routes.Api(Erp + "Bill/SaleOrder/Browse/Get", r => new JObject { ["TotalCount"] = 0, ["Items"] = new JArray() });
 
             RegisterVellezo(routes);
+            RegisterSerialBatch(routes);
 
             // EvtaNix and LorveVia sales
             routes.Api("/api/services/app/ErpEvtanixCustomer/GetCustomerList", r => FamilyCustomers(r, true));
@@ -314,6 +313,7 @@ namespace ZalneVio.Stubs.PosServer.Routes
                     // A stocktaking line's Qty is its whole count in the basic unit.
                     stock["Qty"] = kind.Counts ? line.Dec("Qty") : stock.Dec("Qty") + kind.StockSign * BasicQty(line);
                 }
+                MoveSerialsAndBatches(r, session, kind, doc, lines);
             }
             if (kept != null)
             {
