@@ -109,5 +109,195 @@ namespace ZalneVio.Tests
                 ClosePage(page);
             }
         }
+
+        /// <summary>The serial numbers of 蓝牙耳机 in stock in the store, as the ERP documents ask for them.</summary>
+        internal static List<string> SerialNumbersInStock()
+        {
+            return IocService.NetworkRequestAsync<ISerialNumberAPI, SerialNumberItemsResponse>(NetworkRequestEnum.GetProductSequenceNumberList,
+                CommonBasicData.PosBindInfo.StoreId, 3701L, string.Empty, 0, 100).Result.Items;
+        }
+
+        private static decimal BatchStock(string batchNo, DateTime produced, DateTime due)
+        {
+            return IocService.NetworkRequestAsync<ISerialNumberAPI, decimal>(NetworkRequestEnum.GetBatchNoProductionDueDateStockQty, new BatchNoProductionDueDateSelectInput
+            {
+                WhsId = CommonBasicData.XZGERPSetting.WhsId,
+                ProductId = 3702,
+                BatchNo = batchNo,
+                ProductionDateBegin = produced,
+                DueDateBegin = due
+            }).Result;
+        }
+
+        /// <summary>Answers the batch picker with the row of the batch number.</summary>
+        private static Func<Form, bool> PickBatch(string batchNo)
+        {
+            return form =>
+            {
+                if (!(form is BatchnoShelfLifeSelectorListForm picker)) return false;
+                var grid = ErpStandIn.Field<DataGridViewEx>(picker, "dataGrid");
+                var row = grid.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => (r.Tag as BatchNoProductionDueDateSelectItem)?.BatchNo == batchNo);
+                if (row == null) return false;
+                grid.CurrentCell = row.Cells[1];
+                grid.Focus();
+                ErpStandIn.Call(picker, "BtnOk_Click", null, EventArgs.Empty);
+                return true;
+            };
+        }
+
+        [Fact]
+        public void SerialNumberedProduct_TakenInByAPurchase_IsInStockWithTheNumbersTyped()
+        {
+            var page = OpenPage();
+            try
+            {
+                Click(Find(page, "ProcurementOrder"));
+                var buy = Screen<CalmebexProcurementOrderControl>(page);
+                WithDialogs(form =>
+                {
+                    if (!(form is InputSerialNumberForm numbers)) return false;
+                    var fields = ErpStandIn.Field<Control>(numbers, "panelInputTextControls").Controls;
+                    ((InputTitleErrorTextBox)fields[0]).Content = "SN370101";
+                    ErpStandIn.Call(numbers, "BtnOk_Click", null, EventArgs.Empty);
+                    return true;
+                }, () => Scan(buy, Headphones));
+                var line = (ShoppingCartProduct4VELNOLIAWholeEntity)Assert.Single(Cart(buy));
+                Assert.Equal("SN370101", line.ProductDetail.SequenceNumber);
+
+                WithDialogs(f => false, () => Click(ErpStandIn.Field<Control>(buy, "btnPost")));
+                _erp.Pump(1500);
+                Assert.Empty(Cart(buy));
+                _erp.Ui(() => buy.ExitBusiness());
+                Assert.Contains("SN370101", SerialNumbersInStock());
+            }
+            finally
+            {
+                ClosePage(page);
+            }
+        }
+
+        [Fact]
+        public void SerialNumber_TypedInALossBill_FindsItsProduct_AndThePostedLossTakesTheNumberOut()
+        {
+            var page = OpenPage();
+            try
+            {
+                Click(Find(page, "LoseOrder"));
+                var lose = Screen<CalmebexStockLoseBillControl>(page);
+                _erp.Ui(() =>
+                {
+                    var box = ErpStandIn.Field<InputSearchTextBox>(lose, "txtSerialNumber");
+                    box.TextBoxText = "SN370002";
+                    box.ContentTextBox.Focus();
+                    ErpStandIn.Call(lose, "ContentTextBox_KeyDown", box.ContentTextBox, new KeyEventArgs(Keys.Return));
+                });
+                _erp.Pump(300);
+                var line = (BaseShowShoppingCartProductEntity)Assert.Single(Cart(lose));
+                Assert.Equal("蓝牙耳机", line.ProductDetail.ProductName);
+                Assert.Equal("SN370002", line.ProductDetail.SequenceNumber);
+
+                Click(ErpStandIn.Field<Control>(lose, "btnPost"));
+                _erp.Pump(1500);
+                Assert.Empty(Cart(lose));
+                _erp.Ui(() => lose.ExitBusiness());
+                Assert.DoesNotContain("SN370002", SerialNumbersInStock());
+            }
+            finally
+            {
+                ClosePage(page);
+            }
+        }
+
+        [Fact]
+        public void BatchProduct_ChosenByBatchInALossBill_TakesItFromThatBatch()
+        {
+            var page = OpenPage();
+            try
+            {
+                Click(Find(page, "LoseOrder"));
+                var lose = Screen<CalmebexStockLoseBillControl>(page);
+                WithDialogs(PickBatch("B20241210"), () => Scan(lose, Milk));
+                var line = (BaseShowShoppingCartProductEntity)Assert.Single(Cart(lose));
+                Assert.Equal("B20241210", line.ProductDetail.BatchNo);
+                Assert.Equal(new DateTime(2024, 12, 17), line.ProductDetail.DueDate);
+
+                Click(ErpStandIn.Field<Control>(lose, "btnPost"));
+                _erp.Pump(1500);
+                Assert.Empty(Cart(lose));
+                _erp.Ui(() => lose.ExitBusiness());
+                Assert.Equal(9m, BatchStock("B20241210", new DateTime(2024, 12, 10), new DateTime(2024, 12, 17)));
+                Assert.Equal(20m, BatchStock("B20241201", new DateTime(2024, 12, 1), new DateTime(2024, 12, 8)));
+            }
+            finally
+            {
+                ClosePage(page);
+            }
+        }
+
+        [Fact]
+        public void BatchProduct_CountedByBatchInAStocktaking_ShowsThatBatchsStock_AndSetsIt()
+        {
+            var page = OpenPage();
+            try
+            {
+                Click(Find(page, "StockTaking"));
+                var taking = Screen<CalmebexStockTakingOrderControl>(page);
+                var counted = _erp.Ui(() => ErpStandIn.Field<System.Collections.IDictionary>(taking, "_stockTakeProductList"));
+                WithDialogs(PickBatch("B20241201"), () => _erp.Ui(() =>
+                {
+                    var search = ErpStandIn.Field<InputSearchEnterTextBox>(taking, "txtSearch");
+                    search.TextBoxText = "600002";
+                    ErpStandIn.Call(taking, "ContentTextBox_KeyDown", search.ContentTextBox, new KeyEventArgs(Keys.Return));
+                }));
+                var item = _erp.Ui(() => counted.Values.Cast<object>().Single());
+                var product = (VELNOLIAStockTakingProductResponse)item.GetType().GetProperty("Product").GetValue(item);
+                Assert.Equal("B20241201", product.BatchNo);
+                Assert.Equal(20m, product.Qty); // the book stock of that batch
+
+                Click(ErpStandIn.Field<Control>(taking, "btnSaveExit"));
+                _erp.Pump(1000);
+                Assert.Equal(0, _erp.Ui(() => counted.Count));
+                Assert.Equal(1m, BatchStock("B20241201", new DateTime(2024, 12, 1), new DateTime(2024, 12, 8)));
+            }
+            finally
+            {
+                ClosePage(page);
+            }
+        }
+    }
+
+    public partial class CashierTests
+    {
+        /// <summary>
+        /// 蓝牙耳机 sold at the till with its serial number SN370001: the uploaded sale takes the
+        /// number out of the store's stock, the uploaded whole refund (its check finds the number
+        /// not in stock) puts it back.
+        /// </summary>
+        [Fact]
+        public void SerialNumberedProduct_SoldAndRefundedAtTheTill_LeavesAndReentersTheStock()
+        {
+            _app.Ui.Run(() =>
+            {
+                using (var page = new CashierPage())
+                using (var dialogs = new CashierDialogs())
+                {
+                    page.Scan("6900000037010");
+                    // What Enter in the serial number box runs for the selected line.
+                    Invoke(page.Model, "SetSerialNumber", "SN370001");
+                    Assert.Equal("SN370001", page.Cart().Single().SequenceNumber);
+                    dialogs.On("CashPayForm", f => { SetText(f, "txtPayMoney", "99"); Invoke(f, "BtnOk_Click", null, EventArgs.Empty); });
+                    Assert.True(page.Shortcut("KeyboardCashPay"), string.Join(";", dialogs.Messages));
+                    var sold = page.LastBill();
+                    Assert.NotNull(sold);
+                    AutoTask.UploadBills();
+                    Assert.DoesNotContain("SN370001", ErpSerialBatchTests.SerialNumbersInStock());
+
+                    RefundWholeOrder(page, dialogs, sold.BillNumber);
+                    Assert.True(RefundOf(sold) != null, string.Join(";", dialogs.Messages));
+                    AutoTask.UploadBills();
+                    Assert.Contains("SN370001", ErpSerialBatchTests.SerialNumbersInStock());
+                }
+            }, 60);
+        }
     }
 }
