@@ -299,5 +299,37 @@ namespace ZalneVio.Tests
                 }
             }, 60);
         }
+
+        /// <summary>
+        /// A sale of SN370002 not yet uploaded: the server still has the number in stock, so its
+        /// whole refund is refused with the number named and no refund bill is made.
+        /// </summary>
+        [Fact]
+        public void SerialNumberedProduct_RefundedWhileItsNumberIsStillInStock_IsRefused()
+        {
+            _app.Ui.Run(() =>
+            {
+                using (var page = new CashierPage())
+                using (var dialogs = new CashierDialogs())
+                {
+                    page.Scan("6900000037010");
+                    Invoke(page.Model, "SetSerialNumber", "SN370002");
+                    dialogs.On("CashPayForm", f => { SetText(f, "txtPayMoney", "99"); Invoke(f, "BtnOk_Click", null, EventArgs.Empty); });
+                    Assert.True(page.Shortcut("KeyboardCashPay"), string.Join(";", dialogs.Messages));
+                    var sold = page.LastBill();
+
+                    dialogs.On("RefundBillForm", f =>
+                    {
+                        SetBoxText(f, "txtBillNumber", sold.BillNumber);
+                        Invoke(f, "BtnSearch_Click", null, EventArgs.Empty);
+                        Invoke(f, "BtnBillRefund_Click", null, EventArgs.Empty);
+                        f.DialogResult = DialogResult.Cancel;
+                    });
+                    page.Shortcut("KeyboardRefund");
+                    Assert.Contains(dialogs.Messages, m => m.StartsWith("部分商品序列号已在库，整单退款失败") && m.Contains("SN370002"));
+                    Assert.Null(RefundOf(sold));
+                }
+            }, 60);
+        }
     }
 }
