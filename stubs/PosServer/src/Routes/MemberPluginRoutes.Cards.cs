@@ -40,6 +40,7 @@ namespace ZalneVio.Stubs.PosServer.Routes
             routes.Api("/api/services/app/PayCoupon/CreateOrder", CreatePayCouponOrder);
             routes.Api("/api/services/app/Coupon/ProjectPackageGiftCoupons", ProjectPackageGiftCoupons);
             routes.Api("/api/services/app/Coupon/CouponBindMember", CouponBindMember);
+            routes.Api("/api/services/app/Coupon/ProjectGiftCoupons", ProjectGiftCoupons);
 
             // Deposited goods and the member's payments.
             routes.Api(Member + "MemberClientDeposit", MemberClientDeposit);
@@ -599,6 +600,44 @@ namespace ZalneVio.Stubs.PosServer.Routes
                     throw new ApiException(0, "优惠券不存在");
                 }
                 var coupon = AddMemberCoupon(r, member, master.Long("Id"), master.Str("Name"), 0);
+                result.Add(new JObject { ["CouponName"] = coupon.Str("CouponName"), ["CouponNo"] = coupon.Str("CouponNo") });
+            }
+            r.Store.Dirty = true;
+            return result;
+        }
+
+        /// <summary>
+        /// List of GiftCouponDTO {ProjectId, CouponId} (the coupon-gift projects a paid bill met)
+        /// -> the coupons given (GiftCouponResponse {CouponName, CouponNo}): each a new unused
+        /// coupon of the tenant that no member holds yet (it can be bound to a member later).
+        /// </summary>
+        private static object ProjectGiftCoupons(ApiRequest r)
+        {
+            var session = r.RequireSession();
+            var result = new JArray();
+            foreach (var input in ((r.Json as JArray) ?? new JArray()).OfType<JObject>())
+            {
+                var project = OfTenant(r, "projectMaster4CouponGifts").FirstOrDefault(p => p.Long("Id") == input.Long("ProjectId"));
+                var master = OfTenant(r, "coupons").FirstOrDefault(c => c.Long("Id") == input.Long("CouponId"));
+                if (project == null || master == null)
+                {
+                    throw new ApiException(0, "优惠券不存在");
+                }
+                var id = r.Store.NextId("memberCoupons");
+                var coupon = new JObject
+                {
+                    ["Id"] = id,
+                    ["TenantId"] = session.Long("TenantId"),
+                    ["CouponId"] = master.Long("Id"),
+                    ["CouponName"] = master.Str("Name"),
+                    ["CouponNo"] = "YHQ" + id.ToString("00000000"),
+                    ["MemberUserId"] = 0,
+                    ["OrderId"] = 0,
+                    ["ProjectId"] = project.Long("Id"),
+                    ["IsUsed"] = false,
+                    ["CreationTime"] = Now()
+                };
+                r.Store.Table("memberCoupons").Add(coupon);
                 result.Add(new JObject { ["CouponName"] = coupon.Str("CouponName"), ["CouponNo"] = coupon.Str("CouponNo") });
             }
             r.Store.Dirty = true;
