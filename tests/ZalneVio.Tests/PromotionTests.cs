@@ -4,6 +4,7 @@ using System.Linq;
 using Xunit;
 using ZalneVio.CommonData;
 using ZalneVio.Entitys.ClientEntity;
+using ZalneVio.Entitys.NetworkEntity;
 using ZalneVio.InterfaceCore.NetworkService;
 using ZalneVio.Services;
 
@@ -17,6 +18,7 @@ namespace ZalneVio.Tests
     public partial class CashierTests
     {
         private const string Chips = "6900000000045";  // 原味薯片 6.00: 特价 5.00, 3袋起 4.50, 满10减1, 满20减2 by hand
+        private const string LatteMedium = "6900000000069";  // 拿铁咖啡 中杯 12.00: 买2杯减3元, 赠5元券, with water 组合价 12.00
 
         [Fact]
         public void Promotion_SpecialPriceAtTheScan_LadderPriceFromThreeBags_AndTheAutomaticFullReductionAtSettle()
@@ -54,6 +56,66 @@ namespace ZalneVio.Tests
                     var uploaded = IocService.NetworkRequestAsync<IBillAPI, BillMasterEntity>(NetworkRequestEnum.GetBill, bill.BillNumber).Result;
                     Assert.Equal(12.5m, uploaded.FinalTotal);
                     Assert.Contains(uploaded.ClientBillPayDetailList, p => p.Amount == 1m && p.ProjectPayLog?.ProjectMasterName == "薯片满10减1");
+                }
+            }, 40);
+        }
+
+        [Fact]
+        public void Promotion_FullReductionByHand_IsOfferedOnTheSettleScreenAndTakenBesideTheAutomaticOne()
+        {
+            _app.Ui.Run(() =>
+            {
+                using (var page = new CashierPage())
+                using (var dialogs = new CashierDialogs())
+                {
+                    for (int i = 0; i < 5; i++) page.Scan(Chips);
+                    Assert.Equal(22.5m, page.Cart().Sum(p => p.FinalTotal));
+
+                    // 22.50 less the automatic 1.00 still reaches 满20减2, which the cashier picks.
+                    string[] offered = null;
+                    dialogs.On("SelectFullReductionProjectForm", f =>
+                    {
+                        var grid = Field<System.Windows.Forms.DataGridView>(f, "dataGrid");
+                        offered = grid.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Select(r => ((ProjectMasterEntity)r.Tag).Name).ToArray();
+                        Invoke(f, "DataGrid_CellClick", grid, new System.Windows.Forms.DataGridViewCellEventArgs(0, 0));
+                        Invoke(f, "BtnOk_Click", null, EventArgs.Empty);
+                    });
+                    dialogs.On("SettleAccountsForm", f => PayBy(f, "00001", "20"));
+                    Assert.True(page.Shortcut("KeyboardPayMoney"), string.Join(";", dialogs.Messages));
+                    Assert.Equal(new[] { "薯片满20减2(手选)" }, offered);
+                    var bill = page.LastBill();
+                    Assert.Equal(19.5m, bill.FinalTotal);
+                    Assert.Equal(new[] { 1m, 2m }, bill.ClientBillPayDetailList.Where(p => p.IsFullReductionPaymentWay).Select(p => p.Amount).OrderBy(a => a));
+                }
+            }, 40);
+        }
+
+        [Fact]
+        public void Promotion_BuyFull_TwoLattesTakeThreeOff_AndTheCouponGiftProjectGivesItsCouponAfterPayment()
+        {
+            _app.Ui.Run(() =>
+            {
+                using (var page = new CashierPage())
+                using (var dialogs = new CashierDialogs())
+                {
+                    page.Scan(LatteMedium);
+                    page.Scan(LatteMedium);
+                    Assert.Equal(24m, page.Cart().Sum(p => p.FinalTotal));
+                    dialogs.On("SettleAccountsForm", f => PayBy(f, "00001", "30"));
+                    Assert.True(page.Shortcut("KeyboardPayMoney"), string.Join(";", dialogs.Messages));
+                    var bill = page.LastBill();
+                    Assert.Equal(21m, bill.FinalTotal);
+                    var buyFull = bill.ClientBillPayDetailList.Single(p => p.IsBuyFullPaymentWay);
+                    Assert.Equal(3m, buyFull.Amount);
+                    Assert.Equal("拿铁中杯买2杯减3元", buyFull.ProjectPayLog.ProjectMasterName);
+
+                    // 买拿铁中杯赠5元券: a new 5元代金券 the server keeps, on the receipt.
+                    var gift = (GiftCouponResponse)Assert.Single(bill.GiftCoupons);
+                    Assert.Equal("5元代金券", gift.CouponName);
+                    var coupon = IocService.NetworkRequestAsync<ICouponAPI, CouponMasterEntity>(NetworkRequestEnum.GetCouponMaster, gift.CouponNo).Result;
+                    Assert.NotNull(coupon);
+                    Assert.True(_app.Printed(gift.CouponNo), "the receipt lists the coupon given");
+                    Assert.True(_app.Printed("优惠方式: 拿铁中杯买2杯减3元 | 优惠金额: 3"), "the receipt lists the buy-full discount");
                 }
             }, 40);
         }
