@@ -78,10 +78,11 @@ namespace ZalneVio.CashierPlugin
                     gift.ProjectMasterId = control.ProjectMaster.Id;
                     gift.ProjectMasterName = control.ProjectMaster.Name;
                     gift.OriginalTotal = (gift.RetailPrice * gift.Qty).Total();
-                    // A gift with a discount price is sold at that price; otherwise it is free.
-                    if (control.ProductDiscountPrices.TryGetValue(gift.ProductStandardId, out var prices))
+                    // Item2 is what a unit is let off (its retail price less its markup share):
+                    // only a gift with a markup is paid for, at that markup.
+                    if (control.ProductDiscountPrices.TryGetValue(gift.ProductStandardId, out var prices) && prices.Item1 > prices.Item2)
                     {
-                        gift.FinalPrice = prices.Item2;
+                        gift.FinalPrice = prices.Item1 - prices.Item2;
                         gift.FinalTotal = (gift.FinalPrice * gift.Qty).Total();
                     }
                     else

@@ -18,6 +18,7 @@ namespace ZalneVio.Tests
     public partial class CashierTests
     {
         private const string Chips = "6900000000045";  // 原味薯片 6.00: 特价 5.00, 3袋起 4.50, 满10减1, 满20减2 by hand
+        private const string Bread = "6900000000038";  // 全麦面包 8.50: 买3赠1 (矿泉水550ml or 可口可乐330ml)
         private const string LatteMedium = "6900000000069";  // 拿铁咖啡 中杯 12.00: 买2杯减3元, 赠5元券, with water 组合价 12.00
 
         [Fact]
@@ -116,6 +117,37 @@ namespace ZalneVio.Tests
                     Assert.NotNull(coupon);
                     Assert.True(_app.Printed(gift.CouponNo), "the receipt lists the coupon given");
                     Assert.True(_app.Printed("优惠方式: 拿铁中杯买2杯减3元 | 优惠金额: 3"), "the receipt lists the buy-full discount");
+                }
+            }, 40);
+        }
+
+        [Fact]
+        public void Promotion_BuyGift_AsksForItsGiftAtSettle_AndPutsTheChosenGiftOnTheBillAtZero()
+        {
+            _app.Ui.Run(() =>
+            {
+                using (var page = new CashierPage())
+                using (var dialogs = new CashierDialogs())
+                {
+                    for (int i = 0; i < 3; i++) page.Scan(Bread);
+                    // 全麦面包买3赠1 offers 矿泉水550ml (its default) or 可口可乐330ml; the default is taken.
+                    string[] gifts = null;
+                    dialogs.On("BuyGiftSelectProductForm", f =>
+                    {
+                        var panel = f.Controls.Find("panelGifts", true).Single();
+                        var grid = Field<System.Windows.Forms.DataGridView>(panel.Controls[0], "dataGrid");
+                        gifts = grid.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Select(r => r.Cells[2].Value.ToString()).ToArray();
+                        Invoke(f, "BtnOk_Click", null, EventArgs.Empty);
+                    });
+                    dialogs.On("SettleAccountsForm", f => PayBy(f, "00001", "30"));
+                    Assert.True(page.Shortcut("KeyboardPayMoney"), string.Join(";", dialogs.Messages));
+                    Assert.Equal(new[] { "矿泉水550ml", "可口可乐330ml" }, gifts);
+                    var bill = page.LastBill();
+                    Assert.Equal(25.5m, bill.FinalTotal);
+                    var gift = bill.ClientBillOrderDetailList.Single(p => p.IsGift);
+                    Assert.Equal(Water, gift.BarCode);
+                    Assert.Equal(0m, gift.FinalTotal);
+                    Assert.Equal(2m, bill.ClientBillPayDetailList.Single(p => p.IsGiftPaymentWay).Amount);
                 }
             }, 40);
         }
