@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Xunit;
 using ZalneVio.CommonData;
+using ZalneVio.Controls;
 using ZalneVio.Entitys.ClientEntity;
 using ZalneVio.Entitys.NetworkEntity;
 using ZalneVio.InterfaceCore.NetworkService;
@@ -148,6 +149,72 @@ namespace ZalneVio.Tests
                     Assert.Equal(Water, gift.BarCode);
                     Assert.Equal(0m, gift.FinalTotal);
                     Assert.Equal(2m, bill.ClientBillPayDetailList.Single(p => p.IsGiftPaymentWay).Amount);
+                }
+            }, 40);
+        }
+
+        [Theory]
+        [InlineData("N件特价", new[] { Cola, Cola, Cola, Cola }, 10.0, "可乐第4瓶1元", 2.0)]
+        [InlineData("组合", new[] { LatteMedium, Water }, 12.0, "拿铁中杯配矿泉水组合价12元", 2.0)]
+        [InlineData("买免", new[] { Water, Water, Water, Water, Water }, 8.0, "矿泉水买5免1", 2.0)]
+        public void Promotion_SettleScreen_ChangesTheBillAsTheProjectSays(string kind, string[] codes, double due, string project, double discount)
+        {
+            _app.Ui.Run(() =>
+            {
+                using (var page = new CashierPage())
+                using (var dialogs = new CashierDialogs())
+                {
+                    foreach (var code in codes) page.Scan(code);
+                    dialogs.On("SettleAccountsForm", f => PayBy(f, "00001", "50"));
+                    Assert.True(page.Shortcut("KeyboardPayMoney"), kind + ": " + string.Join(";", dialogs.Messages));
+                    var bill = page.LastBill();
+                    Assert.Equal((decimal)due, bill.FinalTotal);
+                    Assert.Equal((decimal)discount, bill.ClientBillPayDetailList.Where(p => p.ProjectPayLog?.ProjectMasterName == project).Sum(p => p.Amount));
+                    Assert.Equal(codes.Length, bill.ClientBillOrderDetailList.Sum(p => p.Qty));
+                }
+            }, 40);
+        }
+
+        [Fact]
+        public void Promotion_MemberLevelProject_AppliesOnlyWithAMemberOfThatLevel()
+        {
+            _app.Ui.Run(() =>
+            {
+                using (var page = new CashierPage())
+                using (var dialogs = new CashierDialogs())
+                {
+                    page.Scan(Chips);
+                    Assert.Equal(5m, page.Cart().Single().FinalPrice);
+
+                    // 张三 holds a 普通会员卡 of the level 普通会员 the project names: 7折, 4.20.
+                    dialogs.On<SelectMemberForm>(f =>
+                    {
+                        SetBoxText(f, "txtSearch", "13800000001");
+                        Invoke(f, "BtnOk_Click", null, EventArgs.Empty);
+                        Invoke(f, "BtnOk_Click", null, EventArgs.Empty);
+                    });
+                    Assert.True(page.Shortcut("KeyboardMember"), string.Join(";", dialogs.Messages));
+                    var line = page.Cart().Single();
+                    Assert.Equal(4.2m, line.FinalPrice);
+                    Assert.Equal("会员专享薯片7折", line.ProjectMasterName);
+
+                    // Another level of the card type does not get it.
+                    var level = CommonBasicData.MemberPerson.MemberUser.MemberCardTypeLevelId;
+                    CommonBasicData.MemberPerson.MemberUser.MemberCardTypeLevelId = 2;
+                    try
+                    {
+                        Assert.DoesNotContain(BusinessDataCalculate.GetStandardDiscount(line, line.FinalTotal), a => a.ProjectMasterName == "会员专享薯片7折");
+                    }
+                    finally
+                    {
+                        CommonBasicData.MemberPerson.MemberUser.MemberCardTypeLevelId = level;
+                    }
+
+                    dialogs.Answer = msg => true;
+                    Assert.True(page.Shortcut("KeyboardMember"));
+                    Assert.Null(CommonBasicData.MemberPerson);
+                    Assert.Equal(5m, page.Cart().Single().FinalPrice);
+                    page.Clear(dialogs);
                 }
             }, 40);
         }
