@@ -482,6 +482,8 @@ namespace ZalneVio.DatabaseCore
                 projectMaster4BuyFree.ProjectMaster4BuyFreeDetailList = CommonQuery<ProjectMaster4BuyFreeDetailEntity>(sql, null);
             }
             list.Add(_projectProductStandard4BuyFree.SelectList());
+            // The special prices' ladder steps, which ProjectDataHandle hangs on their details.
+            list.Add(_projectProductStandard4SpecialPriceLadderQty.SelectList());
             #endregion
 
             return list;

@@ -628,7 +628,15 @@ namespace ZalneVio.Services
         /// </summary>
         private static void GetProjectMaster4BuyFullGiftsCouponList()
         {
-            BaseDatasAdd(IocService.NetworkRequestAsync<IServerBaseDataAPI, List<ProjectMaster4CouponGiftsEntity>>(NetworkRequestEnum.GetProjectMaster4BuyFullGiftsCouponList, _bindInfoParm).Result);
+            var dataList = IocService.NetworkRequestAsync<IServerBaseDataAPI, List<ProjectMaster4CouponGiftsEntity>>(NetworkRequestEnum.GetProjectMaster4BuyFullGiftsCouponList, _bindInfoParm).Result;
+            BaseDatasAdd(dataList);
+            // The coupons given are kept as their own detail list too (as the other promotions'
+            // details are), so the local database has them for SelectAllBaseData.
+            var detailList = dataList?.Where(item => item.ProjectMaster4BuyFullGiftsCouponDetailList != null).SelectMany(item => item.ProjectMaster4BuyFullGiftsCouponDetailList).ToList();
+            if (detailList != null && detailList.Count > 0)
+            {
+                BaseDatasAdd(detailList);
+            }
         }
 
         /// <summary>

@@ -6,6 +6,7 @@ using ZalneVio.CommonData;
 using ZalneVio.Controls;
 using ZalneVio.Entitys.ClientEntity;
 using ZalneVio.Entitys.NetworkEntity;
+using ZalneVio.InterfaceCore.DatabaseService;
 using ZalneVio.InterfaceCore.NetworkService;
 using ZalneVio.Services;
 
@@ -217,6 +218,23 @@ namespace ZalneVio.Tests
                     page.Clear(dialogs);
                 }
             }, 40);
+        }
+
+        [Fact]
+        public void Promotion_ProjectsKeptInTheLocalDatabase_AreWhatTheTillSellsWithWhenTheServerCannotBeReached()
+        {
+            _app.Ui.Run(() =>
+            {
+                // What MainWindow's loading falls back to without the server's base data.
+                var local = IocService.DBOperaion<IBaseDataBLL, List<object>>(DatabaseOperationEnum.SelectAllBaseData);
+                BaseDataHandle.ProjectDataHandle(local);
+                var special = CommonBasicData.StandardSpecialPrices.Single(p => p.Name == "薯片特价").Special.SpecialDetail.Single();
+                Assert.Equal(4.5m, Assert.Single(special.LadderQtyList).ProjectPrice);
+                var coupon = CommonBasicData.CouponSalesPromotion.Single(p => p.Name == "买拿铁中杯赠5元券").Coupon;
+                Assert.Equal(2L, Assert.Single(coupon.ProjectMaster4BuyFullGiftsCouponDetailList).CouponId);
+                Assert.Equal(new[] { 1m, 2m }, CommonBasicData.FullReductionStandardSalesPromotion.Select(p => p.FullReduction.ProjectMaster4FullReductionDetailList.Single().ReductionAmount).OrderBy(a => a));
+                Assert.Equal(2, CommonBasicData.CombinationSalesPromotion.Single().Combination.ProjectMaster4CombinationDetailList.Count);
+            }, 20);
         }
     }
 }
