@@ -225,15 +225,25 @@ namespace ZalneVio.Tests
         {
             _app.Ui.Run(() =>
             {
-                // What MainWindow's loading falls back to without the server's base data.
-                var local = IocService.DBOperaion<IBaseDataBLL, List<object>>(DatabaseOperationEnum.SelectAllBaseData);
-                BaseDataHandle.ProjectDataHandle(local);
-                var special = CommonBasicData.StandardSpecialPrices.Single(p => p.Name == "薯片特价").Special.SpecialDetail.Single();
-                Assert.Equal(4.5m, Assert.Single(special.LadderQtyList).ProjectPrice);
-                var coupon = CommonBasicData.CouponSalesPromotion.Single(p => p.Name == "买拿铁中杯赠5元券").Coupon;
-                Assert.Equal(2L, Assert.Single(coupon.ProjectMaster4BuyFullGiftsCouponDetailList).CouponId);
-                Assert.Equal(new[] { 1m, 2m }, CommonBasicData.FullReductionStandardSalesPromotion.Select(p => p.FullReduction.ProjectMaster4FullReductionDetailList.Single().ReductionAmount).OrderBy(a => a));
-                Assert.Equal(2, CommonBasicData.CombinationSalesPromotion.Single().Combination.ProjectMaster4CombinationDetailList.Count);
+                // The project caches the download filled are put back after.
+                var caches = typeof(CommonBasicData).GetProperties(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static)
+                    .Where(p => p.PropertyType == typeof(List<ProjectMasterEntity>)).ToDictionary(p => p, p => p.GetValue(null));
+                try
+                {
+                    // What MainWindow's loading falls back to without the server's base data.
+                    var local = IocService.DBOperaion<IBaseDataBLL, List<object>>(DatabaseOperationEnum.SelectAllBaseData);
+                    BaseDataHandle.ProjectDataHandle(local);
+                    var special = CommonBasicData.StandardSpecialPrices.Single(p => p.Name == "薯片特价").Special.SpecialDetail.Single();
+                    Assert.Equal(4.5m, Assert.Single(special.LadderQtyList).ProjectPrice);
+                    var coupon = CommonBasicData.CouponSalesPromotion.Single(p => p.Name == "买拿铁中杯赠5元券").Coupon;
+                    Assert.Equal(2L, Assert.Single(coupon.ProjectMaster4BuyFullGiftsCouponDetailList).CouponId);
+                    Assert.Equal(new[] { 1m, 2m }, CommonBasicData.FullReductionStandardSalesPromotion.Select(p => p.FullReduction.ProjectMaster4FullReductionDetailList.Single().ReductionAmount).OrderBy(a => a));
+                    Assert.Equal(2, CommonBasicData.CombinationSalesPromotion.Single().Combination.ProjectMaster4CombinationDetailList.Count);
+                }
+                finally
+                {
+                    foreach (var cache in caches) cache.Key.SetValue(null, cache.Value);
+                }
             }, 20);
         }
     }
