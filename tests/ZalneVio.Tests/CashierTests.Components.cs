@@ -18,7 +18,6 @@ namespace ZalneVio.Tests
     /// </summary>
     public partial class CashierTests
     {
-        private const string Chips = "6900000000045";  // 原味薯片
 
         [Fact]
         public void BundleComponents_AreListedOnTheCartLine_WhileTheCommonSettingIsOn()
