@@ -18,7 +18,6 @@ namespace ZalneVio.Tests
     /// </summary>
     public partial class CashierTests
     {
-
         [Fact]
         public void BundleComponents_AreListedOnTheCartLine_WhileTheCommonSettingIsOn()
         {
