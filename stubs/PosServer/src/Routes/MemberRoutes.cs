@@ -35,6 +35,19 @@ namespace ZalneVio.Stubs.PosServer.Routes
         }
 
         /// <summary>
+        /// The member a pay request's MemberUserId names; an unknown or disabled one is refused.
+        /// </summary>
+        public static JObject ActiveMember(ApiRequest r, JObject session, JObject body)
+        {
+            var member = FindMember(r.Store, session.Long("TenantId"), body.Long("MemberUserId"));
+            if (member == null || !member.Bool("IsActive"))
+            {
+                throw new ApiException(0, member == null ? "会员不存在：" + body.Long("MemberUserId") : "会员卡已停用");
+            }
+            return member;
+        }
+
+        /// <summary>
         /// Keyword (card number, phone, card Id or member Id) -> MemberPersonEntity (with its card
         /// type, level and labels, see MemberPluginRoutes.View), or null when no member of the
         /// tenant matches.
@@ -86,15 +99,7 @@ namespace ZalneVio.Stubs.PosServer.Routes
             {
                 throw new ApiException(0, "支付金额必须大于0");
             }
-            var member = FindMember(r.Store, session.Long("TenantId"), body.Long("MemberUserId"));
-            if (member == null)
-            {
-                throw new ApiException(0, "会员不存在：" + body.Long("MemberUserId"));
-            }
-            if (!member.Bool("IsActive"))
-            {
-                throw new ApiException(0, "会员卡已停用");
-            }
+            var member = ActiveMember(r, session, body);
             var card = (JObject)member["MemberUser"];
             var leftMoney = card.Dec("LeftMoney");
             var leftGiven = card.Dec("LeftGivenMoney");
@@ -140,11 +145,7 @@ namespace ZalneVio.Stubs.PosServer.Routes
             {
                 throw new ApiException(0, "支付积分必须大于0");
             }
-            var member = FindMember(r.Store, session.Long("TenantId"), body.Long("MemberUserId"));
-            if (member == null || !member.Bool("IsActive"))
-            {
-                throw new ApiException(0, member == null ? "会员不存在：" + body.Long("MemberUserId") : "会员卡已停用");
-            }
+            var member = ActiveMember(r, session, body);
             var card = (JObject)member["MemberUser"];
             if (card.Dec("LeftPoint") < point)
             {

@@ -76,15 +76,7 @@ namespace ZalneVio.Stubs.PosServer.Routes
             {
                 throw new ApiException(0, "支付金额必须大于0");
             }
-            var member = MemberRoutes.FindMember(r.Store, session.Long("TenantId"), body.Long("MemberUserId"));
-            if (member == null)
-            {
-                throw new ApiException(0, "会员不存在：" + body.Long("MemberUserId"));
-            }
-            if (!member.Bool("IsActive"))
-            {
-                throw new ApiException(0, "会员卡已停用");
-            }
+            var member = MemberRoutes.ActiveMember(r, session, body);
             var card = (JObject)member["MemberUser"];
             var leftMoney = card.Dec("LeftMoney");
             var leftGiven = card.Dec("LeftGivenMoney");
