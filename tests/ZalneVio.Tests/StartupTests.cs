@@ -585,7 +585,17 @@ namespace ZalneVio.Tests
                                 var text = box.Controls.Find("lblMsg", true).Single().Text + "|" + box.Controls.Find("lblOtherMsg", true).Single().Text;
                                 lock (shown)
                                 {
-                                    if (seen.Add(box)) shown.Add(Screens.Colours(box) > 2 ? text : "not drawn: " + text);
+                                    if (seen.Add(box))
+                                    {
+                                        // A loaded X server may draw the box a moment after it is shown: look for up to a second.
+                                        var drawn = Screens.Colours(box) > 2;
+                                        for (var i = 0; i < 10 && !drawn; i++)
+                                        {
+                                            Thread.Sleep(100);
+                                            drawn = Screens.Colours(box) > 2;
+                                        }
+                                        shown.Add(drawn ? text : "not drawn: " + text);
+                                    }
                                 }
                                 box.Close();
                             }));
