@@ -288,8 +288,9 @@ namespace ZalneVio.BusinessControls
                 try
                 {
                     // imgUrl is appended to OssMainUrl as it stands, so it is expected to be a
-                    // path relative to that base, not a full URL.
-                    var wq = WebRequest.Create ( GlobalField.OssMainUrl + imgUrl );
+                    // path relative to that base, not a full URL; the server setting, when set,
+                    // replaces the host, as for every other address.
+                    var wq = WebRequest.Create ( ServerHostSetting.Resolve ( GlobalField.OssMainUrl + imgUrl ) );
                     using( WebResponse wb = wq.GetResponse ( ) )
                     {
                         var img = Image.FromStream ( wb.GetResponseStream ( ) );

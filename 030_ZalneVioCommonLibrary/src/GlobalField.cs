@@ -211,7 +211,8 @@ namespace ZalneVio.CommonLibrary
 
         /// <summary>
         /// 对象存储地址，服务器返回的相对图片路径接在其后。
-        /// 取 exe 配置文件 appSettings 的 OssMainUrl，未配置时用默认地址。
+        /// 取 exe 配置文件 appSettings 的 OssMainUrl，未配置时用默认地址；设了服务器设置时，
+        /// 取图片处由 ServerHostSetting 把主机换成服务器的。
         /// </summary>
         public static string OssMainUrl
         {

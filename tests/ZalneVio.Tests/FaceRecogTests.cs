@@ -75,8 +75,16 @@ namespace ZalneVio.Tests
                             ((InputTitleErrorTextBox)c.Controls.Find("txtCardNumber", true).Single()).Content = "305419896";
                             Dialogs.Ok(c);
                         });
+                        // The till's picture folder emptied first, so no picture of an earlier run is used.
+                        if (Directory.Exists(GlobalField.FaceRecogPath)) Directory.Delete(GlobalField.FaceRecogPath, true);
                         Dialogs.Call(m, "BtnFaceAdd_Click", null, EventArgs.Empty);
                         listed.Add(string.Join(",", grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["cardNumber"].Value)));
+                        // 图像: the picture downloaded from the server into the till's folder, and again once that is emptied.
+                        var picture = (string)grid.Rows[0].Cells["img"].Tag;
+                        listed.Add(File.Exists(picture).ToString());
+                        Directory.Delete(GlobalField.FaceRecogPath, true);
+                        Dialogs.Call(m, "BtnSearch_Click", null, EventArgs.Empty);
+                        listed.Add(File.Exists(picture).ToString());
                         // Kept as a 一卡通 face, the type the pay form looks faces up by.
                         listed.AddRange(IocService.NetworkRequestAsync<IMemberAPI, List<string>>(NetworkRequestEnum.GetExistDatas, FaceRecogTypeEnum.Recognition, new List<string> { "305419896" }).Result);
 
@@ -101,7 +109,7 @@ namespace ZalneVio.Tests
                     page.ExecuteOrdinaryMethod(nameof(ModelTypeEnum.IOSerialDeviceSet));
                     Assert.Empty(dialogs.Errors);
                     Assert.False(blankCollected);
-                    Assert.Equal(new[] { "305419896", "305419896", "305419897", "0", "0" }, listed);
+                    Assert.Equal(new[] { "305419896", "True", "True", "305419896", "305419897", "0", "0" }, listed);
                     Assert.Contains("识别数据删除后无法恢复，是否继续？|删除数据将删除包含当前数据的人脸识别数据，删除后无法恢复，请谨慎操作。", dialogs.Messages);
                 }
             }));

@@ -45,12 +45,13 @@ namespace ZalneVio.Stubs.PosServer
         }
 
         /// <summary>
-        /// The handler of a path, or null.
+        /// The handler of a path, else the one of its folder ("/folder/*", every file in it), or null.
         /// </summary>
         public Func<ApiRequest, ApiReply> Find(string path)
         {
             Func<ApiRequest, ApiReply> handler;
-            return _routes.TryGetValue(Normalize(path), out handler) ? handler : null;
+            path = Normalize(path);
+            return _routes.TryGetValue(path, out handler) || _routes.TryGetValue(path.Substring(0, path.LastIndexOf('/') + 1) + "*", out handler) ? handler : null;
         }
 
         /// <summary>
