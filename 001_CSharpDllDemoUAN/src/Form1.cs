@@ -64,8 +64,7 @@ namespace CSharpDllDemo_UAN
             }
             runloop = 0;
             InitializeComponent();
-            // The polling thread sets NETWEIGHT.Text directly from outside the UI thread, so the
-            // cross-thread check is turned off.
+            // The cross-thread check is turned off.
             CheckForIllegalCrossThreadCalls = false;
             wtthread = new System.Threading.Thread(weightthread);
             // The thread is a foreground thread. Readings shown before the handler below is
@@ -141,10 +140,18 @@ namespace CSharpDllDemo_UAN
                 runloop++;
                 if (num2 == -1)
                 {
-                    ((Form1)myform).NETWEIGHT.Text = "┗━┛";
+                    ((Form1)myform).SetWeightText("┗━┛");
                     continue ;
                 }
-                ((Form1)myform).NETWEIGHT.Text = standard.net_weight;
+                ((Form1)myform).SetWeightText(standard.net_weight);
+            }
+        }
+
+        private void SetWeightText(string text)
+        {
+            if (IsHandleCreated)
+            {
+                BeginInvoke((MethodInvoker)delegate { NETWEIGHT.Text = text; });
             }
         }
 
