@@ -520,8 +520,9 @@ namespace DorlaVan.TakeoutPlugin
             if (data.MeituanDistributionState == MeituanDistributionStateEnum.骑手已完成)
             {
                 var isAutoReceive = false;
-                // Unlike the paint code, this reads the setting without a null check.
+                // Like the paint code, this skips auto-completion when no setting is loaded.
                 var setting = CommonBasicData.WaiMaiDistributionSetting;
+                if (setting != null)
                 switch (data.Platform)
                 {
                     case InsidePlatformTypeEnum.Meituan:

@@ -601,5 +601,32 @@ namespace ZalneVio.Tests
                 CommonLocationConfigs.SetConfigData("TakeoutAutoKitchenPrint", config, false);
             }
         }
+
+        [Fact]
+        public void AnOrderWhoseRiderHasFinished_LoadsItsCardWithNoDeliverySettingLoaded()
+        {
+            var page = Page();
+            var orderId = _start.NewOrder(Meituan, "2", "冯九");
+            AssertListed(page, orderId);
+            var setting = CommonBasicData.WaiMaiDistributionSetting;
+            CommonBasicData.WaiMaiDistributionSetting = null;
+            try
+            {
+                _start.Ui(() =>
+                {
+                    var order = IocService.DBOperaion<ITakeoutBLL, TakeoutDataEntity>(DatabaseOperationEnum.GetTakeoutData, (InsidePlatformTypeEnum)Meituan, orderId, DateTime.Now);
+                    order.MeituanDistributionState = MeituanDistributionStateEnum.骑手已完成;
+                    using (var card = new DorlaVan.TakeoutPlugin.TakeoutDataControl())
+                    {
+                        card.SetData(order);
+                        Assert.Equal(orderId, card.TakeoutData.OrderID);
+                    }
+                });
+            }
+            finally
+            {
+                CommonBasicData.WaiMaiDistributionSetting = setting;
+            }
+        }
     }
 }
