@@ -59,6 +59,10 @@ namespace DorlaVan.TakeoutPlugin
             _sizeChangedCount++;
             if (_sizeChangedCount > 1)
             {
+                for (int i = this.Controls.Count - 1; i >= 0; i--)
+                {
+                    this.Controls[i].Dispose();
+                }
                 this.Controls.Clear();
             }
             return true;
@@ -83,7 +87,7 @@ namespace DorlaVan.TakeoutPlugin
             rowCount = 1;
             Size controlSize = this.ContentControlSize;
 
-            rowCount = (this.Height - this.ContentPagingPadding.Top * 2) / (controlSize.Height + this.ContentPagingPadding.Bottom);
+            rowCount = Math.Max(1, (this.Height - this.ContentPagingPadding.Top * 2) / (controlSize.Height + this.ContentPagingPadding.Bottom));
             var width = controlSize.Width;
             var height = (this.Height - this.ContentPagingPadding.Top * 2 +
                 this.ContentPagingPadding.Bottom) / rowCount - this.ContentPagingPadding.Bottom;

@@ -628,5 +628,20 @@ namespace ZalneVio.Tests
                 CommonBasicData.WaiMaiDistributionSetting = setting;
             }
         }
+
+        [Fact]
+        public void AnOrderListOneCardHigh_ShowsOneCard()
+        {
+            _start.Ui(() =>
+            {
+                using (var list = new DorlaVan.TakeoutPlugin.TakeoutDataListControl { Width = 600 })
+                {
+                    // A card is 160 high with an 8 gap below it: 164 holds one card but not its gap.
+                    list.Height = 164;
+                    Assert.Equal(1, list.PageCount);
+                    Assert.Single(list.Controls.OfType<DorlaVan.TakeoutPlugin.TakeoutDataControl>());
+                }
+            });
+        }
     }
 }
