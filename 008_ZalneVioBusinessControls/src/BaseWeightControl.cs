@@ -218,12 +218,17 @@ namespace ZalneVio.BusinessControls
             base.OnChildPaint(e);
             Font rFrm = new Font("微软雅黑", 10F);
             SolidBrush rFntdr = new SolidBrush(Color.Black);
-            e.Graphics.FillEllipse(new SolidBrush(_stableWeightBackColor), new Rectangle(new Point(11, 5), new Size(20, 20)));
+            using (var rEllipse = new SolidBrush(_stableWeightBackColor))
+                e.Graphics.FillEllipse(rEllipse, new Rectangle(new Point(11, 5), new Size(20, 20)));
             e.Graphics.DrawString("稳  重", rFrm, rFntdr, new Point(43, 5));
-            e.Graphics.FillEllipse(new SolidBrush(_netWeight), new Rectangle(new Point(11, 39), new Size(20, 20)));
+            using (var rEllipse = new SolidBrush(_netWeight))
+                e.Graphics.FillEllipse(rEllipse, new Rectangle(new Point(11, 39), new Size(20, 20)));
             e.Graphics.DrawString("净  重", rFrm, rFntdr, new Point(43, 39));
-            e.Graphics.FillEllipse(new SolidBrush(_zeroWeightBackColor), new Rectangle(new Point(11, 71), new Size(20, 20)));
+            using (var rEllipse = new SolidBrush(_zeroWeightBackColor))
+                e.Graphics.FillEllipse(rEllipse, new Rectangle(new Point(11, 71), new Size(20, 20)));
             e.Graphics.DrawString("零  重", rFrm, rFntdr, new Point(43, 71));
+            rFntdr.Dispose();
+            rFrm.Dispose();
 
             int timeheigh = s.Height;
             rFrm = new Font("微软雅黑", 20F, FontStyle.Bold);
@@ -237,6 +242,7 @@ namespace ZalneVio.BusinessControls
             }
             Point newpoint = new Point((width - s.Width) / 2 + _offsetx, GTextPoint.Y + timeheigh + 3 + offset);
             e.Graphics.DrawString(_drawWeightString, rFrm, Brushes.Black, newpoint);
+            rFrm.Dispose();
         }
 
         /// <summary>
@@ -365,7 +371,7 @@ namespace ZalneVio.BusinessControls
                 // stable. Any other configuration falls back to the manual entry dialog.
                 if (_weightConfig.IsQuickWight != 0 && _weightConfig.IsAutoOk != 0)//快捷称重
                 {
-                    if (!_weightDrive.IsStableWeight)
+                    if (_weightDrive == null || !_weightDrive.IsStableWeight)
                     {
                         MessageBoxEx.ShowCommonTip(Parent, "重量未稳定，请稍后");
                         return false;

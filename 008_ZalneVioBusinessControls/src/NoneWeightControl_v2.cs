@@ -23,9 +23,13 @@ namespace ZalneVio.BusinessControls
             Size szstable = e.Graphics.MeasureString("稳重", digitFont).ToSize();
             // Vertically centres the status labels within the top third of the control.
             int iTopMargin = (iLabelHeight - szstable.Height) / 2;
-            e.Graphics.DrawString("稳重", digitFont, new SolidBrush(_stableWeightBackColor), new Point(10, iTopMargin));
-            e.Graphics.DrawString("净重", digitFont, new SolidBrush(_netWeight), new Point(70, iTopMargin));
-            e.Graphics.DrawString("零重", digitFont, new SolidBrush(_zeroWeightBackColor), new Point(130, iTopMargin));
+            using (var rBrush = new SolidBrush(_stableWeightBackColor))
+                e.Graphics.DrawString("稳重", digitFont, rBrush, new Point(10, iTopMargin));
+            using (var rBrush = new SolidBrush(_netWeight))
+                e.Graphics.DrawString("净重", digitFont, rBrush, new Point(70, iTopMargin));
+            using (var rBrush = new SolidBrush(_zeroWeightBackColor))
+                e.Graphics.DrawString("零重", digitFont, rBrush, new Point(130, iTopMargin));
+            digitFont.Dispose();
 
             //重量文本
             digitFont = new Font("微软雅黑", 24, FontStyle.Bold);
@@ -40,10 +44,13 @@ namespace ZalneVio.BusinessControls
                 unitName = "WeightUnitString";
             }
             string strBigUnit = CommonLocationConfigs.GetConfigData<LocationStringConfig>(unitName).Value;
+            digitFont.Dispose();
             digitFont = new Font("微软雅黑", 15);
             // Unit follows the weight text. The -9 offsets measured padding and the +12 lowers the
             // smaller font toward the digits' baseline.
             e.Graphics.DrawString(strBigUnit, digitFont, brush, new Point(pointf.X + szf.Width - 9, pointf.Y + 12));
+            digitFont.Dispose();
+            brush.Dispose();
         }
         /// <summary>
         /// 打开秤
