@@ -12,6 +12,7 @@ namespace ZalneVio.CardReaderDevice
     public class MW_Q3_U100 : BaseCardReader
     {
         int _icdev;
+        bool _writeRetrying;
         /// <summary>
         /// Card password as ASCII digits, converted to hex before verification.
         /// </summary>
@@ -193,11 +194,23 @@ namespace ZalneVio.CardReaderDevice
                 var r = swr_4442(_icdev, 32, (short)wData.Length, wData);
                 if (r != 0)
                 {
-                    // On failure the device is reopened and the write retried recursively, with no
-                    // retry limit.
+                    // On failure the device is reopened and the write retried once.
+                    if (_writeRetrying)
+                    {
+                        throw new Exception(string.Format("写入数据错误，错误代码：{0}", r));
+                    }
                     ExitCard();
                     this.InitCardReader();
-                    var rr = this.SetCardData(args);
+                    bool rr;
+                    _writeRetrying = true;
+                    try
+                    {
+                        rr = this.SetCardData(args);
+                    }
+                    finally
+                    {
+                        _writeRetrying = false;
+                    }
                     if (!rr)
                     {
                         throw new Exception(string.Format("写入数据错误，错误代码：{0}", r));
