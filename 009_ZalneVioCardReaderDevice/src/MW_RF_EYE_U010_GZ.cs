@@ -55,8 +55,8 @@ namespace ZalneVio.CardReaderDevice
                 throw new Exception(string.Format("寻卡失败，错误代码：{0}", r));
             }
 
-            // Authenticates sector 0 using the key loaded at init.
-            r = rf_authentication(_icdev, 0, 0);
+            // Authenticates the configured block's sector using the key loaded at init.
+            r = rf_authentication(_icdev, 0, Convert.ToByte(this.CardReaderConfig.Block / 4));
             if (r != 0)
             {
                 throw new Exception(string.Format("验卡失败，错误代码：{0}", r));
@@ -93,7 +93,7 @@ namespace ZalneVio.CardReaderDevice
                 }
 
                 // Loads a six-byte key into the reader for later authentication.
-                var ret = rf_load_key(_icdev, 0, 1, new byte[] { 0xff, 0xff, 0xff, 0xff, 0xff, 0xff });
+                var ret = rf_load_key(_icdev, 0, Convert.ToByte(this.CardReaderConfig.Block / 4), new byte[] { 0xff, 0xff, 0xff, 0xff, 0xff, 0xff });
                 if (ret != 0)
                 {
                     LogLibrary.ErrorLoggerWrite("初始化密码错误", new Exception(string.Format("初始化读卡器密码错误，错误代码{0}", _icdev.ToInt32())));
@@ -135,9 +135,9 @@ namespace ZalneVio.CardReaderDevice
                 }
                 rf_beep(_icdev, 30);
                 string s = Encoding.Default.GetString(i);
-                // A full 32-character value with no '#' is returned whole, because SetCardData
-                // pads only shorter data.
-                if (s.Length == 32 && s.IndexOf('#') == -1)
+                // A full 32-character value with no '#', unless all zero bytes, is returned whole,
+                // because SetCardData pads only shorter data.
+                if (s.Length == 32 && s.IndexOf('#') == -1 && s.Trim('\0').Length > 0)
                 {
                     return s;
                 }

@@ -94,7 +94,7 @@ namespace ZalneVio.CardReaderDevice
                 return false;
             }
 
-            r = rf_authentication(_icdev, 0, 0);
+            r = rf_authentication(_icdev, 0, Convert.ToByte(this.CardReaderConfig.Block / 4));
             if (r != 0)
             {
                 throw new Exception(string.Format("验卡失败，错误代码：{0}", r));
@@ -132,7 +132,7 @@ namespace ZalneVio.CardReaderDevice
                 // same loaded key.
                 if (!_load_key_complated)
                 {
-                    var ret = rf_load_key(_icdev, 0, 1, new byte[] { 0xff, 0xff, 0xff, 0xff, 0xff, 0xff });
+                    var ret = rf_load_key(_icdev, 0, Convert.ToByte(this.CardReaderConfig.Block / 4), new byte[] { 0xff, 0xff, 0xff, 0xff, 0xff, 0xff });
                     if (ret != 0)
                     {
                         LogLibrary.ErrorLoggerWrite("初始化密码错误", new Exception(string.Format("初始化读卡器密码错误，错误代码{0}", _icdev.ToInt32())));
