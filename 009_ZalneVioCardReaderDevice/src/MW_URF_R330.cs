@@ -68,8 +68,7 @@ namespace ZalneVio.CardReaderDevice
                 {
                     return false;
                 }
-                // Each retry calls CheckCard recursively, so every nested failure can run its own
-                // three retries.
+                // Each retry reinitializes the device and searches for the card again.
                 for (int i = 0; i < 3; i++)
                 {
                     try
@@ -77,9 +76,9 @@ namespace ZalneVio.CardReaderDevice
                         LogLibrary.ErrorLoggerWrite(string.Format("寻卡失败，错误代码：{0}，重新初始化设备{1}次。", r, i + 1));
                         // Reinitialization goes through InitCardReader, whose finally resets the
                         // working directory to the app path.
-                        if (this.ExitCard() && this.InitCardReader() && this.CheckCard())
+                        if (this.ExitCard() && this.InitCardReader() && (r = rf_card(_icdev, 1, snr)) == 0)
                         {
-                            return true;
+                            break;
                         }
 
                     }
@@ -91,7 +90,10 @@ namespace ZalneVio.CardReaderDevice
                         Thread.Sleep(500);
                     }
                 }
-                return false;
+                if (r != 0)
+                {
+                    return false;
+                }
             }
 
             r = rf_authentication(_icdev, 0, Convert.ToByte(this.CardReaderConfig.Block / 4));
@@ -214,8 +216,8 @@ namespace ZalneVio.CardReaderDevice
                 }
 
                 string s = Encoding.Default.GetString(i);
-                // A full 32-character block with no terminator is returned as it is.
-                if (s.Length == 32 && s.IndexOf('#') == -1)
+                // A full 32-character block with no terminator, unless all zero bytes, is returned as it is.
+                if (s.Length == 32 && s.IndexOf('#') == -1 && s.Trim('\0').Length > 0)
                 {
                     return s;
                 }
