@@ -248,7 +248,7 @@ namespace ZalneVio.CashierPlugin
                 }
                 if (standardContent.VerticalScroll.Visible)
                 {
-                    int value = (index - 1) * this._standardControlHeight;
+                    int value = Math.Max(standardContent.VerticalScroll.Minimum, (index - 1) * this._standardControlHeight);
                     // The scroll target is the row before the removed one, capped at the scroll
                     // maximum.
                     if (value > standardContent.VerticalScroll.Maximum)
