@@ -589,8 +589,8 @@ namespace ZalneVio.CashierPlugin
         public void AddOrderProduct(BillOrderDetailEntity oProduct, bool executeSalesPromotion, long filterProjectMasterId = 0, long filterStandardId = 0)
         {
             // Sum of unit retail prices of non-gift items already in the cart, taken before the
-            // new item is added, and passed to the promotion logic; quantity is not multiplied in.
-            decimal originTotalForLargess = _allDatas.Sum(d => d.IsGift ? 0m : d.RetailPrice);
+            // new item is added, and passed to the promotion logic; quantity is multiplied in.
+            decimal originTotalForLargess = _allDatas.Sum(d => d.IsGift ? 0m : d.RetailPrice * d.Qty);
 
             // 执行商品营销促销活动逻辑
             if (executeSalesPromotion)

@@ -423,9 +423,9 @@ namespace ZalneVio.CashierPlugin
             CommonBasicData.MemberPerson = member;
             if (panelShoppingCart.Datas.Count > 0)
             {
-                // The order total adds each line's RetailPrice once, without quantity, and skips
+                // The order total adds each line's RetailPrice times its quantity, and skips
                 // gift lines. It is computed once, before any price is refreshed.
-                decimal orderTotalAmount = panelShoppingCart.Datas.Sum(d => { return d.IsGift ? 0 : d.RetailPrice; });
+                decimal orderTotalAmount = panelShoppingCart.Datas.Sum(d => { return d.IsGift ? 0 : d.RetailPrice * d.Qty; });
                 int count = panelShoppingCart.Datas.Count;
 
                 for (int i = 0; i < count; i++)
@@ -643,7 +643,7 @@ namespace ZalneVio.CashierPlugin
         protected virtual void RefreshFullBaseData()
         {
             panelCategory.RefreshCategory();
-            decimal orderTotalAmount = panelShoppingCart.Datas.Sum(d => { return d.IsGift ? 0 : d.RetailPrice; });
+            decimal orderTotalAmount = panelShoppingCart.Datas.Sum(d => { return d.IsGift ? 0 : d.RetailPrice * d.Qty; });
             // Member prices are reapplied in place with the current order total. Unlike
             // RefreshMemberInfo, this loop does not handle lines being added or removed.
             foreach (BillOrderDetailEntity order in panelShoppingCart.Datas)
