@@ -645,8 +645,8 @@ namespace ZalneVio.CashierPlugin
             panelCategory.RefreshCategory();
             decimal orderTotalAmount = panelShoppingCart.Datas.Sum(d => { return d.IsGift ? 0 : d.RetailPrice * d.Qty; });
             // Member prices are reapplied in place with the current order total. Unlike
-            // RefreshMemberInfo, this loop does not handle lines being added or removed.
-            foreach (BillOrderDetailEntity order in panelShoppingCart.Datas)
+            // RefreshMemberInfo, this loop walks a snapshot of the lines taken before the refresh.
+            foreach (BillOrderDetailEntity order in panelShoppingCart.Datas.ToList())
             {
                 RefreshMemberPrice(order, orderTotalAmount);
             }
