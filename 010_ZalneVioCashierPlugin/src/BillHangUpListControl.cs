@@ -250,12 +250,17 @@ namespace ZalneVio.CashierPlugin
         public void LastData()
         {
             int index = this.Controls.IndexOf(this.CurrentSelectControl);
+            if (index < 0)
+            {
+                return;
+            }
             // Index 0 is the first item on the page, so the selection moves to the last item of
             // the previous page.
             if (index == 0)//切换上一页数据
             {
+                var oldPage = CurrentPage;
                 PageButton_PageUp(null, null);
-                if (CurrentPage != 1)//如果该操作切换页面失败，则不操作选择的控件
+                if (CurrentPage != oldPage)//如果该操作切换页面失败，则不操作选择的控件
                 {
                     // Count - 2 is treated as the last item slot, as in NextData.
                     Control control = Controls[Controls.Count - 2];
