@@ -283,8 +283,9 @@ namespace ZalneVio.CashierPlugin
                         }
                         // The row index equals the BuyGiftDetail index because Load adds rows in
                         // the same order. Row 0 is used when no detail is flagged as default.
-                        // Other rows are left as they are.
-                        dataGrid[0, index].Value = true;
+                        // An existing selection is kept instead of ticking the default as well.
+                        if (!dataGrid.Rows.Cast<DataGridViewRow>().Any(r => Convert.ToBoolean(r.Cells[0].Value)))
+                            dataGrid[0, index].Value = true;
                         break;
                     case 3:     // 任选搭配
                         // Mode 3 starts with the first gift ticked.
