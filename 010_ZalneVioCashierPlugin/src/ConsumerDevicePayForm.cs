@@ -514,6 +514,7 @@ namespace ZalneVio.CashierPlugin
                     count = 20;
                 }
                 string rString = string.Empty;
+                bool isRead = false;
                 // Setting DialogResult ends the loop, whether the dialog closes by OK or by
                 // cancel.
                 for (int i = 0; i < count && this.DialogResult == DialogResult.None; i++)
@@ -535,6 +536,7 @@ namespace ZalneVio.CashierPlugin
                         if (string.IsNullOrEmpty(rString))
                         {
                             //读取到信息结束循环
+                            isRead = true;
                             break;
                         }
                         // This exact reply asks for the request to be sent again. Shown retries
@@ -562,7 +564,7 @@ namespace ZalneVio.CashierPlugin
                 }
                 #endregion
 
-                if (!string.IsNullOrEmpty(rString))
+                if (!isRead)
                 {
                     // A manual cancel has already sent its own cancel command, so none is sent
                     // here.
