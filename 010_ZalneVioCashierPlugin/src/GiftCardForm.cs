@@ -389,12 +389,16 @@ namespace ZalneVio.CashierPlugin
             }
             else
             {
-                input.MemberUserId = CommonBasicData.MemberPerson.Id;
+                input.MemberUserId = CommonBasicData.MemberPerson.MemberUser.Id;
             }
             GiftCardPayResponse result = null;
             LoadingWaitForm.ShowLoadingForm(() =>
             {
                 result = IocService.NetworkRequestAsync<IGiftCardAPI, GiftCardPayResponse>(NetworkRequestEnum.GiftCardPay, input).Result;
+                if (result == null)
+                {
+                    return;
+                }
                 PayDetail.GiftCardPayLog.GiftCardPayTradeId = result.GiftCardPayTradeId;
                 PayDetail.GiftCardPayLog.SurplusAmount = result.SurplusAmount;
             });
