@@ -245,7 +245,7 @@ namespace ZalneVio.BusinessControls
             string inputText = this.txtInput.Text + e.KeyString;
             if (e.RemoveCount > 0)
             {
-                inputText = txtInput.Text.Insert(e.RemoveStartIndex, e.KeyString);
+                inputText = txtInput.Text.Insert(Math.Min(e.RemoveStartIndex, txtInput.Text.Length), e.KeyString);
             }
             if (!e.Handled && inputText.StartsWith("00"))
             {

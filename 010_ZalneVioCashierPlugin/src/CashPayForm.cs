@@ -285,7 +285,7 @@ namespace ZalneVio.CashierPlugin
             {
                 // When a selection is being replaced, the candidate text is the current text with
                 // the key inserted at the removal point.
-                nowText = control.Text.Insert(e.RemoveStartIndex, e.KeyString);
+                nowText = control.Text.Insert(Math.Min(e.RemoveStartIndex, control.Text.Length), e.KeyString);
             }
             //禁止多00输入
             if (!e.Handled && nowText.StartsWith("00"))

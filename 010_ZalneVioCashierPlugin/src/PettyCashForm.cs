@@ -140,7 +140,7 @@ namespace ZalneVio.CashierPlugin
             // selection start rather than appending it.
             if (e.RemoveCount > 0)
             {
-                str = txtInput.Text.Insert(e.RemoveStartIndex, e.KeyString);
+                str = txtInput.Text.Insert(Math.Min(e.RemoveStartIndex, txtInput.Text.Length), e.KeyString);
             }
             //金额不能以00开头
             if (!e.Handled && str.StartsWith("00"))

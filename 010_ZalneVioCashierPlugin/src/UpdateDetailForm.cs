@@ -1077,7 +1077,7 @@ namespace ZalneVio.CashierPlugin
             var newValue = _currentInput.Text + e.KeyString;
             if (e.RemoveCount > 0)
             {
-                newValue = _currentInput.Text.Insert(e.RemoveStartIndex, e.KeyString);
+                newValue = _currentInput.Text.Insert(Math.Min(e.RemoveStartIndex, _currentInput.Text.Length), e.KeyString);
             }
 
             // A second leading zero, as in "00", is rejected.

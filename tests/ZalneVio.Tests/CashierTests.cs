@@ -456,6 +456,32 @@ namespace ZalneVio.Tests
             }, 40);
         }
 
+        [Fact]
+        public void PettyCash_FirstKeyOnTheKeyboardOverASelectionPastTheStart_ReplacesTheAmount()
+        {
+            _app.Ui.Run(() =>
+            {
+                using (var page = new CashierPage())
+                using (var dialogs = new CashierDialogs())
+                {
+                    string typed = null;
+                    dialogs.On("PettyCashForm", f =>
+                    {
+                        // Part of the amount shown is selected from its third character, then 5 is pressed.
+                        var box = Field<TextBox>(f, "txtInput");
+                        box.Select(2, 2);
+                        var keyboard = Field<Control>(f, "keyboardControl");
+                        Invoke(keyboard, "OnInputClick", Descendants(keyboard).OfType<CommonPanel>().First(k => k.TextContent == "5"), EventArgs.Empty);
+                        typed = box.Text;
+                        Invoke(f, "BtnOk_Click", null, EventArgs.Empty);
+                    });
+                    Assert.True(page.Shortcut("KeyboardPettyCash"), string.Join(";", dialogs.Messages));
+                    Assert.Equal("5", typed);
+                    Assert.Equal("5.00", IocService.DBOperaion<ILocalSystemDataBLL, LocalSystemDataEntity>(DatabaseOperationEnum.GetLocalSystemData, "PettyCash").Value);
+                }
+            }, 40);
+        }
+
         [Theory]
         [InlineData(1, 250, 15)]   // the highest tier met, once: 200 -> 15
         [InlineData(2, 250, 20)]   // the tier that gives most as a multiple: 2 x (100 -> 10)
