@@ -242,12 +242,15 @@ namespace ZalneVio.CashierPlugin
         }
 
         /// <summary>
-        /// The tooltip uses ProductDetail without a null check, so hovering is expected only while
-        /// a line is bound.
+        /// The tooltip is shown only while a line is bound; hovering an empty row does nothing.
         /// </summary>
         private void Product2ShoppingCartControl_MouseHover(object sender, EventArgs e)
         {
            
+            if (ProductDetail == null)
+            {
+                return;
+            }
             string barCode = ProductDetail.BarCode;
             string price = ProductDetail.RetailPrice.ToString("0.00");
             string count = ProductDetail.Qty.ToString("0.0##");            
