@@ -57,8 +57,8 @@ namespace ZalneVio.CashierPlugin
                 {
                     // When not even one cell fits, a single full-width cell 136 high is used.
                     defaultControlSize = new Size(this.Width - base.ContentPagingPadding.Left * 2 - base.ContentPagingPadding.Right, 136);
-                    colCount = (this.Width - base.ContentPagingPadding.Left * 2) / (defaultControlSize.Width + base.ContentPagingPadding.Right);
-                    rowCount = (this.Height - base.ContentPagingPadding.Top * 2) / (defaultControlSize.Height + base.ContentPagingPadding.Bottom);
+                    colCount = 1;
+                    rowCount = System.Math.Max(1, (this.Height - base.ContentPagingPadding.Top * 2) / (defaultControlSize.Height + base.ContentPagingPadding.Bottom));
                 }
             }
             // With auto size off, the grid counts stay but the set size is returned.
