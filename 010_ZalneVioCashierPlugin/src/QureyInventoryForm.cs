@@ -149,7 +149,7 @@ namespace ZalneVio.CashierPlugin
                 this.SetGridDatas();
                 // When the grid itself asks for the previous page, the last row of that page
                 // becomes current and is selected.
-                if (this.DataGrid == sender)
+                if (this.DataGrid == sender && this.DataGrid.RowCount > 0)
                 {
                     DataGridViewEx dataGridView = sender as DataGridViewEx;
                     dataGridView.CurrentCell = dataGridView.Rows[dataGridView.RowCount - 1].Cells[0];
@@ -236,6 +236,7 @@ namespace ZalneVio.CashierPlugin
             // A new search restarts at page 1 and drops the old selection, so the first result
             // becomes the default.
             this.dataGrid.CurrentPage = 1;
+            this.dataGrid.DataCountTotal = this.dataGrid.PageCount;
             this.SelectInventoryProduct = null;
             this.SetGridDatas();
         }

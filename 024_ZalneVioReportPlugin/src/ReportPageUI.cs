@@ -359,8 +359,8 @@ namespace ZalneVio.ReportPlugin
                 dataGrid.CurrentPage--;
                 ModelButton_Click(_currentModelButton, null);
                 // Paging up from the grid puts the cursor on the last row of the previous page, so
-                // scrolling upward continues without a jump. That page is full, so the row exists.
-                if (dataGrid == sender)
+                // scrolling upward continues without a jump, unless the reload brought no rows.
+                if (dataGrid == sender && dataGrid.RowCount > 0)
                 {
                     DataGridViewEx dataGridView = sender as DataGridViewEx;
                     dataGridView.CurrentCell = dataGridView.Rows[dataGridView.RowCount - 1].Cells[0];

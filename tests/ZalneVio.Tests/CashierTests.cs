@@ -287,6 +287,34 @@ namespace ZalneVio.Tests
         }
 
         [Fact]
+        public void InventoryQuery_ASearchAfterOneThatFoundOneProduct_ListsAllItFinds()
+        {
+            _app.Ui.Run(() =>
+            {
+                using (var page = new CashierPage())
+                using (var dialogs = new CashierDialogs())
+                {
+                    int first = 0, second = 0;
+                    dialogs.On("QureyInventoryForm", f =>
+                    {
+                        var grid = Field<DataGridView>(f, "dataGrid");
+                        SetBoxText(f, "txtSearch", "可口可乐");
+                        Invoke(f, "SearchButton_Click", null, EventArgs.Empty);
+                        first = grid.RowCount;
+                        // "00" is in the codes of all seven products the store keeps.
+                        SetBoxText(f, "txtSearch", "00");
+                        Invoke(f, "SearchButton_Click", null, EventArgs.Empty);
+                        second = grid.RowCount;
+                        f.DialogResult = DialogResult.Cancel;
+                    });
+                    CommonMethodExecution.ExecutionMethod(ZalneVioCommonMethodTypeEnum.CashierQureyInventory);
+                    Assert.True(first == 1, string.Join(";", dialogs.Messages));
+                    Assert.Equal(7, second);
+                }
+            }, 40);
+        }
+
+        [Fact]
         public void WholesaleMode_SwitchedOnTheTopBar_SellsAtTheWholesalePriceAsAWholesaleBill_AndSwitchesBack()
         {
             _app.Ui.Run(() =>
