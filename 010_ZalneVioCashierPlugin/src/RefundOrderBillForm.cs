@@ -100,9 +100,23 @@ namespace ZalneVio.CashierPlugin
         {
             try
             {
+                // btnOk.Tag is set only by ShowCloseCountdown, so it marks a run where every row
+                // succeeded.
+                if (btnOk.Tag != null)
+                {
+                    //退款已经处理完成，点击直接关闭。
+                    DialogResultOKClose();
+                    return;
+                }
+
                 List<BillGiftCardPayLogEntity> logs = new List<BillGiftCardPayLogEntity>();
                 foreach (DataGridViewRow r in this.dataGrid.Rows)
                 {
+                    if (r.Cells[2].Tag != null && (bool)r.Cells[2].Tag == true)
+                    {
+                        continue;
+                    }
+
                     BillGiftCardPayLogEntity p = (r.Tag as BillPayDetailEntity).GiftCardPayLog;
                     if (p != null)
                     {
@@ -153,15 +167,6 @@ namespace ZalneVio.CashierPlugin
                 // run. The finally re-enables it on every exit path, so the operator can retry
                 // after a failure.
                 this.Enabled = false;
-                // btnOk.Tag is set only by ShowCloseCountdown, so it marks a run where every row
-                // succeeded.
-                if (btnOk.Tag != null)
-                {
-                    //退款已经处理完成，点击直接关闭。
-                    DialogResultOKClose();
-                    return;
-                }
-
                 //标志退款是否成功。
                 bool flag = true;
                 // A new default style, as null gives on .NET: under Mono the grid keeps a null and its rows fail to draw.
