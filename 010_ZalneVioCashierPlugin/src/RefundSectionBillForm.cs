@@ -161,6 +161,7 @@ namespace ZalneVio.CashierPlugin
                     if (string.IsNullOrEmpty(result))
                     {
                         cell2.Value = "✔";
+                        cell2.Tag = true;
                         cell2.Style.ForeColor = Color.Lime;
                         cell2.Style.SelectionForeColor = Color.Lime;
                     }
