@@ -58,6 +58,7 @@ namespace ZalneVio.CashierPlugin
         protected override void BtnOk_Click(object sender, EventArgs e)
         {
             _productDetail.PackageProducts?.Clear();
+            _productDetail.Tastes?.RemoveAll(t => t.ProductPackageSettingId > 0);
             int groupIndex = 1;
             foreach (SelectPackageProductsControl packageControl in panelPackages.Controls)
             {
