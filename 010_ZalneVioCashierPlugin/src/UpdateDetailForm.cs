@@ -877,9 +877,12 @@ namespace ZalneVio.CashierPlugin
             {
                 originalTasteInfo = "口味：" + string.Join("、", this.ProductDetail.Tastes.Select(t => $"{t.TasteName}:{t.FinalTotal}")) + " ";
             }
-            // The taste list is always rebuilt from the picker controls. When no picker was built
-            // (not catering, or the bill is settled), the line ends with an empty list.
-            this.ProductDetail.Tastes = new List<BillOrderDetail4TasteEntity>();
+            // The taste list is rebuilt from the picker controls. When no picker was built
+            // (not catering, or the bill is settled), the saved list is kept.
+            if (panelTastes.Controls.Count > 0)
+            {
+                this.ProductDetail.Tastes = new List<BillOrderDetail4TasteEntity>();
+            }
             for (int i = 0; i < panelTastes.Controls.Count; i++)
             {
                 // Every child of panelTastes is a SelectTastesControl added in Load.
