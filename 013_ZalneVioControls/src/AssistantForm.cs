@@ -221,7 +221,7 @@ namespace ZalneVio.Controls
             {
                 // The selection follows the current row. The click handler only sets SelectUser
                 // when that row was not already checked.
-                SelectUser = null;
+                SelectUser = dataGrid.CurrentRow.Tag as UserInfoEntity;
                 DataGrid_CellClick(sender, new DataGridViewCellEventArgs(0, dataGrid.CurrentRow.Index));
             }
         }

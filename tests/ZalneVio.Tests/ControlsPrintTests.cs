@@ -90,6 +90,32 @@ namespace ZalneVio.Tests
         }
 
         [Fact]
+        public void AssistantDialog_OpenedWithTheLastChoice_AndConfirmedOnItsRow_ReturnsIt()
+        {
+            _till.Ui.Run(() =>
+            {
+                // 收银员 chosen as 导购员, then the next dialog opened with that choice, as the callers do.
+                UserInfoEntity chosen = null;
+                for (var run = 0; run < 2; run++)
+                {
+                    using (var form = new AssistantForm { SelectUser = chosen })
+                    {
+                        form.SetFormAttribute(3);
+                        Screens.ShowAndDo(form, () =>
+                        {
+                            var grid = StartupTests.Field<DataGridViewEx>(form, "dataGrid");
+                            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[2].Value == "收银员").Cells[1];
+                            StartupTests.Call(form, "BtnOk_Click", null, EventArgs.Empty);
+                        });
+                        chosen = form.SelectUser;
+                    }
+                }
+
+                Assert.Equal("收银员", chosen?.Name);
+            });
+        }
+
+        [Fact]
         public void RemarkPagingList_Of25Remarks_ShowsElevenAPage_AndStopsAtTheFirstAndLastPage()
         {
             _till.Ui.Run(() =>
