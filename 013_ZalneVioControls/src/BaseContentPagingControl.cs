@@ -20,6 +20,8 @@ namespace ZalneVio.Controls
 
         private int _dataCountTotal = 0;
 
+        private readonly List<Font> _cellFonts = new List<Font>();
+
 
         /// <summary>
         /// <c>ContentPagingType</c>
@@ -157,7 +159,20 @@ namespace ZalneVio.Controls
             _sizeChangedCount++;
             if (_sizeChangedCount > 1)
             {
+                var oldControls = new Control[Controls.Count];
+                Controls.CopyTo(oldControls, 0);
                 Controls.Clear();
+                foreach (var oldControl in oldControls)
+                {
+                    oldControl.Dispose();
+                }
+
+                foreach (var oldFont in _cellFonts)
+                {
+                    oldFont.Dispose();
+                }
+
+                _cellFonts.Clear();
             }
 
             int pHCount = 1;
@@ -217,6 +232,7 @@ namespace ZalneVio.Controls
                 p.ForeColor = Theme.GetResToColor("theme_common_button_font_color");
                 p.BorderColor = Theme.GetResToColor("theme_common_button_border_color");
                 p.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Bold);
+                _cellFonts.Add(p.Font);
                 p.MouseEnterBackColorChange = true;
                 p.Click += P_Click;
 
