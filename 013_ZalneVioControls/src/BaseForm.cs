@@ -241,15 +241,9 @@ namespace ZalneVio.Controls
         /// <param name="e"></param>
         private void BaseForm_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // The character code is logged, and digits (codes 48 to 57) get their digit in front.
-            // For example, '7' is logged as "7(55)".
-            string keyCodeName = ((int)e.KeyChar).ToString();
-            int code = (int)e.KeyChar;
-            if (code >= 48 && code <= 57)
-            {
-                keyCodeName = $"{code - 48}({keyCodeName})";
-            }
-            LogLibrary.BehaviorLoggerWrite("keypress:" + keyCodeName);
+            // Each key press is logged without the typed character, so entered values stay out of
+            // the behaviour log.
+            LogLibrary.BehaviorLoggerWrite("keypress");
         }
         /// <summary>
         /// 键盘按钮事件
