@@ -22,6 +22,7 @@ namespace ZalneVio.Controls
         protected string[] _values = new string[] { "1", "2", "3", "4", "5", "6", "7", "8", "9" };  //框控件文本集
         protected float _fontRange = 4f;
         protected Font _buttonTextFont = null;
+        private readonly Dictionary<Control, Font> _createdButtonFonts = new Dictionary<Control, Font>();
 
         /// <summary>
         /// 输入框
@@ -154,6 +155,7 @@ namespace ZalneVio.Controls
             // gives (100 + 2) / 3 = 34.
             int swidth = (control.Width - (_spacingDistanceWidth * (totalColumn - 1)) - columnOffset) / totalColumn;
             int sheight = (control.Height - (_spacingDistanceHeight * (totalRow - 1)) - rowOffset) / totalRow;
+            Font createdFont = null;
 
             for (int i = 0; i < control.Controls.Count; i++)
             {
@@ -220,17 +222,28 @@ namespace ZalneVio.Controls
                     {
 
                         var fr = new Font("微软雅黑", k, FontStyle.Regular);
-                        var graphics = this.CreateGraphics();
-                        var s = Convert.ToInt32(btn.Size.Width / _fontRange);
-                        if (graphics.MeasureString(btn.Name, fr).ToSize().Width > s)
+                        using (var graphics = this.CreateGraphics())
                         {
-                            _buttonTextFont = fr;
-                            break;
+                            var s = Convert.ToInt32(btn.Size.Width / _fontRange);
+                            if (graphics.MeasureString(btn.Name, fr).ToSize().Width > s)
+                            {
+                                _buttonTextFont = fr;
+                                createdFont = fr;
+                                break;
+                            }
                         }
+                        fr.Dispose();
                     }
                 }
                 btn.Font = _buttonTextFont;
             }
+            Font oldFont;
+            if (control.Controls.Count > 0 && _createdButtonFonts.TryGetValue(control, out oldFont) && oldFont != createdFont)
+            {
+                oldFont.Dispose();
+                _createdButtonFonts.Remove(control);
+            }
+            if (createdFont != null) { _createdButtonFonts[control] = createdFont; }
             // The defaults are restored after every call, so any override the caller sets applies
             // to this layout only.
             this._fontRange = 4f;

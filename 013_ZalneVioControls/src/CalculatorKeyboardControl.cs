@@ -15,6 +15,7 @@ namespace ZalneVio.Controls
         private BasePanel _optPanel = null;  // 运行操作布局
         private BasePanel _optPanel2 = null; // 运行操作布局
         private BasePanel _downPanel = null; // 底部布局
+        private readonly Font _optFont = new Font("微软雅黑", 15F, FontStyle.Bold); // 运算键字体
 
         /// <summary>
         /// 清空单击
@@ -98,7 +99,7 @@ namespace ZalneVio.Controls
             // null when it finishes. That makes the operator keys bold 15pt.
             _fontRange = 1.5f;
 
-            _buttonTextFont = new Font("微软雅黑", 15F, FontStyle.Bold);
+            _buttonTextFont = _optFont;
             base.RefreshLayout(_optPanel, 1, 4, _spacingDistanceWidth, 0);
 
             
