@@ -173,7 +173,17 @@ namespace ZalneVio.Controls
                         // frame.
                         if (IsCollect && picCurrentImage.Image != null)
                         {
-                            resizeImage = picCurrentImage.Image.ResizeImage(new Size(picCurrentImage.Image.Width, picCurrentImage.Image.Height));
+                            // Copied on the UI thread, which also paints this picture.
+                            try
+                            {
+                                resizeImage = (Image)Invoke(new Func<Image>(() => picCurrentImage.Image.ResizeImage(new Size(picCurrentImage.Image.Width, picCurrentImage.Image.Height))));
+                            }
+                            catch (Exception ex)
+                            {
+                                LogLibrary.ErrorLoggerWrite("复制采集图片时出现错误。", ex);
+                                snapshot.Dispose();
+                                continue;
+                            }
                         }
                         else
                         {
@@ -181,6 +191,7 @@ namespace ZalneVio.Controls
                             // frame of the same size, line up with the boxes.
                             resizeImage = snapshot.ResizeImage(new Size(this.Width, this.Height));
                         }
+                        snapshot.Dispose();
 
                         using (var g = Graphics.FromImage(resizeImage))
                         {
@@ -256,6 +267,7 @@ namespace ZalneVio.Controls
                     if (CheckMultipleFaces && faceInfos.Length > 1)
                     {
                         MessageBoxEx.ShowComonTipDisposedHideTip(this, "当前只允许单张人脸采集");
+                        img?.Dispose();
                         return;
                     }
                     _currentFaceInfos = faceInfos;
@@ -266,6 +278,7 @@ namespace ZalneVio.Controls
                 else
                 {
                     MessageBoxEx.ShowComonTipDisposedHideTip(this, "请将人脸对准采集设备");
+                    img?.Dispose();
                 }
             }
             finally
@@ -275,14 +288,18 @@ namespace ZalneVio.Controls
         }
 
         /// <summary>
-        /// Clears the previous capture first, so a failed call leaves CurrentFaceImage null.
+        /// Clears the previous capture first, so a failed call leaves CurrentFaceImage null; with auto
+        /// capture off only a manual capture (IsCollect set) clears it, so the detection pass keeps it.
         /// Returns null when the camera has no frame yet.
         /// </summary>
         private FaceInfo[] GetFaceInfos(out Image image)
         {
             image = null;
-            _currentFaceInfos = null;
-            CurrentFaceImage = null;
+            if (IsCollect || _delayTimes > 0)
+            {
+                _currentFaceInfos = null;
+                CurrentFaceImage = null;
+            }
 
             Bitmap snapshot = videoSourceControl.GetCurrentVideoFrame();
             if (snapshot == null)
@@ -290,6 +307,7 @@ namespace ZalneVio.Controls
                 return null;
             }
             image = snapshot.ResizeImage(new Size(this.Width, this.Height));
+            snapshot.Dispose();
             // With face tracking off, this returns a one-element array so that callers count a
             // face as present without running detection.
             if (!CommonLocationConfigs.GetConfigData<ZalneVio.Entitys.ClientEntity.LocationSelectConfig>("FaceTracking").IsSelected)
@@ -356,8 +374,10 @@ namespace ZalneVio.Controls
                     _currentFaceInfos = _faceInfos;
                     CurrentFaceImage = resizeImage;
                     FaceImageChanged?.Invoke(this, null);
+                    return;
                 }
             }
+            resizeImage?.Dispose();
         }
 
         public void ShutCamera()
@@ -401,6 +421,11 @@ namespace ZalneVio.Controls
                     // With no automatic capture yet, this falls back to an immediate manual
                     // capture.
                     BtnCollect_Click(null, null);
+                    IsCollect = CurrentFaceImage != null;
+                    if (IsCollect)
+                    {
+                        picCurrentImage.BringToFront();
+                    }
                 }
             }
             return IsCollect;
