@@ -336,7 +336,7 @@ namespace ZalneVio.Controls
             // The candidate text is either appended or inserted at the selection start. It serves
             // only the leading-zero test.
             string str = txtInput.Text + e.KeyString;
-            if (e.RemoveCount > 0)
+            if (e.RemoveCount > 0 && e.RemoveStartIndex <= txtInput.Text.Length)
             {
                 //有选中文本
                 str = txtInput.Text.Insert(e.RemoveStartIndex, e.KeyString);

@@ -254,7 +254,7 @@ namespace ZalneVio.Controls
             e.Handled = !txtInput.Text.Trim().ValidateNumber(e.KeyString, true, 2, false, false, 999999999M);
 
             string tempText = txtInput.Text + e.KeyString;
-            if (e.RemoveCount > 0)
+            if (e.RemoveCount > 0 && e.RemoveStartIndex <= txtInput.Text.Length)
                 tempText = txtInput.Text.Insert(e.RemoveStartIndex, e.KeyString);
 
             if (!e.Handled && tempText.StartsWith("00")) //如“000”相当于0

@@ -247,7 +247,7 @@ namespace ZalneVio.Controls
             }
             e.Handled = !this.txtInput.Text.Trim().ValidateNumber(e.KeyString, true, vocherCount, allowNevigate);
             string _InputText = this.txtInput.Text + e.KeyString;
-            if (e.RemoveCount > 0)
+            if (e.RemoveCount > 0 && e.RemoveStartIndex <= txtInput.Text.Length)
             {
                 _InputText = txtInput.Text.Insert(e.RemoveStartIndex, e.KeyString);
             }

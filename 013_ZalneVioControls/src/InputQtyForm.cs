@@ -276,7 +276,7 @@ namespace ZalneVio.Controls
             //限定数量小数点最大3位 大于负数允许
             e.Handled = !this.txtInput.Text.Trim().ValidateNumber(e.KeyString, true, this.ValidatekDecimalCount, this.AllowNegative);
             string _InputText = this.txtInput.Text + e.KeyString;
-            if (e.RemoveCount > 0)
+            if (e.RemoveCount > 0 && e.RemoveStartIndex <= txtInput.Text.Length)
             {
                 _InputText = txtInput.Text.Insert(e.RemoveStartIndex, e.KeyString);
             }
