@@ -213,7 +213,7 @@ namespace ZalneVio.Controls
             //校验
             e.Handled = !txtInput.Text.Trim().ValidateNumber(e.KeyString, true, 2);
             string str = txtInput.Text + e.KeyString;
-            if (e.RemoveCount > 0)
+            if (e.RemoveCount > 0 && txtInput.Text.Length > 0)
             {
                 //有选中文本
                 str = txtInput.Text.Insert(e.RemoveStartIndex, e.KeyString);
