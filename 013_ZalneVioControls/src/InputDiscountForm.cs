@@ -166,14 +166,14 @@ namespace ZalneVio.Controls
                 }
                 // The rate comes from the new unit price, e.g. 9 / 12 × 100 = 75. It is not
                 // rounded.
-                discountValue = (val / DiscountValue) * 100;
+                discountValue = DiscountValue == 0 ? 100 : (val / DiscountValue) * 100;
             }
             else if (_currentButton == btnDiscountTotal)
             {
                 var total = DiscountValue * DiscountQty;
 
                 //校验
-                if (!decimal.TryParse(txtInput.Text, out decimal val) || (total > 0 && (val > total || val < 0)) || (total < 0 && (val < total || val > 0)))
+                if (!decimal.TryParse(txtInput.Text, out decimal val) || (total > 0 && (val > total || val < 0)) || (total < 0 && (val < total || val > 0)) || (total == 0 && val != 0))
                 {
                     // The sign of the line total sets the allowed range. A positive total allows
                     // 0..total and a negative one allows total..0, so the entry never exceeds the
@@ -184,7 +184,7 @@ namespace ZalneVio.Controls
                 }
                 // The entry is the amount taken off the line, e.g. total 50 and entry 10 give 100
                 // − 10 / 50 × 100 = 80.
-                discountValue = 100 - ((val / (DiscountValue * DiscountQty)) * 100);
+                discountValue = total == 0 ? 100 : 100 - ((val / (DiscountValue * DiscountQty)) * 100);
             }
             else
             {
