@@ -121,7 +121,7 @@ namespace ZalneVio.Controls
             e.Handled = !txtInput.Text.Trim().ValidateNumber(e.KeyString, false, 2);
             // The check above passes false, the same as rate mode in the discount form.
             string str = txtInput.Text + e.KeyString;
-            if (e.RemoveCount > 0)
+            if (e.RemoveCount > 0 && e.RemoveStartIndex <= txtInput.Text.Length)
             {
                 //有选中文本
                 str = txtInput.Text.Insert(e.RemoveStartIndex, e.KeyString);
