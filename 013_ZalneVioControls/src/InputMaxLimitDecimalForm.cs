@@ -117,7 +117,7 @@ namespace ZalneVio.Controls
             string tempText = txtInput.Text + e.KeyString;
             // When the keypad replaces a selection, the candidate text is built at the selection
             // start.
-            if (e.RemoveCount > 0)
+            if (e.RemoveCount > 0 && e.RemoveStartIndex <= txtInput.Text.Length)
                 tempText = txtInput.Text.Insert(e.RemoveStartIndex, e.KeyString);
 
             if (!e.Handled && tempText.StartsWith("00")) //如“000”相当于0

@@ -90,6 +90,27 @@ namespace ZalneVio.Tests
         }
 
         [Fact]
+        public void NumberDialog_FirstKeyOverPartOfTheShownValue_ReplacesTheValue()
+        {
+            _till.Ui.Run(() =>
+            {
+                using (var form = new InputMaxLimitDecimalForm { MaxDecimal = 1000m, Result = 25.5m })
+                {
+                    var result = Screens.ShowAndDo(form, () =>
+                    {
+                        // "5." of "25.5" selected, then 7 on the keyboard.
+                        StartupTests.Field<TextBoxEx>(form, "txtInput").Select(1, 2);
+                        Screens.Click(Key(form, "7"));
+                        Screens.Click(Key(form, "确定"));
+                    });
+
+                    Assert.Equal(DialogResult.OK, result);
+                    Assert.Equal(7m, form.Result);
+                }
+            });
+        }
+
+        [Fact]
         public void AssistantDialog_OpenedWithTheLastChoice_AndConfirmedOnItsRow_ReturnsIt()
         {
             _till.Ui.Run(() =>
