@@ -829,24 +829,36 @@ namespace ZalneVio.Controls
         public delegate void TextBoxKeyPressCheck(object sender, InputClickKeyPressEventArgs keyPress);
 
         /// <summary>
-        /// sender must be a TextBoxEx. A non-blank selection is removed before the check and the
-        /// caret is put at its start. The press args carry the selection's start and length, so the
-        /// check sees the text the key would replace. A selection of only whitespace is left in
-        /// place.
+        /// sender must be a TextBoxEx. For a typed character, a non-blank selection is removed
+        /// before the check and the caret is put at its start; a rejected key gets the text and
+        /// selection back. The press args carry the selection's start and length, so the check
+        /// sees the text the key would replace. A selection of only whitespace is left in place.
         /// </summary>
         public void InputKeyPressCheck(object sender, KeyPressEventArgs e, TextBoxKeyPressCheck checkDelegate)
         {
             TextBoxEx textbox = sender as TextBoxEx;
             string input = e.KeyChar.ToString();
+            string text = textbox.Text;
+            int start = textbox.SelectionStart, length = textbox.SelectionLength;
+            bool removed = false;
             InputClickKeyPressEventArgs press = new InputClickKeyPressEventArgs(input);
             if (!string.IsNullOrWhiteSpace(textbox.SelectedText))
             {
                 int select = textbox.SelectionStart;
                 press = new InputClickKeyPressEventArgs(input, select, textbox.SelectionLength);
-                textbox.Text = textbox.Text.Remove(textbox.SelectionStart, textbox.SelectionLength);
-                textbox.SelectionStart = select;
+                if (!char.IsControl(e.KeyChar))
+                {
+                    textbox.Text = textbox.Text.Remove(textbox.SelectionStart, textbox.SelectionLength);
+                    textbox.SelectionStart = select;
+                    removed = true;
+                }
             }
             checkDelegate(sender, press);
+            if (removed && press.Handled)
+            {
+                textbox.Text = text;
+                textbox.Select(start, length);
+            }
             e.Handled = press.Handled;
         }
         #endregion

@@ -270,20 +270,34 @@ namespace ZalneVio.Controls
 
             string inputChar = e.KeyChar.ToString();
             InputClickKeyPressEventArgs check = new InputClickKeyPressEventArgs(inputChar);
-            // Removes a selected span before the check runs, so the check sees the text as it will
-            // be once the key replaces the selection; the caret goes back to where the selection
-            // began.
+            // For a typed character, removes a selected span before the check runs, so the check
+            // sees the text as it will be once the key replaces the selection; the caret goes back
+            // to where the selection began. A rejected key gets the text and selection back.
+            string originalText = txtBox.Text;
+            int originalStart = txtBox.SelectionStart;
+            int originalLength = txtBox.SelectionLength;
+            bool selectionRemoved = false;
             if (!string.IsNullOrWhiteSpace(txtBox.SelectedText))
             {
                 int startIndex = txtBox.SelectionStart;
 
                 check = new InputClickKeyPressEventArgs(inputChar, startIndex, txtBox.SelectionLength);
-                txtBox.Text = txtBox.Text.Remove(txtBox.SelectionStart, txtBox.SelectionLength);
-                txtBox.SelectionStart = startIndex;
+                if (!char.IsControl(e.KeyChar))
+                {
+                    txtBox.Text = txtBox.Text.Remove(txtBox.SelectionStart, txtBox.SelectionLength);
+                    txtBox.SelectionStart = startIndex;
+                    selectionRemoved = true;
+                }
             }
 
 
             checkDelegate(sender, check);
+
+            if (selectionRemoved && check.Handled)
+            {
+                txtBox.Text = originalText;
+                txtBox.Select(originalStart, originalLength);
+            }
 
             // The check decides whether the key is swallowed.
             e.Handled = check.Handled;
