@@ -46,6 +46,10 @@ namespace ZalneVio.Controls
             //设置当前图片并重绘
             Action<Image> actionImage = (img) =>
               {
+                  if (_loadingPng != null && _loadingPng != img)
+                  {
+                      _loadingPng.Dispose();
+                  }
                   _loadingPng = img;
                   this.Invalidate();
               };
