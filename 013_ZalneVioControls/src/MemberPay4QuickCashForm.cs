@@ -236,6 +236,11 @@ namespace ZalneVio.Controls
             {
                 payInfo = response.MemberCreditAndCardPay;
             }
+            if (payInfo == null)
+            {
+                LogLibrary.ErrorLoggerWrite("查询支付结果为空，查询失败。参数：" + input.TryToJson());
+                return;
+            }
             SetMemberPayInfo(1, payInfo);
         }
         private void MemberPayForm_Load(object sender, EventArgs e)
