@@ -434,10 +434,10 @@ namespace ZalneVio.Controls
                     Amount = payMoney,
                     IsReturnMemberInfo = locationSelectConfig.IsSelected
                 };
-                // The credit route is chosen from LeftMoney alone, not the combined balance
-                // checked in BtnOk_Click. It needs credit pay allowed, some credit left, and
-                // LeftMoney below the amount. Every other case takes the plain card consumption.
-                if (VersionAllowCreditPay && memberUser.LeftCredit > 0 && memberUser.LeftMoney < payMoney)
+                // The credit route is chosen from the same combined balance checked in
+                // BtnOk_Click. It needs credit pay allowed, some credit left, and that balance
+                // below the amount. Every other case takes the plain card consumption.
+                if (VersionAllowCreditPay && memberUser.LeftCredit > 0 && _memberMoney < payMoney)
                 {
                     // SetMemberPayInfo and BtnSelectPay_Click both branch on this value. PayType 1
                     // means the reply carries separate card and credit amounts.

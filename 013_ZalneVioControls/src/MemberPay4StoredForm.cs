@@ -346,6 +346,11 @@ namespace ZalneVio.Controls
             {
                 payInfo = response.MemberCreditAndCardPay;
             }
+            if (payInfo == null)
+            {
+                LogLibrary.ErrorLoggerWrite("查询支付结果为空，查询失败。参数：" + request.TryToJson());
+                return;
+            }
             SetMemberPayInfo(1, payInfo);
         }
 
@@ -366,7 +371,7 @@ namespace ZalneVio.Controls
                 // A member is rejected here when there is neither stored money nor credit, or when
                 // ActualPayment requires PayMoney from stored money alone, without credit. The
                 // early return leaves the labels and the amount box as they were, and MemberPerson
-                // is not cleared.
+                // is cleared.
                 if ((_memberMoney <= decimal.Zero && mPerson.MemberUser.LeftCredit <= decimal.Zero) ||
                     (ActualPayment && _memberMoney < PayMoney))
                 {
@@ -375,6 +380,7 @@ namespace ZalneVio.Controls
                         AudioPlayManager.PlayAudio(PlayAudioTypeEnum.ZeroStored);
                     }
                     MessageBoxEx.ShowMessage("会员余额不足，请输入其他会员", string.Empty);
+                    MemberPerson = null;
                     return;
                 }
                 txtMember.TextBoxText = mPerson.PersonPhone.HideKeyInfoString(true);
@@ -472,7 +478,7 @@ namespace ZalneVio.Controls
             GetNewMemberPerson?.Invoke(MemberPerson, null);
             SetMemberInfo();
             LogLibrary.InfoLoggerWrite(
-                   $"{CommonBasicData.UserInfo.UserName}结算界面的会员卡储值查询了会员信息", $"会员卡号：{MemberPerson.MemberUser.CardNumber}，会员名称：{MemberPerson.PersonName}");
+                   $"{CommonBasicData.UserInfo.UserName}结算界面的会员卡储值查询了会员信息", $"会员卡号：{mPerson.MemberUser.CardNumber}，会员名称：{mPerson.PersonName}");
         }
 
         /// <summary>
@@ -513,10 +519,10 @@ namespace ZalneVio.Controls
                     IsReturnMemberInfo = memberReturnInfo.IsSelected
                 };
 
-                // This choice reads memberUser.LeftMoney alone, not the _memberMoney total used in
+                // This choice reads the same _memberMoney total and AllowCreditPay used in
                 // BtnOk_Click. PayType 1 makes SetMemberPayInfo and BtnSelectPay_Click expect the
                 // combined credit-and-card response.
-                if (VersionAllowCreditPay && memberUser.LeftCredit > decimal.Zero && memberUser.LeftMoney < payMoney && !QueryMemberAutoPay)
+                if (VersionAllowCreditPay && AllowCreditPay && memberUser.LeftCredit > decimal.Zero && _memberMoney < payMoney && !QueryMemberAutoPay)
                 {
                     _payInfo.PayType = 1;
                     returnInfo = IocService
