@@ -299,9 +299,9 @@ namespace ZalneVio.Controls
                 case "清空":
                     {
                         // Clear restores the input's DefaultText property, not the text captured
-                        // when InputDataControl was set. It dereferences InputDataControl without
-                        // a null check.
-                        InputDataControl.Text = InputDataControl.DefaultText;
+                        // when InputDataControl was set. It does nothing when no input is attached.
+                        if (InputDataControl != null)
+                            InputDataControl.Text = InputDataControl.DefaultText;
                         break;
                     }
                 case "确定":
