@@ -159,7 +159,10 @@ namespace ZalneVio.Controls
                     this.Visible = false;
                     break;
                 case "清":
-                    InputDataControl.Text = InputDataControl.DefaultText;
+                    if (InputDataControl != null)
+                    {
+                        InputDataControl.Text = InputDataControl.DefaultText;
+                    }
                     break;
                 case "删":
                     DeleteContent();
