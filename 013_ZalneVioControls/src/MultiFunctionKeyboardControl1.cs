@@ -272,7 +272,8 @@ namespace ZalneVio.Controls
                             for (int i = 6; i < int.MaxValue; i++)
                             {
                                 Font font = new Font("微软雅黑", i);
-                                Size size = this.CreateGraphics().MeasureString(button.TextContent, font).ToSize();
+                                Size size;
+                                using (var graphics = this.CreateGraphics()) { size = graphics.MeasureString(button.TextContent, font).ToSize(); }
                                 if (size.Width >= button.Width - 28 || size.Height >= button.Height - 28)
                                 {
                                     _conversionButton.Font = font;
@@ -651,7 +652,8 @@ namespace ZalneVio.Controls
                     for (int j = 6; j < int.MaxValue; j++)
                     {
                         Font font = new Font("微软雅黑", j);
-                        System.Drawing.Size size = this.CreateGraphics().MeasureString(button.TextContent, font).ToSize();
+                        System.Drawing.Size size;
+                        using (var graphics = this.CreateGraphics()) { size = graphics.MeasureString(button.TextContent, font).ToSize(); }
                         if (size.Width >= (width - 15) || size.Height >= (height - 15))
                         {
                             _font = font;
@@ -738,7 +740,8 @@ namespace ZalneVio.Controls
                                 for (int j = 6; j < int.MaxValue; j++)
                                 {
                                     Font font = new Font("微软雅黑", j);
-                                    Size size = this.CreateGraphics().MeasureString(button.TextContent, font).ToSize();
+                                    Size size;
+                                    using (var graphics = this.CreateGraphics()) { size = graphics.MeasureString(button.TextContent, font).ToSize(); }
                                     if (size.Width >= (button.Width - 15) || size.Height >= (button.Height - 15))
                                     {
                                         button.Font = font;

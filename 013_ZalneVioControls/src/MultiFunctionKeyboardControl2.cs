@@ -460,7 +460,8 @@ namespace ZalneVio.Controls
                     for (int j = 6; j < int.MaxValue; j++)
                     {
                         Font itemFont = new Font("微软雅黑", j);
-                        var size = this.CreateGraphics().MeasureString(tempControl.TextContent, itemFont).ToSize();
+                        Size size;
+                        using (var graphics = this.CreateGraphics()) { size = graphics.MeasureString(tempControl.TextContent, itemFont).ToSize(); }
                         if (size.Width >= childWidth - 15 || size.Height >= childHeight - 15)
                         {
                             font = itemFont;

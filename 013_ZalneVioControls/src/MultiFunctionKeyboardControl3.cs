@@ -160,7 +160,7 @@ namespace ZalneVio.Controls
                 case "清":
                     // Clear resets to the text box's DefaultText, not the text captured when the
                     // box was assigned.
-                    InputDataControl.Text = InputDataControl.DefaultText;
+                    if (InputDataControl != null) { InputDataControl.Text = InputDataControl.DefaultText; }
                     break;
                 case "删":
                     DeleteContent();
@@ -444,7 +444,8 @@ namespace ZalneVio.Controls
                     for (int j = 6; j < int.MaxValue; j++)
                     {
                         Font itemFont = new Font("微软雅黑", j);
-                        var size = this.CreateGraphics().MeasureString(tempControl.TextContent, itemFont).ToSize();
+                        Size size;
+                        using (var graphics = this.CreateGraphics()) { size = graphics.MeasureString(tempControl.TextContent, itemFont).ToSize(); }
                         if (size.Width >= childWidth - 15 || size.Height >= childHeight - 15)
                         {
                             font = itemFont;
