@@ -128,7 +128,7 @@ namespace ZalneVio.Controls
             foreColorBrush = new SolidBrush(ContentForeColor);
 
             // With HiddenAmount set, the row shows "***" in place of the amount; the hover tip
-            // still shows the real figure.
+            // masks it the same way.
             if (HiddenAmount)
             {
                 amount = "***";
@@ -184,7 +184,7 @@ namespace ZalneVio.Controls
 
             string payProject = this.GetLineString(this.GetProjectInfo().Item1);
             string tipString = "名  称：" + payProject + Environment.NewLine;
-            tipString += string.Format("金  额：￥{0:0.00}", PayDetail.Amount);
+            tipString += HiddenAmount ? "金  额：***" : string.Format("金  额：￥{0:0.00}", PayDetail.Amount);
             _toolTip.Show(tipString, this, new Point(0, Height), 5000);
         }
 
