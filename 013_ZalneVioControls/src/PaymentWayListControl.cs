@@ -96,7 +96,31 @@ namespace ZalneVio.Controls
             // Rows times two columns. Example: height 300 gives 248 / 63, so 3 rows and 6 buttons
             // per page.
             PageCount = Convert.ToInt32(Math.Floor(maximumHeight * 1d / (size.Height + 8))) * 2;
-            // Buttons and bars are added on every size change without removing the earlier ones.
+            // Buttons and bars from the previous size are removed before new ones are added.
+            for (int i = Controls.Count - 1; i >= 0; i--)
+            {
+                PaymentWayControl oldControl = Controls[i] as PaymentWayControl;
+                if (oldControl != null)
+                {
+                    oldControl.Click -= P_Click;
+                    Controls.RemoveAt(i);
+                    oldControl.Dispose();
+                }
+            }
+            if (GradientBarControl != null)
+            {
+                Controls.Remove(GradientBarControl);
+                GradientBarControl.Dispose();
+                GradientBarControl = null;
+            }
+            StrongHorizontalPageButton oldPageButton = PageButton as StrongHorizontalPageButton;
+            if (oldPageButton != null)
+            {
+                oldPageButton.PageUp -= PageButton_PageUp;
+                oldPageButton.PageDown -= PageButton_PageDown;
+                Controls.Remove(oldPageButton);
+                oldPageButton.Dispose();
+            }
             for (int i = 0; i < PageCount; i++)
             {
                 PaymentWayControl control = new PaymentWayControl();
