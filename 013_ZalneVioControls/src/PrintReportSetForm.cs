@@ -163,7 +163,7 @@ namespace ZalneVio.Controls
 
         void C_Click(object sender, EventArgs e)
         {
-            var selectedItem = cmbPrintType.ComboBox.SelectedItem.ToString();
+            var selectedItem = Convert.ToString(cmbPrintType.ComboBox.SelectedItem);
             // The Name is one of Design, Preview, ExportData or Print.
             string type = (sender as Control).Name;
 
