@@ -409,7 +409,7 @@ namespace ZalneVio.Controls
                 return;
             }
 
-            if (dataGrid.CurrentRow.Tag != null)
+            if (dataGrid.CurrentRow?.Tag != null)
             {
                 // Resetting the selection first makes the click start a fresh one-item list, so
                 // single choice always returns exactly the row the cursor is on.
@@ -449,7 +449,7 @@ namespace ZalneVio.Controls
                     }
 
                     //选中商品 新增至选中列表
-                    SelectProductBriefInfo = SelectProductBriefInfo ?? new List<ProductBriefInfoEntity>();
+                    SelectProductBriefInfo = _isSupportMultiple ? SelectProductBriefInfo ?? new List<ProductBriefInfoEntity>() : new List<ProductBriefInfoEntity>();
                     // The product added comes from the current row, not from e.RowIndex, so
                     // callers pass the current row's index.
                     SelectProductBriefInfo.Add(dataGrid.CurrentRow.Tag as ProductBriefInfoEntity);
