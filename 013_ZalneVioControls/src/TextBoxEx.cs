@@ -235,7 +235,7 @@ namespace ZalneVio.Controls
                 }
                 // Removes any hint text still left alongside typed text, then puts the caret at
                 // the end. The assignment raises TextChanged again.
-                if (DefaultText != null && this.Text.Contains(DefaultText))
+                if (!string.IsNullOrEmpty(DefaultText) && this.Text.Contains(DefaultText))
                 {
                     this.Text = this.Text.Replace(DefaultText, "");
                     this.SelectionStart = this.Text.Length;
