@@ -52,18 +52,18 @@ namespace ZalneVio.Controls
         }
 
         /// <summary>
-        /// The update is awaited synchronously, so this handler continues only after UpdateBaseData
+        /// The update is awaited on a worker thread, so this handler continues only after UpdateBaseData
         /// has finished. cirDown stays disabled for the whole run and is re-enabled only on
         /// failure. On success, UpdateBaseDataCompleted fires before base.BtnOk_Click handles the
         /// OK.
         /// </summary>
-        protected override void BtnOk_Click(object sender, EventArgs e)
+        protected override async void BtnOk_Click(object sender, EventArgs e)
         {
             cirDown.Enabled = false;
-            if (!Task.Run(() =>
+            if (!await Task.Run(() =>
             {
                 return UpdateBaseData();
-            }).Result)
+            }))
             {
                 cirDown.Enabled = true;
                 return;
@@ -84,6 +84,11 @@ namespace ZalneVio.Controls
 
         private void ServerDataReceive_ServerBaseDataUpdateProgressChanged(object sender, ProgressChangedEventArgs e)
         {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new Action(() => ServerDataReceive_ServerBaseDataUpdateProgressChanged(sender, e)));
+                return;
+            }
             // The server's 0–100 percentage is scaled into 0–90 of the bar with integer division.
             // For example, 50 gives 45, 33 gives 29 (2970/100) and 100 gives 90.
             int progress = (90 * e.ProgressPercentage) / 100;
@@ -140,14 +145,17 @@ namespace ZalneVio.Controls
             // false is still returned to the caller.
             if (tmpResult)
             {
-                MessageBoxEx.ShowWarning("服务器数据已重建，系统即将重启", "更新数据时检测到服务器已经重建，系统将无法继续运行");
-                Application.Exit();
+                Invoke(new Action(() =>
+                {
+                    MessageBoxEx.ShowWarning("服务器数据已重建，系统即将重启", "更新数据时检测到服务器已经重建，系统将无法继续运行");
+                    Application.Exit();
+                }));
                 return false;
             }
 
             // Only chkAll decides the mode. When both boxes are unchecked, this is the same as
             // incremental. A null result means nothing is applied.
-            var baseData = ServerDataReceive.BaseDataHandle(chkAll.IsChecked);
+            var baseData = ServerDataReceive.BaseDataHandle((bool)Invoke(new Func<bool>(() => chkAll.IsChecked)));
             if (baseData == null)
             {
                 return false;
