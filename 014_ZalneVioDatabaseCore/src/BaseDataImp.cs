@@ -657,7 +657,7 @@ namespace ZalneVio.DatabaseCore
                 {
                     foreach (var item in tempDetails)
                     {
-                        var sameStandard = productDetails.Find(p1 => p1.Standards[0].Id == item.Product.Id);
+                        var sameStandard = productDetails.Find(p1 => p1.Standards[0].Id == item.Standards[0].Id);
                         if (sameStandard != null)
                         {
                             ZalneVio.CommonLibrary.LogLibrary.DebugLoggerWrite("一品多码，过滤相同规格商品", "商品" + sameStandard.Product.Name + "(" + sameStandard.Standards[0].StandardName + ")[" + sameStandard.BarCodes[0].BarCode + "]已经存在，过滤掉条码为 " + item.BarCodes[0].BarCode + " 的商品");
