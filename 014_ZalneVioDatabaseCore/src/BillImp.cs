@@ -677,6 +677,7 @@ namespace ZalneVio.DatabaseCore
             {
                 // The same multi-table delete as InsertBill uses, run in its own transaction.
                 DeleteTableDatas(" where BillNumber = @billNumber", new { billNumber }, tran);
+                r = true;
             });
             return r;
         }
@@ -907,6 +908,12 @@ namespace ZalneVio.DatabaseCore
             CommonExecute(getSql("BillCouponPayLog"), param, tran);
 
             CommonExecute(getSql("BillCustomerCarePayLog"), param, tran);
+
+            CommonExecute(getSql("BillMemberCreditPayLog"), param, tran);
+
+            CommonExecute(getSql("BillGiftCardPayLog"), param, tran);
+
+            CommonExecute(getSql("BillWriteOffPointsPayLog"), param, tran);
             #endregion
         }
         #endregion

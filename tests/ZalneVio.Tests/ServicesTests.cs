@@ -103,6 +103,27 @@ namespace ZalneVio.Tests
         }
 
         [Fact]
+        public void Bill_SavedAgainThenDeleted_KeepsOneGiftCardLogAndTheDeleteAnswersTrue()
+        {
+            var pos = NewPos(9003);
+            var bill = NewBill(pos, DateTime.Now);
+            bill.ClientBillPayDetailList[0].GiftCardPayLog = new BillGiftCardPayLogEntity { RowIndex = 1, GiftCardName = "礼品卡", Amount = 6m };
+            Func<long> logs = () =>
+            {
+                using (var conn = new SQLiteConnection("Data Source=" + GlobalField.CalmebexDataBasePath))
+                    return conn.ExecuteScalar<long>("select count(*) from BillGiftCardPayLog where BillNumber = @BillNumber", new { bill.BillNumber });
+            };
+
+            // Saving the same bill again (as a re-upload does) replaces it, pay logs included.
+            Assert.True(DatabaseOperationEnum.InsertBill.DBOperaion<IBillBLL, bool>(bill, pos));
+            Assert.True(DatabaseOperationEnum.InsertBill.DBOperaion<IBillBLL, bool>(bill, pos));
+            Assert.Equal(1L, logs());
+
+            Assert.True(DatabaseOperationEnum.DeleteBill.DBOperaion<IBillBLL, bool>(bill.BillNumber));
+            Assert.Equal(0L, logs());
+        }
+
+        [Fact]
         public void NetworkRequest_GoesThroughTheServerSettingAndParsesTheServerJson()
         {
             var urls = new List<string>();
@@ -146,6 +167,25 @@ namespace ZalneVio.Tests
                 Environment.SetEnvironmentVariable(ServerHostSetting.VariableName, _server.Url);
                 CommonBasicData.NetworkState = networkState;
             }
+        }
+
+        private static BillMasterEntity NewBill(PosInfoEntity pos, DateTime creationTime)
+        {
+            var line = new BillOrderDetailEntity { RowIndex = 1, ProductId = 1, ProductCode = "100001", ProductName = "可口可乐330ml", Qty = 2, RetailPrice = 3m, OriginalTotal = 6m, FinalTotal = 6m };
+            line.SetGUID();
+            return new BillMasterEntity
+            {
+                ClientPosBindId = pos.Id,
+                ClientShiftKey = "shift-1",
+                BillType = (int)BillTypeEnum.Sell,
+                BillState = BillStateEnum.Completed,
+                CreationTime = creationTime,
+                CreatorUserName = "admin",
+                OriginalTotal = 6m,
+                FinalTotal = 6m,
+                ClientBillOrderDetailList = { line },
+                ClientBillPayDetailList = { new BillPayDetailEntity { RowIndex = 1, PaymentWayId = 1, PaymentWayCode = "00001", PaymentWayName = "现金", Amount = 6m } }
+            };
         }
 
         private static PosInfoEntity NewPos(long id)
