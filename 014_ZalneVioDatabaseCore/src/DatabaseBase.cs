@@ -375,7 +375,8 @@ namespace ZalneVio.DatabaseCore
             {
                 return string.Empty;
             }
-            var pList = tableType.GetProperties().Where(p => p.GetCustomAttribute<NotMappedAttribute>() == null).ToList();
+            var pList = tableType.GetProperties().Where(p => p.GetCustomAttribute<NotMappedAttribute>() == null)
+                .Where(p => !(p.GetCustomAttribute<Dapper.Contrib.Extensions.KeyAttribute>() != null && p.GetCustomAttribute<AutoincrementAttribute>() != null)).ToList();
             var columns = string.Join(",", pList.Select(p => p.Name));
             var values = string.Join(",", pList.Select(p => "@" + p.Name));
             return string.Format("insert into {0} ({1}) values ({2})", tableAttr.Name, columns, values);
