@@ -157,10 +157,9 @@ namespace ZalneVio.DatabaseCore
             lock (_lock)
             {
                 List<string> logTableNames = new List<string>();
-                TimeSpan _timeSpan = eDateTime - sDateTime;
-                // One candidate table per calendar day from the start date on, e.g. a 2.5 day span
-                // gives i = 0, 1, 2, three tables; the end day is included only when the span
-                // covers it in whole days.
+                TimeSpan _timeSpan = eDateTime.Date - sDateTime.Date;
+                // One candidate table per calendar day from the start date to the end date, both
+                // included, e.g. from the 1st 18:00 to the 3rd 06:00 gives three tables.
                 for (int i = 0; i <= _timeSpan.TotalDays; i++)//获取查询时间范围内的所有可用日志表
                 {
                     logTableNames.Add(string.Format("DebugLogEntity_{0:yyyyMMdd}", sDateTime.Date.AddDays(i)));
@@ -214,7 +213,7 @@ namespace ZalneVio.DatabaseCore
             lock (_lock)
             {
                 List<string> logTableNames = new List<string>();
-                TimeSpan _timeSpan = eDateTime - sDateTime;
+                TimeSpan _timeSpan = eDateTime.Date - sDateTime.Date;
                 // Same table selection as the count query, so paging and total stay consistent.
                 for (int i = 0; i <= _timeSpan.TotalDays; i++)//获取查询时间范围内的所有可用日志表
                 {
