@@ -209,7 +209,7 @@ namespace ZalneVio.DatabaseCore
                     DiscountTotal = bill.DiscountTotal,
                     RefundTotal = refundTotal,
                     BillCount = 1,
-                    CreationTime = CommonData.CommonBasicData.AppDateTime.Date,
+                    CreationTime = bill.CreationTime.Date,
                     OriginalTotal = bill.OriginalTotal,
                     BillAvgPrice = bill.OriginalTotal
                 };
@@ -265,7 +265,7 @@ namespace ZalneVio.DatabaseCore
                             DiscountTotal = product.DiscountTotal,
                             RefundTotal = product.FinalTotal < 0 ? Math.Abs(product.FinalTotal) : 0,
                             FinalTotal = product.FinalTotal,
-                            CreationTime = CommonData.CommonBasicData.AppDateTime.Date
+                            CreationTime = bill.CreationTime.Date
                         };
                         queryString = GetInsertSqlString(typeof(SalesLeaderboardEntity));
                         CommonExecute(queryString, lb, tran);
@@ -295,7 +295,7 @@ namespace ZalneVio.DatabaseCore
                         DiscountTotal = product.DiscountTotal,
                         RefundTotal = product.FinalTotal < 0 ? Math.Abs(product.FinalTotal) : 0,
                         FinalTotal = product.FinalTotal,
-                        CreationTime = CommonData.CommonBasicData.AppDateTime.Date
+                        CreationTime = bill.CreationTime.Date
                     };
                     queryString = GetInsertSqlString(typeof(SalesLeaderboardEntity));
                     CommonExecute(queryString, lb, tran);
@@ -342,7 +342,7 @@ namespace ZalneVio.DatabaseCore
                                 PaymentWayName = paymentWay.PaymentWayName,
                                 OriginalTotal = paymentWay.Amount < 0 ? 0 : paymentWay.Amount,
                                 RefundTotal = paymentWay.Amount < 0 ? Math.Abs(paymentWay.Amount) : 0,
-                                CreationTime = CommonData.CommonBasicData.AppDateTime.Date
+                                CreationTime = bill.CreationTime.Date
                             };
                             sdb.FinalTotal = sdb.OriginalTotal - sdb.RefundTotal;
                             queryString = GetInsertSqlString(typeof(CashierStatisticsEntity));
@@ -378,7 +378,7 @@ namespace ZalneVio.DatabaseCore
                                 PaymentWayName = paymentWay.PaymentWayName,
                                 OriginalTotal = paymentWay.Amount < 0 ? 0 : paymentWay.Amount,
                                 RefundTotal = paymentWay.Amount < 0 ? Math.Abs(paymentWay.Amount) : 0,
-                                CreationTime = CommonData.CommonBasicData.AppDateTime.Date
+                                CreationTime = bill.CreationTime.Date
                             };
                             sdb.FinalTotal = sdb.OriginalTotal - sdb.RefundTotal;
                             statisticses.Add(sdb);

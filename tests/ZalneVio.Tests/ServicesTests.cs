@@ -124,6 +124,22 @@ namespace ZalneVio.Tests
         }
 
         [Fact]
+        public void Bills_OfYesterdaySavedToday_AddUpInYesterdaysSalesDailyRow()
+        {
+            var pos = NewPos(9004);
+            var yesterday = DateTime.Today.AddDays(-1);
+
+            Assert.True(DatabaseOperationEnum.InsertBill.DBOperaion<IBillBLL, bool>(NewBill(pos, yesterday.AddHours(23)), pos));
+            Assert.True(DatabaseOperationEnum.InsertBill.DBOperaion<IBillBLL, bool>(NewBill(pos, yesterday.AddHours(23.5)), pos));
+
+            var rows = DatabaseOperationEnum.GetSalesDailyDatas.DBOperaion<IReportBLL, List<SalesDailyEntity>>(
+                pos.Id, yesterday.ToString("yyyy-MM-dd"), yesterday.ToString("yyyy-MM-dd 23:59:59"), "CreationTime", true, 0, 10);
+            var row = Assert.Single(rows);
+            Assert.Equal(2, row.BillCount);
+            Assert.Equal(12m, row.FinalTotal);
+        }
+
+        [Fact]
         public void NetworkRequest_GoesThroughTheServerSettingAndParsesTheServerJson()
         {
             var urls = new List<string>();
