@@ -198,6 +198,7 @@ namespace ZalneVio.DoubleViewPlugin
                         Thread.Sleep(1000);
                         continue;
                     }
+                    _restart = false;
                     for (int i = 0; i < _images.Count; i++)
                     {
                         try
@@ -222,7 +223,6 @@ namespace ZalneVio.DoubleViewPlugin
                         }
                         if (_restart || this.IsDisposed)
                         {
-                            _restart = false;
                             break;
                         }
                     }
@@ -334,7 +334,9 @@ namespace ZalneVio.DoubleViewPlugin
                                         var request = (HttpWebRequest)HttpWebRequest.Create(url);
                                         using (WebResponse response = request.GetResponse())
                                         {
-                                            Image img = Image.FromStream(response.GetResponseStream());
+                                            var ms = new MemoryStream();
+                                            response.GetResponseStream().CopyTo(ms);
+                                            Image img = Image.FromStream(ms);
                                             img.Save(filePath);
                                             _images.Add(i, img);
                                         }
