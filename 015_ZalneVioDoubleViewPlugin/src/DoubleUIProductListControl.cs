@@ -43,9 +43,10 @@ namespace ZalneVio.DoubleViewPlugin
             Size size = new Size(width, height);
             // The row height is stretched so whole rows fill the height exactly. With Height 500
             // and 33-pixel rows, yCount is 15, rows become 33 high and PageCount is 15. A list
-            // shorter than one row gives yCount 0 and a division by zero.
+            // shorter than one row gives yCount 0, keeps the row height and builds no rows.
             int yCount = this.Height / size.Height;
-            size.Height = this.Height / yCount;
+            if (yCount > 0)
+                size.Height = this.Height / yCount;
             this.PageCount = this.Height / size.Height;
             for (int i = 0; i < this.PageCount; i++)
             {
