@@ -580,7 +580,7 @@ namespace ZalneVio.Entitys.ClientEntity
                 this._productComponentStr = value;
                 if (this._productComponentStr != null && this.CompositionOfGoods == null)
                 {
-                    this.CompositionOfGoods = this._productComponentStr.JsonToEntity<List<ProductWithBaseProductComponentEntity>>();
+                    this._compositionOfGoods = this._productComponentStr.JsonToEntity<List<ProductWithBaseProductComponentEntity>>();
                 }
             }
         }
@@ -595,16 +595,12 @@ namespace ZalneVio.Entitys.ClientEntity
         public List<ProductWithBaseProductComponentEntity> CompositionOfGoods
         {
             get { return this._compositionOfGoods; }
-            // When the string is still null, the list is serialised into it. Setting it back
-            // through ProductComponentStr does not loop, because the list is no longer null by
-            // then.
+            // The list is serialised into the string on every assignment. The string is written
+            // through its field, so this does not loop back into ProductComponentStr.
             set
             {
                 this._compositionOfGoods = value;
-                if (this.ProductComponentStr == null)
-                {
-                    this.ProductComponentStr = this._compositionOfGoods.TryToJson();
-                }
+                this._productComponentStr = this._compositionOfGoods.TryToJson();
             }
         }
 
@@ -775,11 +771,11 @@ namespace ZalneVio.Entitys.ClientEntity
             {
                 foreach (var thisTaste in this.Tastes)
                 {
-                    // Tastes are matched by group and taste id, not by position. Duplicates within
-                    // one list are not counted, so {A,A} equals {A,B} only if B is also found, and
-                    // {A,A} equals {A,C} only if C matches A.
-                    var otherTaste = other.Tastes.Find(o => o.TasteGroupId == thisTaste.TasteGroupId && o.TasteId == thisTaste.TasteId);
-                    if (otherTaste == null)
+                    // Tastes are matched by group and taste id, not by position. Each taste must
+                    // occur the same number of times in both lists.
+                    var thisCount = this.Tastes.FindAll(t => t.TasteGroupId == thisTaste.TasteGroupId && t.TasteId == thisTaste.TasteId).Count;
+                    var otherCount = other.Tastes.FindAll(o => o.TasteGroupId == thisTaste.TasteGroupId && o.TasteId == thisTaste.TasteId).Count;
+                    if (thisCount != otherCount)
                     {
                         return false;
                     }
