@@ -79,11 +79,11 @@ namespace ZalneVio.Entitys.ClientEntity
                 return false;
             if (this.ModuleName != other.ModuleName)
                 return false;
-            // Unlike ModuleName above, these string checks call Equals on this instance, so a null
-            // MethodLocation, BindControlLocation, ControlText, DefaultKey or NewKey here throws
-            // NullReferenceException; the initializers keep three of them non-null unless set to
+            // Unlike ModuleName, MethodLocation and ControlText, the BindControlLocation, DefaultKey
+            // and NewKey checks call Equals on this instance, so a null one of those here throws
+            // NullReferenceException; the initializers keep those three non-null unless set to
             // null.
-            if (!this.MethodLocation.Equals(other.MethodLocation))
+            if (this.MethodLocation != other.MethodLocation)
                 return false;
             if (!this.ParametricMethod.Equals(other.ParametricMethod))
                 return false;
@@ -92,7 +92,7 @@ namespace ZalneVio.Entitys.ClientEntity
                 return false;
             }
 
-            if (!this.ControlText.Equals(other.ControlText))
+            if (this.ControlText != other.ControlText)
             {
                 return false;
             }
