@@ -1277,7 +1277,7 @@ namespace ZalneVio.Entitys.ClientEntity
 		/// <summary>
 		/// 固定常量
 		/// </summary>
-		public string Plu { get; set; } = "0000A";
+		public string Plu { get; set; } = "00000";
 		/// <summary>
 		/// 传入码
 		/// </summary>
