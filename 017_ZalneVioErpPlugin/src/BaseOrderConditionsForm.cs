@@ -115,7 +115,7 @@ namespace ZalneVio.ErpPlugin
         private void DataGrid_InputKeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
             // Enter on an unticked row picks it. Enter on the ticked row closes with OK.
-            if (e.KeyChar == 13)
+            if (e.KeyChar == 13 && this.dataGrid.CurrentRow != null)
             {
                 if (!(bool)this.dataGrid.CurrentRow.Cells[0].Value)
                 {
