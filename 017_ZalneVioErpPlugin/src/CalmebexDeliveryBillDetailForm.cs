@@ -89,7 +89,7 @@ namespace ZalneVio.ErpPlugin
                 dataGrid["rNo", rowNo].Value = i + 1;
                 dataGrid["productName", rowNo].Value = serialItem.ProductInfo.Name;
                 var standardInfo = serialItem.ProductInfo.Standards.Find(s => s.Id == serialItem.StandardId);
-                dataGrid["standardName", rowNo].Value = standardInfo.StandardName;
+                dataGrid["standardName", rowNo].Value = standardInfo?.StandardName ?? "";
 
                 ErpProductInfo productInfo = serialItem.ProductInfo;
                 if (productInfo.IsBatchNo && !String.IsNullOrWhiteSpace(serialItem.BatchNo))

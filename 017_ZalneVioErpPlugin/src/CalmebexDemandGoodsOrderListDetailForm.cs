@@ -84,13 +84,13 @@ namespace ZalneVio.ErpPlugin
                 var rowIndex = dataGrid.Rows.Add();
                 dataGrid[0, rowIndex].Value = i + 1;
                 dataGrid[1, rowIndex].Value = row.ProductInfo.Name;
-                // Find returns null when no standard has the row's StandardId, and the next use
-                // reads StandardName from it.
+                // Find returns null when no standard has the row's StandardId, and the unit
+                // cell is then left empty.
                 var standard = row.ProductInfo.Standards.Find((s) =>
                 {
                     return s.Id == row.StandardId;
                 });
-                dataGrid[2, rowIndex].Value = standard.StandardName;
+                dataGrid[2, rowIndex].Value = standard?.StandardName ?? "";
                 // "0.###" keeps up to three decimals and drops trailing zeros: 2.500 shows as
                 // "2.5" and 3 as "3".
                 dataGrid[3, rowIndex].Value = row.Qty.ToString("0.###");

@@ -96,10 +96,10 @@ namespace ZalneVio.ErpPlugin
 				this.dataGrid["rNo", rIndex].Value = (i + 1);
 				this.dataGrid["productName", rIndex].Value = item.ProductInfo.Name;			//商品名称
 
-				// Assumes StandardId matches one of the product's standards; Find returns null
-				// otherwise.
+				// Find returns null when StandardId matches none of the product's standards, and the
+				// unit cell is then left empty.
 				var standard = item.ProductInfo.Standards.Find(s => s.Id == item.StandardId);
-				this.dataGrid["standardName", rIndex].Value = standard.StandardName;
+				this.dataGrid["standardName", rIndex].Value = standard?.StandardName ?? "";
 
 				var productInfo = item.ProductInfo;
 				if (productInfo.IsBatchNo && !string.IsNullOrWhiteSpace(item.BatchNo))

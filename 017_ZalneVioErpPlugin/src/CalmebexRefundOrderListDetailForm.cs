@@ -89,9 +89,9 @@ namespace ZalneVio.ErpPlugin
                 dataGrid["rNo", index].Value = i + 1;
                 dataGrid["productName", index].Value = item.ProductInfo.Name;
                 var standard = item.ProductInfo.Standards.Find(s => s.Id == item.StandardId);
-                // Each item's StandardId must match one of its product's standards, since the
-                // result of Find is used directly.
-                dataGrid["standardName", index].Value = standard.StandardName;
+                // Find returns null when the item's StandardId matches none of its product's
+                // standards, and the unit cell is then left empty.
+                dataGrid["standardName", index].Value = standard?.StandardName ?? "";
                 var productInfo = item.ProductInfo;
                 if (productInfo.IsBatchNo && !string.IsNullOrWhiteSpace(item.BatchNo))
                 {

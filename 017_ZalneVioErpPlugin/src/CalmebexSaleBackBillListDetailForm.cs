@@ -95,9 +95,9 @@ namespace ZalneVio.ErpPlugin
                 dataGrid["productName", index].Value = item.ProductInfo.Name;
                 //查询单位信息
                 ErpStandardInfo eStandard = item.ProductInfo.Standards.Find(s => s.Id == item.StandardId);
-                // The line's StandardId must match one of the product's standards, or eStandard is
-                // null.
-                dataGrid["standardName", index].Value = eStandard.StandardName;
+                // eStandard is null when the line's StandardId matches none of the product's
+                // standards, and the unit cell is then left empty.
+                dataGrid["standardName", index].Value = eStandard?.StandardName ?? "";
                 //当商品开启批次时，添加批次号
                 ErpProductInfo product = item.ProductInfo;
                 if (product.IsBatchNo)

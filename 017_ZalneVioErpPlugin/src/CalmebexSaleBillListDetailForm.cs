@@ -113,7 +113,7 @@ namespace ZalneVio.ErpPlugin
                 dataGrid["productName", row].Value = item.ProductInfo.Name;
 
                 ErpStandardInfo standard = item.ProductInfo.Standards.Find(s => s.Id == item.StandardId);
-                dataGrid["standardName", row].Value = standard.StandardName;
+                dataGrid["standardName", row].Value = standard?.StandardName ?? "";
                 ErpProductInfo productInfo = item.ProductInfo;
                 // The batch column starts hidden and is shown as soon as any line has a batch
                 // number. It then stays visible for the whole grid, and lines without one keep an

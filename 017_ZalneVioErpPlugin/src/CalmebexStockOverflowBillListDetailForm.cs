@@ -85,10 +85,10 @@ namespace ZalneVio.ErpPlugin
                 int rowIndex = base.dataGrid.Rows.Add();
                 this.dataGrid["rNo", rowIndex].Value = (i + 1);
                 this.dataGrid["billDate", rowIndex].Value = stockOverflowOrderProductResponse.ProductInfo.Name;
-                // Every line's StandardId must match one of the product's standards. Find returns
-                // null otherwise, and the next line would throw.
+                // Find returns null when a line's StandardId matches none of the product's
+                // standards, and the unit cell is then left empty.
                 ErpStandardInfo erpStandardInfo = stockOverflowOrderProductResponse.ProductInfo.Standards.Find((ErpStandardInfo s) => { return s.Id == stockOverflowOrderProductResponse.StandardId; });
-                this.dataGrid["billNumber", rowIndex].Value = erpStandardInfo.StandardName;
+                this.dataGrid["billNumber", rowIndex].Value = erpStandardInfo?.StandardName ?? "";
                 // Shows up to three decimals with trailing zeros dropped: 2.500 becomes "2.5" and
                 // 3 becomes "3".
                 this.dataGrid["overflowQty", rowIndex].Value = stockOverflowOrderProductResponse.Qty.ToString("0.###");

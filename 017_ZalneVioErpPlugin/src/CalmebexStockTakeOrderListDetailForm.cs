@@ -94,10 +94,10 @@ namespace ZalneVio.ErpPlugin
                 int rowIndex = this.dataGrid.Rows.Add();
                 this.dataGrid["rNo", rowIndex].Value = (i + 1);
                 this.dataGrid["productName", rowIndex].Value = data.ProductInfo.Name;
-                // The product's Standards must contain StandardId, because Find returns null
-                // otherwise and the next line reads StandardName from it.
+                // Find returns null when the product's Standards lack StandardId, and the unit cell
+                // is then left empty.
                 ErpStandardInfo erpStandardInfo = data.ProductInfo.Standards.Find(s => s.Id == data.StandardId);
-                this.dataGrid["standardName", rowIndex].Value = erpStandardInfo.StandardName;
+                this.dataGrid["standardName", rowIndex].Value = erpStandardInfo?.StandardName ?? "";
                 ErpProductInfo productInfo = data.ProductInfo;
                 // The batch column starts hidden and is shown once any row has a batch number. It
                 // then stays visible, and rows without a batch leave their cell empty.

@@ -72,7 +72,7 @@ namespace ZalneVio.ErpPlugin
                 dataGrid["rNo", index].Value = i + 1;
                 dataGrid["productName", index].Value = model.ProductInfo.Name;
                 var standardInfo = model.ProductInfo.Standards.Find(s => s.Id == model.StandardId);
-                dataGrid["standardName", index].Value = standardInfo.StandardName;
+                dataGrid["standardName", index].Value = standardInfo?.StandardName ?? "";
                 var productInfo = model.ProductInfo;
                 // The batch column starts hidden and is shown once any row has a batch number. It
                 // then stays visible for all rows, and rows without a batch are left blank.
