@@ -382,8 +382,8 @@ namespace ZalneVio.ErpPlugin
                 }
             }
             var oldQty = pDetail.Qty;
-            // Qty is forced to 1 while the dialog is open and is put back only when the dialog is
-            // cancelled. On OK, Qty comes from the serial count.
+            // Qty is forced to 1 while the dialog is open and is put back when the dialog is
+            // cancelled or returns no serials. Otherwise, on OK, Qty comes from the serial count.
             pDetail.Qty = 1;
             var form = new InputSerialNumberForm();
             form.AuxiliaryUnitAllowAddControls = true;
@@ -409,6 +409,7 @@ namespace ZalneVio.ErpPlugin
             }
             else
             {
+                pDetail.Qty = oldQty;
                 if (isStrict)
                 {
                     MessageBoxEx.ShowCommonTip(this, "无可用序列号，添加失败");

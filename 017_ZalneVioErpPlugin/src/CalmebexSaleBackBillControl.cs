@@ -322,7 +322,7 @@ namespace ZalneVio.ErpPlugin
                 }
             }
             var oldQty = pDetail.Qty;
-            // The previous quantity is restored only when the dialog is cancelled.
+            // The previous quantity is restored when the dialog is cancelled or returns no serials.
             pDetail.Qty = 1;
             var newSerialNumberForm = new Controls.InputSerialNumberForm();
             newSerialNumberForm.AuxiliaryUnitAllowAddControls = true;
@@ -345,10 +345,14 @@ namespace ZalneVio.ErpPlugin
                     pDetail.Qty = (decimal)newSerialNumberForm.SerialNumberList.Count / pDetail.StandardRelation;
                 }
             }
-            else if (isStrictNS)
+            else
             {
-                ZalneVio.Controls.MessageBoxEx.ShowCommonTip(this, "无可用序列号，添加失败");
-                return false;
+                pDetail.Qty = oldQty;
+                if (isStrictNS)
+                {
+                    ZalneVio.Controls.MessageBoxEx.ShowCommonTip(this, "无可用序列号，添加失败");
+                    return false;
+                }
             }
             return true;
         }

@@ -1125,7 +1125,7 @@ namespace ZalneVio.ErpPlugin
             }
             decimal oldProductQty = pDetail.Qty;
             // The quantity is forced to 1 while the picker is open. It is restored if the dialog
-            // is cancelled.
+            // is cancelled or returns no serials.
             pDetail.Qty = 1;
             SelectProductSerialNumberForm selectSerialNumberForm = new SelectProductSerialNumberForm();
             selectSerialNumberForm.IsErpSelectProduct = true;
@@ -1153,6 +1153,7 @@ namespace ZalneVio.ErpPlugin
                 return true;
             }
 
+            pDetail.Qty = oldProductQty;
             MessageBoxEx.ShowCommonTip(this, "无可用序列号，添加失败");
             return false;
         }

@@ -1119,7 +1119,7 @@ namespace ZalneVio.ErpPlugin
 				return false;
 			}
 			// Quantity is set to 1 while the picker is open and restored if the picker is
-			// cancelled.
+			// cancelled or returns no serials.
 			decimal qty = pDetail.Qty;
 			pDetail.Qty = 1;
 
@@ -1150,6 +1150,7 @@ namespace ZalneVio.ErpPlugin
 			}
 			else
 			{
+				pDetail.Qty = qty;
 				if (isStricted)
 				{
 					MessageBoxEx.ShowCommonTip(this, "无可用序列号，添加失败");
