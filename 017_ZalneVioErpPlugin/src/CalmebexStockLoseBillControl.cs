@@ -286,6 +286,11 @@ namespace ZalneVio.ErpPlugin
                     MessageBoxEx.ShowMessage("当前商品无可用序列号", $"商品【{productDetail.ProductName}】无可用序列号，请添加序列号后重试");
                     return false;
                 }
+                if (result == null)
+                {
+                    MessageBoxEx.ShowWarning(Theme.GetResToString("tip_network_error_string"),"获取商品序列号(AddProduct2ShoppingCart)");
+                    return false;
+                }
                 var serialNumberForm = new SelectProductSerialNumberForm();
                 serialNumberForm.IsErpSelectProduct = true;
                 serialNumberForm.ProductDetail = productDetail;
@@ -653,9 +658,10 @@ namespace ZalneVio.ErpPlugin
             // After a successful save, the bill state is cleared so the next bill starts fresh and
             // no longer returns to the list.
             GoBackModelName = string.Empty;
+            _stockLoseData = null;
             _billDiscountTotal = 0.0M;
-            _billRemark = string.Empty;
-            _billComment = string.Empty;
+            _billRemark = null;
+            _billComment = null;
             panelShoppingCart.ClearOrderProduct();
         }
 

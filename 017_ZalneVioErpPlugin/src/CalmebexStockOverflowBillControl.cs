@@ -716,8 +716,8 @@ namespace ZalneVio.ErpPlugin
 			// everything stays so the user can retry.
 			this.GoBackModelName = string.Empty;
 			_billDiscountTotal = default;
-			this._billRemark = string.Empty;
-			this._billComment = string.Empty;
+			this._billRemark = null;
+			this._billComment = null;
 			this.panelShoppingCart.ClearOrderProduct();
 		}
 

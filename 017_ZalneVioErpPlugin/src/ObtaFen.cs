@@ -58,8 +58,8 @@ namespace ZalneVio.ErpPlugin
 		protected TextBoxEx _currentTextBox = null;
 		protected bool _isRetailBill = false;
 		private bool _allowNegative;
-		protected string _billRemark = string.Empty;
-		protected string _billComment = string.Empty;
+		protected string _billRemark;
+		protected string _billComment;
 
 		/// <summary>
 		/// Passed to the quantity dialog in UpdateProductQty. Subclasses may allow zero or negative

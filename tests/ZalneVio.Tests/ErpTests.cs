@@ -641,6 +641,50 @@ namespace ZalneVio.Tests
             }
         }
 
+        /// <summary>
+        /// A loss bill opened from its list and saved again, then a new bill on the same screen: the
+        /// new one is saved beside the edited one, and both carry the default remark.
+        /// </summary>
+        [Fact]
+        public void StockLoseBill_WhenOneWasEditedAndSaved_TheNextIsANewBill()
+        {
+            var page = OpenPage();
+            try
+            {
+                Click(Find(page, "LoseOrderList"));
+                var before = Rows<StockLoseOrderResponse>(Screen<CalmebexStockLoseBillListControl>(page)).Select(r => r.BillCode).ToList();
+                Click(Find(page, "LoseOrder"));
+                var lose = Screen<CalmebexStockLoseBillControl>(page);
+                Scan(lose, "6900000000038");
+                Click(ErpStandIn.Field<Control>(lose, "btnDraft"));
+                _erp.Pump(1000);
+                _erp.Ui(() => lose.ExitBusiness());
+                Click(Find(page, "LoseOrderList"));
+                var edited = Rows<StockLoseOrderResponse>(Screen<CalmebexStockLoseBillListControl>(page)).Single(r => !before.Contains(r.BillCode));
+
+                Click(Find(page, "LoseOrder"));
+                lose = Screen<CalmebexStockLoseBillControl>(page);
+                _erp.Ui(() => lose.SetData(edited));
+                Assert.Single(Cart(lose));
+                Click(ErpStandIn.Field<Control>(lose, "btnDraft"));
+                _erp.Pump(1000);
+                Scan(lose, "6900000000045");
+                Click(ErpStandIn.Field<Control>(lose, "btnDraft"));
+                _erp.Pump(1000);
+                _erp.Ui(() => lose.ExitBusiness());
+
+                Click(Find(page, "LoseOrderList"));
+                var mine = Rows<StockLoseOrderResponse>(Screen<CalmebexStockLoseBillListControl>(page)).Where(r => !before.Contains(r.BillCode)).ToList();
+                Assert.Equal(2, mine.Count);
+                Assert.Contains(mine, r => r.BillCode == edited.BillCode && r.Qty == 1m);
+                Assert.All(mine, r => Assert.Equal("WinPos门店报损单", r.Remark));
+            }
+            finally
+            {
+                ClosePage(page);
+            }
+        }
+
         [Fact]
         public void SaleBill_WithCustomerWarehouseAndPayment_IsPostedAndListed()
         {
