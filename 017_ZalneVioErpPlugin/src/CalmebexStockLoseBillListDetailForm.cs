@@ -98,10 +98,10 @@ namespace ZalneVio.ErpPlugin
 
                 this.dataGrid["rNo", index].Value = i + 1;
                 this.dataGrid["billDate", index].Value = model.ProductInfo.Name;
-                // Find returns null when no standard has this StandardId, and the next line would
-                // then throw.
+                // Find returns null when no standard has this StandardId, and the unit cell is
+                // then left empty.
                 var standardInfo = model.ProductInfo.Standards.Find(s => s.Id == model.StandardId);
-                this.dataGrid["billNumber", index].Value = standardInfo.StandardName;
+                this.dataGrid["billNumber", index].Value = standardInfo != null ? standardInfo.StandardName : "";
                 // Shows up to three decimals with trailing zeros dropped: 2.500 shows as "2.5" and
                 // 3 shows as "3".
                 this.dataGrid["loseQty", index].Value = model.Qty.ToString("0.###");
