@@ -332,6 +332,7 @@ namespace ZalneVio.ErpPlugin
 			}
 			else
 			{
+				pDetail.Qty = qty;
 				if (isStrict)
 				{
 					MessageBoxEx.ShowCommonTip(this, "无可用序列号，添加失败");
@@ -715,6 +716,7 @@ namespace ZalneVio.ErpPlugin
 			// The cart and bill fields are cleared only after a successful save. On failure
 			// everything stays so the user can retry.
 			this.GoBackModelName = string.Empty;
+			_stockOverflowData = null;
 			_billDiscountTotal = default;
 			this._billRemark = null;
 			this._billComment = null;
