@@ -516,7 +516,7 @@ namespace ZalneVio.ErpPlugin
             if (FinalPrice != otherProduct.FinalPrice) { return false; }
 
             // 特殊情况1 启用流水号的商品，使用流水号作为判断相同商品的依据
-            if (VELLEZOProductData != null && VELLEZOProductData.IfUseGoodsNum == 1 && !VELLEZOProductData.GoodsNumber.Equals(otherProduct.VELLEZOProductData.GoodsNumber))
+            if (VELLEZOProductData != null && VELLEZOProductData.IfUseGoodsNum == 1 && !object.Equals(VELLEZOProductData.GoodsNumber, otherProduct.VELLEZOProductData?.GoodsNumber))
                 return false; /* 数量仍然不需要判断 因为添加的时候数量会进行累加 */
 
             return true;
