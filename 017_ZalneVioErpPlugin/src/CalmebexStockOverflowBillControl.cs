@@ -130,7 +130,7 @@ namespace ZalneVio.ErpPlugin
 				ProductCode = product.Code,
 				ProductSpec = product.Spec,
 				ProductModel = product.Model,
-				ProductBarCode = barCode.BarCode,
+				ProductBarCode = barCode?.BarCode,
 				ProductImgUrl = product.ImgUrl
 			};
 		}

@@ -807,8 +807,8 @@ namespace ZalneVio.ErpPlugin
         protected virtual List<BaseShowProductEntity> SetShowProductInfo(List<ProductStandardEntity> standards)
         {
             // Products and barcodes are fetched in two batch queries and matched in memory by Id.
-            // Every standard must have both a product and a barcode in the results, or
-            // CreateShowProductInfo fails on the missing one.
+            // Every standard must have a product in the results, or CreateShowProductInfo fails;
+            // one without a barcode shows no barcode.
             List<ProductEntity> products = IocService.DBOperaion<IBaseDataBLL, List<ProductEntity>>(DatabaseOperationEnum.GetProductListByProductIds, standards.Select(s => s.ProductId).ToList());
             List<ProductStandardBarCodeEntity> barCodes = IocService.DBOperaion<IBaseDataBLL, List<ProductStandardBarCodeEntity>>(DatabaseOperationEnum.GetBarCodeListByStandardIds, standards.Select(s => s.Id).ToList());
             List<BaseShowProductEntity> showInfos = new List<BaseShowProductEntity>();
@@ -833,7 +833,7 @@ namespace ZalneVio.ErpPlugin
                 ProductCode = product.Code,
                 ProductSpec = product.Spec,
                 ProductModel = product.Model,
-                ProductBarCode = barCode.BarCode,
+                ProductBarCode = barCode?.BarCode,
                 Price = standard.BuyingPrice ?? 0
             };
         }

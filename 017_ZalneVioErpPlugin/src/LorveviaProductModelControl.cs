@@ -720,7 +720,7 @@ namespace ZalneVio.ErpPlugin
 				ProductCode = product.Code,
 				ProductSpec = product.Spec,
 				ProductModel = product.Model,
-				ProductBarCode = barCode.BarCode,
+				ProductBarCode = barCode?.BarCode,
 				Price = standard.BuyingPrice.GetValueOrDefault()
 			};
 		}
@@ -959,7 +959,7 @@ namespace ZalneVio.ErpPlugin
 			}
 			decimal qty = pDetail.Qty;
 			// The dialog gets qty 1 while picking. The original quantity is restored if the user
-			// cancels.
+			// cancels or no serial is chosen.
 			pDetail.Qty = 1m;
 			SelectProductSerialNumberForm serialNumberForm = new SelectProductSerialNumberForm();
 			serialNumberForm.IsErpSelectProduct = true;
@@ -986,6 +986,7 @@ namespace ZalneVio.ErpPlugin
 				}
 				return true;
 			}
+			pDetail.Qty = qty;
 			MessageBoxEx.ShowCommonTip((Control)this, "无可用序列号，添加失败");
 			return false;
 		}

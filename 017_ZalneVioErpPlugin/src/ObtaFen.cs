@@ -797,7 +797,7 @@ namespace ZalneVio.ErpPlugin
 
 		/// <summary>
 		/// Products and barcodes are loaded in two batches and matched in memory. Every standard
-		/// needs a matching product and barcode row, because CreateShowProductInfo reads both.
+		/// needs a matching product row; one without a barcode row shows no barcode.
 		/// </summary>
 		protected virtual List<BaseShowProductEntity> SetShowProductInfo(List<ProductStandardEntity> standards)
 		{
@@ -825,7 +825,7 @@ namespace ZalneVio.ErpPlugin
 				ProductCode = product.Code,
 				ProductSpec = product.Spec,
 				ProductModel = product.Model,
-				ProductBarCode = barCode.BarCode,
+				ProductBarCode = barCode?.BarCode,
 				Price = standard.BuyingPrice.GetValueOrDefault(),
 				ProductImgUrl = product.ImgUrl
 			};
