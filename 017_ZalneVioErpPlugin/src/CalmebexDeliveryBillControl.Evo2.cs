@@ -349,15 +349,15 @@ namespace ZalneVio.ErpPlugin
                     catch (Exception ex)
                     {
                         LogLibrary.ErrorLoggerWrite("获取序列号时出现错误", ex);
-                        // A failed request is logged and returns null; Strict mode then refuses
-                        // the product below.
+                        // A failed request is logged and returns null, and the product is then
+                        // refused below.
                         return null;
                     }
                 }, null);
                 // Outside Strict mode, a product with no available serials still reaches the
                 // dialog and can be added without any.
                 var isStrict = CommonBasicData.ServerConfig.SerialNumberManageType == "Strict";
-                if ((serialNumberList == null || serialNumberList.TotalCount <= 0) && isStrict)
+                if (serialNumberList == null || (serialNumberList.TotalCount <= 0 && isStrict))
                 {
                     MessageBoxEx.ShowMessage($"当前商品无可用序列号", $"商品【{productDetail.ProductName}】无可用序列号，请添加序列号后重试");
                     return false;

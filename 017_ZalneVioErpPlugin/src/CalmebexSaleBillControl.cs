@@ -335,9 +335,9 @@ namespace ZalneVio.ErpPlugin
                 });
 
                 bool isStrict = CommonBasicData.ServerConfig.SerialNumberManageType == "Strict";
-                // In Strict mode, a failed lookup (null) and an empty list both stop the add.
-                // Non-Strict mode goes on to the picker.
-                if ((result == null || result.TotalCount <= 0) && isStrict)
+                // A failed lookup (null) stops the add, and in Strict mode so does an empty list.
+                // Otherwise the picker opens.
+                if (result == null || (result.TotalCount <= 0 && isStrict))
                 {
                     MessageBoxEx.ShowMessage($"当前商品无可用序列号"
                         , $"商品【{productDetail.ProductName}】无可用序列号，请添加序列号后重试");

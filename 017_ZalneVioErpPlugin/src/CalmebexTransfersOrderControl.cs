@@ -277,9 +277,8 @@ namespace ZalneVio.ErpPlugin
                     }
                 });
                 bool isStrict = CommonBasicData.ServerConfig.SerialNumberManageType == "Strict";
-                // Outside Strict mode, an empty or failed serial lookup still continues to the
-                // picker.
-                if ((result == null || result.TotalCount <= 0) && isStrict)
+                // Outside Strict mode, an empty serial lookup still continues to the picker.
+                if (result == null || (result.TotalCount <= 0 && isStrict))
                 {
                     MessageBoxEx.ShowMessage("当前商品无可用序列号", $"商品【{productDetail.ProductName}】无可用序列号，请添加序列号后重试");
                     return false;

@@ -1113,7 +1113,7 @@ namespace ZalneVio.ErpPlugin
 			});
 			bool isStricted = CommonBasicData.ServerConfig.SerialNumberManageType == "Strict";
 			// Strict mode needs at least one available serial number.
-			if (((response == null || response.TotalCount <= 0) && isStricted))
+			if (response == null || (response.TotalCount <= 0 && isStricted))
 			{
 				MessageBoxEx.ShowMessage("当前商品无可用序列号", $"商品【{pDetail.ProductName}】无可用序列号，请添加序列号后重试");
 				return false;
@@ -1680,7 +1680,7 @@ namespace ZalneVio.ErpPlugin
 			{
 				if (newPrice < 0)
 				{
-					pDetail.Qty = -pDetail.Qty;
+					pDetail.Qty = -Math.Abs(pDetail.Qty);
 				}
 				else if (newPrice > 0)
 				{
