@@ -170,7 +170,7 @@ namespace ZalneVio.ErpPlugin
             string inputHaveString = this.txtInput.Text + e.KeyString;
             // When a selection is being replaced, the key is placed at its start rather than
             // appended.
-            if (e.RemoveCount > 0)
+            if (e.RemoveCount > 0 && this.txtInput.Text.Length > 0)
             {
                 inputHaveString = this.txtInput.Text.Insert(e.RemoveStartIndex, e.KeyString);
             }

@@ -522,7 +522,7 @@ namespace ZalneVio.ErpPlugin
             // The text as it would be after the key, used by the checks below. With a selection
             // the key is inserted at its start.
             var text = this._currentInput.Text + e.KeyString;
-            if (e.RemoveCount > 0)
+            if (e.RemoveCount > 0 && this._currentInput.Text.Length > 0)
             {
                 text = this._currentInput.Text.Insert(e.RemoveStartIndex, e.KeyString);
             }
