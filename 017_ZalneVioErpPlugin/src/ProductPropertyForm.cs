@@ -73,12 +73,14 @@ namespace ZalneVio.ErpPlugin
             ProductData.GoodsNumber = txtGoodsNumber.Content;
             // Each date is written only when it parses, so an unreadable entry keeps the product's
             // previous value.
-            if (DateTime.TryParse(txtProductionDate.Content, out DateTime time))
+            if ((CommonBasicData.ServerConfig.EnableProductionDate || CommonBasicData.ServerConfig.EnableValidityPeriod)
+                && DateTime.TryParse(txtProductionDate.Content, out DateTime time))
             {
                 ProductData.ProduceDate = time.ToString("yyyy-MM-dd");
             }
 
-            if (DateTime.TryParse(txtValidityDate.Content, out DateTime vTime))
+            if ((CommonBasicData.ServerConfig.EnableProductionDate || CommonBasicData.ServerConfig.EnableValidityPeriod)
+                && DateTime.TryParse(txtValidityDate.Content, out DateTime vTime))
             {
                 ProductData.ValidDate = vTime.ToString("yyyy-MM-dd");
             }

@@ -1431,6 +1431,27 @@ namespace ZalneVio.Tests
         }
 
         /// <summary>
+        /// The property form of a batch-numbered product, with production date and validity period
+        /// off on the server, sets the batch number only: the hidden date boxes write no dates.
+        /// </summary>
+        [Fact]
+        public void ProductProperty_OfABatchNumberedProduct_WithTheDatesOff_SetsOnlyTheBatch()
+        {
+            var product = new VELLEZOProductResponse { GoodsName = "可口可乐330ml", UnitName = "瓶", IfUseGoodsNum = 1 };
+            _erp.Ui(() =>
+            {
+                var form = new ProductPropertyForm { ProductData = product, ShowInTaskbar = false };
+                form.Show();
+                ErpStandIn.Field<InputTitleReadCardTextBox>(form, "txtGoodsNumber").Content = "P20241201";
+                ErpStandIn.Call(form, "BtnOk_Click", null, EventArgs.Empty);
+                form.Close();
+            });
+            Assert.Equal("P20241201", product.GoodsNumber);
+            Assert.Null(product.ProduceDate);
+            Assert.Null(product.ValidDate);
+        }
+
+        /// <summary>
         /// Demand goods from store 0001's warehouse: saved and printed, then accepted on the delivery
         /// check, which moves the goods into the store's warehouse; a quantity beyond what was asked
         /// is refused by the check form, and a finished demand is refused a second check.
