@@ -185,9 +185,9 @@ namespace ZalneVio.ErpPlugin
             pagebutton.PageUp += PageButton_PageUp;
             pagebutton.PageDown += PageButton_PageDown;
             // The button takes the X of the last column's card and the Y of the last card added,
-            // so it fills the final cell of the bottom row. This needs at least colCount cards
-            // already in Controls.
-            pagebutton.Location = new Point(Controls[colCount - 1].Location.X, Controls[Controls.Count - 1].Location.Y);
+            // so it fills the final cell of the bottom row. The last column's X is worked out from
+            // the card size and padding.
+            pagebutton.Location = new Point((colCount - 1) * (controlSize.Width + ContentPagingPadding.Right) + ContentPagingPadding.Left, Controls[Controls.Count - 1].Location.Y);
             Controls.Add(pagebutton);
             PageButton = pagebutton;
         }
