@@ -44,7 +44,7 @@ namespace ZalneVio.ErpPlugin
                    NetworkRequestEnum.GetErpOrganizationList, this.txtSearch.TextBoxText,
                    false, currentIndex, this.dataGrid.PageCount).Result;
                 this.dataGrid.DataCountTotal = response1.TotalCount;
-                results = response1.Items;
+                results = response1.Items ?? new List<VELNOLIAErpStoreResponse>();
             });
             VELNOLIAErpStoreResponse defaultze = new VELNOLIAErpStoreResponse() { Code = "全部配送中心", Name = "全部配送中心" };
 
