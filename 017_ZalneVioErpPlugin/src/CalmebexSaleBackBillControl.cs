@@ -416,7 +416,7 @@ namespace ZalneVio.ErpPlugin
                 //请求仓库
                 var result = Services.IocService.NetworkRequestAsync<InterfaceCore.NetworkService.IErpAPI, List<Entitys.NetworkEntity.VELNOLIAWarehouseListResponse>>(InterfaceCore.NetworkService.NetworkRequestEnum.GetWhsListByStoreId, CommonData.CommonBasicData.PosBindInfo.StoreId).Result;
                 // A warehouse is chosen automatically only when the store has exactly one.
-                if (result.Count == 1)
+                if (result?.Count == 1)
                 {
                     //一个仓库自动设置
                     _warehouses = result.FirstOrDefault();

@@ -532,7 +532,7 @@ namespace ZalneVio.ErpPlugin
                 var warehouses = IocService.NetworkRequestAsync<IErpAPI,
                 List<VELNOLIAWarehouseListResponse>>(NetworkRequestEnum.GetWhsListByStoreId, CommonBasicData.PosBindInfo.StoreId).Result;
                 // A warehouse is preselected only when the store has exactly one.
-                if (warehouses.Count == 1)
+                if (warehouses?.Count == 1)
                     this._warehouses = warehouses.FirstOrDefault();
             });
             if (this._warehouses != null)

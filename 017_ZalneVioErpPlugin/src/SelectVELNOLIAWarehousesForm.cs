@@ -155,7 +155,7 @@ namespace ZalneVio.ErpPlugin
                 // Organization must be set before the form is shown, because its Id scopes the
                 // request.
                 var wList = IocService.NetworkRequestAsync<IErpAPI, List<VELNOLIAWarehouseListResponse>>(NetworkRequestEnum.GetWhsListByStoreId, new object[] { Organization.Id }).Result;
-                dataGrid.DataCountTotal = wList.Count;
+                dataGrid.DataCountTotal = wList == null ? 0 : wList.Count;
                 _allOriginalWarehouseList = wList;
             });
             // With no warehouses returned, the dialog cancels itself.
