@@ -268,7 +268,7 @@ namespace ZalneVio.ErpPlugin
                     if (p.ProductDetail.IsEnableSerialNumber && !string.IsNullOrWhiteSpace(p.ProductDetail.SequenceNumber))
                     {
                         // Serial numbers are split on 'я'; each non-empty part adds 20 to the
-                        // height. That height is then replaced at the end by h + plusHeight.
+                        // height, which is set at the end to h + plusHeight.
                         string[] sNos = p.ProductDetail.SequenceNumber.Split(new[] { 'я' }, StringSplitOptions.RemoveEmptyEntries);
                         snCount += sNos.Length;
                     }
@@ -278,7 +278,7 @@ namespace ZalneVio.ErpPlugin
                     {
                         plusHeight += 20;
                     }
-                    control.Height = h + (snCount * 20);
+                    plusHeight += snCount * 20;
                 }
                 else
                 {
