@@ -452,9 +452,24 @@ namespace ZalneVio.ErpPlugin
                     PrintManager.PrintBillService<ErpBranchTransfersInOrder4DemandGoodsOrder>(demandGoodsOrder);
                     isResult = true;
                 }
+                else
+                {
+                    ServerMsg = response?.Info;
+                }
             });
             // On failure the cart and the chosen warehouse are kept so the user can retry.
-            if (!isResult) return;
+            if (!isResult)
+            {
+                if (!string.IsNullOrEmpty(ServerMsg))
+                {
+                    MessageBoxEx.ShowMessage("执行失败，服务器返回消息", ServerMsg);
+                }
+                else
+                {
+                    MessageBoxEx.ShowMessage("执行失败");
+                }
+                return;
+            }
             #endregion
 
             #region 处理返回信息
