@@ -364,7 +364,7 @@ namespace ZalneVio.ErpPlugin
                     break;
                 case '\r'://回车按键
                     // Enter opens the details of the current row, as a double click would.
-                    this.DataGrid_CellDoubleClick(null, new DataGridViewCellEventArgs(0, dataGrid.CurrentRow.Index));
+                    this.DataGrid_CellDoubleClick(null, new DataGridViewCellEventArgs(0, dataGrid.CurrentRow?.Index ?? -1));
                     e.Handled = true;
                     break;
             }

@@ -394,7 +394,7 @@ namespace ZalneVio.ErpPlugin
                     e.Handled = true;
                     break;
                 case (char)Keys.Enter:      // Enter
-                    DataGrid_CellDoubleClick(null, new DataGridViewCellEventArgs(0, dataGrid.CurrentRow.Index));
+                    DataGrid_CellDoubleClick(null, new DataGridViewCellEventArgs(0, dataGrid.CurrentRow?.Index ?? -1));
                     e.Handled = true;
                     break;
             }
