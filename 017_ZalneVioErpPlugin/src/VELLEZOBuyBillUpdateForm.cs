@@ -363,9 +363,8 @@ namespace ZalneVio.ErpPlugin
                 // unparsable quantity counts as 0.
                 decimal money = qty * decimal.Parse(dataGrid[7, e.RowIndex].Tag.ToString());
                 string moneyStr = money.ToString("0.##");
-                // This masking checks IsVisibleDeliveryPrice. The load code checks
-                // IsVisibleCostPrice.
-                if (!CommonBasicData.UserInfo.IsVisibleDeliveryPrice)
+                // This masking checks IsVisibleCostPrice, as the load code does.
+                if (!CommonBasicData.UserInfo.IsVisibleCostPrice)
                 {
                     moneyStr = "***";
                 }
