@@ -564,6 +564,7 @@ namespace ZalneVio.ErpPlugin
             ShoppingCartProduct4VELLEZOWholeEntity detail = panelShoppingCart.CurrentSelectData as ShoppingCartProduct4VELLEZOWholeEntity;
             // Toggles the flag. A gift line is excluded from the round-off base in OrderDiscount.
             detail.IsGift = !detail.IsGift;
+            _billDiscountTotal = 0;
             string oper = "赠送";
             if (!detail.IsGift)
             {
@@ -764,6 +765,7 @@ namespace ZalneVio.ErpPlugin
             detail.OriginalTotal = (detail.BuyingPrice * detail.Qty).Total();
             detail.FinalTotal = (detail.FinalPrice * detail.Qty).Total();
             detail.DiscountTotal = (detail.OriginalTotal - detail.FinalTotal).Total();
+            _billDiscountTotal = 0;
 
             #endregion --修改价格
 
@@ -900,6 +902,7 @@ namespace ZalneVio.ErpPlugin
             {
                 item1.DiscountTotal = (item1.OriginalTotal - item1.FinalTotal).Total();
             }
+            _billDiscountTotal = 0;
 
             #endregion --设置当前商品总价
 
@@ -944,6 +947,7 @@ namespace ZalneVio.ErpPlugin
             var removeProduct = panelShoppingCart.CurrentSelectData;
             if (panelShoppingCart.DeleteOrderProduct(removeProduct))
             {
+                _billDiscountTotal = 0;
                 #region --写入日志
 
                 string pro = "名称：" + removeProduct.ProductName + "," + $"数量：{removeProduct.Qty:0.0##},";
@@ -1088,7 +1092,8 @@ namespace ZalneVio.ErpPlugin
                 }
                 else
                 {
-                    VELLEZOProductResponselist = GetStandardList(panelStandard.CurrentPage, panelStandard.PageCount, txtSearchKeywords.TextBoxText, txtSearchBarCode.TextBoxText, detail.CategoryCode).Items;
+                    VELLEZOProductResponselist = GetStandardList(panelStandard.CurrentPage, panelStandard.PageCount, txtSearchKeywords.TextBoxText, txtSearchBarCode.TextBoxText,
+                        string.IsNullOrWhiteSpace(txtSearchKeywords.TextBoxText) && string.IsNullOrWhiteSpace(txtSearchBarCode.TextBoxText) ? detail.CategoryCode : string.Empty).Items;
                 }
 
                 #endregion --判断是否选择了某一类的商品
