@@ -397,7 +397,12 @@ namespace ZalneVio.ErpPlugin
             }
             else if (e.ColumnIndex == 8)
             {
-                _stockCheckProducts.Remove(dataGrid.CurrentRow.Tag as VELLEZOProduct4StockCheckResponse);
+                VELLEZOProduct4StockCheckResponse deleted = dataGrid.CurrentRow.Tag as VELLEZOProduct4StockCheckResponse;
+                _stockCheckProducts.Remove(deleted);
+                if (!_stockCheckProducts.Contains(deleted))
+                {
+                    _stockCheckGoodsNumber.Remove(deleted);
+                }
                 if (_stockCheckProducts.Count > 0)
                 {
                     // With 10 rows per page, deleting down to 20 items while on page 3 gives 2
