@@ -451,9 +451,9 @@ namespace ZalneVio.ErpPlugin
                 var result = IocService.NetworkRequestAsync<IErpAPI, VELLEZOResultResponse>(NetworkRequestEnum.DeyApplyBillInsert, demandGoodsOrder).Result;
                 // A null response or a false Result leaves data false, which keeps the cart and
                 // warehouse for another attempt.
+                info = result?.Info;
                 if (result != null && result.Result)
                 {
-                    info = result.Info;
                     // Set before printing so the printed bill carries the code the server
                     // returned.
                     demandGoodsOrder.BillCode = result.BillCode;
@@ -465,6 +465,7 @@ namespace ZalneVio.ErpPlugin
 
             if (!data)
             {
+                MessageBoxEx.ShowMessage("执行失败，服务器返回消息", info ?? string.Empty);
                 return;
             }
             if (!string.IsNullOrEmpty(info))

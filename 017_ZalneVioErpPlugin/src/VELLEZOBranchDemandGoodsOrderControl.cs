@@ -279,9 +279,9 @@ namespace ZalneVio.ErpPlugin
                 // after BillCode is copied from the response, and it runs for drafts as well as
                 // submissions.
                 var result = IocService.NetworkRequestAsync<IErpAPI, VELLEZOResultResponse>(NetworkRequestEnum.StoreMoveDemandBillInsert, demandGoodsOrder).Result;
+                successInfo = result?.Info;
                 if (result != null && result.Result)
                 {
-                    successInfo = result.Info;
                     demandGoodsOrder.BillCode = result.BillCode;
                     PrintManager.PrintBillService<ErpBranchDemandGoods>(demandGoodsOrder);
                     isSucc = true;
@@ -290,7 +290,7 @@ namespace ZalneVio.ErpPlugin
             // A null or failed result leaves the cart and the chosen warehouse untouched, so the
             // user can retry.
             if (!isSucc)
-            { return; }
+            { MessageBoxEx.ShowMessage("执行失败，服务器返回消息", successInfo ?? string.Empty); return; }
 
             if (!string.IsNullOrEmpty(successInfo))
             {

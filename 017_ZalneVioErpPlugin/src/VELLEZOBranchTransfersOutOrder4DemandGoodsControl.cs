@@ -253,15 +253,19 @@ namespace ZalneVio.ErpPlugin
             LoadingWaitForm.ShowLoadingForm(() =>
             {
                 var response = IocService.NetworkRequestAsync<IErpAPI, VELLEZOResultResponse>(NetworkRequestEnum.StoreMoveOutBillInsert, outOrder).Result;
+                serverMsg = response?.Info;
                 if (response != null && response.Result)
                 {
-                    serverMsg = response.Info;
                     outOrder.BillCode = response.BillCode;
                     PrintManager.PrintBillService<ErpBranchTransfersOutOrder4DemandGoodsOrder>(outOrder);
                     isResult = true;
                 }
             });
-            if (!isResult) return;
+            if (!isResult)
+            {
+                MessageBoxEx.ShowMessage("执行失败，服务器返回消息", serverMsg ?? string.Empty);
+                return;
+            }
 
             if (!string.IsNullOrEmpty(serverMsg))
             {

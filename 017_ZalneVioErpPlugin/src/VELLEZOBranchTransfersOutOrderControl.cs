@@ -312,14 +312,15 @@ namespace ZalneVio.ErpPlugin
                 LoadingWaitForm.ShowLoadingForm(() =>
                 {
                     VELLEZOResultResponse postResponse = IocService.NetworkRequestAsync<IErpAPI, VELLEZOResultResponse>(NetworkRequestEnum.BranchBillPost, parameter).Result;
+                    postInfo = postResponse?.Info;
                     if (postResponse != null && postResponse.Result)
                     {
-                        postInfo = postResponse.Info;
                         isOperatorResult = true;
                     }
                 });
                 if (!isOperatorResult)
                 {
+                    MessageBoxEx.ShowMessage("执行失败，服务器返回消息", postInfo ?? string.Empty);
                     return;
                 }
 

@@ -296,9 +296,9 @@ namespace ZalneVio.ErpPlugin
             LoadingWaitForm.ShowLoadingForm(() =>
             {
                 var result = IocService.NetworkRequestAsync<IErpAPI, VELLEZOResultResponse>(NetworkRequestEnum.BuyOrderInsert, procurementBill).Result;
+                info = result?.Info;
                 if (result != null && result.Result)
                 {
-                    info = result.Info;
                     // The server's bill code is copied onto the request before printing, so the
                     // printed bill shows the code the server assigned.
                     procurementBill.BillCode = result.BillCode;
@@ -310,7 +310,11 @@ namespace ZalneVio.ErpPlugin
 
             // A failed post returns here with the cart, supplier, order discount and payment lines
             // all kept, so the user can retry without re-entering anything.
-            if (!state) return;
+            if (!state)
+            {
+                MessageBoxEx.ShowMessage("执行失败，服务器返回消息", info ?? string.Empty);
+                return;
+            }
 
             //服务端返回消息
             if (!string.IsNullOrEmpty(info))

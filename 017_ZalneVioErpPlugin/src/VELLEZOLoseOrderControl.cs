@@ -267,14 +267,14 @@ namespace ZalneVio.ErpPlugin
             bool postAccess = false;
             LoadingWaitForm.ShowLoadingForm(() =>
             {
-                // The request blocks on Result inside the loading form. message and postAccess are
-                // set only on success, and the code after this call reads them, so printing and
-                // clearing the cart happen only when the server reports success.
+                // The request blocks on Result inside the loading form. postAccess is set only on
+                // success, and the code after this call reads it, so printing and clearing the cart
+                // happen only when the server reports success.
                 var result = IocService.NetworkRequestAsync<IErpAPI, VELLEZOResultResponse>(NetworkRequestEnum.LoseBillInsert, postLoseBill).Result;
 
+                message = result?.Info;
                 if (result != null && result.Result)
                 {
-                    message = result.Info;
                     // The server's bill code is copied onto the request before printing, so the
                     // printed bill carries it.
                     postLoseBill.BillCode = result.BillCode;
@@ -284,10 +284,11 @@ namespace ZalneVio.ErpPlugin
                 }
             }, null);
 
-            // On a failed or null response the cart is kept as it is and no message is shown, so
-            // staff can try again.
+            // On a failed or null response the cart is kept as it is and the server's message is
+            // shown, so staff can try again.
             if (!postAccess)
             {
+                MessageBoxEx.ShowMessage("执行失败，服务器返回消息", message ?? string.Empty);
                 return;
             }
 

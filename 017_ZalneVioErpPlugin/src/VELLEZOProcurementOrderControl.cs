@@ -361,9 +361,9 @@ namespace ZalneVio.ErpPlugin
             {
                 VELLEZOResultResponse resultData = IocService.NetworkRequestAsync<IErpAPI, VELLEZOResultResponse>(NetworkRequestEnum.BuyBillInsert, procurementBill).Result;
 
+                info = resultData?.Info;
                 if (resultData != null && resultData.Result)
                 {
-                    info = resultData.Info;
                     // The server-assigned bill code must be set before printing so that it appears
                     // on the printed bill. Printing happens only after the server reports success.
                     procurementBill.BillCode = resultData.BillCode;
@@ -375,6 +375,7 @@ namespace ZalneVio.ErpPlugin
             // On failure all cart, supplier and payment state is kept so the user can retry.
             if (!result)
             {
+                MessageBoxEx.ShowMessage("执行失败，服务器返回消息", info ?? string.Empty);
                 return;
             }
 

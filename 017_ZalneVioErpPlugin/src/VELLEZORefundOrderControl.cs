@@ -314,9 +314,9 @@ namespace ZalneVio.ErpPlugin
             LoadingWaitForm.ShowLoadingForm(() =>
             {
                 VELLEZOResultResponse result = IocService.NetworkRequestAsync<IErpAPI, VELLEZOResultResponse>(NetworkRequestEnum.BuyBackBillInsert, new object[] { procurementBill }).Result;
+                message = result?.Info;
                 if (result != null && result.Result)
                 {
-                    message = result.Info;
                     // The server bill code is set before printing, so the receipt carries it.
                     procurementBill.BillCode = result.BillCode;
                     PrintManager.PrintBillService<ErpRefundOrder>(new object[] { procurementBill });
@@ -327,7 +327,10 @@ namespace ZalneVio.ErpPlugin
             // On failure, nothing is cleared, so the cart, supplier and payment lines stay for
             // another try.
             if (!isSuccess)
+            {
+                MessageBoxEx.ShowMessage("执行失败，服务器返回消息", message ?? string.Empty);
                 return;
+            }
             if (!string.IsNullOrEmpty(message))
                 MessageBoxEx.ShowMessage("执行成功，服务器返回消息", message);
             _billDiscountTotal = 0;

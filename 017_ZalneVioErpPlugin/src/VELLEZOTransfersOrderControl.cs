@@ -362,10 +362,17 @@ namespace ZalneVio.ErpPlugin
                     PrintManager.PrintBillService<ErpTransfersOrder>(transfersBill);
                     isSuccess = true;
                 }
+                else
+                {
+                    retInfo = result != null ? result.Info : string.Empty;
+                }
             });
             // On failure, the cart and warehouse are kept so the user can try again.
             if (!isSuccess)
+            {
+                MessageBoxEx.ShowMessage("执行失败，服务器返回消息", retInfo ?? string.Empty);
                 return;
+            }
 
             if (!string.IsNullOrEmpty(retInfo))
             {
