@@ -172,7 +172,7 @@ namespace ZalneVio.ErpPlugin
                 }
 
                 // 验收副单位数量校验
-                if (CommonBasicData.ServerConfig.EnableSubUnit)
+                if (CommonBasicData.ServerConfig.EnableSubUnit && (dataGrid.Rows[i].Tag as VELNOLIADeliveryCheckBillSerialResponse).SubUnitQty != null)
                 {
                     object subUnitValue = dataGrid["deliveryCheckCheckedSubUnitQty", i].Value;
                     if (subUnitValue == null || string.IsNullOrWhiteSpace(subUnitValue.ToString()))
@@ -394,7 +394,7 @@ namespace ZalneVio.ErpPlugin
                     inputWeightForm.SetProductInfo(price, p.ProductInfo.Name, standard.StandardName);
                     // Cancelling leaves the cell and the price unchanged.
                     if (inputWeightForm.ShowDialog() != DialogResult.OK) return;
-                    p.Price = inputWeightForm.ProductPrice;
+                    if (CommonBasicData.UserInfo.IsVisibleDeliveryPrice) p.Price = inputWeightForm.ProductPrice;
                     result = inputWeightForm.ResultWeight;
                 }
                 else
