@@ -306,16 +306,16 @@ namespace ZalneVio.ErpPlugin
             }
 
             decimal totalPrice;
-            // Runs after the discount block, so a changed price resets FinalPrice to the new price
-            // and DiscountTotal to zero, replacing any discount written above. Math.Abs stores a
+            // Runs after the discount block, so a changed price rebuilds FinalPrice from the new
+            // price less the per-unit amount off at the current rate. Math.Abs stores a
             // negative entry as positive, and the nested RetailPrice is overwritten too.
             if (product.BuyingPrice != this._currentPrice)
             {
                 product.BuyingPrice = totalPrice = product.ProductDetail.RetailPrice = Math.Abs(_currentPrice);
-                product.FinalPrice = totalPrice;
+                product.FinalPrice = totalPrice - this._discountPrice;
 
                 product.OriginalTotal = (product.BuyingPrice * product.Qty).Total();
-                product.FinalTotal = (Math.Abs(_currentPrice) * product.Qty).Total();
+                product.FinalTotal = (product.FinalPrice * product.Qty).Total();
                 product.DiscountTotal = (product.OriginalTotal - product.FinalTotal).Total();
 
                 var per = $"商品编号：{product.MapKey}," +
@@ -704,7 +704,7 @@ namespace ZalneVio.ErpPlugin
                     decimal discountTotal;
                     decimal.TryParse(this.txtDiscountPrice.ContentTextBox.Text, out discountTotal);
                     // This return still runs the finally block.
-                    if (discountTotal == 0) { return; }
+                    if (discountTotal == 0 || this._currentPrice == 0) { return; }
 
                     // The amount off stays fixed and the rate is recomputed. Per unit: 2 off at
                     // price 20 and qty 3 gives 6/60, so the rate stays 90. Per line: 6 off with
