@@ -1059,7 +1059,7 @@ namespace ZalneVio.ErpPlugin
                 model = new StockTakingItem()
                 {
                     Product = oldModel.Product,
-                    Qty = oldModel.Qty + qty,
+                    Qty = oldModel.Qty + model.Qty,
                     SubUnitQty = oldModel.SubUnitQty
                 };
                 this._stockTakeProductList.Remove(key);
@@ -1392,6 +1392,7 @@ namespace ZalneVio.ErpPlugin
             this.GoBackModelName = string.Empty;
             this._stockTakingData = null;
             this._stockTakeProductList.Clear();
+            this.dataGrid.CurrentPage = 1;
             this.SetDatas2Grid();
         }
 
