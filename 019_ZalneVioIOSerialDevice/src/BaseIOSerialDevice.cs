@@ -143,7 +143,7 @@ namespace ZalneVio.IOSerialDevice
                 // point are left for the next read.
                 backInfos = new byte[SerialPort.BytesToRead];
                 //不同品牌消费POS机为RS232串口通讯，下发返回字节位数也不同，此处返回反馈信息则为&bit[] backInfos
-                SerialPort.Read(backInfos, 0, SerialPort.BytesToRead);
+                SerialPort.Read(backInfos, 0, backInfos.Length);
             }
             return backInfos;
         }
