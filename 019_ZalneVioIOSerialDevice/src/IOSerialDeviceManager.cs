@@ -91,7 +91,7 @@ namespace ZalneVio.IOSerialDevice
                 // three seconds at most before the exception.
                 for (int i = 0; i < 3; i++)
                 {
-                    GetIOSerialDeviceObj();
+                    try { GetIOSerialDeviceObj(); } catch (Exception ex) { LogLibrary.DebugLoggerWrite(ex.Message); }
                     LogLibrary.DebugLoggerWrite($"一卡通设备未成功初始化，尝试重新初始化{i+1}次");
                     if (_ioSerialDevice != null)
                     {
