@@ -121,14 +121,10 @@ namespace ZalneVio.IOSerialDevice
                 sendMessageArray[index] = Convert.ToByte(_price, 16);
                 index++;
             }
-            // Byte 7 holds the value's high hex digits and byte 8 is zero-padded, e.g. 60 becomes
-            // "3c00", giving 3C 00.
-            string devId = Convert.ToString(timeout, 16);
-            if (devId.Length <= 1)
-            {
-                devId = devId.PadLeft(2, '0');
-            }
-            devId = devId.PadRight(4, '0');
+            // Bytes 7-8 hold the value low byte first, like the amount, e.g. 60 gives 3C 00 and
+            // 0x123 gives 23 01.
+            string devId = Convert.ToString(timeout, 16).PadLeft(4, '0');
+            devId = devId.Substring(2) + devId.Substring(0, 2);
             index = 7;
             for (int i = 0; i < devId.Length; i += 2)
             {
@@ -245,9 +241,12 @@ namespace ZalneVio.IOSerialDevice
                     }
                     _oldCardNo = GetCardCodeString(backdata2[3]);
                     srcUsed = srcUsed + size;
-                    // Reads the next length at size+2 from the start of the buffer, not from
-                    // srcUsed, which is correct only for the second frame.
-                    size = backBytes[size + 2] + 4;
+                    // Reads the next length byte at srcUsed+2, the start of the next frame.
+                    if (srcUsed + 2 >= backBytes.Length)
+                    {
+                        break;
+                    }
+                    size = backBytes[srcUsed + 2] + 4;
                     index++;
                 }
                 return _oldCardNo;

@@ -170,10 +170,10 @@ namespace ZalneVio.Tests
         #region 019 serial payment terminal
 
         /// <summary>
-        /// Starts the terminal stand-in, opens the configured LCT terminal through the manager, runs the job,
-        /// then releases the port and stops the stand-in. The job gets the stand-in's log path.
+        /// Starts the terminal stand-in, opens the configured terminal (LCT unless named) through the manager,
+        /// runs the job, then releases the port and stops the stand-in. The job gets the stand-in's log path.
         /// </summary>
-        private static void WithPosTerminal(Action<string> job)
+        private static void WithPosTerminal(Action<string> job, string device = "LCT_POS_Device")
         {
             using (var dir = new TempDir())
             using (new ConfigFile("IOSerialDeviceConfig.xml"))
@@ -181,7 +181,7 @@ namespace ZalneVio.Tests
             {
                 try
                 {
-                    Assert.True(IOSerialDeviceConfig.SaveIODeviceConfig(new IOSerialDeviceEntity { DeviceName = "LCT_POS_Device", PointNumber = dir.File("ttyPOS"), BaudRate = 9600, DataBits = 8, StopBits = StopBits.One, Parity = Parity.None }));
+                    Assert.True(IOSerialDeviceConfig.SaveIODeviceConfig(new IOSerialDeviceEntity { DeviceName = device, PointNumber = dir.File("ttyPOS"), BaudRate = 9600, DataBits = 8, StopBits = StopBits.One, Parity = Parity.None }));
                     Assert.NotNull(IOSerialDeviceManager.GetIOSerialDeviceObj());
                     job(dir.File("pos.log"));
                 }
@@ -210,6 +210,17 @@ namespace ZalneVio.Tests
                 IOSerialDeviceManager.WriteDatas<bool>(POSDeviveOperationTypeEnum.POSConsume, 1234m, 60);
                 Assert.Equal("正在识别", IOSerialDeviceManager.WriteDatas<string>(POSDeviveOperationTypeEnum.ReadeCardNumber));
             });
+        }
+
+        [Fact]
+        public void PzPosTerminal_Consume_SendsTheAmountAndSerialLowByteFirst()
+        {
+            WithPosTerminal(log =>
+            {
+                // 12.34 as 1234 (0x04D2) and the serial 291 (0x0123), the one a cancel sends again.
+                Assert.True(IOSerialDeviceManager.WriteDatas<bool>(POSDeviveOperationTypeEnum.POSConsume, 1234m, 291));
+                Assert.Contains("rx 07 C2 0C D2 04 00 00 23 01 ", File.ReadAllText(log));
+            }, "PZ_POS_Device");
         }
 
         #endregion
