@@ -117,6 +117,12 @@ namespace ZalneVio.MemberPlugin
         private BillMemberCardPayLogEntity _memberPayLog;
 
         /// <summary>
+        /// 已支付金额及支付方式编码
+        /// </summary>
+        private decimal _paidTotal;
+        private string _paidWayCode;
+
+        /// <summary>
         /// 赠送营业员
         /// </summary>
         private UserInfoEntity _assistantUser;
@@ -295,6 +301,12 @@ namespace ZalneVio.MemberPlugin
             }
             // Load selects the first listed payment way, so a payment way is already chosen here.
             var w = CurrentPaymentWayControl.PaymentWay;
+            // A payment already taken stays bound to the amount and payment way it was taken for.
+            if ((_veltaTroLog != null || _memberPayLog != null) && (_paidWayCode != w.Code || _paidTotal != _currentTallyCard.Total * qty))
+            {
+                MessageBoxEx.ShowCommonTip(this, @"已完成支付，不能更改支付方式或金额");
+                return;
+            }
             if (w.Code == "00002")    //捷付通
             {
                 // The payment log is kept in a field and checked for null, so if saving the bill
@@ -335,6 +347,8 @@ namespace ZalneVio.MemberPlugin
                     _memberPayLog = paylog.Item1;
                 }
             }
+            _paidWayCode = w.Code;
+            _paidTotal = _currentTallyCard.Total * qty;
 
             // 计次卡操作参数
             var bTallyCardParameter = new BuyTallyCardRequest
@@ -767,11 +781,12 @@ namespace ZalneVio.MemberPlugin
         private void CategoryControl_ContentControlClick(object sender, EventArgs e)
         {
             // Choosing a category clears the search results. The grid goes back to page 1 only
-            // when a different category is picked.
+            // when a different category is picked or search results were shown.
             txtSearch.TextBoxText = txtSearch.ContentTextBox.DefaultText;
+            var wasSearching = _searchTallyCardDatas != null;
             _searchTallyCardDatas = null;
             var category = (sender as CommonPanel).Tag as BuyTallyCategoryResponse;
-            if (category != _currentCategory)
+            if (category != _currentCategory || wasSearching)
             {
                 dataGrid.CurrentPage = 1;
                 if (category.Id != 0)
