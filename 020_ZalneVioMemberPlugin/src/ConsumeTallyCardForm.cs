@@ -460,6 +460,7 @@ namespace ZalneVio.MemberPlugin
             this.SetCategoryDatas();
             this.txtSearch.TextBoxText = tempSearchText;
             this.txtSearch.ContentTextBox.SelectionStart = tempSearchText.Length;
+            this._currentCategory = null;
             // Matching is a case-sensitive substring test on the code or the name.
             this._searchTallyCardDatas = TallyCardDatas.FindAll(t => t.Code.Contains(tempSearchText) || t.Name.Contains(tempSearchText)) ?? new List<TallyCardsResponse>();
             // A non-null _searchTallyCardDatas makes SetGridDatas show the search results. Paging
@@ -625,7 +626,10 @@ namespace ZalneVio.MemberPlugin
                 // Enter with a card already selected redeems it.
                 if (_currentTallyCard == null)
                 {
-                    DataGrid_CellClick(sender, new DataGridViewCellEventArgs(1, this.dataGrid.CurrentRow.Index));
+                    if (this.dataGrid.CurrentRow != null)
+                    {
+                        DataGrid_CellClick(sender, new DataGridViewCellEventArgs(1, this.dataGrid.CurrentRow.Index));
+                    }
                 }
                 else
                 {
