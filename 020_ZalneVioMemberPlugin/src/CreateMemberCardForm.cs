@@ -178,9 +178,16 @@ namespace ZalneVio.MemberPlugin
             var cMemberDto = new CreateMemberRequest();
             cMemberDto.CardNumber = txtCardNumber.Content.Trim();
             cMemberDto.PersonName = txtMemberName.Content.Trim();
-            // Convert.ToDateTime parses with the current culture. The box starts with today's date
+            // DateTime.TryParse parses with the current culture. The box starts with today's date
             // as yyyy-MM-dd.
-            cMemberDto.Birthday = Convert.ToDateTime(txtBirthday.Content);
+            DateTime birthday;
+            if (!DateTime.TryParse(txtBirthday.Content, out birthday))
+            {
+                MessageBoxEx.ShowCommonTip(this, "请输入正确的会员生日");
+                txtBirthday.TextBox.Focus();
+                return;
+            }
+            cMemberDto.Birthday = birthday;
             cMemberDto.PersonPhone = txtPhone.Content.Trim();
             // Sex items are added as 未知, 男, 女 at indexes 0, 1 and 2, so the request gets 1, 2 or
             // 3. The default index of 1 sends 2.
@@ -188,6 +195,11 @@ namespace ZalneVio.MemberPlugin
             cMemberDto.MemberCardTypeId = MemberCardTypes[cmbType.ComboBox.SelectedIndex].Id;
             // cmbLevel items are added in the same order as _curMemberCardLevels, so the selected
             // index points at the matching level entity.
+            if (cmbLevel.ComboBox.SelectedIndex < 0)
+            {
+                MessageBoxEx.ShowCommonTip(this, "当前会员卡类别无等级信息，请添加等级信息后重试");
+                return;
+            }
             cMemberDto.MemberCardTypeLevelId = _curMemberCardLevels[cmbLevel.ComboBox.SelectedIndex].Id;
             cMemberDto.CardPasswordInput = txtPwd.Content.Trim();
             if (string.IsNullOrEmpty(cMemberDto.CardPasswordInput))

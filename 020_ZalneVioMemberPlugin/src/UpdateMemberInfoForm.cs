@@ -108,12 +108,17 @@ namespace ZalneVio.MemberPlugin
         /// </summary>
         protected override void BtnOk_Click(object sender, EventArgs e)
         {
+            if (!DateTime.TryParse(txtBirthday.Content, out DateTime birthday))
+            {
+                this.txtBirthday.SetFocus("请输入正确的会员生日");
+                return;
+            }
             // The "nothing edited" check runs only when the card number is unchanged. A new card
             // number alone counts as an edit.
             if (!_cardNumberChanged)
             {
                 if (MemberInfo.PersonName.Equals(this.txtMemberName.Content)
-                    && MemberInfo.Birthday.Date == DateTime.Parse(txtBirthday.Content)
+                    && MemberInfo.Birthday.Date == birthday
                     && !_phoneChanged
                     && (MemberInfo.Gender - 1) == this.cmbSex.ComboBox.SelectedIndex
                     && MemberInfo.IdNumber.Equals(this.txtCardId.Content)
@@ -169,7 +174,7 @@ namespace ZalneVio.MemberPlugin
                 MemberUserId = MemberInfo.Id,
                 CardNumber = _cardNumberChanged ? txtCardNumber.Content : MemberInfo.MemberUser.CardNumber,
                 PersonName = txtMemberName.Content,
-                Birthday = DateTime.Parse(txtBirthday.Content),
+                Birthday = birthday,
                 PhoneNumber = _phoneChanged ? txtPhone.Content : MemberInfo.PersonPhone,
                 Gender = cmbSex.ComboBox.SelectedIndex + 1,
                 IdNumber = txtCardId.Content,

@@ -408,6 +408,31 @@ namespace ZalneVio.Tests
             });
         }
 
+        [Fact]
+        public void CreateCard_WithTheBirthdayCleared_IsRefusedWithItsMessage()
+        {
+            _app.Ui.Run(() =>
+            {
+                using (var page = new PageHost())
+                using (var dialogs = new Dialogs())
+                {
+                    dialogs.On("CreateMemberCardForm", f =>
+                    {
+                        Set(f, "txtMemberName", "无生日");
+                        Set(f, "txtPhone", "13911110009");
+                        Set(f, "txtBirthday", "");
+                        Ok(f);
+                        Pump(() => dialogs.Tips.Count > 0);
+                        f.Close();
+                    });
+                    page.Run("CreateCard_Click", null, EventArgs.Empty);
+                    Assert.Empty(dialogs.Errors);
+                    Assert.Contains("请输入正确的会员生日", dialogs.Tips);
+                    Assert.Equal(0, IocService.NetworkRequestAsync<IMemberAPI, MemberPersonEntitys>(NetworkRequestEnum.GetMemberList, "无生日", 0, 10).Result.TotalCount);
+                }
+            });
+        }
+
         [Theory]
         [InlineData("000000", "888888", "888888", "原密码错误")]
         [InlineData("123456", "888888", "999999", "确认密码不一致")]
