@@ -233,7 +233,7 @@ namespace ZalneVio.MemberPlugin
             {
                 datas = Services.IocService.NetworkRequestAsync<InterfaceCore.NetworkService.IGiftCardAPI, List<GetGiftCardBatchDetailWhenGiveDto>>(InterfaceCore.NetworkService.NetworkRequestEnum.GetGiftCardBatchDetailWhenGive, input).Result;
             });
-            if (datas.Count <= 0)
+            if (datas == null || datas.Count <= 0)
             {
                 // The grid is cleared so rows from the previously searched scheme do not stay
                 // visible.
