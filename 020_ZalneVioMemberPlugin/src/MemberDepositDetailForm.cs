@@ -113,7 +113,10 @@ namespace ZalneVio.MemberPlugin
                 payDetailResponse = IocService.NetworkRequestAsync<
                 IMemberAPI,
                 MemberDepositDetailsItems>(NetworkRequestEnum.GetMemberClientDepositDetails, payDetailParameter).Result;
-                dataGrid.DataCountTotal = payDetailResponse.TotalCount;
+                if (payDetailResponse != null)
+                {
+                    dataGrid.DataCountTotal = payDetailResponse.TotalCount;
+                }
             });
 
             if (payDetailResponse == null)

@@ -108,7 +108,10 @@ namespace ZalneVio.MemberPlugin
                     .NetworkRequestAsync<IMemberAPI, MemberPayDetailResponse>(
                         NetworkRequestEnum.GetMemberPayDetail, payDetailParameter).Result;
 
-                dataGrid.DataCountTotal = payDetailResponse.TotalCount;
+                if (payDetailResponse != null)
+                {
+                    dataGrid.DataCountTotal = payDetailResponse.TotalCount;
+                }
             });
 
             if (payDetailResponse == null)
