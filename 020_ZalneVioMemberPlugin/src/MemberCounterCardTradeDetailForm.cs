@@ -95,7 +95,10 @@ namespace ZalneVio.MemberPlugin
             {
                 payDetailResponse = IocService.NetworkRequestAsync<IReportAPI, CounterCardTradeDetailList>(NetworkRequestEnum.GetCounterCardTradeDetail, payDetailParameter).Result;
 
-                this.dataGrid.DataCountTotal = payDetailResponse.TotalCount;
+                if (payDetailResponse != null)
+                {
+                    this.dataGrid.DataCountTotal = payDetailResponse.TotalCount;
+                }
 
             }, null);
             // If no response was assigned, return with both grids already cleared, so no stale

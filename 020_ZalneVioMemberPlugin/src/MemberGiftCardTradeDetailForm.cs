@@ -89,7 +89,10 @@ namespace ZalneVio.MemberPlugin
                 //获取数据
                 payDetailResponse = IocService.NetworkRequestAsync<IReportAPI, GiftCardBatchDetailTradeRecordList>(NetworkRequestEnum.GetGiftCardTradeDetail, payDetailParameter).Result;
 
-                this.dataGrid.DataCountTotal = payDetailResponse.TotalCount;
+                if (payDetailResponse != null)
+                {
+                    this.dataGrid.DataCountTotal = payDetailResponse.TotalCount;
+                }
             }, null);
 
             // Both grids are already cleared, so a null response leaves the table and the total
