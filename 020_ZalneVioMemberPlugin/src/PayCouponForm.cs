@@ -48,6 +48,15 @@ namespace ZalneVio.MemberPlugin
         private BillMemberCardPayLogEntity _memberPayLog;
 
         /// <summary>
+        /// Total, payment way and plan of the payment kept in the pay logs.
+        /// </summary>
+        private decimal _paidTotal;
+
+        private PaymentWayEntity _paidPaymentWay;
+
+        private PayCouponMasterResponse _paidTallyCard;
+
+        /// <summary>
         /// 营业员
         /// </summary>
         private UserInfoEntity _assistantUser;
@@ -302,6 +311,13 @@ namespace ZalneVio.MemberPlugin
             // Online payment runs only while no pay log exists. If order creation later fails, the
             // form stays open and keeps the log, so a retry reuses that payment instead of
             // charging again.
+            if ((_veltaTroLog != null || _memberPayLog != null)
+                && (_paidTotal != total || _paidPaymentWay != paymentWay || _paidTallyCard.Id != _currentTallyCard.Id))
+            {
+                MessageBoxEx.ShowCommonTip(this, "已支付的方案、数量或支付方式与当前不一致，请按原方案、数量和支付方式重新提交");
+                return;
+            }
+
             if (paymentWay.Code == "00002" && _veltaTroLog == null)
             {
                 _veltaTroLog = NetworkPay(paymentWay, total, false, "YH");
@@ -310,6 +326,9 @@ namespace ZalneVio.MemberPlugin
                 {
                     return;
                 }
+                _paidTotal = total;
+                _paidPaymentWay = paymentWay;
+                _paidTallyCard = _currentTallyCard;
             }
             // Same rule for member balance: a log kept from a failed attempt is reused, and the
             // balance is not checked or charged a second time.
@@ -337,6 +356,9 @@ namespace ZalneVio.MemberPlugin
                     return;
                 }
                 _memberPayLog = payLog.Item1;
+                _paidTotal = total;
+                _paidPaymentWay = paymentWay;
+                _paidTallyCard = _currentTallyCard;
             }
 
             detail.PaymentWayId = paymentWay.Id;
