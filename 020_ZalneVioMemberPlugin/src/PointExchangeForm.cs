@@ -231,8 +231,9 @@ namespace ZalneVio.MemberPlugin
                 return;
             }
 
-            // Rebuilt from _pointsResult on every OK, so repeated attempts do not add to the
-            // previous request list.
+            // Rebuilt from _pointsResult on every OK until the batch is submitted, so repeated
+            // attempts do not add to the previous request list.
+            var submittedPointDetail = _payPointDetail;
             _payPointDetail = new List<MemberPointsPayRequest>();
 
             //将记录到的信息转成账单存储
@@ -300,6 +301,10 @@ namespace ZalneVio.MemberPlugin
                 }
             }
 
+            // Once the batch was submitted, its requests are kept so the query finds their batch ids.
+            if (!_isExecuteBatchMemberPointPay)
+                _payPointDetail = submittedPointDetail;
+
             //记录基础账单信息
             _bill = GetBillMaster(saleProducts, _payPointDetail);
             if (_totalPoint != 0 || _totalAmount != 0)
@@ -341,7 +346,8 @@ namespace ZalneVio.MemberPlugin
                 //会员卡支付
                 else if (selectPayMent.Code == "00003")
                 {
-                    MenberPayMoney(_totalAmount);
+                    if (MemberPayLog == null && MemberCreditPayLog.MemberCreditPayId <= 0)
+                        MenberPayMoney(_totalAmount);
                     // MenberPayMoney returns without setting any log when it is refused or
                     // cancelled. MemberCreditPayLog starts as an empty entity whose id stays 0
                     // until a credit payment succeeds.
@@ -448,9 +454,9 @@ namespace ZalneVio.MemberPlugin
         /// <param name="e"></param>
         private void BtnSelectPay_Click(object sender, EventArgs e)
         {
-            // Nothing can be queried until a card payment was requested or point requests were
-            // built.
-            if (_payInfo == null && _payPointDetail.Count <= 0)
+            // Nothing can be queried until a card payment was requested or the point batch was
+            // submitted.
+            if (_payInfo == null && _isExecuteBatchMemberPointPay)
             {
                 MessageBoxEx.ShowCommonTip(this, "请先支付在查询");
                 return;
@@ -482,8 +488,10 @@ namespace ZalneVio.MemberPlugin
                     paySeekInfo = output.MemberCreditAndCardPay;
                 SetMemberPayInfo(1, paySeekInfo);
             }
-            // After any recovery, the exchange is retried. The batch flag decides whether it
-            // submits or queries.
+            // After any recovery, the exchange is retried only once the batch was submitted, so
+            // it queries; otherwise OK completes the exchange.
+            if (_isExecuteBatchMemberPointPay)
+                return;
             PointExchangePay();
         }
 
@@ -888,10 +896,10 @@ namespace ZalneVio.MemberPlugin
                 // by type, member and PayBatchId.
                 _payInfo = new MemberPayRequest() { MemberUserId = memberUser.Id, Amount = payMoney,IsReturnMemberInfo = pointResultConfigs.IsSelected };
 
-                // The credit route is chosen by comparing LeftMoney alone with the amount. The
-                // credit response later splits the payment into card and credit parts in
-                // SetMemberPayInfo.
-                if (CommonBasicData.IsEnterpriseVer && memberUser.LeftCredit > 0 && memberUser.LeftMoney < payMoney)
+                // The credit route is chosen from the stored and given money that the confirmation
+                // checks. The credit response later splits the payment into card and credit parts
+                // in SetMemberPayInfo.
+                if (CommonBasicData.IsEnterpriseVer && memberUser.LeftCredit > 0 && memberUser.LeftMoney + memberUser.LeftGivenMoney < payMoney)
                 {
                     _payInfo.PayType = 1;
                     result = IocService.NetworkRequestAsync<IMemberAPI, MemberCreditPayResponse>(NetworkRequestEnum.MemberCreditAndCardPay, _payInfo).Result;
@@ -1002,9 +1010,21 @@ namespace ZalneVio.MemberPlugin
                     // Each response is matched to its bill pay detail by ProjectMasterId. This
                     // relies on BtnOk_Click merging products into one request per project, so
                     // every project id appears once in both lists.
+                    if (posPointPays == null)
+                    {
+                        return LoadingMessageBoxEx<bool>(new TipContentEntity<bool>()
+                        {
+                            MessageBoxType = MessageTypeEnum.ShowError,
+                            MessageTitle = "积分兑换支付结果为空",
+                            OtherMessage = _bill.TryToJson(),
+                            Result = false
+                        });
+                    }
                     foreach (var item in posPointPays)
                     {
                         var pointInfo = _bill.ClientBillPayDetailList.Find(f => f.CustomerCarePayLog != null && f.CustomerCarePayLog.ProjectMasterId == item.ProjectMasterId);
+                        if (pointInfo == null)
+                            continue;
                         pointInfo.CustomerCarePayLog.MemberPayId = item.MemberPayId;
                     }
                 }

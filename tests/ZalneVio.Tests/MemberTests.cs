@@ -547,6 +547,35 @@ namespace ZalneVio.Tests
         }
 
         [Fact]
+        public void PointsExchange_PayQueryAfterARefusedCardPayment_TakesNoPoints()
+        {
+            _app.Ui.Run(() =>
+            {
+                var phone = _app.NewMember("尤一");
+                _app.AddPoints(phone, 100);
+                using (var page = new PageHost())
+                using (var dialogs = new Dialogs())
+                {
+                    page.Search(phone);
+                    dialogs.On("PointExchangeForm", f =>
+                    {
+                        // One 全麦面包 for 50 points and 2.00, to be paid by the member card, which holds
+                        // nothing: the card payment is refused, then the pay query (F9) is pressed.
+                        ClickCell(f, r => (r.Tag as MemberIntegralConvertProductResponse)?.ProductCode == "200001", 7);
+                        var ways = Combo(f, "cmbPaymentWay");
+                        ways.SelectedIndex = ways.Items.IndexOf("会员卡");
+                        Ok(f);
+                        Run(f, "BtnSelectPay_Click", null, EventArgs.Empty);
+                        f.Close();
+                    });
+                    page.Operation("PointExchange");
+                    Assert.Contains(dialogs.Messages, m => m.Contains("会员卡余额不足"));
+                    Assert.Equal(100m, _app.Member(phone).MemberUser.LeftPoint);
+                }
+            });
+        }
+
+        [Fact]
         public void AccountUpdate_TakingMoreThanTheBalance_IsRefusedWithItsMessage()
         {
             _app.Ui.Run(() =>
