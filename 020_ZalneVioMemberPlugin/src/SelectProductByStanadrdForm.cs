@@ -122,7 +122,7 @@ namespace ZalneVio.MemberPlugin
         {
             if (dataGrid.CurrentRow.Tag != null)
             {
-                SelectProduct = null;
+                SelectProduct = dataGrid.CurrentRow.Tag as ProductDetailEntity;
                 DataGrid_CellClick(sender, new DataGridViewCellEventArgs(0, this.dataGrid.CurrentRow.Index));
             }
         }
