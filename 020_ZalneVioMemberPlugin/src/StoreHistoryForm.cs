@@ -105,7 +105,10 @@ namespace ZalneVio.MemberPlugin
             {
                 //会员积分储值记录
                 payDetailResponse = IocService.NetworkRequestAsync<IMemberAPI, MemberStoredHistoryDetailResponse>(NetworkRequestEnum.GetMemberDepositHistory, payDetailParameter).Result;
-                this.dataGrid.DataCountTotal = payDetailResponse.TotalCount;
+                if (payDetailResponse != null)
+                {
+                    this.dataGrid.DataCountTotal = payDetailResponse.TotalCount;
+                }
             });
             // With no response the grid stays empty, since its rows were already cleared.
             if (payDetailResponse == null) return;
