@@ -106,6 +106,9 @@ namespace ZalneVio.MemberPlugin
             txtCardId.TextBox.GotFocus += Control_GotFocus;
             txtAddress.TextBox.GotFocus += Control_GotFocus;
             txtRemark.TextBox.GotFocus += Control_GotFocus;
+            txtCustom1.TextBox.GotFocus += Control_GotFocus;
+            txtCustom2.TextBox.GotFocus += Control_GotFocus;
+            txtCustom3.TextBox.GotFocus += Control_GotFocus;
             keyboard.BeforeInputClick += Keyboard_BeforeInputClick;
             // Enter on the on-screen keyboard submits the form like the OK button.
             keyboard.EnterClick += (sender, e) => { BtnOk_Click(sender, e); };

@@ -89,6 +89,9 @@ namespace ZalneVio.MemberPlugin
             this.txtCardId.TextBox.GotFocus += Control_GotFocus;
             this.txtAddress.TextBox.GotFocus += Control_GotFocus;
             this.txtRemark.TextBox.GotFocus += Control_GotFocus;
+            this.txtCustom1.TextBox.GotFocus += Control_GotFocus;
+            this.txtCustom2.TextBox.GotFocus += Control_GotFocus;
+            this.txtCustom3.TextBox.GotFocus += Control_GotFocus;
             this.txtPhone.TextBox.KeyPress += TextBox_KeyPress;
             this.keyboard.BeforeInputClick += Keyboard_BeforeInputClick;
             // Enter on the on-screen keyboard runs the same save as the OK button.
