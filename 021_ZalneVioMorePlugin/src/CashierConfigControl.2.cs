@@ -557,9 +557,10 @@ namespace ZalneVio.MorePlugin
             // configs in one step.
             if (!IocService.DBOperaion<ILocalSystemDataBLL, bool>(DatabaseOperationEnum.InsertLocationConfigList, CommonLocationConfigs.LocationConfigs))
             {
-                // A failed write is only logged. The method still returns true, so the caller
-                // treats the save as successful.
+                // A failed write is logged and the method returns false, so the caller does not
+                // treat the save as successful.
                 LogLibrary.ErrorLoggerWrite("保存本地配置数据失败", "CashierConfigControl中，保存本地配置文件失败");
+                return false;
             }
 
             return true;

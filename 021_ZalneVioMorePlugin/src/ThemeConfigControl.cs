@@ -277,11 +277,12 @@ namespace ZalneVio.MorePlugin
                 }
             }
 
-            // All location configs are persisted here in one call. A failure is only logged, and
-            // the method still returns true.
+            // All location configs are persisted here in one call. A failure is logged, and the
+            // method returns false.
             if (!IocService.DBOperaion<ILocalSystemDataBLL, bool>(DatabaseOperationEnum.InsertLocationConfigList, CommonLocationConfigs.LocationConfigs))
             {
                 LogLibrary.ErrorLoggerWrite("保存本地配置数据失败", "CashierConfigControl中，保存本地配置文件失败");
+                return false;
             }
 
             return true;
