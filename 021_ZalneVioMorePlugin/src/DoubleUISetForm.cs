@@ -154,9 +154,9 @@ namespace ZalneVio.MorePlugin
                     // The target name is the file name only. The add handler rejects names already
                     // in the grid, which keeps targets distinct within one save.
                     string img_path = Path.Combine(GlobalField.MediasPath, img.ImageName);
-                    // An existing file is kept and not overwritten, so an image saved earlier,
-                    // whose path already points here, is reused.
-                    if (!File.Exists(img_path))
+                    // An image saved earlier, whose path already points here, is reused; any other
+                    // source is copied over the target.
+                    if (!string.Equals(Path.GetFullPath(img.ImagePath), Path.GetFullPath(img_path), StringComparison.OrdinalIgnoreCase))
                     {
                         File.Copy(img.ImagePath, img_path, true);
                     }
@@ -360,7 +360,7 @@ namespace ZalneVio.MorePlugin
         private void BtnUp_Click(object sender, EventArgs e)
         {
 
-            // The two rows swap their Tag entities, thumbnails and names. Column 1 stays as it is
+            // The two rows swap their Tag entities, thumbnails, names and types. Column 1 stays as it is
             // because the positions do not change.
             if (dataGrid.RowCount > 1 && dataGrid.CurrentRow.Index > 0)
             {
@@ -375,11 +375,13 @@ namespace ZalneVio.MorePlugin
                 GraphicsPath path = new Rectangle(Point.Empty, new Size(40, 40)).RoundPath(Padding.Empty, 14, RoundPathStyleEnum.TopLeft | RoundPathStyleEnum.TopRight | RoundPathStyleEnum.BottomLeft | RoundPathStyleEnum.BottomRight);
                 dataGrid[2, currIndex].Value = upImg.ImagePath.GetImage().CutImageEllipse(new Size(40, 40), path);
                 dataGrid[3, currIndex].Value = upImg.ImageName;
+                dataGrid[4, currIndex].Value = upImg.Type;
 
                 dataGrid.Rows[currIndex - 1].Tag = currImage;
                 dataGrid[2, currIndex - 1].Value = currImage.ImagePath.GetImage().CutImageEllipse(new Size(40, 40), path);
                 dataGrid[3, currIndex - 1].Value = currImage.ImageName;
-                dataGrid.Rows[currIndex - 1].Cells[0].Selected = true;
+                dataGrid[4, currIndex - 1].Value = currImage.Type;
+                dataGrid.CurrentCell = dataGrid.Rows[currIndex - 1].Cells[0];
             }
             else
             {
@@ -405,11 +407,13 @@ namespace ZalneVio.MorePlugin
                 GraphicsPath path = new Rectangle(Point.Empty, new Size(40, 40)).RoundPath(Padding.Empty, 14, RoundPathStyleEnum.TopLeft | RoundPathStyleEnum.TopRight | RoundPathStyleEnum.BottomLeft | RoundPathStyleEnum.BottomRight);
                 dataGrid[2, currIndex + 1].Value = currImage.ImagePath.GetImage().CutImageEllipse(new Size(40, 40), path);
                 dataGrid[3, currIndex + 1].Value = currImage.ImageName;
+                dataGrid[4, currIndex + 1].Value = currImage.Type;
 
                 dataGrid.Rows[currIndex].Tag = downImg;
                 dataGrid[2, currIndex].Value = downImg.ImagePath.GetImage().CutImageEllipse(new Size(40, 40), path);
                 dataGrid[3, currIndex].Value = downImg.ImageName;
-                dataGrid.Rows[currIndex + 1].Cells[0].Selected = true;
+                dataGrid[4, currIndex].Value = downImg.Type;
+                dataGrid.CurrentCell = dataGrid.Rows[currIndex + 1].Cells[0];
             }
             else
             {
