@@ -75,7 +75,7 @@ namespace ZalneVio.MorePlugin.Forms
             string oContent = LogData.OtherContent;
             // Authentication requests carry a password in OtherContent, so it is blanked and the
             // request re-serialized before display.
-            if (LogData.Content.Contains("Authenticate"))
+            if (LogData.Content != null && LogData.Content.Contains("Authenticate"))
             {
                 try
                 {
@@ -90,7 +90,7 @@ namespace ZalneVio.MorePlugin.Forms
                     oContent = null;
                 }
             }
-            else if (LogData.Content.Contains("?"))
+            else if (LogData.Content != null && LogData.Content.Contains("?"))
             {
                 // Content with a query is split at '?', replacing OtherContent with the query,
                 // e.g. "a/b?x=1" shows "a/b" and "x=1".
