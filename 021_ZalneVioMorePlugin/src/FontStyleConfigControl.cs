@@ -98,7 +98,7 @@ namespace ZalneVio.MorePlugin
                     CommonLocationConfigs.LocationConfigs.Remove(locationConfigEntity);
                 }
 
-                CommonLocationConfigs.LocationConfigs.Add(temp);
+                CommonLocationConfigs.LocationConfigs.Add(temp.DeepCopy());
             }
 
             bool result = IocService.DBOperaion<ILocalSystemDataBLL, bool>(DatabaseOperationEnum.InsertLocationConfigList, CommonLocationConfigs.LocationConfigs);
@@ -107,7 +107,7 @@ namespace ZalneVio.MorePlugin
                 LogLibrary.ErrorLoggerWrite("保存本地配置数据失败", "FontStyleConfigControl中，保存本地配置文件失败");
             }
 
-            return true;
+            return result;
         }
         #endregion
 

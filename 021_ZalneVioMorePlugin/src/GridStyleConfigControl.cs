@@ -68,7 +68,7 @@ namespace ZalneVio.MorePlugin
 
             foreach (LocationConfigEntity temp in this._changedConfigDatas)
             {
-                // The old entry with the same Key is removed and the queued copy is appended. Rows
+                // The old entry with the same Key is removed and a copy of the queued entry is appended. Rows
                 // are ordered by Sort, not list position.
                 LocationConfigEntity locationConfigEntity = CommonLocationConfigs.LocationConfigs.Find(f => f.Key.Equals(temp.Key));
                 if (locationConfigEntity != null)
@@ -76,7 +76,7 @@ namespace ZalneVio.MorePlugin
                     CommonLocationConfigs.LocationConfigs.Remove(locationConfigEntity);
                 }
 
-                CommonLocationConfigs.LocationConfigs.Add(temp);
+                CommonLocationConfigs.LocationConfigs.Add(temp.DeepCopy());
             }
 
             // The whole LocationConfigs list is written, not only the changed entries.
@@ -87,7 +87,7 @@ namespace ZalneVio.MorePlugin
                 LogLibrary.ErrorLoggerWrite("保存本地配置数据失败", "GridStyleConfigControl中，保存本地配置文件失败");
             }
 
-            return true;
+            return result;
         }
         #endregion
 
