@@ -98,8 +98,14 @@ namespace ZalneVio.MorePlugin
                 }
             }
             // AIDrive is taken as Obnorio5AIDirve with "as", so it is null if the active drive is
-            // another type or was never set, and reading Host would then throw.
+            // another type or was never set, and the form then closes before Host is read.
             Obnorio5AIDirve obnorio5 = WeighPluginAIDrive.AIDrive as Obnorio5AIDirve;
+            if (obnorio5 == null)
+            {
+                MessageBoxEx.ShowMessage("启动AI识别插件失败", "");
+                DialogResultCancelClose();
+                return;
+            }
             //访问设置URL
             Process.Start("explorer", obnorio5.Host);
             DialogResultOKClose();
