@@ -196,7 +196,7 @@ namespace ZalneVio.MorePlugin
                     this.cbbDeviceName.ComboBox.Items.Add(cameraInfo.Name);
                     // Picks the service's selected camera; if no Id matches, the first camera
                     // stays selected.
-                    if (cameraInfo.Id == _cameraList.SelectedCamera.Id)
+                    if (cameraInfo.Id == _cameraList.SelectedCamera?.Id)
                     {
                         selectedIndex = i;
                     }
@@ -543,14 +543,19 @@ namespace ZalneVio.MorePlugin
 
                         if (result?.Status?.Code == ReplyCodeType.Success)
                         {
-                            var tp = result.ImgData.ToByteArray().BytesToImage();
-                            // The frame is resized to the panel before assignment. Only the
-                            // repaint is marshalled to the UI thread.
-                            this.panelImg.Icon = tp.ResizeImage(this.panelImg.Size);
-                            this.panelImg.Invoke(new Action(() =>
+                            using (var tp = result.ImgData.ToByteArray().BytesToImage())
                             {
-                                this.panelImg.Invalidate();
-                            }));
+                                // The frame is resized to the panel before assignment. The
+                                // assignment and repaint are marshalled to the UI thread.
+                                var newIcon = tp.ResizeImage(this.panelImg.Size);
+                                this.panelImg.Invoke(new Action(() =>
+                                {
+                                    var oldIcon = this.panelImg.Icon;
+                                    this.panelImg.Icon = newIcon;
+                                    oldIcon?.Dispose();
+                                    this.panelImg.Invalidate();
+                                }));
+                            }
                         }
                     }
                     catch
