@@ -174,7 +174,7 @@ namespace ZalneVio.MorePlugin
                     {
                         page = 1;
                         // Pages are requested until one returns fewer than 50 rows. A page whose
-                        // query throws is logged, and the next page is still requested.
+                        // query throws is logged, and no further pages are requested.
                         for (; ; )
                         {
                             try
@@ -236,6 +236,7 @@ namespace ZalneVio.MorePlugin
                             catch (Exception ex)
                             {
                                 LogLibrary.ErrorLoggerWrite($"查询博西尼接口第{page}页数据时出现错误", ex);
+                                break;
                             }
                             page++;
                         }
@@ -427,7 +428,10 @@ namespace ZalneVio.MorePlugin
                         var requeset = new FaceRecogCreateInput();
                         requeset.FaceRecogType = recogType;
                         requeset.BusinessData = keys[i];
-                        requeset.FaceImageBase64 = ((System.Drawing.Bitmap)System.Drawing.Image.FromFile(item.FullName)).BitemapToBase64();
+                        using (var faceImage = (System.Drawing.Bitmap)System.Drawing.Image.FromFile(item.FullName))
+                        {
+                            requeset.FaceImageBase64 = faceImage.BitemapToBase64();
+                        }
 
                         // Timing starts after the image is encoded, so the estimate covers only
                         // the request. The finally block records a duration for failed uploads

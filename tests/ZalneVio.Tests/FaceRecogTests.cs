@@ -199,6 +199,58 @@ namespace ZalneVio.Tests
             }));
         }
 
+        [Fact]
+        public void RecogDataImport_PlatformUnreachable_EndsTheListingAndFindsNothingToImport()
+        {
+            using (var dir = new DeviceTests.TempDir())
+            using (new DeviceTests.ConfigFile("IOSerialDeviceConfig.xml"))
+            {
+                var old = CommonBasicData.IOSerialDEviceConfig;
+                try
+                {
+                    Run(() =>
+                    {
+                        // The 博西尼 device set up against an address where no platform answers.
+                        IOSerialDeviceManager.ExitIOSerialPortDevice();
+                        CommonBasicData.IOSerialDEviceConfig = new IOSerialDeviceEntity { DeviceName = "ZENTARIA_Device", MainUrl = "http://127.0.0.1:1", PriveKey = "KEY", FaceRecogType = FaceRecogEnum.Ali };
+                        Assert.True(IOSerialDeviceConfig.SaveIODeviceConfig(CommonBasicData.IOSerialDEviceConfig));
+                        var images = Directory.CreateDirectory(dir.File("images")).FullName;
+                        DrawFace(Path.Combine(images, "P001.png"), 0);
+                        using (var host = new Form { Size = new Size(1024, 768) })
+                        using (var dialogs = new Dialogs())
+                        {
+                            var page = (MorePageUI)OpenMorePage(host);
+                            string message = null;
+                            var folderDialog = typeof(CommonDialog).GetNestedType("DialogForm", BindingFlags.NonPublic);
+                            dialogs.On<RecogDataImportForm>(f =>
+                            {
+                                dialogs.On(folderDialog, d =>
+                                {
+                                    ((FolderBrowserDialog)folderDialog.GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(d)).SelectedPath = images;
+                                    d.DialogResult = DialogResult.OK;
+                                });
+                                // The personnel list cannot be read: the listing ends, and the import finds nothing.
+                                Dialogs.Call(f, "BtnSelectImageDatas_Click", null, EventArgs.Empty);
+                                MessageBoxEx box = null;
+                                Assert.True(Pump(() => (box = Application.OpenForms.OfType<MessageBoxEx>().FirstOrDefault(b => b.InvokeRequired && b.Visible)) != null, 30000), "import finished");
+                                message = (string)box.Invoke(new Func<string>(() => box.Controls.Find("lblMsg", true).Single().Text));
+                                box.BeginInvoke(new Action(() => box.DialogResult = DialogResult.OK));
+                                f.DialogResult = DialogResult.Cancel;
+                            });
+                            page.ExecuteOrdinaryMethod(nameof(ModelTypeEnum.RecogDataImport));
+                            Assert.Empty(dialogs.Errors);
+                            Assert.Equal("没有可导入数据", message);
+                        }
+                    });
+                }
+                finally
+                {
+                    IOSerialDeviceManager.ExitIOSerialPortDevice();
+                    CommonBasicData.IOSerialDEviceConfig = old;
+                }
+            }
+        }
+
         #region helpers
 
         private void Run(Action job)
