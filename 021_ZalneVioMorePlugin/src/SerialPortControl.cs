@@ -58,6 +58,10 @@ namespace ZalneVio.MorePlugin
                     }
                 }
             }
+            //重新设置当前配置
+            SetDeviceConfigData(this.IODeviceData);
+            // Stored settings override any baud rate preselected for the device type.
+            if (this.IODeviceData?.PointNumber != null) return;
             if (typeName.Equals("龙城通人脸识别消费机"))
             {
                 // 设置波特率为115200
@@ -68,8 +72,6 @@ namespace ZalneVio.MorePlugin
                 // 默认9600为串口波特率
                 SetRateSelectIndex(9600);
             }
-            //重新设置当前配置
-            SetDeviceConfigData(this.IODeviceData);
         }
         /// <summary>
         /// 设置设备型号配置信息
