@@ -255,7 +255,7 @@ namespace ZalneVio.MorePlugin
                 foreach (KeyboardShortcutEntity item in datas)
                 {
                     // 过滤收银上的快捷方式，通用快捷方式不过滤
-                    if (item.MethodLocation.Equals("CalmebexCashPage.CalmebexCashPageContentUI.KeyboardEnter") || string.IsNullOrWhiteSpace(item.MethodLocation))
+                    if (string.IsNullOrWhiteSpace(item.MethodLocation) || item.MethodLocation.Equals("CalmebexCashPage.CalmebexCashPageContentUI.KeyboardEnter"))
                     {
                         continue;
                     }
@@ -690,10 +690,11 @@ namespace ZalneVio.MorePlugin
                 this._changedScrollValueAction = new Action(() =>
                 {
                     _ = this.cirContent.VerticalScroll.Value;
-                    int actualY = this._currentDataGridView.CurrentRow.Index * 30 + 85;
+                    int rowBottom = this._currentDataGridView.ColumnHeadersHeight + (this._currentDataGridView.CurrentRow.Index + 1) * 30;
+                    int actualY = this.cirContent.PointToClient(this._currentDataGridView.PointToScreen(new Point(0, rowBottom))).Y;
                     if (actualY > this.cirContent.Height)
                     {
-                        this.cirContent.VerticalScroll.Value += (actualY - this.cirContent.Height);
+                        this.cirContent.VerticalScroll.Value = Math.Min(this.cirContent.VerticalScroll.Maximum, this.cirContent.VerticalScroll.Value + (actualY - this.cirContent.Height));
                     }
                 });
             }
