@@ -128,8 +128,15 @@ namespace ZalneVio.MorePlugin
                         if (result?.Status?.Code == ReplyCodeType.Success && !_formClosed)
                         {
                             var img = result.ImgData.ToByteArray().BytesToImage();
-                            panelImg.Icon = img.ResizeImage(panelImg.Size);
-                            panelImg.Invoke(new Action(() => panelImg.Invalidate()));
+                            var resized = img.ResizeImage(panelImg.Size);
+                            img?.Dispose();
+                            panelImg.Invoke(new Action(() =>
+                            {
+                                var oldImg = panelImg.Icon;
+                                panelImg.Icon = resized;
+                                oldImg?.Dispose();
+                                panelImg.Invalidate();
+                            }));
                         }
                     }
                     catch

@@ -61,9 +61,18 @@ namespace ZalneVio.MorePlugin
                         if (ret?.status==0)
                         {
                             Bitmap bitmap = ret.img.Base64ToBitemap();
-                            panelImg.Icon = bitmap.ResizeImage(panelImg.Size);
-                            // Invalidate is marshalled to the UI thread through Invoke.
-                            panelImg.Invoke(new Action(() => panelImg.Invalidate()));
+                            var resized = bitmap.ResizeImage(panelImg.Size);
+                            if (!ReferenceEquals(resized, bitmap))
+                                bitmap.Dispose();
+                            // The image swap and Invalidate are marshalled to the UI thread through Invoke.
+                            panelImg.Invoke(new Action(() =>
+                            {
+                                var oldImg = panelImg.Icon;
+                                panelImg.Icon = resized;
+                                if (oldImg != null && !ReferenceEquals(oldImg, resized))
+                                    oldImg.Dispose();
+                                panelImg.Invalidate();
+                            }));
                         }
                     }
                     catch
