@@ -230,12 +230,16 @@ namespace ZalneVio.MorePlugin
                             if (shifangGetImageResponseEntity?.status == 0)
                             {
                                 System.Drawing.Bitmap img = shifangGetImageResponseEntity.img.Base64ToBitemap();
-                                panelImg.Icon = img.ResizeImage(panelImg.Size);
-                                // This loop is not on the UI thread, so the repaint is marshalled
-                                // with Invoke.
+                                var resized = img.ResizeImage(panelImg.Size);
+                                img.Dispose();
+                                // This loop is not on the UI thread, so the image swap and repaint
+                                // are marshalled with Invoke.
                                 panelImg.Invoke(new Action(delegate
                                 {
+                                    var old = panelImg.Icon;
+                                    panelImg.Icon = resized;
                                     panelImg.Invalidate();
+                                    old?.Dispose();
                                 }));
                             }
                         }
