@@ -186,7 +186,7 @@ namespace ZalneVio.MorePlugin
                     var currentValue = item.GetValue(CommonBasicData.AppConfig);
 
                     // Values count as changed only when their text forms differ.
-                    if (nowValue.ToString() != currentValue.ToString())
+                    if (nowValue?.ToString() != currentValue?.ToString())
 
                     {
 
