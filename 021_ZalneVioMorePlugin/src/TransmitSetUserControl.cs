@@ -879,8 +879,9 @@ namespace ZalneVio.MorePlugin
                 }
                 string productCode = SetTransmitProductCode(s);
                 // This is stricter than transmit: the balance code must be exactly five characters
-                // even when a PLU already exists. A null code also counts as an error.
-                if (productCode?.Length != 5)
+                // (six for D6) even when a PLU already exists. A null code also counts as an error.
+                int codeLength = CommonBasicData.ServerConfig.TransmitIdentification == (int)ScaleIdTypeEnum.D6 ? 6 : 5;
+                if (productCode?.Length != codeLength)
                 {
                     result.Add(s);
                     continue;
@@ -1047,6 +1048,8 @@ namespace ZalneVio.MorePlugin
                     catch (Exception ex)
                     {
                         LogLibrary.ErrorLoggerWrite(string.Format("传输{0}时出现异常", dicConfig.Key), ex);
+                        errMsg1 += ex.GetInnerException().Message + Environment.NewLine;
+                        errorFinish = true;
                     }
                 }
                 if (transmitSuccess)
@@ -1277,7 +1280,7 @@ namespace ZalneVio.MorePlugin
             string balanceCode = s.BalanceCode;
             if (string.IsNullOrWhiteSpace(balanceCode))
             {
-                if (IsAutoBalanceCode)
+                if (IsAutoBalanceCode && _currentStandards.Contains(s))
                 {
                     int bLength = 5;
                     if (CommonBasicData.ServerConfig.TransmitIdentification == (int)ScaleIdTypeEnum.D6)

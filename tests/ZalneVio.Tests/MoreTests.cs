@@ -101,6 +101,36 @@ namespace ZalneVio.Tests
         }
 
         [Fact]
+        public void TransmitSet_SavedWithAutoBalanceCodes_KeepsTheCodeOfAProductTheListLeftOut()
+        {
+            Run(() =>
+            {
+                using (var host = new Form { Size = new Size(1024, 768) })
+                using (var dialogs = new Dialogs())
+                {
+                    var page = (MorePageUI)OpenMorePage(host);
+                    page.ExecuteOrdinaryMethod(nameof(ModelTypeEnum.TransmitSet));
+                    var transmit = Assert.IsType<TransmitSetUserControl>(page._currentBusinessControl);
+                    var grid = (DataGridView)transmit.Controls.Find("dataGrid", true).Single();
+                    Assert.True(Pump(() => grid.RowCount > 0), "transmit products listed");
+                    // 过滤异常数据 leaves out the apple, whose bar code is no 5-digit scale code; then
+                    // 自动生成称内码 numbers the list, and F5 saves every weighed product (questions answered yes).
+                    var settings = (Form)typeof(TransmitSetUserControl).GetField("_transmitSettingForm", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(transmit);
+                    ((MultiCheckButton)settings.Controls.Find("chkFilteredData", true).Single()).IsChecked = true;
+                    Assert.Equal(0, grid.RowCount);
+                    ((MultiCheckButton)settings.Controls.Find("chkAutoBalanceCode", true).Single()).IsChecked = true;
+                    Assert.True(page.KeysValueHandled(new KeyEventArgs(Keys.F5)));
+                    Assert.Empty(dialogs.Errors);
+                    page._currentBusinessControl?.ExitBusiness();
+                }
+                // The apple keeps its own code (its bar code), not a list position of 0.
+                var product = IocService.DBOperaion<ITransmitBLL, System.Collections.Generic.List<TransmitShowEntity>>(DatabaseOperationEnum.GetTransmitShowDatas, string.Empty, 0L, true, 0, int.MaxValue)
+                    .Single(p => p.ProductName == "红富士苹果");
+                Assert.Equal(product.BarCode, product.BalanceCode);
+            });
+        }
+
+        [Fact]
         public void SystemSettings_ChangedOnTheCashierTab_AreSavedAndSeenByTheCashierPage()
         {
             Run(() =>
