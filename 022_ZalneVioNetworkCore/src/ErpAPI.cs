@@ -887,7 +887,7 @@ namespace ZalneVio.NetworkCore
 
             // ShopId always comes from the bound store, and BillType is sent as the enum member's
             // name, not its number.
-            dictionary.Add("IsNotContainSpeacial ", "true");
+            dictionary.Add("IsNotContainSpeacial", "true");
             dictionary.Add("BillType", billType.ToString());
             dictionary.Add("ShopId", CommonBasicData.PosBindInfo.StoreId.ToString());
 
