@@ -319,7 +319,7 @@ namespace ZalneVio.NetworkCore
                 {
                     itemValue = GetSign(_signString, _md5WithRSAPrivateKey);
                 }
-                sb.Append($"<{itemName}>{itemValue}</{itemName}>");
+                sb.Append($"<{itemName}>{System.Security.SecurityElement.Escape(itemValue?.ToString())}</{itemName}>");
             }
             sb.Append("</xml>");
             _requestParameter = HttpUtility.UrlEncode(sb.ToString(), Encoding.GetEncoding("gb2312"));
