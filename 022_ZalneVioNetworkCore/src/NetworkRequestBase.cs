@@ -297,8 +297,8 @@ namespace ZalneVio.NetworkCore
                     {
                         var obj = p.GetValue(parameter);
                         
-                        // Values are not URL-encoded. A null property gives "name=".
-                        sbPara.Append(string.Format("{0}={1}&", p.Name, obj));
+                        // Values are URL-encoded. A null property gives "name=".
+                        sbPara.Append(string.Format("{0}={1}&", p.Name, HttpUtility.UrlEncode(obj?.ToString())));
 
                     }
                 }
