@@ -69,10 +69,10 @@ namespace ZalneVio.PrintLibrary
             printEntity.ProductRemark = billProduct.Remark;
             printEntity.ShelfLife = billProduct.ShelfLife.ToString();
             printEntity.ProductPrice = billProduct.RetailPrice.ToString("0.00");
-            // This divides the per-label final total by the full quantity. When several labels are
-            // printed, the value is therefore already divided once by _printCount. Example: Qty 3
-            // with FinalTotal 9.00 gives 3.00 per label and then 1.00 here. A Qty of 0 throws.
-            printEntity.FinalPrice = (finalTotal / billProduct.Qty).ToString("0.00");
+            // The per-label final total is scaled back by _printCount before dividing by the full
+            // quantity, so the unit price matches the bill line. Example: Qty 3 with FinalTotal
+            // 9.00 gives 3.00 per label and 3.00 here. A Qty of 0 throws.
+            printEntity.FinalPrice = (finalTotal * _printCount / billProduct.Qty).ToString("0.00");
             printEntity.ProductQty = billProduct.Qty.ToString("0.###");
             // ProductAttribute 4 marks a set-meal product, for which tastes are not printed on the
             // label.
@@ -134,7 +134,7 @@ namespace ZalneVio.PrintLibrary
             printEntity.ProductRemark = billProduct.Remark;
             printEntity.ShelfLife = billProduct.ShelfLife.ToString();
             printEntity.ProductPrice = billProduct.RetailPrice.ToString("0.00");
-            printEntity.FinalPrice = (finalTotal / billProduct.Qty).ToString("0.00");
+            printEntity.FinalPrice = (finalTotal * _printCount / billProduct.Qty).ToString("0.00");
             printEntity.ProductQty = billProduct.Qty.ToString("0.###");
             if (billProduct.ProductAttribute != 4)
             {//套餐商品无口味和折扣

@@ -208,6 +208,29 @@ namespace ZalneVio.Tests
         }
 
         [Fact]
+        public void ProductLabels_OnePerUnit_EachPrintTheLinesUnitPrice()
+        {
+            var multiple = CommonLocationConfigs.GetConfigData<LocationSelectConfig>("MultipleProductLabel");
+            CommonLocationConfigs.SetConfigData("MultipleProductLabel", new LocationSelectConfig { IsSelected = true });
+            try
+            {
+                // 3 at 3.00 sold for 9.00, with a label for each unit.
+                var name = "标签" + DateTime.Now.ToString("HHmmssfff");
+                var line = new BillOrderDetailEntity { ProductCode = "100001", ProductName = name, Qty = 3, RetailPrice = 3m, OriginalTotal = 9m, FinalTotal = 9m, IsJoinProject = true };
+
+                Assert.True(new ProductTitleBill(line, null).Print());
+
+                var printed = _till.Printed(name);
+                Assert.Contains("标签页码: 1/3", printed);
+                Assert.Contains("折后单价: 3.00", printed);
+            }
+            finally
+            {
+                CommonLocationConfigs.SetConfigData("MultipleProductLabel", multiple);
+            }
+        }
+
+        [Fact]
         public void ErpDocument_PrintedOnce_IsRefusedASecondPrint_UnlessThePrintPasswordIsGiven()
         {
             var order = new StockLoseOrderRequest
