@@ -44,12 +44,11 @@ namespace ZalneVio.PrintLibrary
                 // Find returns null when no checked line has a matching DetailId. The comparison
                 // below then throws.
                 VELLEZOBranchDeliveryCheckDetailRequest chekcProduct = detail.Details.Find(p => p.DetailId == product.DetailId);
-                // When the checked quantity differs, the printed quantity becomes checked divided
-                // by original. For example, 6 checked against 3 prints 2. A zero original quantity
-                // throws DivideByZeroException.
+                // When the checked quantity differs, the printed quantity becomes the checked
+                // quantity.
                 if(qty != chekcProduct.Qty)
                 {
-                    qty = chekcProduct.Qty / product.Qty;
+                    qty = chekcProduct.Qty;
                 }
                 newProduct.ProductCount = qty.ToString("0.###");
                 // The line total uses the adjusted quantity times MPrice, rounded to two decimals.
