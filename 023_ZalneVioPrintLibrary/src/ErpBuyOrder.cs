@@ -57,9 +57,9 @@ namespace ZalneVio.PrintLibrary
                 var printProduct = new ErpProcurementOrderProductEntity();
                 printProduct.ProductName = item.ProductName;
                 printProduct.ProductCount = item.Qty.ToString("0.###");
-                // The unit price is derived as line total over quantity, e.g. 30 / 4 gives "7.50";
-                // a zero Qty prints a unit price of "0.00".
-                var p = (item.Qty == 0 ? 0 : item.Total / item.Qty).ToString("0.00");
+                // The unit price is derived as line total over quantity, e.g. 30 / 4 gives "7.50",
+                // from DiscountTotal as the line total is; a zero Qty prints a unit price of "0.00".
+                var p = (item.Qty == 0 ? 0 : item.DiscountTotal / item.Qty).ToString("0.00");
                 // FinalTotal takes the line's DiscountTotal, not its Total.
                 var t = item.DiscountTotal.ToString("0.00");
                 if (!CommonBasicData.UserInfo.IsVisibleCostPrice)

@@ -52,9 +52,9 @@ namespace ZalneVio.PrintLibrary
                 productEntity.ProductName = product.ProductName;
                 productEntity.ProductCount = product.Qty.ToString("0.###");
                 // The unit price is derived from the line total divided by the quantity, e.g. 30 /
-                // 4 prints as "7.50". It uses the undiscounted Total, while the line total uses
-                // DiscountTotal. A zero quantity reaches this division.
-                var finalPrice = (product.Total / product.Qty).ToString("0.00");
+                // 4 prints as "7.50". It uses DiscountTotal, as the line total does. A zero quantity
+                // prints a price of "0.00".
+                var finalPrice = (product.Qty == 0 ? 0m : product.DiscountTotal / product.Qty).ToString("0.00");
                 var finalProductTotal = product.DiscountTotal.ToString("0.00");
                 if (!CommonBasicData.UserInfo.IsVisibleCostPrice)
                 {

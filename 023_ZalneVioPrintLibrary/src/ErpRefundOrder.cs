@@ -52,8 +52,8 @@ namespace ZalneVio.PrintLibrary
                 productEntity.ProductName = product.ProductName;
                 productEntity.ProductCount = product.Qty.ToString("0.###");
                 // The unit price is the line total divided by the quantity, e.g. 30 / 4 prints as
-                // "7.50". A zero quantity reaches this division.
-                var finalPrice = (product.Total / product.Qty).ToString("0.00");
+                // "7.50", from DiscountTotal as the line total is. A zero quantity prints "0.00".
+                var finalPrice = (product.Qty == 0 ? 0m : product.DiscountTotal / product.Qty).ToString("0.00");
                 var finalProductTotal = product.DiscountTotal.ToString("0.00");
                 if (!CommonBasicData.UserInfo.IsVisibleCostPrice)
                 {
