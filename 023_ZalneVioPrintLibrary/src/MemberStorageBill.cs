@@ -146,11 +146,11 @@ namespace ZalneVio.PrintLibrary
             printData.StorageGiveMoney = history.GivenMoney.ToString("0.00");
             printData.StorageTotalMoney = (history.Money + history.GivenMoney).ToString("0.00");
             printData.StoragePoint = history.Point.ToString("0");
-            // In the history record AfterMoney is the total after the top-up, so stored money
-            // after is AfterMoney minus AfterGivenMoney, for example 150.00 - 20.00 = 130.00.
-            printData.StorageAfterMoney = (history.AfterMoney - history.AfterGivenMoney).ToString("0.00");
+            // In the history record AfterMoney is the stored money after the top-up, like
+            // BeforMoney, so the total after is AfterMoney plus AfterGivenMoney.
+            printData.StorageAfterMoney = history.AfterMoney.ToString("0.00");
             printData.StorageAfterGiveMoney = history.AfterGivenMoney.ToString("0.00");
-            printData.StorageLeftTotalMoney = history.AfterMoney.ToString("0.00");
+            printData.StorageLeftTotalMoney = (history.AfterMoney + history.AfterGivenMoney).ToString("0.00");
             printData.DepositTypeName = history.DepositTypeName;
             printData.PaymentwayName = history.PaymentWayName;
             // The payment amount printed is the stored money from the history record, without the

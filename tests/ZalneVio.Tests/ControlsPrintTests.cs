@@ -208,6 +208,21 @@ namespace ZalneVio.Tests
         }
 
         [Fact]
+        public void MemberStorageBill_ReprintedFromADepositRecord_PrintsTheStoredAndTotalMoneyAfterIt()
+        {
+            // 50.00 stored and 10.00 given before a top-up of 100.00 that gives 20.00: the record
+            // keeps stored and given money apart, before and after.
+            var name = "储值" + DateTime.Now.ToString("HHmmssfff");
+            var history = new MemberStoredHistoryInfoResponse { DepositTypeName = "任意储值", PaymentWayName = "现金", BeforMoney = 50m, BeforGivenMoney = 10m, Money = 100m, GivenMoney = 20m, AfterMoney = 150m, AfterGivenMoney = 30m };
+
+            Assert.True(new MemberStorageBill(new MemberPersonEntity { PersonName = name }, history).Print());
+
+            var printed = _till.Printed(name);
+            Assert.Contains("储值后金额: 150.00\n", printed);
+            Assert.Contains("储值后总金额: 180.00\n", printed);
+        }
+
+        [Fact]
         public void ProductLabels_OnePerUnit_EachPrintTheLinesUnitPrice()
         {
             var multiple = CommonLocationConfigs.GetConfigData<LocationSelectConfig>("MultipleProductLabel");
