@@ -198,7 +198,7 @@ namespace ZalneVio.PrintLibrary
                 masterFields = new MasterField[0],
                 detailFields = tupleHeader.Item1,
                 detailFields1 = tupleRowContent.Item1,
-                detailData = tupleRowContent.Item2,
+                detailData = tupleHeader.Item2,
                 detailData1 = tupleRowContent.Item2,
                 detailDataUrl = string.Empty,
                 masterDetailKeyFields = string.Format("{0},{1}", tupleHeader.Item3, tupleRowContent.Item3),
@@ -661,9 +661,8 @@ namespace ZalneVio.PrintLibrary
                 if (!p.PropertyType.IsGenericType || p.GetValue(tempEntity) != null)
                     continue;
                 object instance = Activator.CreateInstance(p.PropertyType);
-                // The added item is created from the property's declaring type, not the
-                // collection's element type. Add therefore succeeds only where those types match.
-                instance.GetType().GetMethod("Add").Invoke(instance, new object[] { Activator.CreateInstance(p.DeclaringType) });
+                // The added item is created from the collection's element type.
+                instance.GetType().GetMethod("Add").Invoke(instance, new object[] { Activator.CreateInstance(p.PropertyType.GetGenericArguments()[0]) });
                 p.SetValue(tempEntity, instance);
             }
             string jsonData = GetPrintModelJson(typeEnum, tempEntity, attribute);
@@ -760,7 +759,10 @@ namespace ZalneVio.PrintLibrary
                 {
                     ReportPrintPreview?.Invoke(sender, e);
                 };
-                _printQueue.Enqueue(o);
+                lock (_myLock)
+                {
+                    _printQueue.Enqueue(o);
+                }
             }
 
             // Double-checked start: the outer test skips the lock in the common case, and the
@@ -778,9 +780,21 @@ namespace ZalneVio.PrintLibrary
                             // PrintBillService call starts a new worker. Jobs only run while the
                             // queue is non-empty, so each call after enqueueing re-checks whether
                             // a worker is needed.
-                            while (_printQueue.Count > 0)
+                            while (true)
                             {
-                                var printItem = _printQueue.Dequeue();
+                                BasePrint printItem;
+                                lock (_myLock)
+                                {
+                                    // Clearing the reference lets a later call create a new worker.
+                                    // It is cleared under the same lock as enqueueing, so no job is
+                                    // left behind.
+                                    if (_printQueue.Count == 0)
+                                    {
+                                        _printThread = null;
+                                        break;
+                                    }
+                                    printItem = _printQueue.Dequeue();
+                                }
                                 if (printItem.Print())
                                 {
                                     // 打印成功：统一记录打印计次
@@ -843,14 +857,13 @@ namespace ZalneVio.PrintLibrary
                                         }
                                         // The retried job goes to the back of the queue, so other
                                         // pending jobs print before it is tried again.
-                                        _printQueue.Enqueue(printItem);
+                                        lock (_myLock)
+                                        {
+                                            _printQueue.Enqueue(printItem);
+                                        }
                                     }
                                 }
                             }
-                            // Clearing the reference lets a later call create a new worker. A job
-                            // enqueued after the loop saw an empty queue but before this line runs
-                            // is not picked up until the next PrintBillService call.
-                            _printThread = null;
                         });
                         _printThread.IsBackground = true;
                         _printThread.Start();
