@@ -268,6 +268,7 @@ namespace ZalneVio.ReportPlugin
 
             // The button name picks which report method runs. That method rebuilds the columns, so
             // sorting has to be switched off again afterwards.
+            _reportDatas = null;
             ExecuteOrdinaryMethod(clickedButton.Name);
             //切换页面，取消排序状态
             for (int i = 0; i < dataGrid.ColumnCount; i++)
@@ -454,7 +455,7 @@ namespace ZalneVio.ReportPlugin
                         .NetworkRequestAsync<IReportAPI, List<SalesDailyEntity>>(
                             NetworkRequestEnum.GetSalesDailys, startDate,
                             endDate).Result;
-                    dataGrid.DataCountTotal = salesDailies.Count;
+                    dataGrid.DataCountTotal = salesDailies?.Count ?? 0;
                 });
                 // The count checked here is the one set inside the loading action. An empty result
                 // leaves the freshly cleared grids empty and skips paging.
@@ -478,8 +479,8 @@ namespace ZalneVio.ReportPlugin
                 }
             }
 
-            // The report data is only replaced once a non-empty result arrives. The print dialog
-            // reads whatever is stored here.
+            // The report data is cleared before each load and only set once a non-empty result
+            // arrives. The print dialog reads whatever is stored here.
             _reportDatas = salesDailies;
             //计算合计数据
             SalesDailyEntity total = new SalesDailyEntity();
@@ -592,7 +593,7 @@ namespace ZalneVio.ReportPlugin
                                             new List<SalesLeaderboardEntity>();
                     }
 
-                    dataGrid.DataCountTotal = salesLeaderboards.Count;
+                    dataGrid.DataCountTotal = salesLeaderboards?.Count ?? 0;
                 });
                 if (dataGrid.DataCountTotal <= 0)
                 {
@@ -612,7 +613,7 @@ namespace ZalneVio.ReportPlugin
                                         new List<SalesLeaderboardEntity>();
                 }
 
-                dataGrid.DataCountTotal = salesLeaderboards.Count;
+                dataGrid.DataCountTotal = salesLeaderboards?.Count ?? 0;
                 if (dataGrid.DataCountTotal <= 0)
                 {
                     return;
@@ -724,7 +725,7 @@ namespace ZalneVio.ReportPlugin
                                 NetworkRequestEnum.GetCashierStatistics,
                                 startDate, endDate)
                             .Result;
-                    dataGrid.DataCountTotal = cashierStatistics.Count;
+                    dataGrid.DataCountTotal = cashierStatistics?.Count ?? 0;
                 });
                 if (dataGrid.DataCountTotal <= 0)
                 {

@@ -76,6 +76,33 @@ namespace ZalneVio.Tests
             });
         }
 
+        [Fact]
+        public void Report_OfADayWithNoSales_PrintsNoneOfTheRowsShownBefore()
+        {
+            _sales.App.Ui.Run(() =>
+            {
+                using (var page = new Kit.Page<ReportPageUI>())
+                using (var dialogs = new Kit.Dialogs())
+                {
+                    // Today's sales daily is shown first; then a day long ago, with no sales, is searched.
+                    Assert.Single(Rows(page.Field<DataGridView>("dataGrid")));
+                    Kit.Search(page, new DateTime(2020, 1, 1), new DateTime(2020, 1, 1));
+                    Assert.Empty(Rows(page.Field<DataGridView>("dataGrid")));
+
+                    dialogs.On<PrintReportSetForm>(f =>
+                    {
+                        Kit.Call(f, "C_Click", Kit.Field<Control>(f, "Print"), EventArgs.Empty);
+                        f.DialogResult = DialogResult.Cancel;
+                    });
+                    var before = PrinterText();
+                    Kit.Call(page.Field<Control>("btnPrint"), "OnClick", EventArgs.Empty);
+                    var job = PrinterText().Substring(before.Length);
+                    Assert.Contains("Cprint Print DayReport", job);
+                    Assert.DoesNotContain("流水金额: 16.50", job);
+                }
+            });
+        }
+
         [Theory]
         [InlineData("SalesDaily", 1, "|16.50|16.50|0.00|2|8.25", "    合计|16.50|16.50|0.00|2|")]
         [InlineData("SalesLeaderboard", 3, "    饮料|100001|可口可乐330ml|瓶|2|6.00|0.00|6.00", "    合计||||4|16.50|0.00|16.50")]
