@@ -57,10 +57,12 @@ namespace ZalneVio.Services
                             //判断是部分品类还是全部都参与折扣活动
                             if (!sDiscount.BuyFull.IsAllProduct && (sDiscount.BuyFull.CategoreySalesPromotionDetail == null || sDiscount.BuyFull.CategoreySalesPromotionDetail.Count <= 0))
                                 continue;
-                            // Unlike the product branch, IsAllProduct is not checked here, so only
-                            // lines whose category is listed match, even when IsAllProduct is
-                            // true.
-                            findbillOrderDetails = checkbillOrderDetails.Where(s => sDiscount.BuyFull.CategoreySalesPromotionDetail.Any(s1 => s1.ProjectProductCategoryId == s.ProductCategoryId));
+                            // As in the product branch, only lines whose category is listed match,
+                            // unless IsAllProduct is true.
+                            if (!sDiscount.BuyFull.IsAllProduct)
+                            {
+                                findbillOrderDetails = checkbillOrderDetails.Where(s => sDiscount.BuyFull.CategoreySalesPromotionDetail.Any(s1 => s1.ProjectProductCategoryId == s.ProductCategoryId));
+                            }
                         }
                         else if (typeof(T) == typeof(ProjectProductBrandEntity))
                         {
