@@ -363,7 +363,7 @@ namespace ZalneVio.Services
                             taste.FinalTotal = -taste.FinalTotal;
                             if (taste.InitPrice != 0)
                             {
-                                taste.FinalTotal = returnMode == EnumReturnFromMode.Normal.GetHashCode() ? (taste.InitPrice * taste.Qty).Total() : -taste.FinalTotal;
+                                taste.FinalTotal = returnMode == EnumReturnFromMode.Normal.GetHashCode() ? (taste.InitPrice * taste.Qty).Total() : taste.FinalTotal;
                             }
                         }
                     }
