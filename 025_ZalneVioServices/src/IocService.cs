@@ -48,6 +48,11 @@ namespace ZalneVio.Services
 		/// </summary>
 		private static ConcurrentDictionary<string, Tuple<object, MethodInfo>> _dbOperationMethodInfoServices = new ConcurrentDictionary<string, Tuple<object, MethodInfo>>();
 
+		/// <summary>
+		/// 当前调用链是否已处于网络错误后的重试中
+		/// </summary>
+		private static readonly AsyncLocal<bool> _isNetworkRetry = new AsyncLocal<bool>();
+
 		#endregion
 
 		#region 事件
@@ -425,14 +430,15 @@ namespace ZalneVio.Services
 				//获取最内部异常
 				ex = ex.GetInnerException();
 
-				if (ex.Data.Contains(ExceptionDataKeyEnum.Network))
+				if (ex.Data.Contains(ExceptionDataKeyEnum.Network) && !_isNetworkRetry.Value)
 				{
+					_isNetworkRetry.Value = true;
 					//刷新Token
 					try
 					{
 						// After a network error the token is renewed synchronously, then the
-						// original request is retried. If the network error comes back each time,
-						// the retries never stop, since no count limits them.
+						// original request is retried once; a network error met during the
+						// renewal or the retry is not retried again.
 						CommonBasicData.Token = NetworkRequestAsync<ISystemAPI, AuthenticateResponse>(NetworkRequestEnum.Authenticate, new AuthenticateRequest
 						{
 							TenantId = CommonBasicData.PosBindInfo.TenantId,
