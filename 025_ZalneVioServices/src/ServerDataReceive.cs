@@ -593,6 +593,8 @@ namespace ZalneVio.Services
         {
             var dataList = IocService.NetworkRequestAsync<IServerBaseDataAPI, List<ProjectMaster4CombinationEntity>>(NetworkRequestEnum.GetProjectMaster4CombinationList, _bindInfoParm).Result;
             BaseDatasAdd(dataList);
+            if (dataList == null)
+                return;
 
             // Unlike the other promotions, the copies are not written back into the master's list,
             // and the detail list is added even when it is empty.
@@ -1326,7 +1328,7 @@ namespace ZalneVio.Services
                     // The generated rows are appended to the same barcode list object that is
                     // already stored in _baseDatas. This means the bulk write below includes them
                     // without adding another entry.
-                    barCodeList2.AddRange(addBarCodeList);
+                    barCodeList2?.AddRange(addBarCodeList);
                 }
 
 
