@@ -198,11 +198,11 @@ namespace ZalneVio.StartupForm
                         // Shows the application clock rather than the machine clock, as yyyy-MM-dd
                         // HH:mm:ss on a 24-hour clock.
                         _timeTip = string.Format("{0:yyyy-MM-dd HH:mm:ss}", CommonBasicData.AppDateTime);
-                        this.lblNowDatetime.Invalidate();
-                        Thread.Sleep(1000);
+                        this.lblNowDatetime.BeginInvoke(new Action(() => this.lblNowDatetime.Invalidate()));
                     }
                     catch
                     { }
+                    Thread.Sleep(1000);
                 }
             });
         }

@@ -152,14 +152,14 @@ namespace ZalneVio.StartupForm
                     {
                         // Fixed 19-character, 24-hour text, e.g. "yyyy-MM-dd HH:mm:ss".
                         _timeTip = string.Format("{0:yyyy-MM-dd HH:mm:ss}", CommonBasicData.AppDateTime);
-                        lblDateTime.Invalidate();
-
-                        System.Threading.Thread.Sleep(1000);
+                        lblDateTime.BeginInvoke(new Action(() => lblDateTime.Invalidate()));
                     }
                     catch
                     {
 
                     }
+
+                    System.Threading.Thread.Sleep(1000);
                 }
             });
         }
