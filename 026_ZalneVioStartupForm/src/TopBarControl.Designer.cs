@@ -30,6 +30,10 @@ namespace ZalneVio.StartupForm
         /// 上一次的服务器网络状态
         /// </summary>
         private bool _networkState = true;
+        /// <summary>
+        /// 是否已弹出时间差距提示
+        /// </summary>
+        private bool _timeWarningShown = false;
 
         /// <summary>
         /// 最小化按钮事件
@@ -200,7 +204,11 @@ namespace ZalneVio.StartupForm
                         //收银系统支持7天内保持使用状态，超出7天后，将需要重新校对本地系统时间后再重启收银系统
                         if ((CommonBasicData.AppDateTime - CommonBasicData.PassIntoDateTime).TotalDays >= 7)
                         {
-                            Task.Run(() => { MessageBoxEx.ShowWarning("本地时间与服务器时间差距过大，请重启软件！", ""); });
+                            if (!_timeWarningShown)
+                            {
+                                _timeWarningShown = true;
+                                Task.Run(() => { MessageBoxEx.ShowWarning("本地时间与服务器时间差距过大，请重启软件！", ""); });
+                            }
                             if (Math.Abs((CommonBasicData.LastBehaviorDateTime - CommonBasicData.AppDateTime).TotalMinutes) > 30)
                             {
                                 LogLibrary.DebugLoggerWrite("本地时间与服务器时间差距过大，程序自动重启...");
