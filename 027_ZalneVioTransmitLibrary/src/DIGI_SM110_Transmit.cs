@@ -159,7 +159,7 @@ namespace ZalneVio.TransmitLibrary
                      int.Parse(plu).ToString(),//索引
                      long.Parse(code).ToString(),//商品码
                      name.Replace(",","").Replace("，",""),//商品名称
-                     product.PyCode.Replace(",","").Replace("，",""),//简拼
+                     (product.PyCode ?? "").Replace(",","").Replace("，",""),//简拼
                      "",//英文名称
                      "",//原产地名
                      sRetailPrice.ToString("0.##"),//零售价
