@@ -59,15 +59,7 @@ namespace ZalneVio.Tests
                     foreach (var button in buttons)
                     {
                         Kit.Call(button, "OnClick", EventArgs.Empty);
-                        dialogs.On<PrintReportSetForm>(f =>
-                        {
-                            Kit.Call(f, "C_Click", Kit.Field<Control>(f, "Print"), EventArgs.Empty);
-                            f.DialogResult = DialogResult.Cancel;
-                        });
-                        var before = PrinterText();
-                        Kit.Call(page.Field<Control>("btnPrint"), "OnClick", EventArgs.Empty);
-
-                        var job = PrinterText().Substring(before.Length);
+                        var job = PrintJob(page.Field<Control>("btnPrint"), dialogs);
                         Assert.Contains(printed[button.Name], job);
                         Assert.Contains(lines[button.Name], job);
                     }
@@ -89,14 +81,7 @@ namespace ZalneVio.Tests
                     Kit.Search(page, new DateTime(2020, 1, 1), new DateTime(2020, 1, 1));
                     Assert.Empty(Rows(page.Field<DataGridView>("dataGrid")));
 
-                    dialogs.On<PrintReportSetForm>(f =>
-                    {
-                        Kit.Call(f, "C_Click", Kit.Field<Control>(f, "Print"), EventArgs.Empty);
-                        f.DialogResult = DialogResult.Cancel;
-                    });
-                    var before = PrinterText();
-                    Kit.Call(page.Field<Control>("btnPrint"), "OnClick", EventArgs.Empty);
-                    var job = PrinterText().Substring(before.Length);
+                    var job = PrintJob(page.Field<Control>("btnPrint"), dialogs);
                     Assert.Contains("Cprint Print DayReport", job);
                     Assert.DoesNotContain("流水金额: 16.50", job);
                 }
@@ -130,6 +115,21 @@ namespace ZalneVio.Tests
                     Assert.Empty(dialogs.Messages);
                 }
             });
+        }
+
+        /// <summary>
+        /// Presses the report page's 打印 button, chooses 打印 in the print dialog, and gives what the printer got.
+        /// </summary>
+        private string PrintJob(Control printButton, Kit.Dialogs dialogs)
+        {
+            dialogs.On<PrintReportSetForm>(f =>
+            {
+                Kit.Call(f, "C_Click", Kit.Field<Control>(f, "Print"), EventArgs.Empty);
+                f.DialogResult = DialogResult.Cancel;
+            });
+            var before = PrinterText();
+            Kit.Call(printButton, "OnClick", EventArgs.Empty);
+            return PrinterText().Substring(before.Length);
         }
 
         private string PrinterText()

@@ -71,21 +71,7 @@ namespace ZalneVio.Tests
         public void Bill_Saved_IsFoundByItsStateWithItsLinesAndPayments()
         {
             var pos = NewPos(9002);
-            var line = new BillOrderDetailEntity { RowIndex = 1, ProductId = 1, ProductCode = "100001", ProductName = "可口可乐330ml", Qty = 2, RetailPrice = 3m, OriginalTotal = 6m, FinalTotal = 6m };
-            line.SetGUID();
-            var bill = new BillMasterEntity
-            {
-                ClientPosBindId = pos.Id,
-                ClientShiftKey = "shift-1",
-                BillType = (int)BillTypeEnum.Sell,
-                BillState = BillStateEnum.Completed,
-                CreationTime = DateTime.Now,
-                CreatorUserName = "admin",
-                OriginalTotal = 6m,
-                FinalTotal = 6m,
-                ClientBillOrderDetailList = { line },
-                ClientBillPayDetailList = { new BillPayDetailEntity { RowIndex = 1, PaymentWayId = 1, PaymentWayCode = "00001", PaymentWayName = "现金", Amount = 6m } }
-            };
+            var bill = NewBill(pos, DateTime.Now);
 
             Assert.True(DatabaseOperationEnum.InsertBill.DBOperaion<IBillBLL, bool>(bill, pos));
 
