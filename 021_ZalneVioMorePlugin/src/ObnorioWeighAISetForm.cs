@@ -149,12 +149,12 @@ namespace ZalneVio.MorePlugin
                         _aiDrive = WeighPluginAIDrive.AIDrive;
                     }
 
-                    _activeInfo = _aiDrive.Send<ObnorioRequestEntity, GetDeviceInfoReply>(new EmptyRequest()
+                    _activeInfo = _aiDrive?.Send<ObnorioRequestEntity, GetDeviceInfoReply>(new EmptyRequest()
                     {
                         RequestType = ObnorioRequestTypeEnum.GetDeviceInfoRequest
                     });
 
-                    _cameraList = _aiDrive.Send<ObnorioRequestEntity, GetCameraListReply>(new EmptyRequest()
+                    _cameraList = _aiDrive?.Send<ObnorioRequestEntity, GetCameraListReply>(new EmptyRequest()
                     {
                         RequestType = ObnorioRequestTypeEnum.GetCameraListRequest
                     });

@@ -51,7 +51,7 @@ namespace ZalneVio.WeighPluginAI
             WeighPluginAIConfigEntity pluginAIConfig = WeighPluginAIDrive.GetWeighPluginAIConfig();
             if (pluginAIConfig.VelnoliaChannel)
             {
-                if (!string.IsNullOrEmpty(pluginAIConfig.ObnorioVersion) && pluginAIConfig.ObnorioVersion.CompareTo("4.2.4.1") >= 0)
+                if (!string.IsNullOrEmpty(pluginAIConfig.ObnorioVersion) && Version.TryParse(pluginAIConfig.ObnorioVersion, out Version obnorioVersion) && obnorioVersion >= new Version(4, 2, 4, 1))
                 {
                     _vendorCode = "VENDOR_CODE_CHANNEL";
                     _vendorKey = "VENDOR_KEY_CHANNEL";
@@ -84,20 +84,24 @@ namespace ZalneVio.WeighPluginAI
                 if (!process.Start())
                 {
                     LogLibrary.DebugLoggerWrite(string.Format("{0}识别插件启动失败", this));
-                    return;
+                    return false;
                 }
+                process.ErrorDataReceived += (s, e) => { };
+                process.BeginErrorReadLine();
 
                 if (!ConnectGrpcChannel())
                 {
                     LogLibrary.DebugLoggerWrite(string.Format("{0}连接服务失败", this));
-                    return;
+                    return false;
                 }
                 Send<ObnorioRequestEntity, PublicReply>(new EmptyRequest { RequestType = ObnorioRequestTypeEnum.Init });
                 OnAIDirveStateChanged(GetStateChangeString("InitComplete"));
+                return true;
             });
             if (!isAsync)
             {
                 t.Wait();
+                return t.Result;
             }
             return true;
         }

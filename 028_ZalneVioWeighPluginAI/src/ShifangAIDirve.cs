@@ -65,19 +65,21 @@ namespace ZalneVio.WeighPluginAI
                 if (process == null)
                 {
                     LogLibrary.DebugLoggerWrite(string.Format("{0}识别插件启动失败", this));
-                    return;
+                    return false;
                 }
                 if (!WaitService())
                 {
                     LogLibrary.DebugLoggerWrite(string.Format("{0}连接服务失败", this));
-                    return;
+                    return false;
                 }
                 Host = $"http://127.0.0.1:{_port}/";
                 OnAIDirveStateChanged(GetStateChangeString("InitComplete"));
+                return true;
             });
             if (!isAsync)
             {
                 t.Wait();
+                return t.Result;
             }
             return true;
         }

@@ -375,6 +375,33 @@ namespace ZalneVio.Tests
             });
         }
 
+        [Fact]
+        public void AIDrive_WhosePluginEndsWithoutServing_IsNeitherResetNorKept()
+        {
+            ProgramState.LeaveClosedPages();
+            var plugin = Path.Combine(ZalneVio.CommonLibrary.GlobalField.AIWeighPluginDirectory, "Obnorio", "yutooaisdk.exe");
+            using (new ConfigFile("WeighPluginAIConfig.xml"))
+            {
+                File.Move(plugin, plugin + ".kept");
+                try
+                {
+                    File.WriteAllText(plugin, "#!/bin/sh\nexit 0\n");
+                    Process.Start("chmod", "+x " + plugin).WaitForExit();
+                    WeighPluginAIDrive.DisposeAIDirve();
+                    Assert.True(WeighPluginAIDrive.SetWeighPluginAIConfig(new WeighPluginAIConfigEntity { AIType = PluginAITypeEnum.Obnorio, VelnoliaChannel = false }));
+                    // The set-up form and the plugin update reset the drive this way; the channel never opens.
+                    Assert.Equal(false, WeighPluginAIDrive.ResetInitAIDirve());
+                    Assert.Null(WeighPluginAIDrive.AIDrive);
+                }
+                finally
+                {
+                    WeighPluginAIDrive.DisposeAIDirve();
+                    File.Delete(plugin);
+                    File.Move(plugin + ".kept", plugin);
+                }
+            }
+        }
+
         #endregion
     }
 }
