@@ -161,7 +161,7 @@ namespace ZalneVio.CommonData
         {
             // MainFramework entries share ModuleSort 1 and KeyGroup 1. F-keys are used here so
             // they do not clash with the letter keys used inside each page.
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "MainFramework",//功能模块名称,菜品档案,增加菜品,商品管理,新增商品
                 ModuleSort = 1,//功能模块编号
@@ -172,7 +172,6 @@ namespace ZalneVio.CommonData
                 NewKey = "F12",//用户重新设置的快捷键
                 KeyGroup = 1,//分组
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -183,7 +182,7 @@ namespace ZalneVio.CommonData
         {
             // MethodLocation is empty, so this entry names no bound method. It is hidden from the
             // configuration screen, so users cannot remap Esc from there.
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "MainFramework",
                 ModuleSort = 1,
@@ -195,7 +194,6 @@ namespace ZalneVio.CommonData
                 KeyGroup = 1,
                 ShowConfig = false,//是否显示在快捷键配置界面
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -204,7 +202,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardHelp()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "MainFramework",
                 ModuleSort = 1,
@@ -215,7 +213,6 @@ namespace ZalneVio.CommonData
                 NewKey = "F1",
                 KeyGroup = 1,
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -227,7 +224,7 @@ namespace ZalneVio.CommonData
             // Only this global entry and the takeout entry set ShowHelpPage. Its
             // BindControlLocation points into the cashier page's MoreModelForm, not into the left
             // bar like the page-switch entries.
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "MainFramework",
                 ModuleSort = 1,
@@ -239,7 +236,6 @@ namespace ZalneVio.CommonData
                 KeyGroup = 1,
                 ShowHelpPage = true,
             };
-            return shortcut;
         }
         /// <summary>
         /// 获取跳到"收银页面"的快捷键
@@ -247,7 +243,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardCalmebexCashPage()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "MainFramework",
                 ModuleSort = 1,
@@ -258,7 +254,6 @@ namespace ZalneVio.CommonData
                 NewKey = "F3",
                 KeyGroup = 1,
             };
-            return shortcut;
         }
         /// <summary>
         /// 获取跳到"接单页面"的快捷键
@@ -269,7 +264,7 @@ namespace ZalneVio.CommonData
             // ShowHelpPage and ShowConfig copy CommonBasicData.IsBindTakeout at the moment the
             // list is built. If that flag changes later, the entry keeps the old value until the
             // default list is rebuilt.
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "MainFramework",
                 ModuleSort = 1,
@@ -282,7 +277,6 @@ namespace ZalneVio.CommonData
                 ShowHelpPage = CommonBasicData.IsBindTakeout,
                 ShowConfig = CommonBasicData.IsBindTakeout
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -291,7 +285,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardCalmebexErpPage()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "MainFramework",
                 ModuleSort = 1,
@@ -302,7 +296,6 @@ namespace ZalneVio.CommonData
                 NewKey = "F11",
                 KeyGroup = 1,
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -311,7 +304,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardCalmebexBillPage()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "MainFramework",
                 ModuleSort = 1,
@@ -322,7 +315,6 @@ namespace ZalneVio.CommonData
                 NewKey = "F4",
                 KeyGroup = 1,
             };
-            return shortcut;
         }
         /// <summary>
         /// 获取跳到"会员页面"的快捷键
@@ -330,7 +322,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardCalmebexMemberPage()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "MainFramework",
                 ModuleSort = 1,
@@ -341,7 +333,6 @@ namespace ZalneVio.CommonData
                 NewKey = "F5",
                 KeyGroup = 1,
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -350,7 +341,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardCalmebexReportPage()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "MainFramework",
                 ModuleSort = 1,
@@ -361,7 +352,6 @@ namespace ZalneVio.CommonData
                 NewKey = "F6",
                 KeyGroup = 1,
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -372,7 +362,7 @@ namespace ZalneVio.CommonData
         {
             // Both keys are empty, so the "more" page starts with no shortcut, unlike its sibling
             // pages on F3 to F6, F8 and F11.
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "MainFramework",
                 ModuleSort = 1,
@@ -383,7 +373,6 @@ namespace ZalneVio.CommonData
                 NewKey = "",
                 KeyGroup = 1,
             };
-            return shortcut;
         }
 
         #endregion
@@ -397,7 +386,7 @@ namespace ZalneVio.CommonData
             // Enter is fixed for the input box and hidden from the configuration screen
             // (ShowConfig = false). It sets no KeyGroup, unlike the global entries. The member
             // "create card" entry also uses Enter, but with Control set.
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "CalmebexCashPage",
                 ModuleSort = 2,
@@ -408,7 +397,6 @@ namespace ZalneVio.CommonData
                 NewKey = "Enter",
                 ShowConfig = false
             };
-            return shortcut;
         }
         //=================================================================================
         //收銀页面所绑定的快捷键
@@ -422,7 +410,7 @@ namespace ZalneVio.CommonData
             // Cashier entries carry a RowIndex. The values used by entries in the list run from 0
             // to 14 with no repeats, e.g. 0 for settle, 2 for cash and 3 for code payment. Give a
             // new entry a value not already taken.
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "CalmebexCashPage",//功能模块名称,菜品档案,增加菜品,商品管理,新增商品
                 ModuleSort = 2,//功能模块编号
@@ -436,7 +424,6 @@ namespace ZalneVio.CommonData
                 MainShowConfig = true,
                 MainMoreShow = true
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -445,7 +432,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardUpdateProductPrice()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "CalmebexCashPage",
                 ModuleSort = 2,
@@ -459,7 +446,6 @@ namespace ZalneVio.CommonData
                 MainShowConfig = true,
                 MainMoreShow = true,
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -468,7 +454,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardProductDiscount()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "CalmebexCashPage",
                 ModuleSort = 2,
@@ -482,7 +468,6 @@ namespace ZalneVio.CommonData
                 MainShowConfig = true,
                 MainMoreShow = true,
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -491,7 +476,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardLargess()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "CalmebexCashPage",
                 ModuleSort = 2,
@@ -505,7 +490,6 @@ namespace ZalneVio.CommonData
                 MainShowConfig = true,
                 MainMoreShow = true,
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -514,7 +498,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardDelete()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "CalmebexCashPage",
                 ModuleSort = 2,
@@ -528,7 +512,6 @@ namespace ZalneVio.CommonData
                 MainShowConfig = true,
                 MainMoreShow = true,
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -540,7 +523,7 @@ namespace ZalneVio.CommonData
             // NewKey starts empty while DefaultKey is Oemplus, so the default and the current key
             // differ from the very first build. This is unlike most entries, where both hold the
             // same key.
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "CalmebexCashPage",
                 ModuleSort = 2,
@@ -553,7 +536,6 @@ namespace ZalneVio.CommonData
                 MainShowConfig = true,
                 MainMoreShow = true,
             };
-            return shortcut;
         }
         /// <summary>
         /// 获取商品-1（OemMinus)所对应的快捷键
@@ -563,7 +545,7 @@ namespace ZalneVio.CommonData
         {
             // As with the +1 entry, NewKey starts empty while DefaultKey holds OemMinus, so the
             // current key and the default do not match.
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "CalmebexCashPage",
                 ModuleSort = 2,
@@ -576,7 +558,6 @@ namespace ZalneVio.CommonData
                 MainShowConfig = true,
                 MainMoreShow = true,
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -585,7 +566,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardHangup()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "CalmebexCashPage",
                 ModuleSort = 2,
@@ -599,7 +580,6 @@ namespace ZalneVio.CommonData
                 MainShowConfig = true,
                 MainMoreShow = true,
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -608,7 +588,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardAllCancel()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "CalmebexCashPage",
                 ModuleSort = 2,
@@ -622,7 +602,6 @@ namespace ZalneVio.CommonData
                 MainShowConfig = true,
                 MainMoreShow = true,
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -633,7 +612,7 @@ namespace ZalneVio.CommonData
         {
             // Both keys are empty, so "more functions" starts unbound. It is still shown and
             // checked like the lettered entries.
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "CalmebexCashPage",
                 ModuleSort = 2,
@@ -647,7 +626,6 @@ namespace ZalneVio.CommonData
                 MainShowConfig = true,
                 MainMoreShow = true,
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -656,7 +634,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardMember()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "CalmebexCashPage",
                 ModuleSort = 2,
@@ -670,7 +648,6 @@ namespace ZalneVio.CommonData
                 MainShowConfig = true,
                 MainMoreShow = true,
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -679,7 +656,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardAssistant()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "CalmebexCashPage",
                 ModuleSort = 2,
@@ -692,7 +669,6 @@ namespace ZalneVio.CommonData
                 MainShowConfig = true,
                 MainMoreShow = true,
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -701,7 +677,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardHandler()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "CalmebexCashPage",
                 ModuleSort = 2,
@@ -714,7 +690,6 @@ namespace ZalneVio.CommonData
                 MainShowConfig = true,
                 MainMoreShow = true,
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -723,7 +698,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardRemark()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "CalmebexCashPage",
                 ModuleSort = 2,
@@ -736,7 +711,6 @@ namespace ZalneVio.CommonData
                 MainShowConfig = true,
                 MainMoreShow = true,
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -745,7 +719,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardProductRemark()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "CalmebexCashPage",
                 ModuleSort = 2,
@@ -758,7 +732,6 @@ namespace ZalneVio.CommonData
                 MainShowConfig = true,
                 MainMoreShow = true,
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -769,7 +742,7 @@ namespace ZalneVio.CommonData
         {
             // No JudgeExecute is set here or on the product-edit entry, unlike most cashier
             // entries.
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "CalmebexCashPage",
                 ModuleSort = 2,
@@ -781,7 +754,6 @@ namespace ZalneVio.CommonData
                 MainShowConfig = true,
                 MainMoreShow = true,
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -790,7 +762,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardUpdateProduct()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "CalmebexCashPage",
                 ModuleSort = 2,
@@ -802,7 +774,6 @@ namespace ZalneVio.CommonData
                 MainShowConfig = true,
                 MainMoreShow = true,
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -811,7 +782,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardPettyCash()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "CalmebexCashPage",
                 ModuleSort = 2,
@@ -824,7 +795,6 @@ namespace ZalneVio.CommonData
                 MainShowConfig = true,
                 MainMoreShow = true,
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -833,7 +803,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardQuickCash()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "CalmebexCashPage",
                 ModuleSort = 2,
@@ -847,7 +817,6 @@ namespace ZalneVio.CommonData
                 MainShowConfig = true,
                 MainMoreShow = true,
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -858,7 +827,7 @@ namespace ZalneVio.CommonData
         {
             // BindControlLocation points at the same method path as MethodLocation, not at a
             // MoreModelForm control as the other cashier entries do.
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "CalmebexCashPage",
                 ModuleSort = 2,
@@ -872,7 +841,6 @@ namespace ZalneVio.CommonData
                 MainShowConfig = true,
                 MainMoreShow = true,
             };
-            return shortcut;
         }
         /// <summary>
         /// 获取现金付（X)所对应的快捷键
@@ -880,7 +848,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardCashPay()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "CalmebexCashPage",
                 ModuleSort = 2,
@@ -894,7 +862,6 @@ namespace ZalneVio.CommonData
                 MainShowConfig = true,
                 MainMoreShow = true,
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -907,7 +874,7 @@ namespace ZalneVio.CommonData
             // kept apart only by ModuleName. This entry also sets no MainShowConfig or
             // MainMoreShow, unlike its neighbours. Its RowIndex of 0 is the lowest among the
             // cashier entries.
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "CalmebexCashPage",
                 ModuleSort = 2,
@@ -919,7 +886,6 @@ namespace ZalneVio.CommonData
                 NewKey = "+",//用户重新设置的快捷键
                 JudgeExecute = true,//是否判断可执行操作
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -928,7 +894,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardCreateMemberUser()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "CalmebexCashPage",
                 ModuleSort = 2,
@@ -941,7 +907,6 @@ namespace ZalneVio.CommonData
                 MainShowConfig = true,
                 MainMoreShow = true,
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -952,7 +917,7 @@ namespace ZalneVio.CommonData
         {
             // F9 sits in the cashier module but also sets KeyGroup = 1, like the global F-key
             // entries. It is the only such cashier entry that does not set JudgeExecute.
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "CalmebexCashPage",
                 ModuleSort = 2,
@@ -966,7 +931,6 @@ namespace ZalneVio.CommonData
                 MainShowConfig = true,
                 MainMoreShow = true,
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -977,7 +941,7 @@ namespace ZalneVio.CommonData
         {
             // C, P, A and J are the cashier letters that also set KeyGroup = 1, which groups them
             // with the global keys rather than with the other cashier letters.
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "CalmebexCashPage",
                 ModuleSort = 2,
@@ -991,7 +955,6 @@ namespace ZalneVio.CommonData
                 MainShowConfig = true,
                 MainMoreShow = true,
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -1000,7 +963,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardLockUI()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "CalmebexCashPage",
                 ModuleSort = 2,
@@ -1014,7 +977,6 @@ namespace ZalneVio.CommonData
                 MainShowConfig = true,
                 MainMoreShow = true,
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -1024,7 +986,7 @@ namespace ZalneVio.CommonData
         private static KeyboardShortcutEntity GetKeyboardRefund()
         {
             // The control path ends in RefundBill, not Refund, so keep it as is when renaming.
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "CalmebexCashPage",
                 ModuleSort = 2,
@@ -1038,7 +1000,6 @@ namespace ZalneVio.CommonData
                 MainShowConfig = true,
                 MainMoreShow = true,
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -1049,7 +1010,7 @@ namespace ZalneVio.CommonData
         {
             // MethodLocation names KeyboardLastPrint while the control path ends in PrintLastBill.
             // Each string must match its own target.
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "CalmebexCashPage",
                 ModuleSort = 2,
@@ -1063,7 +1024,6 @@ namespace ZalneVio.CommonData
                 MainShowConfig = true,
                 MainMoreShow = true,
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -1074,7 +1034,7 @@ namespace ZalneVio.CommonData
         {
             // This entry sets ParametricMethod = true, which no other entry here does. Its
             // RowIndex is 1.
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "CalmebexCashPage",
                 ModuleSort = 2,
@@ -1087,7 +1047,6 @@ namespace ZalneVio.CommonData
                 KeyGroup = 1,
                 ParametricMethod = true,
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -1096,7 +1055,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetUpdateTastes()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "CalmebexCashPage",
                 ModuleSort = 2,
@@ -1109,7 +1068,6 @@ namespace ZalneVio.CommonData
                 MainShowConfig = true,
                 MainMoreShow = true,
             };
-            return shortcut;
         }
 
 
@@ -1119,7 +1077,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetRefundGiftCard()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "CalmebexCashPage",
                 ModuleSort = 2,
@@ -1132,7 +1090,6 @@ namespace ZalneVio.CommonData
                 MainShowConfig = true,
                 MainMoreShow = true,
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -1141,7 +1098,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetBuyGiftCard()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "CalmebexCashPage",
                 ModuleSort = 2,
@@ -1154,7 +1111,6 @@ namespace ZalneVio.CommonData
                 MainShowConfig = true,
                 MainMoreShow = true,
             };
-            return shortcut;
         }
         /// <summary>
         /// 获取赠送礼品卡所对应的快捷键
@@ -1162,7 +1118,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetGiveBuyGiftCard()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "CalmebexCashPage",
                 ModuleSort = 2,
@@ -1175,7 +1131,6 @@ namespace ZalneVio.CommonData
                 MainShowConfig = true,
                 MainMoreShow = true,
             };
-            return shortcut;
         }
         //==================================================================================
         //会员页面所绑定的快捷键
@@ -1192,7 +1147,7 @@ namespace ZalneVio.CommonData
             // letter. Their letters (A, B, C, M and so on) repeat letters already used on the
             // cashier page. Those entries are told apart only by ModuleName and these modifier
             // flags, so any letter check must take them into account.
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "CalmebexMemberPage",
                 ModuleSort = 3,
@@ -1208,7 +1163,6 @@ namespace ZalneVio.CommonData
                 KeyGroup = 1,
                 JudgeExecute = true
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -1219,7 +1173,7 @@ namespace ZalneVio.CommonData
         {
             // Here BindControlLocation repeats MethodLocation word for word, as it does across the
             // member page. The same holds for the three payment entries on the cashier page.
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "CalmebexMemberPage",
                 ModuleSort = 3,
@@ -1235,7 +1189,6 @@ namespace ZalneVio.CommonData
                 KeyGroup = 1,
                 JudgeExecute = true
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -1244,7 +1197,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardMemberAccount()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "CalmebexMemberPage",
                 ModuleSort = 3,
@@ -1260,7 +1213,6 @@ namespace ZalneVio.CommonData
                 KeyGroup = 1,
                 JudgeExecute = true
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -1269,7 +1221,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardMemberIntegral()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "CalmebexMemberPage",
                 ModuleSort = 3,
@@ -1285,7 +1237,6 @@ namespace ZalneVio.CommonData
                 KeyGroup = 1,
                 JudgeExecute = true
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -1294,7 +1245,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardMemberPointExchange()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "CalmebexMemberPage",
                 ModuleSort = 3,
@@ -1310,7 +1261,6 @@ namespace ZalneVio.CommonData
                 KeyGroup = 1,
                 JudgeExecute = true
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -1319,7 +1269,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardMemberWouldBuy()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "CalmebexMemberPage",
                 ModuleSort = 3,
@@ -1335,7 +1285,6 @@ namespace ZalneVio.CommonData
                 KeyGroup = 1,
                 JudgeExecute = true
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -1346,7 +1295,7 @@ namespace ZalneVio.CommonData
         {
             // All flags here are false and both keys are empty, so this entry starts unbound.
             // JudgeExecute is false, unlike most member-page entries.
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "CalmebexMemberPage",
                 ModuleSort = 3,
@@ -1362,7 +1311,6 @@ namespace ZalneVio.CommonData
                 KeyGroup = 1,
                 JudgeExecute = false
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -1373,7 +1321,7 @@ namespace ZalneVio.CommonData
         {
             // Control, DefaultControl, MandatoryFunctionKeys, DefaultKey and NewKey are left out
             // here. The entity's own initial values apply, whatever those are.
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "CalmebexMemberPage",
                 ModuleSort = 3,
@@ -1384,7 +1332,6 @@ namespace ZalneVio.CommonData
                 KeyGroup = 1,
                 JudgeExecute = false
             };
-            return shortcut;
         }
         /// <summary>
         /// 获取赠送礼品卡
@@ -1392,7 +1339,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardMemberGivePayGiftCard()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "CalmebexMemberPage",
                 ModuleSort = 3,
@@ -1403,7 +1350,6 @@ namespace ZalneVio.CommonData
                 KeyGroup = 1,
                 JudgeExecute = false
             };
-            return shortcut;
         }
         /// <summary>
         /// 获取计次卡管理
@@ -1411,7 +1357,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardMemberWouldConsume()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "CalmebexMemberPage",
                 ModuleSort = 3,
@@ -1427,7 +1373,6 @@ namespace ZalneVio.CommonData
                 KeyGroup = 1,
                 JudgeExecute = true
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -1436,7 +1381,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardMemberCreditRepay()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "CalmebexMemberPage",
                 ModuleSort = 3,
@@ -1452,7 +1397,6 @@ namespace ZalneVio.CommonData
                 KeyGroup = 1,
                 JudgeExecute = true
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -1461,7 +1405,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardMemberProductRegister()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "CalmebexMemberPage",
                 ModuleSort = 3,
@@ -1477,7 +1421,6 @@ namespace ZalneVio.CommonData
                 KeyGroup = 1,
                 JudgeExecute = true
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -1486,7 +1429,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardMemberProductExtract()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "CalmebexMemberPage",
                 ModuleSort = 3,
@@ -1502,7 +1445,6 @@ namespace ZalneVio.CommonData
                 KeyGroup = 1,
                 JudgeExecute = true
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -1513,7 +1455,7 @@ namespace ZalneVio.CommonData
         {
             // MandatoryFunctionKeys is true while Control is false and the keys are empty. This
             // mixes flags differently from the lettered member entries.
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "CalmebexMemberPage",
                 ModuleSort = 3,
@@ -1529,7 +1471,6 @@ namespace ZalneVio.CommonData
                 KeyGroup = 1,
                 JudgeExecute = true
             };
-            return shortcut;
         }
 
 
@@ -1539,7 +1480,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardMemberPayDetail()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "CalmebexMemberPage",
                 ModuleSort = 3,
@@ -1555,7 +1496,6 @@ namespace ZalneVio.CommonData
                 KeyGroup = 1,
                 JudgeExecute = true
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -1564,7 +1504,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardCounterCardTradeDetail()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "CalmebexMemberPage",
                 ModuleSort = 3,
@@ -1575,7 +1515,6 @@ namespace ZalneVio.CommonData
                 KeyGroup = 1,
                 JudgeExecute = false
             };
-            return shortcut;
         }
         /// <summary>
         /// 获取礼品卡消费明细
@@ -1583,7 +1522,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardGiftCardTradeDetail()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "CalmebexMemberPage",
                 ModuleSort = 3,
@@ -1594,7 +1533,6 @@ namespace ZalneVio.CommonData
                 KeyGroup = 1,
                 JudgeExecute = false
             };
-            return shortcut;
         }
         /// <summary>
         /// 获取级别调整
@@ -1602,7 +1540,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardMemberLevel()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "CalmebexMemberPage",
                 ModuleSort = 3,
@@ -1618,7 +1556,6 @@ namespace ZalneVio.CommonData
                 KeyGroup = 1,
                 JudgeExecute = true
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -1627,7 +1564,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardMemberUpdataInfo()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "CalmebexMemberPage",
                 ModuleSort = 3,
@@ -1643,7 +1580,6 @@ namespace ZalneVio.CommonData
                 KeyGroup = 1,
                 JudgeExecute = true
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -1652,7 +1588,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardMemberUpdateEffectiveDate()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "CalmebexMemberPage",
                 ModuleSort = 3,
@@ -1668,7 +1604,6 @@ namespace ZalneVio.CommonData
                 KeyGroup = 1,
                 JudgeExecute = true
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -1677,7 +1612,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardMemberUpdatePassword()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "CalmebexMemberPage",
                 ModuleSort = 3,
@@ -1693,7 +1628,6 @@ namespace ZalneVio.CommonData
                 KeyGroup = 1,
                 JudgeExecute = true
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -1702,7 +1636,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardMemberResetPassword()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "CalmebexMemberPage",
                 ModuleSort = 3,
@@ -1718,7 +1652,6 @@ namespace ZalneVio.CommonData
                 KeyGroup = 1,
                 JudgeExecute = true
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -1727,7 +1660,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardMemberCardOnOff()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "CalmebexMemberPage",
                 ModuleSort = 3,
@@ -1743,7 +1676,6 @@ namespace ZalneVio.CommonData
                 KeyGroup = 1,
                 JudgeExecute = true
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -1752,7 +1684,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardMemberCancelCard()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "CalmebexMemberPage",
                 ModuleSort = 3,
@@ -1768,7 +1700,6 @@ namespace ZalneVio.CommonData
                 KeyGroup = 1,
                 JudgeExecute = true
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -1777,7 +1708,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardMemberMemberLabel()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "CalmebexMemberPage",
                 ModuleSort = 3,
@@ -1793,7 +1724,6 @@ namespace ZalneVio.CommonData
                 KeyGroup = 1,
                 JudgeExecute = true
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -1802,7 +1732,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardMemberWriteCard()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "CalmebexMemberPage",
                 ModuleSort = 3,
@@ -1818,7 +1748,6 @@ namespace ZalneVio.CommonData
                 KeyGroup = 1,
                 JudgeExecute = true
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -1827,7 +1756,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardCouponBindMember()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "CalmebexMemberPage",
                 ModuleSort = 3,
@@ -1838,7 +1767,6 @@ namespace ZalneVio.CommonData
                 KeyGroup = 1,
                 JudgeExecute = false
             };
-            return shortcut;
         }
         /// <summary>
         /// 获取礼品卡绑定
@@ -1846,7 +1774,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardGiftCardBindMember()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "CalmebexMemberPage",
                 ModuleSort = 3,
@@ -1857,7 +1785,6 @@ namespace ZalneVio.CommonData
                 KeyGroup = 1,
                 JudgeExecute = false
             };
-            return shortcut;
         }
         #endregion
 
@@ -1875,7 +1802,7 @@ namespace ZalneVio.CommonData
         {
             // ERP main-page letters (Q, P, R, T, S, D, C, O) reuse letters from the cashier page.
             // They are separated only by ModuleName "ErpModelPage" and ModuleSort 4.
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "ErpModelPage",
                 ModuleSort = 4,
@@ -1888,7 +1815,6 @@ namespace ZalneVio.CommonData
                 DefaultKey = "Q",//快捷键的默认值
                 NewKey = "Q"//用户重新设置的快捷键
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -1897,7 +1823,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardBuyOrder()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "ErpModelPage",
                 ModuleSort = 4,
@@ -1910,7 +1836,6 @@ namespace ZalneVio.CommonData
                 DefaultKey = "",//快捷键的默认值
                 NewKey = ""//用户重新设置的快捷键
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -1919,7 +1844,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardProcurementOrder()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "ErpModelPage",
                 ModuleSort = 4,
@@ -1932,7 +1857,6 @@ namespace ZalneVio.CommonData
                 DefaultKey = "P",//快捷键的默认值
                 NewKey = "P"//用户重新设置的快捷键
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -1941,7 +1865,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardRefundOrder()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "ErpModelPage",
                 ModuleSort = 4,
@@ -1954,7 +1878,6 @@ namespace ZalneVio.CommonData
                 DefaultKey = "R",//快捷键的默认值
                 NewKey = "R"//用户重新设置的快捷键
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -1963,7 +1886,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardTransfersOrder()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "ErpModelPage",
                 ModuleSort = 4,
@@ -1976,7 +1899,6 @@ namespace ZalneVio.CommonData
                 DefaultKey = "T",//快捷键的默认值
                 NewKey = "T"//用户重新设置的快捷键
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -1985,7 +1907,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardStockTaking()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "ErpModelPage",
                 ModuleSort = 4,
@@ -1998,7 +1920,6 @@ namespace ZalneVio.CommonData
                 DefaultKey = "S",//快捷键的默认值
                 NewKey = "S"//用户重新设置的快捷键
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -2007,7 +1928,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardDemandGoodsOrder()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "ErpModelPage",
                 ModuleSort = 4,
@@ -2020,7 +1941,6 @@ namespace ZalneVio.CommonData
                 DefaultKey = "D",//快捷键的默认值
                 NewKey = "D"//用户重新设置的快捷键
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -2029,7 +1949,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardDeliveryBill()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "ErpModelPage",
                 ModuleSort = 4,
@@ -2042,7 +1962,6 @@ namespace ZalneVio.CommonData
                 DefaultKey = "",//快捷键的默认值
                 NewKey = ""//用户重新设置的快捷键
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -2051,7 +1970,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardProcurementOrderList()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "ErpModelPage",
                 ModuleSort = 4,
@@ -2064,7 +1983,6 @@ namespace ZalneVio.CommonData
                 DefaultKey = "",//快捷键的默认值
                 NewKey = ""//用户重新设置的快捷键
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -2073,7 +1991,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardRefundOrderList()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "ErpModelPage",
                 ModuleSort = 4,
@@ -2086,7 +2004,6 @@ namespace ZalneVio.CommonData
                 DefaultKey = "",//快捷键的默认值
                 NewKey = ""//用户重新设置的快捷键
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -2095,7 +2012,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardTransfersOrderList()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "ErpModelPage",
                 ModuleSort = 4,
@@ -2108,7 +2025,6 @@ namespace ZalneVio.CommonData
                 DefaultKey = "",//快捷键的默认值
                 NewKey = ""//用户重新设置的快捷键
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -2117,7 +2033,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardStockTakingList()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "ErpModelPage",
                 ModuleSort = 4,
@@ -2130,7 +2046,6 @@ namespace ZalneVio.CommonData
                 DefaultKey = "",//快捷键的默认值
                 NewKey = ""//用户重新设置的快捷键
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -2139,7 +2054,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardDemandGoodsOrderList()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "ErpModelPage",
                 ModuleSort = 4,
@@ -2152,7 +2067,6 @@ namespace ZalneVio.CommonData
                 DefaultKey = "",//快捷键的默认值
                 NewKey = ""//用户重新设置的快捷键
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -2161,7 +2075,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardDeliveryBillList()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "ErpModelPage",
                 ModuleSort = 4,
@@ -2174,7 +2088,6 @@ namespace ZalneVio.CommonData
                 DefaultKey = "",//快捷键的默认值
                 NewKey = ""//用户重新设置的快捷键
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -2183,7 +2096,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardDeliveryCheckOrder()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "ErpModelPage",
                 ModuleSort = 4,
@@ -2196,7 +2109,6 @@ namespace ZalneVio.CommonData
                 DefaultKey = "C",//快捷键的默认值
                 NewKey = "C"//用户重新设置的快捷键
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -2205,7 +2117,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardLoseOrder()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "ErpModelPage",
                 ModuleSort = 4,
@@ -2218,7 +2130,6 @@ namespace ZalneVio.CommonData
                 DefaultKey = "L",//快捷键的默认值
                 NewKey = "L"//用户重新设置的快捷键
             };
-            return shortcut;
         }
 
 
@@ -2228,7 +2139,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardOverflowOrder()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "ErpModelPage",
                 ModuleSort = 4,
@@ -2241,7 +2152,6 @@ namespace ZalneVio.CommonData
                 DefaultKey = "O",//快捷键的默认值
                 NewKey = "O"//用户重新设置的快捷键
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -2250,7 +2160,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardBranchTransfersInOrder()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "ErpModelPage",
                 ModuleSort = 4,
@@ -2260,7 +2170,6 @@ namespace ZalneVio.CommonData
                 DefaultKey = "",//快捷键的默认值
                 NewKey = ""//用户重新设置的快捷键
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -2269,7 +2178,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardBranchTransfersOutOrder()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "ErpModelPage",
                 ModuleSort = 4,
@@ -2279,7 +2188,6 @@ namespace ZalneVio.CommonData
                 DefaultKey = "",//快捷键的默认值
                 NewKey = ""//用户重新设置的快捷键
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -2288,7 +2196,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardBranchDemandGoodsOrder()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "ErpModelPage",
                 ModuleSort = 4,
@@ -2298,7 +2206,6 @@ namespace ZalneVio.CommonData
                 DefaultKey = "",//快捷键的默认值
                 NewKey = ""//用户重新设置的快捷键
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -2307,7 +2214,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardBranchDeliveryCheckOrder()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "ErpModelPage",
                 ModuleSort = 4,
@@ -2317,7 +2224,6 @@ namespace ZalneVio.CommonData
                 DefaultKey = "",//快捷键的默认值
                 NewKey = ""//用户重新设置的快捷键
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -2326,7 +2232,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardCalmebexSaleBackBill()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "ErpModelPage",
                 ModuleSort = 4,
@@ -2339,7 +2245,6 @@ namespace ZalneVio.CommonData
                 DefaultKey = "",//快捷键的默认值
                 NewKey = ""//用户重新设置的快捷键
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -2348,7 +2253,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardCalmebexSaleBackBillList()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "ErpModelPage",
                 ModuleSort = 4,
@@ -2361,7 +2266,6 @@ namespace ZalneVio.CommonData
                 DefaultKey = "",//快捷键的默认值
                 NewKey = ""//用户重新设置的快捷键
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -2370,7 +2274,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardCalmebexSaleBill()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "ErpModelPage",
                 ModuleSort = 4,
@@ -2383,7 +2287,6 @@ namespace ZalneVio.CommonData
                 DefaultKey = "",//快捷键的默认值
                 NewKey = ""//用户重新设置的快捷键
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -2392,7 +2295,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardCalmebexSaleBillList()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "ErpModelPage",
                 ModuleSort = 4,
@@ -2405,7 +2308,6 @@ namespace ZalneVio.CommonData
                 DefaultKey = "",//快捷键的默认值
                 NewKey = ""//用户重新设置的快捷键
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -2416,7 +2318,7 @@ namespace ZalneVio.CommonData
         {
             // This entry is placed under ErpModelChildPage with ModuleSort 5 even though its
             // method lives on ErpPageUI. It reads its key A in that module's scope.
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "ErpModelChildPage",
                 ModuleSort = 5,
@@ -2427,7 +2329,6 @@ namespace ZalneVio.CommonData
                 NewKey = "A",//用户重新设置的快捷键 
                 JudgeExecute = true//是否判断可执行操作
             };
-            return shortcut;
         }
         #endregion
 
@@ -2439,7 +2340,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardCallInProduct()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "ErpModelChildPage",
                 ModuleSort = 5,
@@ -2453,7 +2354,6 @@ namespace ZalneVio.CommonData
                 NewKey = "",//用户重新设置的快捷键
                 JudgeExecute = true//是否判断可执行操作
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -2464,7 +2364,7 @@ namespace ZalneVio.CommonData
         {
             // The label has two spaces, "付  款", and this text is what the configuration screen
             // shows. Keep the spacing if it must line up with "草  稿".
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "ErpModelChildPage",
                 ModuleSort = 5,
@@ -2478,7 +2378,6 @@ namespace ZalneVio.CommonData
                 NewKey = "+",//用户重新设置的快捷键
                 JudgeExecute = true//是否判断可执行操作
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -2489,7 +2388,7 @@ namespace ZalneVio.CommonData
         {
             // MethodLocation names KeyboardOrderDraft, not a name ending in SaveDraft. The string
             // must match the real method path for the binding to find it.
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "ErpModelChildPage",
                 ModuleSort = 5,
@@ -2503,7 +2402,6 @@ namespace ZalneVio.CommonData
                 NewKey = "D",//用户重新设置的快捷键
                 JudgeExecute = true//是否判断可执行操作
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -2514,7 +2412,7 @@ namespace ZalneVio.CommonData
         {
             // MethodLocation names KeyboardOrderPost. P here is scoped to ErpModelChildPage, so it
             // does not collide with the P of the ERP main page.
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "ErpModelChildPage",
                 ModuleSort = 5,
@@ -2528,7 +2426,6 @@ namespace ZalneVio.CommonData
                 NewKey = "P",//用户重新设置的快捷键
                 JudgeExecute = true//是否判断可执行操作
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -2539,7 +2436,7 @@ namespace ZalneVio.CommonData
         {
             // Control flags are not set here, so the entity's own initial values apply. This
             // differs from the quantity and delete entries nearby, which set them to false.
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "ErpModelChildPage",
                 ModuleSort = 5,
@@ -2550,7 +2447,6 @@ namespace ZalneVio.CommonData
                 NewKey = "S",//用户重新设置的快捷键
                 JudgeExecute = true//是否判断可执行操作
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -2559,7 +2455,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardErpProductDiscount()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "ErpModelChildPage",
                 ModuleSort = 5,
@@ -2570,7 +2466,6 @@ namespace ZalneVio.CommonData
                 NewKey = "N",//用户重新设置的快捷键
                 JudgeExecute = true//是否判断可执行操作
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -2579,7 +2474,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardErpProductTaxRate()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "ErpModelChildPage",
                 ModuleSort = 5,
@@ -2590,7 +2485,6 @@ namespace ZalneVio.CommonData
                 NewKey = "",//用户重新设置的快捷键
                 JudgeExecute = true//是否判断可执行操作
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -2599,7 +2493,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardErpOrderDiscount()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "ErpModelChildPage",
                 ModuleSort = 5,
@@ -2610,7 +2504,6 @@ namespace ZalneVio.CommonData
                 NewKey = "O",//用户重新设置的快捷键
                 JudgeExecute = true//是否判断可执行操作
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -2619,7 +2512,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardErpUpdateProperty()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "ErpModelChildPage",
                 ModuleSort = 5,
@@ -2630,7 +2523,6 @@ namespace ZalneVio.CommonData
                 NewKey = "A",//用户重新设置的快捷键
                 JudgeExecute = true//是否判断可执行操作
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -2639,7 +2531,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardErpUpdateProductPrice()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "ErpModelChildPage",
                 ModuleSort = 5,
@@ -2650,7 +2542,6 @@ namespace ZalneVio.CommonData
                 NewKey = "W",//用户重新设置的快捷键
                 JudgeExecute = true//是否判断可执行操作
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -2661,7 +2552,7 @@ namespace ZalneVio.CommonData
         {
             // Q, W, N, I, E, R and S on this child page mirror the cashier page's letters for the
             // same actions. They are kept apart by ModuleName.
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "ErpModelChildPage",
                 ModuleSort = 5,
@@ -2674,7 +2565,6 @@ namespace ZalneVio.CommonData
                 NewKey = "Q",//用户重新设置的快捷键
                 JudgeExecute = true//是否判断可执行操作
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -2683,7 +2573,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardErpSubUnitQty()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "ErpModelChildPage",
                 ModuleSort = 5,
@@ -2696,7 +2586,6 @@ namespace ZalneVio.CommonData
                 NewKey = "",//用户重新设置的快捷键
                 JudgeExecute = true//是否判断可执行操作
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -2705,7 +2594,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardErpProductDelete()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "ErpModelChildPage",
                 ModuleSort = 5,
@@ -2718,7 +2607,6 @@ namespace ZalneVio.CommonData
                 NewKey = "I",//用户重新设置的快捷键
                 JudgeExecute = true//是否判断可执行操作
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -2727,7 +2615,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardErpAllCancel()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "ErpModelChildPage",
                 ModuleSort = 5,
@@ -2738,7 +2626,6 @@ namespace ZalneVio.CommonData
                 NewKey = "E",//用户重新设置的快捷键
                 JudgeExecute = true//是否判断可执行操作
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -2749,7 +2636,7 @@ namespace ZalneVio.CommonData
         {
             // This entry uses ModuleSort 6 while sharing ModuleName with entries that use 5. The
             // same pairing appears in the bill-comment entry below.
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "ErpModelChildPage",
                 ModuleSort = 6,
@@ -2762,7 +2649,6 @@ namespace ZalneVio.CommonData
                 NewKey = "",//用户重新设置的快捷键
                 JudgeExecute = true//是否判断可执行操作
             };
-            return shortcut;
         }
         /// <summary>
         /// 获取整单备注（空)所对应的快捷键
@@ -2772,7 +2658,7 @@ namespace ZalneVio.CommonData
         {
             // ControlText repeats "整单备注" from the bill-remark entry above. On the configuration
             // screen the two can only be told apart by their method paths.
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "ErpModelChildPage",
                 ModuleSort = 6,
@@ -2785,7 +2671,6 @@ namespace ZalneVio.CommonData
                 NewKey = "",//用户重新设置的快捷键
                 JudgeExecute = true//是否判断可执行操作
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -2794,7 +2679,7 @@ namespace ZalneVio.CommonData
         /// <returns></returns>
         private static KeyboardShortcutEntity GetKeyboardErpProductRemark()
         {
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "ErpModelChildPage",
                 ModuleSort = 5,
@@ -2807,7 +2692,6 @@ namespace ZalneVio.CommonData
                 NewKey = "R",//用户重新设置的快捷键
                 JudgeExecute = true//是否判断可执行操作
             };
-            return shortcut;
         }
 
         /// <summary>
@@ -2818,7 +2702,7 @@ namespace ZalneVio.CommonData
         {
             // X is the ERP child-page key for a new bill. It is the same letter the cashier page
             // uses for cash payment, separated only by module.
-            var shortcut = new KeyboardShortcutEntity()
+            return new KeyboardShortcutEntity()
             {
                 ModuleName = "ErpModelChildPage",
                 ModuleSort = 5,
@@ -2829,7 +2713,6 @@ namespace ZalneVio.CommonData
                 NewKey = "X",//用户重新设置的快捷键
                 JudgeExecute = true//是否判断可执行操作
             };
-            return shortcut;
         }
         #endregion
 
