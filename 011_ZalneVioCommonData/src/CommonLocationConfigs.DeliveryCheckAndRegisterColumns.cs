@@ -79,7 +79,7 @@ namespace ZalneVio.CommonData
             locationGridConfig.Font = new System.Drawing.Font("微软雅黑", 12F);
             locationGridConfig.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             locationGridConfig.Remark = "配送验收详情配送数量";
-            LocationConfigEntity locationConfigEntity = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 1,
                 ConfigType = ConfigTypeEnum.DataGridViewColumn,
@@ -87,7 +87,6 @@ namespace ZalneVio.CommonData
                 DataJson = locationGridConfig.TryToJson(),
                 Remark = "配送验收详情配送数量"
             };
-            return locationConfigEntity;
         }
 
         /// <summary>
@@ -110,7 +109,7 @@ namespace ZalneVio.CommonData
             locationGridConfig.Font = new System.Drawing.Font("微软雅黑", 12F);
             locationGridConfig.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             locationGridConfig.Remark = "配送验收详情配送基本数量";
-            LocationConfigEntity locationConfigEntity = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 1,
                 ConfigType = ConfigTypeEnum.DataGridViewColumn,
@@ -118,7 +117,6 @@ namespace ZalneVio.CommonData
                 DataJson = locationGridConfig.TryToJson(),
                 Remark = "配送验收详情配送基本数量"
             };
-            return locationConfigEntity;
         }
 
         /// <summary>
@@ -138,7 +136,7 @@ namespace ZalneVio.CommonData
             locationGridConfig.Font = new System.Drawing.Font("微软雅黑", 12F);
             locationGridConfig.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             locationGridConfig.Remark = "配送验收详情验收基本数量";
-            LocationConfigEntity locationConfigEntity = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 1,
                 ConfigType = ConfigTypeEnum.DataGridViewColumn,
@@ -146,7 +144,6 @@ namespace ZalneVio.CommonData
                 DataJson = locationGridConfig.TryToJson(),
                 Remark = "配送验收详情验收基本数量"
             };
-            return locationConfigEntity;
         }
 
         /// <summary>
@@ -165,7 +162,7 @@ namespace ZalneVio.CommonData
             locationGridConfig.Font = new System.Drawing.Font("微软雅黑", 12F);
             locationGridConfig.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             locationGridConfig.Remark = "配送验收详情单价";
-            LocationConfigEntity locationConfigEntity = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 1,
                 ConfigType = ConfigTypeEnum.DataGridViewColumn,
@@ -173,7 +170,6 @@ namespace ZalneVio.CommonData
                 DataJson = locationGridConfig.TryToJson(),
                 Remark = "配送验收详情单价"
             };
-            return locationConfigEntity;
         }
 
         /// <summary>
@@ -191,7 +187,7 @@ namespace ZalneVio.CommonData
             locationGridConfig.Font = new System.Drawing.Font("微软雅黑", 12F);
             locationGridConfig.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             locationGridConfig.Remark = "配送验收详情金额";
-            LocationConfigEntity locationConfigEntity = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 1,
                 ConfigType = ConfigTypeEnum.DataGridViewColumn,
@@ -199,7 +195,6 @@ namespace ZalneVio.CommonData
                 DataJson = locationGridConfig.TryToJson(),
                 Remark = "配送验收详情金额"
             };
-            return locationConfigEntity;
         }
 
         /// <summary>
@@ -220,7 +215,7 @@ namespace ZalneVio.CommonData
             locationGridConfig.Font = new System.Drawing.Font("微软雅黑", 12F);
             locationGridConfig.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             locationGridConfig.Remark = "配送验收详情配送副单位数量";
-            LocationConfigEntity locationConfigEntity = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 1,
                 ConfigType = ConfigTypeEnum.DataGridViewColumn,
@@ -228,7 +223,6 @@ namespace ZalneVio.CommonData
                 DataJson = locationGridConfig.TryToJson(),
                 Remark = "配送验收详情配送副单位数量"
             };
-            return locationConfigEntity;
         }
 
         /// <summary>
@@ -249,7 +243,7 @@ namespace ZalneVio.CommonData
             locationGridConfig.Font = new System.Drawing.Font("微软雅黑", 12F);
             locationGridConfig.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             locationGridConfig.Remark = "配送验收详情副单位";
-            LocationConfigEntity locationConfigEntity = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 1,
                 ConfigType = ConfigTypeEnum.DataGridViewColumn,
@@ -257,7 +251,6 @@ namespace ZalneVio.CommonData
                 DataJson = locationGridConfig.TryToJson(),
                 Remark = "配送验收详情副单位"
             };
-            return locationConfigEntity;
         }
 
         /// <summary>
@@ -277,7 +270,7 @@ namespace ZalneVio.CommonData
             locationGridConfig.Font = new System.Drawing.Font("微软雅黑", 12F);
             locationGridConfig.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             locationGridConfig.Remark = "配送验收详情验收副单位数量";
-            LocationConfigEntity locationConfigEntity = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 1,
                 ConfigType = ConfigTypeEnum.DataGridViewColumn,
@@ -285,7 +278,6 @@ namespace ZalneVio.CommonData
                 DataJson = locationGridConfig.TryToJson(),
                 Remark = "配送验收详情验收副单位数量"
             };
-            return locationConfigEntity;
         }
         #endregion
 
@@ -320,7 +312,7 @@ namespace ZalneVio.CommonData
             locationGridConfig.Font = new System.Drawing.Font("微软雅黑", 12F);
             locationGridConfig.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             locationGridConfig.Remark = "商品寄存列表 行号";
-            LocationConfigEntity locationConfigEntity = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 1,
                 ConfigType = ConfigTypeEnum.DataGridViewColumn,
@@ -328,7 +320,6 @@ namespace ZalneVio.CommonData
                 DataJson = locationGridConfig.TryToJson(),
                 Remark = "商品寄存列表 行号"
             };
-            return locationConfigEntity;
         }
 
         /// <summary>
@@ -347,7 +338,7 @@ namespace ZalneVio.CommonData
             locationGridConfig.Font = new System.Drawing.Font("微软雅黑", 12F);
             locationGridConfig.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             locationGridConfig.Remark = "商品寄存列表 商品编号";
-            LocationConfigEntity locationConfigEntity = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 1,
                 ConfigType = ConfigTypeEnum.DataGridViewColumn,
@@ -355,7 +346,6 @@ namespace ZalneVio.CommonData
                 DataJson = locationGridConfig.TryToJson(),
                 Remark = "商品寄存列表 商品编号"
             };
-            return locationConfigEntity;
         }
 
         /// <summary>
@@ -375,7 +365,7 @@ namespace ZalneVio.CommonData
             locationGridConfig.Font = new System.Drawing.Font("微软雅黑", 12F);
             locationGridConfig.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             locationGridConfig.Remark = "商品寄存列表 商品名称";
-            LocationConfigEntity locationConfigEntity = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 1,
                 ConfigType = ConfigTypeEnum.DataGridViewColumn,
@@ -383,7 +373,6 @@ namespace ZalneVio.CommonData
                 DataJson = locationGridConfig.TryToJson(),
                 Remark = "商品寄存列表 商品名称"
             };
-            return locationConfigEntity;
         }
 
         /// <summary>
@@ -403,7 +392,7 @@ namespace ZalneVio.CommonData
             locationGridConfig.Font = new System.Drawing.Font("微软雅黑", 12F);
             locationGridConfig.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             locationGridConfig.Remark = "商品寄存列表 批次号";
-            LocationConfigEntity locationConfigEntity = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 1,
                 ConfigType = ConfigTypeEnum.DataGridViewColumn,
@@ -411,7 +400,6 @@ namespace ZalneVio.CommonData
                 DataJson = locationGridConfig.TryToJson(),
                 Remark = "商品寄存列表 批次号"
             };
-            return locationConfigEntity;
         }
 
         /// <summary>
@@ -430,7 +418,7 @@ namespace ZalneVio.CommonData
             locationGridConfig.Font = new System.Drawing.Font("微软雅黑", 12F);
             locationGridConfig.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             locationGridConfig.Remark = "商品寄存列表 生产日期";
-            LocationConfigEntity locationConfigEntity = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 1,
                 ConfigType = ConfigTypeEnum.DataGridViewColumn,
@@ -438,7 +426,6 @@ namespace ZalneVio.CommonData
                 DataJson = locationGridConfig.TryToJson(),
                 Remark = "商品寄存列表 生产日期"
             };
-            return locationConfigEntity;
         }
 
         /// <summary>
@@ -458,7 +445,7 @@ namespace ZalneVio.CommonData
             locationGridConfig.Font = new System.Drawing.Font("微软雅黑", 12F);
             locationGridConfig.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             locationGridConfig.Remark = "商品寄存列表 到期日期";
-            LocationConfigEntity locationConfigEntity = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 1,
                 ConfigType = ConfigTypeEnum.DataGridViewColumn,
@@ -466,7 +453,6 @@ namespace ZalneVio.CommonData
                 DataJson = locationGridConfig.TryToJson(),
                 Remark = "商品寄存列表 到期日期"
             };
-            return locationConfigEntity;
         }
 
 
@@ -488,7 +474,7 @@ namespace ZalneVio.CommonData
             locationGridConfig.Font = new System.Drawing.Font("微软雅黑", 12F);
             locationGridConfig.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             locationGridConfig.Remark = "商品寄存列表 单位";
-            LocationConfigEntity locationConfigEntity = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 1,
                 ConfigType = ConfigTypeEnum.DataGridViewColumn,
@@ -496,7 +482,6 @@ namespace ZalneVio.CommonData
                 DataJson = locationGridConfig.TryToJson(),
                 Remark = "商品寄存列表 单位"
             };
-            return locationConfigEntity;
         }
 
         /// <summary>
@@ -516,7 +501,7 @@ namespace ZalneVio.CommonData
             locationGridConfig.Font = new System.Drawing.Font("微软雅黑", 12F);
             locationGridConfig.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             locationGridConfig.Remark = "商品寄存列表 数量";
-            LocationConfigEntity locationConfigEntity = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 1,
                 ConfigType = ConfigTypeEnum.DataGridViewColumn,
@@ -524,7 +509,6 @@ namespace ZalneVio.CommonData
                 DataJson = locationGridConfig.TryToJson(),
                 Remark = "商品寄存列表 数量"
             };
-            return locationConfigEntity;
         }
 
         /// <summary>
@@ -543,7 +527,7 @@ namespace ZalneVio.CommonData
             locationGridConfig.Font = new System.Drawing.Font("微软雅黑", 12F);
             locationGridConfig.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             locationGridConfig.Remark = "商品寄存列表 金额";
-            LocationConfigEntity locationConfigEntity = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 1,
                 ConfigType = ConfigTypeEnum.DataGridViewColumn,
@@ -551,7 +535,6 @@ namespace ZalneVio.CommonData
                 DataJson = locationGridConfig.TryToJson(),
                 Remark = "商品寄存列表 金额"
             };
-            return locationConfigEntity;
         }
 
 
@@ -572,7 +555,7 @@ namespace ZalneVio.CommonData
             locationGridConfig.Font = new System.Drawing.Font("微软雅黑", 12F);
             locationGridConfig.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             locationGridConfig.Remark = "商品寄存列表 寄存数量";
-            LocationConfigEntity locationConfigEntity = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 1,
                 ConfigType = ConfigTypeEnum.DataGridViewColumn,
@@ -580,7 +563,6 @@ namespace ZalneVio.CommonData
                 DataJson = locationGridConfig.TryToJson(),
                 Remark = "商品寄存列表 寄存数量"
             };
-            return locationConfigEntity;
         }
 
         #endregion
@@ -607,7 +589,7 @@ namespace ZalneVio.CommonData
             // The remark does not mention the local list, so the remark alone cannot tell the two
             // row number records apart. Use the key or group name for that.
             locationGridConfig.Remark = "商品寄存列表 行号";
-            LocationConfigEntity locationConfigEntity = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 1,
                 ConfigType = ConfigTypeEnum.DataGridViewColumn,
@@ -615,7 +597,6 @@ namespace ZalneVio.CommonData
                 DataJson = locationGridConfig.TryToJson(),
                 Remark = "商品寄存列表 行号"
             };
-            return locationConfigEntity;
         }
 
         /// <summary>
@@ -633,7 +614,7 @@ namespace ZalneVio.CommonData
             locationGridConfig.Font = new System.Drawing.Font("微软雅黑", 12F);
             locationGridConfig.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             locationGridConfig.Remark = "商品寄存列表 商品编号";
-            LocationConfigEntity locationConfigEntity = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 1,
                 ConfigType = ConfigTypeEnum.DataGridViewColumn,
@@ -641,7 +622,6 @@ namespace ZalneVio.CommonData
                 DataJson = locationGridConfig.TryToJson(),
                 Remark = "商品寄存列表 商品编号"
             };
-            return locationConfigEntity;
         }
 
         /// <summary>
@@ -660,7 +640,7 @@ namespace ZalneVio.CommonData
             locationGridConfig.Font = new System.Drawing.Font("微软雅黑", 12F);
             locationGridConfig.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             locationGridConfig.Remark = "商品寄存列表 商品名称";
-            LocationConfigEntity locationConfigEntity = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 1,
                 ConfigType = ConfigTypeEnum.DataGridViewColumn,
@@ -668,7 +648,6 @@ namespace ZalneVio.CommonData
                 DataJson = locationGridConfig.TryToJson(),
                 Remark = "商品寄存列表 商品名称"
             };
-            return locationConfigEntity;
         }
 
         /// <summary>
@@ -686,7 +665,7 @@ namespace ZalneVio.CommonData
             locationGridConfig.Font = new System.Drawing.Font("微软雅黑", 12F);
             locationGridConfig.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             locationGridConfig.Remark = "商品寄存列表 批次号";
-            LocationConfigEntity locationConfigEntity = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 1,
                 ConfigType = ConfigTypeEnum.DataGridViewColumn,
@@ -694,7 +673,6 @@ namespace ZalneVio.CommonData
                 DataJson = locationGridConfig.TryToJson(),
                 Remark = "商品寄存列表 批次号"
             };
-            return locationConfigEntity;
         }
 
         /// <summary>
@@ -712,7 +690,7 @@ namespace ZalneVio.CommonData
             locationGridConfig.Font = new System.Drawing.Font("微软雅黑", 12F);
             locationGridConfig.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             locationGridConfig.Remark = "商品寄存列表 生产日期";
-            LocationConfigEntity locationConfigEntity = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 1,
                 ConfigType = ConfigTypeEnum.DataGridViewColumn,
@@ -720,7 +698,6 @@ namespace ZalneVio.CommonData
                 DataJson = locationGridConfig.TryToJson(),
                 Remark = "商品寄存列表 生产日期"
             };
-            return locationConfigEntity;
         }
 
         /// <summary>
@@ -738,7 +715,7 @@ namespace ZalneVio.CommonData
             locationGridConfig.Font = new System.Drawing.Font("微软雅黑", 12F);
             locationGridConfig.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             locationGridConfig.Remark = "商品寄存列表 到期日期";
-            LocationConfigEntity locationConfigEntity = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 1,
                 ConfigType = ConfigTypeEnum.DataGridViewColumn,
@@ -746,7 +723,6 @@ namespace ZalneVio.CommonData
                 DataJson = locationGridConfig.TryToJson(),
                 Remark = "商品寄存列表 到期日期"
             };
-            return locationConfigEntity;
         }
 
 
@@ -766,7 +742,7 @@ namespace ZalneVio.CommonData
             locationGridConfig.Font = new System.Drawing.Font("微软雅黑", 12F);
             locationGridConfig.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             locationGridConfig.Remark = "商品寄存列表 单位";
-            LocationConfigEntity locationConfigEntity = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 1,
                 ConfigType = ConfigTypeEnum.DataGridViewColumn,
@@ -774,7 +750,6 @@ namespace ZalneVio.CommonData
                 DataJson = locationGridConfig.TryToJson(),
                 Remark = "商品寄存列表 单位"
             };
-            return locationConfigEntity;
         }
 
         /// <summary>
@@ -795,7 +770,7 @@ namespace ZalneVio.CommonData
             locationGridConfig.Font = new System.Drawing.Font("微软雅黑", 12F);
             locationGridConfig.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             locationGridConfig.Remark = "商品寄存列表 寄存数量";
-            LocationConfigEntity locationConfigEntity = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 1,
                 ConfigType = ConfigTypeEnum.DataGridViewColumn,
@@ -803,7 +778,6 @@ namespace ZalneVio.CommonData
                 DataJson = locationGridConfig.TryToJson(),
                 Remark = "商品寄存列表 寄存数量"
             };
-            return locationConfigEntity;
         }
 
         #endregion
@@ -833,7 +807,7 @@ namespace ZalneVio.CommonData
             locationGridConfig.Font = new System.Drawing.Font("微软雅黑", 12F);
             locationGridConfig.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             locationGridConfig.Remark = "买赠促销商品列表 商品编码";
-            LocationConfigEntity locationConfigEntity = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 1,
                 ConfigType = ConfigTypeEnum.DataGridViewColumn,
@@ -841,7 +815,6 @@ namespace ZalneVio.CommonData
                 DataJson = locationGridConfig.TryToJson(),
                 Remark = "买赠促销商品列表 商品编码"
             };
-            return locationConfigEntity;
         }
 
         /// <summary>
@@ -861,7 +834,7 @@ namespace ZalneVio.CommonData
             locationGridConfig.Font = new System.Drawing.Font("微软雅黑", 12F);
             locationGridConfig.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             locationGridConfig.Remark = "买赠促销商品列表 商品名称";
-            LocationConfigEntity locationConfigEntity = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 1,
                 ConfigType = ConfigTypeEnum.DataGridViewColumn,
@@ -869,7 +842,6 @@ namespace ZalneVio.CommonData
                 DataJson = locationGridConfig.TryToJson(),
                 Remark = "买赠促销商品列表 商品名称"
             };
-            return locationConfigEntity;
         }
 
         /// <summary>
@@ -889,7 +861,7 @@ namespace ZalneVio.CommonData
             locationGridConfig.Font = new System.Drawing.Font("微软雅黑", 12F);
             locationGridConfig.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             locationGridConfig.Remark = "买赠促销商品列表 商品单位";
-            LocationConfigEntity locationConfigEntity = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 1,
                 ConfigType = ConfigTypeEnum.DataGridViewColumn,
@@ -897,7 +869,6 @@ namespace ZalneVio.CommonData
                 DataJson = locationGridConfig.TryToJson(),
                 Remark = "买赠促销商品列表 商品单位"
             };
-            return locationConfigEntity;
         }
 
         /// <summary>
@@ -917,7 +888,7 @@ namespace ZalneVio.CommonData
             locationGridConfig.Font = new System.Drawing.Font("微软雅黑", 12F);
             locationGridConfig.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             locationGridConfig.Remark = "买赠促销商品列表 零售价";
-            LocationConfigEntity locationConfigEntity = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 1,
                 ConfigType = ConfigTypeEnum.DataGridViewColumn,
@@ -925,7 +896,6 @@ namespace ZalneVio.CommonData
                 DataJson = locationGridConfig.TryToJson(),
                 Remark = "买赠促销商品列表 零售价"
             };
-            return locationConfigEntity;
         }
         #endregion
     }

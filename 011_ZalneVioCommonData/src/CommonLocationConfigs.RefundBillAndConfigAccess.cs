@@ -65,7 +65,7 @@ namespace ZalneVio.CommonData
 
             // Sort is 9 here as for most columns, so columns with equal Sort keep whatever order
             // the consumer gives them.
-            LocationConfigEntity LocationConfig = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 9,
                 ConfigType = ConfigTypeEnum.Grid,
@@ -73,8 +73,6 @@ namespace ZalneVio.CommonData
                 DataJson = config.TryToJson(false),
                 Remark = "按单退货商品列表 规格"
             };
-
-            return LocationConfig;
         }
 
         /// <summary>
@@ -95,7 +93,7 @@ namespace ZalneVio.CommonData
                 Remark = "按单退货商品列表 型号"
             };
 
-            LocationConfigEntity LocationConfig = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 9,
                 ConfigType = ConfigTypeEnum.Grid,
@@ -103,8 +101,6 @@ namespace ZalneVio.CommonData
                 DataJson = config.TryToJson(false),
                 Remark = "按单退货商品列表 型号"
             };
-
-            return LocationConfig;
         }
 
         /// <summary>
@@ -126,7 +122,7 @@ namespace ZalneVio.CommonData
                 Remark = "按单退货商品列表 单位"
             };
 
-            LocationConfigEntity LocationConfig = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 9,
                 ConfigType = ConfigTypeEnum.Grid,
@@ -134,8 +130,6 @@ namespace ZalneVio.CommonData
                 DataJson = config.TryToJson(false),
                 Remark = "按单退货商品列表 单位"
             };
-
-            return LocationConfig;
         }
 
         /// <summary>
@@ -158,7 +152,7 @@ namespace ZalneVio.CommonData
 
             // This is the only refund grid column with Sort 1, so a consumer ordering by Sort
             // places it before the columns with Sort 9.
-            LocationConfigEntity LocationConfig = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 1,
                 ConfigType = ConfigTypeEnum.Grid,
@@ -166,8 +160,6 @@ namespace ZalneVio.CommonData
                 DataJson = config.TryToJson(false),
                 Remark = "按单退货商品列表 营业员"
             };
-
-            return LocationConfig;
         }
 
         /// <summary>
@@ -188,7 +180,7 @@ namespace ZalneVio.CommonData
                 Remark = "按单退货商品列表 原价"
             };
 
-            LocationConfigEntity LocationConfig = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 9,
                 ConfigType = ConfigTypeEnum.Grid,
@@ -196,8 +188,6 @@ namespace ZalneVio.CommonData
                 DataJson = config.TryToJson(false),
                 Remark = "按单退货商品列表 原价"
             };
-
-            return LocationConfig;
         }
 
         /// <summary>
@@ -218,7 +208,7 @@ namespace ZalneVio.CommonData
                 Remark = "按单退货商品列表 售价"
             };
 
-            LocationConfigEntity LocationConfig = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 9,
                 ConfigType = ConfigTypeEnum.Grid,
@@ -226,8 +216,6 @@ namespace ZalneVio.CommonData
                 DataJson = config.TryToJson(false),
                 Remark = "按单退货商品列表 售价"
             };
-
-            return LocationConfig;
         }
 
         /// <summary>
@@ -249,7 +237,7 @@ namespace ZalneVio.CommonData
                 Remark = "按单退货商品列表 数量"
             };
 
-            LocationConfigEntity LocationConfig = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 9,
                 ConfigType = ConfigTypeEnum.Grid,
@@ -257,8 +245,6 @@ namespace ZalneVio.CommonData
                 DataJson = config.TryToJson(false),
                 Remark = "按单退货商品列表 数量"
             };
-
-            return LocationConfig;
         }
 
         /// <summary>
@@ -280,7 +266,7 @@ namespace ZalneVio.CommonData
                 Remark = "按单退货商品列表 可退数量"
             };
 
-            LocationConfigEntity LocationConfig = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 9,
                 ConfigType = ConfigTypeEnum.Grid,
@@ -288,8 +274,6 @@ namespace ZalneVio.CommonData
                 DataJson = config.TryToJson(false),
                 Remark = "按单退货商品列表 可退数量"
             };
-
-            return LocationConfig;
         }
 
         /// <summary>
@@ -312,7 +296,7 @@ namespace ZalneVio.CommonData
             };
 
             // Same Sort and grid type as its sibling columns; only the Key tells it apart.
-            LocationConfigEntity LocationConfig = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 9,
                 ConfigType = ConfigTypeEnum.Grid,
@@ -320,8 +304,6 @@ namespace ZalneVio.CommonData
                 DataJson = config.TryToJson(false),
                 Remark = "按单退货商品列表 退货数量"
             };
-
-            return LocationConfig;
         }
 
         /// <summary>

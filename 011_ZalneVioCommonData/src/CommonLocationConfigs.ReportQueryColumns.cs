@@ -32,7 +32,7 @@ namespace ZalneVio.CommonData
             gridConfig.Remark = "买赠促销商品列表 数量";
             // Key identifies this column entry; keep it unique across all defaults, and keep it
             // spelled exactly as it is.
-            var config = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 1,
                 ConfigType = ConfigTypeEnum.DataGridColumn,
@@ -40,7 +40,6 @@ namespace ZalneVio.CommonData
                 DataJson = gridConfig.TryToJson(),
                 Remark = "买赠促销商品列表 数量"
             };
-            return config;
         }
         /// <summary>
         /// 买赠标准控件加价
@@ -61,7 +60,7 @@ namespace ZalneVio.CommonData
             gridConfig.Remark = "买赠促销商品列表 加价金额";
             // Key and Remark are repeated by hand in each method. Keep them in step with the grid
             // config's Remark when editing.
-            var config = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 1,
                 ConfigType = ConfigTypeEnum.DataGridColumn,
@@ -69,7 +68,6 @@ namespace ZalneVio.CommonData
                 DataJson = gridConfig.TryToJson(),
                 Remark = "买赠促销商品列表 加价金额"
             };
-            return config;
         }
         /// <summary>
         /// ERP库存查询-序号
@@ -90,7 +88,7 @@ namespace ZalneVio.CommonData
             gridConfig.Font = new System.Drawing.Font("微软雅黑", 12F);
             gridConfig.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             gridConfig.Remark = "ERP库存盘点 商品序号";
-            var config = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 9,
                 ConfigType = ConfigTypeEnum.DataGridColumn,
@@ -98,7 +96,6 @@ namespace ZalneVio.CommonData
                 DataJson = gridConfig.TryToJson(),
                 Remark = "ERP库存盘点 商品序号"
             };
-            return config;
         }
         /// <summary>
         /// ERP库存查询-条码
@@ -115,7 +112,7 @@ namespace ZalneVio.CommonData
             gridConfig.Font = new System.Drawing.Font("微软雅黑", 12F);
             gridConfig.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             gridConfig.Remark = "ERP库存盘点 商品条码";
-            var config = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 9,
                 ConfigType = ConfigTypeEnum.DataGridColumn,
@@ -123,7 +120,6 @@ namespace ZalneVio.CommonData
                 DataJson = gridConfig.TryToJson(),
                 Remark = "ERP库存盘点 商品条码"
             };
-            return config;
         }
         /// <summary>
         /// ERP库存查询-编码
@@ -140,7 +136,7 @@ namespace ZalneVio.CommonData
             gridConfig.Font = new System.Drawing.Font("微软雅黑", 12F);
             gridConfig.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             gridConfig.Remark = "ERP库存盘点 商品编码";
-            var config = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 9,
                 ConfigType = ConfigTypeEnum.DataGridColumn,
@@ -148,7 +144,6 @@ namespace ZalneVio.CommonData
                 DataJson = gridConfig.TryToJson(),
                 Remark = "ERP库存盘点 商品编码"
             };
-            return config;
         }
         /// <summary>
         /// ERP库存查询-商品名
@@ -167,7 +162,7 @@ namespace ZalneVio.CommonData
             gridConfig.Font = new System.Drawing.Font("微软雅黑", 12F);
             gridConfig.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             gridConfig.Remark = "ERP库存盘点 商品名称";
-            var config = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 9,
                 ConfigType = ConfigTypeEnum.DataGridColumn,
@@ -175,7 +170,6 @@ namespace ZalneVio.CommonData
                 DataJson = gridConfig.TryToJson(),
                 Remark = "ERP库存盘点 商品名称"
             };
-            return config;
         }
         /// <summary>
         /// ERP库存查询-型号
@@ -194,7 +188,7 @@ namespace ZalneVio.CommonData
             gridConfig.Font = new System.Drawing.Font("微软雅黑", 12F);
             gridConfig.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             gridConfig.Remark = "ERP库存盘点 型号";
-            var config = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 9,
                 ConfigType = ConfigTypeEnum.DataGridColumn,
@@ -202,7 +196,6 @@ namespace ZalneVio.CommonData
                 DataJson = gridConfig.TryToJson(),
                 Remark = "ERP库存盘点 型号"
             };
-            return config;
         }
         /// <summary>
         /// ERP库存查询-规格
@@ -220,7 +213,7 @@ namespace ZalneVio.CommonData
             gridConfig.Font = new System.Drawing.Font("微软雅黑", 12F);
             gridConfig.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             gridConfig.Remark = "ERP库存盘点 规格";
-            var config = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 9,
                 ConfigType = ConfigTypeEnum.DataGridColumn,
@@ -228,7 +221,6 @@ namespace ZalneVio.CommonData
                 DataJson = gridConfig.TryToJson(),
                 Remark = "ERP库存盘点 规格"
             };
-            return config;
         }
         /// <summary>
         /// ERP库存查询-单位
@@ -245,7 +237,7 @@ namespace ZalneVio.CommonData
             gridConfig.Font = new System.Drawing.Font("微软雅黑", 12F);
             gridConfig.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             gridConfig.Remark = "ERP库存盘点 单位";
-            var config = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 9,
                 ConfigType = ConfigTypeEnum.DataGridColumn,
@@ -253,7 +245,6 @@ namespace ZalneVio.CommonData
                 DataJson = gridConfig.TryToJson(),
                 Remark = "ERP库存盘点 单位"
             };
-            return config;
         }
         /// <summary>
         /// ERP库存查询-数量
@@ -270,7 +261,7 @@ namespace ZalneVio.CommonData
             gridConfig.Font = new System.Drawing.Font("微软雅黑", 12F);
             gridConfig.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             gridConfig.Remark = "ERP库存盘点 数量";
-            var config = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 9,
                 ConfigType = ConfigTypeEnum.DataGridColumn,
@@ -278,7 +269,6 @@ namespace ZalneVio.CommonData
                 DataJson = gridConfig.TryToJson(),
                 Remark = "ERP库存盘点 数量"
             };
-            return config;
         }
         /// <summary>
         /// ERP库存查询-副单位名称
@@ -299,7 +289,7 @@ namespace ZalneVio.CommonData
             // The Remark here names the stock query group, while the other ERP entries' remarks
             // use the stock-count wording. Match on Key, not on Remark.
             gridConfig.Remark = "ERP库存查询 副单位名称";
-            var config = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 9,
                 ConfigType = ConfigTypeEnum.DataGridColumn,
@@ -307,7 +297,6 @@ namespace ZalneVio.CommonData
                 DataJson = gridConfig.TryToJson(),
                 Remark = "ERP库存查询 副单位名称"
             };
-            return config;
         }
         /// <summary>
         /// ERP库存查询-副单位数量
@@ -324,7 +313,7 @@ namespace ZalneVio.CommonData
             gridConfig.Font = new System.Drawing.Font("微软雅黑", 12F);
             gridConfig.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             gridConfig.Remark = "ERP库存查询 副单位数量";
-            var config = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 9,
                 ConfigType = ConfigTypeEnum.DataGridColumn,
@@ -332,7 +321,6 @@ namespace ZalneVio.CommonData
                 DataJson = gridConfig.TryToJson(),
                 Remark = "ERP库存查询 副单位数量"
             };
-            return config;
         }
         /// <summary>
         /// ERP库存查询-分类
@@ -349,7 +337,7 @@ namespace ZalneVio.CommonData
             gridConfig.Font = new System.Drawing.Font("微软雅黑", 12F);
             gridConfig.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             gridConfig.Remark = "ERP库存盘点 商品分类";
-            var config = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 9,
                 ConfigType = ConfigTypeEnum.DataGridColumn,
@@ -357,7 +345,6 @@ namespace ZalneVio.CommonData
                 DataJson = gridConfig.TryToJson(),
                 Remark = "ERP库存盘点 商品分类"
             };
-            return config;
         }
         /// <summary>
         /// ERP库存查询-品牌
@@ -374,7 +361,7 @@ namespace ZalneVio.CommonData
             gridConfig.Font = new System.Drawing.Font("微软雅黑", 12F);
             gridConfig.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             gridConfig.Remark = "ERP库存盘点 商品品牌";
-            var config = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 9,
                 ConfigType = ConfigTypeEnum.DataGridColumn,
@@ -382,7 +369,6 @@ namespace ZalneVio.CommonData
                 DataJson = gridConfig.TryToJson(),
                 Remark = "ERP库存盘点 商品品牌"
             };
-            return config;
         }
         /// <summary>
         /// ERP库存查询-辅助数量
@@ -399,7 +385,7 @@ namespace ZalneVio.CommonData
             gridConfig.Font = new System.Drawing.Font("微软雅黑", 12F);
             gridConfig.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             gridConfig.Remark = "ERP库存盘点 辅助数量";
-            var config = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 9,
                 ConfigType = ConfigTypeEnum.DataGridColumn,
@@ -407,7 +393,6 @@ namespace ZalneVio.CommonData
                 DataJson = gridConfig.TryToJson(),
                 Remark = "ERP库存盘点 辅助数量"
             };
-            return config;
         }
         /// <summary>
         /// ERP库存查询-虚拟库存
@@ -426,7 +411,7 @@ namespace ZalneVio.CommonData
             gridConfig.Font = new System.Drawing.Font("微软雅黑", 12F);
             gridConfig.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             gridConfig.Remark = "ERP库存盘点 虚拟库存";
-            var config = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 9,
                 ConfigType = ConfigTypeEnum.DataGridColumn,
@@ -434,7 +419,6 @@ namespace ZalneVio.CommonData
                 DataJson = gridConfig.TryToJson(),
                 Remark = "ERP库存盘点 虚拟库存"
             };
-            return config;
         }
         /// <summary>
         /// ERP库存查询-SN#
@@ -452,7 +436,7 @@ namespace ZalneVio.CommonData
             gridConfig.Font = new System.Drawing.Font("微软雅黑", 12F);
             gridConfig.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             gridConfig.Remark = "ERP库存盘点 SN#";
-            var config = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 9,
                 ConfigType = ConfigTypeEnum.DataGridColumn,
@@ -460,7 +444,6 @@ namespace ZalneVio.CommonData
                 DataJson = gridConfig.TryToJson(),
                 Remark = "ERP库存盘点 SN#"
             };
-            return config;
         }
         /// <summary>
         /// 商品库存查询-序号
@@ -482,7 +465,7 @@ namespace ZalneVio.CommonData
             gridConfig.Remark = "商品库存查询 商品序号";
             // Keys in this group are spelled with the "qurey" prefix. The spelling is part of the
             // key, so keep it unchanged.
-            var config = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 9,
                 ConfigType = ConfigTypeEnum.DataGridColumn,
@@ -490,7 +473,6 @@ namespace ZalneVio.CommonData
                 DataJson = gridConfig.TryToJson(),
                 Remark = "商品库存查询 商品序号"
             };
-            return config;
         }
         /// <summary>
         /// 商品库存查询-条码
@@ -507,7 +489,7 @@ namespace ZalneVio.CommonData
             gridConfig.Font = new System.Drawing.Font("微软雅黑", 12F);
             gridConfig.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             gridConfig.Remark = "商品库存查询 商品条码";
-            var config = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 9,
                 ConfigType = ConfigTypeEnum.DataGridColumn,
@@ -515,7 +497,6 @@ namespace ZalneVio.CommonData
                 DataJson = gridConfig.TryToJson(),
                 Remark = "商品库存查询 商品条码"
             };
-            return config;
         }
         /// <summary>
         /// 商品库存查询-编码
@@ -532,7 +513,7 @@ namespace ZalneVio.CommonData
             gridConfig.Font = new System.Drawing.Font("微软雅黑", 12F);
             gridConfig.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             gridConfig.Remark = "商品库存查询 商品编码";
-            var config = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 9,
                 ConfigType = ConfigTypeEnum.DataGridColumn,
@@ -540,7 +521,6 @@ namespace ZalneVio.CommonData
                 DataJson = gridConfig.TryToJson(),
                 Remark = "商品库存查询 商品编码"
             };
-            return config;
         }
         /// <summary>
         /// 商品库存查询-商品名
@@ -559,7 +539,7 @@ namespace ZalneVio.CommonData
             gridConfig.Font = new System.Drawing.Font("微软雅黑", 12F);
             gridConfig.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             gridConfig.Remark = "商品库存查询 商品名称";
-            var config = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 9,
                 ConfigType = ConfigTypeEnum.DataGridColumn,
@@ -567,7 +547,6 @@ namespace ZalneVio.CommonData
                 DataJson = gridConfig.TryToJson(),
                 Remark = "商品库存查询 商品名称"
             };
-            return config;
         }
         /// <summary>
         /// 商品库存查询-型号
@@ -585,7 +564,7 @@ namespace ZalneVio.CommonData
             gridConfig.Font = new System.Drawing.Font("微软雅黑", 12F);
             gridConfig.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             gridConfig.Remark = "商品库存查询 型号";
-            var config = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 9,
                 ConfigType = ConfigTypeEnum.DataGridColumn,
@@ -593,7 +572,6 @@ namespace ZalneVio.CommonData
                 DataJson = gridConfig.TryToJson(),
                 Remark = "商品库存查询 型号"
             };
-            return config;
         }
         /// <summary>
         /// 商品库存查询-规格
@@ -610,7 +588,7 @@ namespace ZalneVio.CommonData
             gridConfig.Font = new System.Drawing.Font("微软雅黑", 12F);
             gridConfig.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             gridConfig.Remark = "商品库存查询 规格";
-            var config = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 9,
                 ConfigType = ConfigTypeEnum.DataGridColumn,
@@ -618,7 +596,6 @@ namespace ZalneVio.CommonData
                 DataJson = gridConfig.TryToJson(),
                 Remark = "商品库存查询 规格"
             };
-            return config;
         }
         /// <summary>
         /// 商品库存查询-单位
@@ -635,7 +612,7 @@ namespace ZalneVio.CommonData
             gridConfig.Font = new System.Drawing.Font("微软雅黑", 12F);
             gridConfig.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             gridConfig.Remark = "商品库存查询 单位";
-            var config = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 9,
                 ConfigType = ConfigTypeEnum.DataGridColumn,
@@ -643,7 +620,6 @@ namespace ZalneVio.CommonData
                 DataJson = gridConfig.TryToJson(),
                 Remark = "商品库存查询 单位"
             };
-            return config;
         }
         /// <summary>
         /// 商品库存查询-数量
@@ -660,7 +636,7 @@ namespace ZalneVio.CommonData
             gridConfig.Font = new System.Drawing.Font("微软雅黑", 12F);
             gridConfig.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             gridConfig.Remark = "商品库存查询 数量";
-            var config = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 9,
                 ConfigType = ConfigTypeEnum.DataGridColumn,
@@ -668,7 +644,6 @@ namespace ZalneVio.CommonData
                 DataJson = gridConfig.TryToJson(),
                 Remark = "商品库存查询 数量"
             };
-            return config;
         }
         /// <summary>
         /// 商品库存查询-分类
@@ -685,7 +660,7 @@ namespace ZalneVio.CommonData
             gridConfig.Font = new System.Drawing.Font("微软雅黑", 12F);
             gridConfig.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             gridConfig.Remark = "商品库存查询 商品分类";
-            var config = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 9,
                 ConfigType = ConfigTypeEnum.DataGridColumn,
@@ -693,7 +668,6 @@ namespace ZalneVio.CommonData
                 DataJson = gridConfig.TryToJson(),
                 Remark = "商品库存查询 商品分类"
             };
-            return config;
         }
         /// <summary>
         /// 商品库存查询-品牌
@@ -710,7 +684,7 @@ namespace ZalneVio.CommonData
             gridConfig.Font = new System.Drawing.Font("微软雅黑", 12F);
             gridConfig.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             gridConfig.Remark = "商品库存查询 商品品牌";
-            var config = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 9,
                 ConfigType = ConfigTypeEnum.DataGridColumn,
@@ -718,7 +692,6 @@ namespace ZalneVio.CommonData
                 DataJson = gridConfig.TryToJson(),
                 Remark = "商品库存查询 商品品牌"
             };
-            return config;
         }
         /// <summary>
         /// 商品库存查询-辅助数量
@@ -735,7 +708,7 @@ namespace ZalneVio.CommonData
             gridConfig.Font = new System.Drawing.Font("微软雅黑", 12F);
             gridConfig.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             gridConfig.Remark = "商品库存查询 辅助数量";
-            var config = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 9,
                 ConfigType = ConfigTypeEnum.DataGridColumn,
@@ -743,7 +716,6 @@ namespace ZalneVio.CommonData
                 DataJson = gridConfig.TryToJson(),
                 Remark = "商品库存查询 辅助数量"
             };
-            return config;
         }
         /// <summary>
         /// 退货商品列表-商品名称
@@ -764,7 +736,7 @@ namespace ZalneVio.CommonData
             gridConfig.Font = new System.Drawing.Font("微软雅黑", 12F);
             gridConfig.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             gridConfig.Remark = "按单退货商品列表 商品名称";
-            var config = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 9,
                 ConfigType = ConfigTypeEnum.DataGridColumn,
@@ -772,7 +744,6 @@ namespace ZalneVio.CommonData
                 DataJson = gridConfig.TryToJson(),
                 Remark = "按单退货商品列表 商品名称"
             };
-            return config;
         }
         /// <summary>
         /// 退货商品列表-批次号
@@ -789,7 +760,7 @@ namespace ZalneVio.CommonData
             gridConfig.Font = new System.Drawing.Font("微软雅黑", 12F);
             gridConfig.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             gridConfig.Remark = "按单退货商品列表 批次号";
-            var config = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 9,
                 ConfigType = ConfigTypeEnum.DataGridColumn,
@@ -797,7 +768,6 @@ namespace ZalneVio.CommonData
                 DataJson = gridConfig.TryToJson(),
                 Remark = "按单退货商品列表 批次号"
             };
-            return config;
         }
         /// <summary>
         /// 退货商品列表-生产日期
@@ -816,7 +786,7 @@ namespace ZalneVio.CommonData
             gridConfig.Font = new System.Drawing.Font("微软雅黑", 12F);
             gridConfig.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             gridConfig.Remark = "按单退货商品列表 生产日期";
-            var config = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 9,
                 ConfigType = ConfigTypeEnum.DataGridColumn,
@@ -824,7 +794,6 @@ namespace ZalneVio.CommonData
                 DataJson = gridConfig.TryToJson(),
                 Remark = "按单退货商品列表 生产日期"
             };
-            return config;
         }
     }
 }

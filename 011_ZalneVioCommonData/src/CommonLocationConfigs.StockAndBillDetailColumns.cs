@@ -34,7 +34,7 @@ namespace ZalneVio.CommonData
             // Every entity in the ERP stock-taking group uses Sort 9, while the bill-detail and
             // delivery-acceptance groups use Sort 1. Order within a group therefore does not come
             // from Sort.
-            LocationConfigEntity entity = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 9,
                 ConfigType = ConfigTypeEnum.SaleDataGridViewLocation,
@@ -42,8 +42,6 @@ namespace ZalneVio.CommonData
                 DataJson = config.TryToJson(),
                 Remark = "ERP库存盘点 批次号"
             };
-
-            return entity;
         }
 
         /// <summary>
@@ -62,7 +60,7 @@ namespace ZalneVio.CommonData
             config.Font = new Font("微软雅黑", 12f);
             config.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             config.Remark = "ERP库存盘点 生产日期";
-            LocationConfigEntity entity = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 9,
                 ConfigType = ConfigTypeEnum.SaleDataGridViewLocation,
@@ -70,8 +68,6 @@ namespace ZalneVio.CommonData
                 DataJson = config.TryToJson(),
                 Remark = "ERP库存盘点 生产日期"
             };
-
-            return entity;
         }
 
         /// <summary>
@@ -89,7 +85,7 @@ namespace ZalneVio.CommonData
             config.Font = new Font("微软雅黑", 12f);
             config.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             config.Remark = "ERP库存盘点 到期日期";
-            LocationConfigEntity entity = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 9,
                 ConfigType = ConfigTypeEnum.SaleDataGridViewLocation,
@@ -97,8 +93,6 @@ namespace ZalneVio.CommonData
                 DataJson = config.TryToJson(),
                 Remark = "ERP库存盘点 到期日期"
             };
-
-            return entity;
         }
 
         /// <summary>
@@ -116,7 +110,7 @@ namespace ZalneVio.CommonData
             config.Font = new Font("微软雅黑", 12f);
             config.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             config.Remark = "ERP库存盘点 单位";
-            LocationConfigEntity entity = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 9,
                 ConfigType = ConfigTypeEnum.SaleDataGridViewLocation,
@@ -124,8 +118,6 @@ namespace ZalneVio.CommonData
                 DataJson = config.TryToJson(),
                 Remark = "ERP库存盘点 单位"
             };
-
-            return entity;
         }
 
 
@@ -143,7 +135,7 @@ namespace ZalneVio.CommonData
             config.Font = new Font("微软雅黑", 12f);
             config.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             config.Remark = "ERP库存盘点 库存余量";
-            LocationConfigEntity entity = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 9,
                 ConfigType = ConfigTypeEnum.SaleDataGridViewLocation,
@@ -151,8 +143,6 @@ namespace ZalneVio.CommonData
                 DataJson = config.TryToJson(),
                 Remark = "ERP库存盘点 库存余量"
             };
-
-            return entity;
         }
         /// <summary>
         /// Builds the counted-quantity column of the stock-taking grid, with a width of 103.
@@ -168,7 +158,7 @@ namespace ZalneVio.CommonData
             config.Font = new Font("微软雅黑", 12f);
             config.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             config.Remark = "ERP库存盘点 盘点数量";
-            LocationConfigEntity entity = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 9,
                 ConfigType = ConfigTypeEnum.SaleDataGridViewLocation,
@@ -176,8 +166,6 @@ namespace ZalneVio.CommonData
                 DataJson = config.TryToJson(),
                 Remark = "ERP库存盘点 盘点数量"
             };
-
-            return entity;
         }
         /// <summary>
         /// Builds the operation column of the stock-taking grid. At 48 it is the narrowest visible
@@ -194,7 +182,7 @@ namespace ZalneVio.CommonData
             config.Font = new Font("微软雅黑", 12f);
             config.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             config.Remark = "ERP库存盘点 盘点数量";
-            LocationConfigEntity entity = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 9,
                 ConfigType = ConfigTypeEnum.SaleDataGridViewLocation,
@@ -202,8 +190,6 @@ namespace ZalneVio.CommonData
                 DataJson = config.TryToJson(),
                 Remark = "ERP库存盘点 操作列"
             };
-
-            return entity;
         }
         /// <summary>
         /// The sub-unit columns are all created with Visible = false, so they start hidden until a
@@ -222,7 +208,7 @@ namespace ZalneVio.CommonData
             config.Font = new Font("微软雅黑", 12f);
             config.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             config.Remark = "ERP库存盘点 副单位名称";
-            LocationConfigEntity entity = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 9,
                 ConfigType = ConfigTypeEnum.SaleDataGridViewLocation,
@@ -230,8 +216,6 @@ namespace ZalneVio.CommonData
                 DataJson = config.TryToJson(),
                 Remark = "ERP库存盘点 副单位名称"
             };
-
-            return entity;
         }
         /// <summary>
         /// Builds the column titled "减" under the key "erpStockSubUnitAdd". The title and the key
@@ -248,7 +232,7 @@ namespace ZalneVio.CommonData
             config.Font = new Font("微软雅黑", 12f);
             config.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             config.Remark = "ERP库存盘点 副单位减号";
-            LocationConfigEntity entity = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 9,
                 ConfigType = ConfigTypeEnum.SaleDataGridViewLocation,
@@ -256,8 +240,6 @@ namespace ZalneVio.CommonData
                 DataJson = config.TryToJson(),
                 Remark = "ERP库存盘点 副单位减号"
             };
-
-            return entity;
         }
         /// <summary>
         /// Builds the hidden sub-unit quantity column. At 110 it is the widest of the sub-unit
@@ -274,7 +256,7 @@ namespace ZalneVio.CommonData
             config.Font = new Font("微软雅黑", 12f);
             config.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             config.Remark = "ERP库存盘点 副单位数量";
-            LocationConfigEntity entity = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 9,
                 ConfigType = ConfigTypeEnum.SaleDataGridViewLocation,
@@ -282,8 +264,6 @@ namespace ZalneVio.CommonData
                 DataJson = config.TryToJson(),
                 Remark = "ERP库存盘点 副单位数量"
             };
-
-            return entity;
         }
         /// <summary>
         /// Builds the column titled "加" under the key "erpStockSubUnitRemove". At 45 it has the
@@ -301,7 +281,7 @@ namespace ZalneVio.CommonData
             config.Font = new Font("微软雅黑", 12f);
             config.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             config.Remark = "ERP库存盘点 副单位加号";
-            LocationConfigEntity entity = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 9,
                 ConfigType = ConfigTypeEnum.SaleDataGridViewLocation,
@@ -309,8 +289,6 @@ namespace ZalneVio.CommonData
                 DataJson = config.TryToJson(),
                 Remark = "ERP库存盘点 副单位加号"
             };
-
-            return entity;
         }
 
         #endregion
@@ -336,7 +314,7 @@ namespace ZalneVio.CommonData
             // ConfigType is the same sale-grid type for every group in this class. Keys must
             // therefore stay unique across the stock-taking, bill and delivery groups, not just
             // within one group.
-            LocationConfigEntity entity = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 1,
                 ConfigType = ConfigTypeEnum.SaleDataGridViewLocation,
@@ -344,8 +322,6 @@ namespace ZalneVio.CommonData
                 DataJson = config.TryToJson(),
                 Remark = "账单详情序号列"
             };
-
-            return entity;
         }
 
         /// <summary>
@@ -364,7 +340,7 @@ namespace ZalneVio.CommonData
             config.Font = new Font("微软雅黑", 12f);
             config.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             config.Remark = "详情商品名称";
-            LocationConfigEntity entity = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 1,
                 ConfigType = ConfigTypeEnum.SaleDataGridViewLocation,
@@ -372,7 +348,6 @@ namespace ZalneVio.CommonData
                 DataJson = config.TryToJson(),
                 Remark = "账单详情商品名称列"
             };
-            return entity;
         }
         /// <summary>
         /// Builds the specification column of the bill-detail grid. Specification, model, unit,
@@ -389,7 +364,7 @@ namespace ZalneVio.CommonData
             config.Font = new Font("微软雅黑", 12f);
             config.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             config.Remark = "详情规格";
-            LocationConfigEntity entity = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 1,
                 ConfigType = ConfigTypeEnum.SaleDataGridViewLocation,
@@ -397,7 +372,6 @@ namespace ZalneVio.CommonData
                 DataJson = config.TryToJson(),
                 Remark = "账单详情规格名称列"
             };
-            return entity;
         }
         /// <summary>
         /// Builds the model column of the bill-detail grid, with a width of 69.
@@ -413,7 +387,7 @@ namespace ZalneVio.CommonData
             config.Font = new Font("微软雅黑", 12f);
             config.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             config.Remark = "详情型号";
-            LocationConfigEntity entity = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 1,
                 ConfigType = ConfigTypeEnum.SaleDataGridViewLocation,
@@ -421,7 +395,6 @@ namespace ZalneVio.CommonData
                 DataJson = config.TryToJson(),
                 Remark = "账单详情型号名称列"
             };
-            return entity;
         }
         /// <summary>
         /// Builds the unit column of the bill-detail grid, with a width of 69.
@@ -437,7 +410,7 @@ namespace ZalneVio.CommonData
             config.Font = new Font("微软雅黑", 12f);
             config.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             config.Remark = "详情单位";
-            LocationConfigEntity entity = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 1,
                 ConfigType = ConfigTypeEnum.SaleDataGridViewLocation,
@@ -445,7 +418,6 @@ namespace ZalneVio.CommonData
                 DataJson = config.TryToJson(),
                 Remark = "账单详情单位名称列"
             };
-            return entity;
         }
         /// <summary>
         /// Builds the barcode column of the bill-detail grid, with a width of 69.
@@ -461,7 +433,7 @@ namespace ZalneVio.CommonData
             config.Font = new Font("微软雅黑", 12f);
             config.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             config.Remark = "详情条码";
-            LocationConfigEntity entity = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 1,
                 ConfigType = ConfigTypeEnum.SaleDataGridViewLocation,
@@ -469,7 +441,6 @@ namespace ZalneVio.CommonData
                 DataJson = config.TryToJson(),
                 Remark = "账单详情条码列"
             };
-            return entity;
         }
 
         /// <summary>
@@ -486,7 +457,7 @@ namespace ZalneVio.CommonData
             config.Font = new Font("微软雅黑", 12f);
             config.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             config.Remark = "详情序列号";
-            LocationConfigEntity entity = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 1,
                 ConfigType = ConfigTypeEnum.SaleDataGridViewLocation,
@@ -494,7 +465,6 @@ namespace ZalneVio.CommonData
                 DataJson = config.TryToJson(),
                 Remark = "账单详情序列号列"
             };
-            return entity;
         }
 
         /// <summary>
@@ -512,7 +482,7 @@ namespace ZalneVio.CommonData
             config.Font = new Font("微软雅黑", 12f);
             config.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             config.Remark = "详情批次号";
-            LocationConfigEntity entity = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 1,
                 ConfigType = ConfigTypeEnum.SaleDataGridViewLocation,
@@ -520,7 +490,6 @@ namespace ZalneVio.CommonData
                 DataJson = config.TryToJson(),
                 Remark = "账单详情批次号"
             };
-            return entity;
         }
 
         /// <summary>
@@ -537,7 +506,7 @@ namespace ZalneVio.CommonData
             config.Font = new Font("微软雅黑", 12f);
             config.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             config.Remark = "详情 生产日期";
-            LocationConfigEntity entity = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 1,
                 ConfigType = ConfigTypeEnum.SaleDataGridViewLocation,
@@ -545,7 +514,6 @@ namespace ZalneVio.CommonData
                 DataJson = config.TryToJson(),
                 Remark = "账单详情 生产日期列"
             };
-            return entity;
         }
 
         /// <summary>
@@ -562,7 +530,7 @@ namespace ZalneVio.CommonData
             config.Font = new Font("微软雅黑", 12f);
             config.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             config.Remark = "详情 到期日期";
-            LocationConfigEntity entity = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 1,
                 ConfigType = ConfigTypeEnum.SaleDataGridViewLocation,
@@ -570,7 +538,6 @@ namespace ZalneVio.CommonData
                 DataJson = config.TryToJson(),
                 Remark = "账单详情 到期日期列"
             };
-            return entity;
         }
 
         /// <summary>
@@ -587,7 +554,7 @@ namespace ZalneVio.CommonData
             config.Font = new Font("微软雅黑", 12f);
             config.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             config.Remark = "详情销售数量";
-            LocationConfigEntity entity = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 1,
                 ConfigType = ConfigTypeEnum.SaleDataGridViewLocation,
@@ -595,7 +562,6 @@ namespace ZalneVio.CommonData
                 DataJson = config.TryToJson(),
                 Remark = "账单详情销售数量列"
             };
-            return entity;
         }
 
         /// <summary>
@@ -612,7 +578,7 @@ namespace ZalneVio.CommonData
             config.Font = new Font("微软雅黑", 12f);
             config.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             config.Remark = "详情赠送数量";
-            LocationConfigEntity entity = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 1,
                 ConfigType = ConfigTypeEnum.SaleDataGridViewLocation,
@@ -620,7 +586,6 @@ namespace ZalneVio.CommonData
                 DataJson = config.TryToJson(),
                 Remark = "账单详情赠送数量列"
             };
-            return entity;
         }
         /// <summary>
         /// Builds the discount-amount column of the bill-detail grid, with a width of 64.
@@ -636,7 +601,7 @@ namespace ZalneVio.CommonData
             config.Font = new Font("微软雅黑", 12f);
             config.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             config.Remark = "详情折扣金额";
-            LocationConfigEntity entity = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 1,
                 ConfigType = ConfigTypeEnum.SaleDataGridViewLocation,
@@ -644,7 +609,6 @@ namespace ZalneVio.CommonData
                 DataJson = config.TryToJson(),
                 Remark = "账单详情折扣金额列"
             };
-            return entity;
         }
 
 
@@ -663,7 +627,7 @@ namespace ZalneVio.CommonData
             config.Font = new Font("微软雅黑", 12f);
             config.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             config.Remark = "详情营业员";
-            LocationConfigEntity entity = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 1,
                 ConfigType = ConfigTypeEnum.SaleDataGridViewLocation,
@@ -671,7 +635,6 @@ namespace ZalneVio.CommonData
                 DataJson = config.TryToJson(),
                 Remark = "账单详情营业员列"
             };
-            return entity;
         }
         /// <summary>
         /// Builds the remark column of the bill-detail grid, with a width of 73.
@@ -687,7 +650,7 @@ namespace ZalneVio.CommonData
             config.Font = new Font("微软雅黑", 12f);
             config.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             config.Remark = "详情备注";
-            LocationConfigEntity entity = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 1,
                 ConfigType = ConfigTypeEnum.SaleDataGridViewLocation,
@@ -695,7 +658,6 @@ namespace ZalneVio.CommonData
                 DataJson = config.TryToJson(),
                 Remark = "账单详情备注列"
             };
-            return entity;
         }
 
         #region 配送验收
@@ -714,7 +676,7 @@ namespace ZalneVio.CommonData
             config.Font = new Font("微软雅黑", 12f);
             config.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             config.Remark = "配送验收详情行号";
-            LocationConfigEntity entity = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 1,
                 ConfigType = ConfigTypeEnum.SaleDataGridViewLocation,
@@ -722,8 +684,6 @@ namespace ZalneVio.CommonData
                 DataJson = config.TryToJson(),
                 Remark = "配送验收详情行号"
             };
-
-            return entity;
         }
         /// <summary>
         /// Builds the product-code column of the delivery-acceptance grid. At 128 it is the widest
@@ -740,7 +700,7 @@ namespace ZalneVio.CommonData
             config.Font = new Font("微软雅黑", 12f);
             config.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             config.Remark = "配送验收详情商品编号";
-            LocationConfigEntity entity = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 1,
                 ConfigType = ConfigTypeEnum.SaleDataGridViewLocation,
@@ -748,8 +708,6 @@ namespace ZalneVio.CommonData
                 DataJson = config.TryToJson(),
                 Remark = "配送验收详情商品编号"
             };
-
-            return entity;
         }
 
         /// <summary>
@@ -766,7 +724,7 @@ namespace ZalneVio.CommonData
             config.Font = new Font("微软雅黑", 12f);
             config.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             config.Remark = "配送验收详情商品名称";
-            LocationConfigEntity entity = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 1,
                 ConfigType = ConfigTypeEnum.SaleDataGridViewLocation,
@@ -774,8 +732,6 @@ namespace ZalneVio.CommonData
                 DataJson = config.TryToJson(),
                 Remark = "配送验收详情商品名称"
             };
-
-            return entity;
         }
 
         /// <summary>
@@ -792,7 +748,7 @@ namespace ZalneVio.CommonData
             config.Font = new Font("微软雅黑", 12f);
             config.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             config.Remark = "配送验收详情单位";
-            LocationConfigEntity entity = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 1,
                 ConfigType = ConfigTypeEnum.SaleDataGridViewLocation,
@@ -800,8 +756,6 @@ namespace ZalneVio.CommonData
                 DataJson = config.TryToJson(),
                 Remark = "配送验收详情单位"
             };
-
-            return entity;
         }
 
         /// <summary>
@@ -818,7 +772,7 @@ namespace ZalneVio.CommonData
             config.Font = new Font("微软雅黑", 12f);
             config.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             config.Remark = "配送验收详情 批次号";
-            LocationConfigEntity entity = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 1,
                 ConfigType = ConfigTypeEnum.SaleDataGridViewLocation,
@@ -826,8 +780,6 @@ namespace ZalneVio.CommonData
                 DataJson = config.TryToJson(),
                 Remark = "配送验收详情 批次号"
             };
-
-            return entity;
         }
 
         /// <summary>
@@ -844,7 +796,7 @@ namespace ZalneVio.CommonData
             config.Font = new Font("微软雅黑", 12f);
             config.Color = Theme.GetResToColor("theme_common_datagridview_content_font_color");
             config.Remark = "配送验收详情 生产日期";
-            LocationConfigEntity entity = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = 1,
                 ConfigType = ConfigTypeEnum.SaleDataGridViewLocation,
@@ -852,8 +804,6 @@ namespace ZalneVio.CommonData
                 DataJson = config.TryToJson(),
                 Remark = "配送验收详情 生产日期"
             };
-
-            return entity;
         }
         #endregion
     }

@@ -66,7 +66,7 @@ namespace ZalneVio.CommonData
             fontConfig.ForeColor = fontConfig.DefaultForeColor;
             // The record's Sort and Remark repeat the font config's values so the list can be
             // ordered and labelled without parsing DataJson.
-            var result = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = fontConfig.Sort,
                 ConfigType = ConfigTypeEnum.Font,
@@ -74,7 +74,6 @@ namespace ZalneVio.CommonData
                 DataJson = fontConfig.TryToJson(),
                 Remark = "结算方式名称显示字体样式"
             };
-            return result;
         }
         /// <summary>
         /// 收银支付合计金额框
@@ -104,7 +103,7 @@ namespace ZalneVio.CommonData
             // default was chosen.
             fontConfig.Font = fontConfig.DefaultFont;
             fontConfig.ForeColor = fontConfig.DefaultForeColor;
-            var result = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = fontConfig.Sort,
                 ConfigType = ConfigTypeEnum.Font,
@@ -112,7 +111,6 @@ namespace ZalneVio.CommonData
                 DataJson = fontConfig.TryToJson(),
                 Remark = "当前账单付款信息金额合计"
             };
-            return result;
         }
         /// <summary>
         /// 收银支付优惠合计金额框
@@ -132,7 +130,7 @@ namespace ZalneVio.CommonData
             };
             fontConfig.Font = fontConfig.DefaultFont;
             fontConfig.ForeColor = fontConfig.DefaultForeColor;
-            var result = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = fontConfig.Sort,
                 ConfigType = ConfigTypeEnum.Font,
@@ -140,7 +138,6 @@ namespace ZalneVio.CommonData
                 DataJson = fontConfig.TryToJson(),
                 Remark = "当前账单付款信息优惠合计"
             };
-            return result;
         }
         /// <summary>
         /// 收银支付参考成本合计金额框
@@ -163,7 +160,7 @@ namespace ZalneVio.CommonData
             };
             fontConfig.Font = fontConfig.DefaultFont;
             fontConfig.ForeColor = fontConfig.DefaultForeColor;
-            var result = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = fontConfig.Sort,
                 ConfigType = ConfigTypeEnum.Font,
@@ -171,7 +168,6 @@ namespace ZalneVio.CommonData
                 DataJson = fontConfig.TryToJson(),
                 Remark = "当前账单付款信息参考成本合计"
             };
-            return result;
         }
         /// <summary>
         /// 收银支付数量合计金额框
@@ -191,7 +187,7 @@ namespace ZalneVio.CommonData
             };
             fontConfig.Font = fontConfig.DefaultFont;
             fontConfig.ForeColor = fontConfig.DefaultForeColor;
-            var result = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = fontConfig.Sort,
                 ConfigType = ConfigTypeEnum.Font,
@@ -199,7 +195,6 @@ namespace ZalneVio.CommonData
                 DataJson = fontConfig.TryToJson(),
                 Remark = "当前账单付款信息数量合计"
             };
-            return result;
         }
         /// <summary>
         /// 收银支付上单信息实收框
@@ -221,7 +216,7 @@ namespace ZalneVio.CommonData
             };
             fontConfig.Font = fontConfig.DefaultFont;
             fontConfig.ForeColor = fontConfig.DefaultForeColor;
-            var result = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = fontConfig.Sort,
                 ConfigType = ConfigTypeEnum.Font,
@@ -229,7 +224,6 @@ namespace ZalneVio.CommonData
                 DataJson = fontConfig.TryToJson(),
                 Remark = "上一单付款信息实收"
             };
-            return result;
         }
         /// <summary>
         /// 收银支付上单信息找零框
@@ -249,7 +243,7 @@ namespace ZalneVio.CommonData
             };
             fontConfig.Font = fontConfig.DefaultFont;
             fontConfig.ForeColor = fontConfig.DefaultForeColor;
-            var result = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = fontConfig.Sort,
                 ConfigType = ConfigTypeEnum.Font,
@@ -257,7 +251,6 @@ namespace ZalneVio.CommonData
                 DataJson = fontConfig.TryToJson(),
                 Remark = "上一单付款信息找零"
             };
-            return result;
         }
         /// <summary>
         /// 购物车界面购物车商品列表序号字体样式
@@ -279,7 +272,7 @@ namespace ZalneVio.CommonData
             };
             fontConfig.Font = fontConfig.DefaultFont;
             fontConfig.ForeColor = fontConfig.DefaultForeColor;
-            var result = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = fontConfig.Sort,
                 ConfigType = ConfigTypeEnum.Font,
@@ -287,7 +280,6 @@ namespace ZalneVio.CommonData
                 DataJson = fontConfig.TryToJson(),
                 Remark = "购物车商品序号"
             };
-            return result;
         }
         /// <summary>
         /// 购物车界面购物车商品列表商品名称字体样式
@@ -307,7 +299,7 @@ namespace ZalneVio.CommonData
             };
             fontConfig.Font = fontConfig.DefaultFont;
             fontConfig.ForeColor = fontConfig.DefaultForeColor;
-            var result = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = fontConfig.Sort,
                 ConfigType = ConfigTypeEnum.Font,
@@ -315,7 +307,6 @@ namespace ZalneVio.CommonData
                 DataJson = fontConfig.TryToJson(),
                 Remark = "购物车商品名称"
             };
-            return result;
         }
         /// <summary>
         /// 购物车界面购物车商品列表商品单价字体样式
@@ -335,7 +326,7 @@ namespace ZalneVio.CommonData
             };
             fontConfig.Font = fontConfig.DefaultFont;
             fontConfig.ForeColor = fontConfig.DefaultForeColor;
-            var result = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = fontConfig.Sort,
                 ConfigType = ConfigTypeEnum.Font,
@@ -343,7 +334,6 @@ namespace ZalneVio.CommonData
                 DataJson = fontConfig.TryToJson(),
                 Remark = "购物车商品单价"
             };
-            return result;
         }
         /// <summary>
         /// 购物车界面购物车商品列表商品数量字体样式
@@ -363,7 +353,7 @@ namespace ZalneVio.CommonData
             };
             fontConfig.Font = fontConfig.DefaultFont;
             fontConfig.ForeColor = fontConfig.DefaultForeColor;
-            var result = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = fontConfig.Sort,
                 ConfigType = ConfigTypeEnum.Font,
@@ -371,7 +361,6 @@ namespace ZalneVio.CommonData
                 DataJson = fontConfig.TryToJson(),
                 Remark = "购物车商品数量"
             };
-            return result;
         }
         /// <summary>
         /// 购物车界面购物车商品列表商品现价字体样式
@@ -393,7 +382,7 @@ namespace ZalneVio.CommonData
             };
             fontConfig.Font = fontConfig.DefaultFont;
             fontConfig.ForeColor = fontConfig.DefaultForeColor;
-            var result = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = fontConfig.Sort,
                 ConfigType = ConfigTypeEnum.Font,
@@ -401,7 +390,6 @@ namespace ZalneVio.CommonData
                 DataJson = fontConfig.TryToJson(),
                 Remark = "购物车商品现价"
             };
-            return result;
         }
         /// <summary>
         /// 购物车界面购物车商品列表商品小计字体样式
@@ -423,7 +411,7 @@ namespace ZalneVio.CommonData
             };
             fontConfig.Font = fontConfig.DefaultFont;
             fontConfig.ForeColor = fontConfig.DefaultForeColor;
-            var result = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = fontConfig.Sort,
                 ConfigType = ConfigTypeEnum.Font,
@@ -431,7 +419,6 @@ namespace ZalneVio.CommonData
                 DataJson = fontConfig.TryToJson(),
                 Remark = "购物车商品小计"
             };
-            return result;
         }
         /// <summary>
         /// 购物车界面购物车商品列表条码、备注字符样式
@@ -453,7 +440,7 @@ namespace ZalneVio.CommonData
             };
             fontConfig.Font = fontConfig.DefaultFont;
             fontConfig.ForeColor = fontConfig.DefaultForeColor;
-            var result = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = fontConfig.Sort,
                 ConfigType = ConfigTypeEnum.Font,
@@ -461,7 +448,6 @@ namespace ZalneVio.CommonData
                 DataJson = fontConfig.TryToJson(),
                 Remark = "购物车商品条码+备注文本字符"
             };
-            return result;
         }
         /// <summary>
         /// 购物车界面购物车商品列表库存样式
@@ -481,7 +467,7 @@ namespace ZalneVio.CommonData
             };
             fontConfig.Font = fontConfig.DefaultFont;
             fontConfig.ForeColor = fontConfig.DefaultForeColor;
-            var result = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = fontConfig.Sort,
                 ConfigType = ConfigTypeEnum.Font,
@@ -489,7 +475,6 @@ namespace ZalneVio.CommonData
                 DataJson = fontConfig.TryToJson(),
                 Remark = "购物车商品库存字符"
             };
-            return result;
         }
         /// <summary>
         /// 购物车商品参考成本价格字符样式
@@ -512,7 +497,7 @@ namespace ZalneVio.CommonData
             };
             fontConfig.Font = fontConfig.DefaultFont;
             fontConfig.ForeColor = fontConfig.DefaultForeColor;
-            var result = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = fontConfig.Sort + 1,
                 ConfigType = ConfigTypeEnum.Font,
@@ -520,7 +505,6 @@ namespace ZalneVio.CommonData
                 DataJson = fontConfig.TryToJson(),
                 Remark = "商品参考成本价格"
             };
-            return result;
         }
         /// <summary>
         /// 商品列表商品名称字体样式
@@ -549,7 +533,7 @@ namespace ZalneVio.CommonData
             }
             fontConfig.Font = fontConfig.DefaultFont;
             fontConfig.ForeColor = fontConfig.DefaultForeColor;
-            var result = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = fontConfig.Sort,
                 ConfigType = ConfigTypeEnum.Font,
@@ -557,7 +541,6 @@ namespace ZalneVio.CommonData
                 DataJson = fontConfig.TryToJson(),
                 Remark = "商品列表商品名称"
             };
-            return result;
         }
         /// <summary>
         /// 商品列表商品条码字体样式
@@ -577,7 +560,7 @@ namespace ZalneVio.CommonData
             };
             fontConfig.Font = fontConfig.DefaultFont;
             fontConfig.ForeColor = fontConfig.DefaultForeColor;
-            var result = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = fontConfig.Sort,
                 ConfigType = ConfigTypeEnum.Font,
@@ -585,7 +568,6 @@ namespace ZalneVio.CommonData
                 DataJson = fontConfig.TryToJson(),
                 Remark = "商品列表商品条码"
             };
-            return result;
         }
         /// <summary>
         /// 商品列表商品单位字体样式
@@ -605,7 +587,7 @@ namespace ZalneVio.CommonData
             };
             fontConfig.Font = fontConfig.DefaultFont;
             fontConfig.ForeColor = fontConfig.DefaultForeColor;
-            var result = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = fontConfig.Sort,
                 ConfigType = ConfigTypeEnum.Font,
@@ -613,7 +595,6 @@ namespace ZalneVio.CommonData
                 DataJson = fontConfig.TryToJson(),
                 Remark = "商品列表商品单位"
             };
-            return result;
         }
         /// <summary>
         /// 商品列表商品单价字体样式
@@ -635,7 +616,7 @@ namespace ZalneVio.CommonData
             };
             fontConfig.Font = fontConfig.DefaultFont;
             fontConfig.ForeColor = fontConfig.DefaultForeColor;
-            var result = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = fontConfig.Sort,
                 ConfigType = ConfigTypeEnum.Font,
@@ -643,7 +624,6 @@ namespace ZalneVio.CommonData
                 DataJson = fontConfig.TryToJson(),
                 Remark = "商品列表商品单价"
             };
-            return result;
         }
         /// <summary>
         /// 商品列表库存格式字体样式
@@ -664,7 +644,7 @@ namespace ZalneVio.CommonData
             };
             fontConfig.Font = fontConfig.DefaultFont;
             fontConfig.ForeColor = fontConfig.DefaultForeColor;
-            var result = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = fontConfig.Sort,
                 ConfigType = ConfigTypeEnum.Font,
@@ -672,7 +652,6 @@ namespace ZalneVio.CommonData
                 DataJson = fontConfig.TryToJson(),
                 Remark = "商品列表库存字符"
             };
-            return result;
         }
         /// <summary>
         /// 商品列表小计格式字体样式
@@ -693,7 +672,7 @@ namespace ZalneVio.CommonData
             };
             fontConfig.Font = fontConfig.DefaultFont;
             fontConfig.ForeColor = fontConfig.DefaultForeColor;
-            var result = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = fontConfig.Sort,
                 ConfigType = ConfigTypeEnum.Font,
@@ -701,7 +680,6 @@ namespace ZalneVio.CommonData
                 DataJson = fontConfig.TryToJson(),
                 Remark = "商品列表AI称重商品小计字符"
             };
-            return result;
         }
         /// <summary>
         /// 动态快捷键按钮内容字体样式
@@ -723,7 +701,7 @@ namespace ZalneVio.CommonData
             };
             fontConfig.Font = fontConfig.DefaultFont;
             fontConfig.ForeColor = fontConfig.DefaultForeColor;
-            var result = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = fontConfig.Sort,
                 ConfigType = ConfigTypeEnum.Font,
@@ -731,7 +709,6 @@ namespace ZalneVio.CommonData
                 DataJson = fontConfig.TryToJson(),
                 Remark = "快捷按钮文本字体样式"
             };
-            return result;
         }
         /// <summary>
         /// 动态快捷键按钮快捷键字体样式
@@ -751,7 +728,7 @@ namespace ZalneVio.CommonData
             };
             fontConfig.Font = fontConfig.DefaultFont;
             fontConfig.ForeColor = fontConfig.DefaultForeColor;
-            var result = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = fontConfig.Sort,
                 ConfigType = ConfigTypeEnum.Font,
@@ -759,7 +736,6 @@ namespace ZalneVio.CommonData
                 DataJson = fontConfig.TryToJson(),
                 Remark = "快捷按钮快捷键字体样式"
             };
-            return result;
         }
         /// <summary>
         /// 商品分类列表分类按钮内容字体样式
@@ -779,7 +755,7 @@ namespace ZalneVio.CommonData
             };
             fontConfig.Font = fontConfig.DefaultFont;
             fontConfig.ForeColor = fontConfig.DefaultForeColor;
-            var result = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = fontConfig.Sort,
                 ConfigType = ConfigTypeEnum.Font,
@@ -787,7 +763,6 @@ namespace ZalneVio.CommonData
                 DataJson = fontConfig.TryToJson(),
                 Remark = "分类按钮内容字体样式"
             };
-            return result;
         }
         /// <summary>
         /// 客显商品模式购物车商品名称样式
@@ -809,7 +784,7 @@ namespace ZalneVio.CommonData
             };
             fontConfig.Font = fontConfig.DefaultFont;
             fontConfig.ForeColor = fontConfig.DefaultForeColor;
-            var result = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = fontConfig.Sort,
                 ConfigType = ConfigTypeEnum.Font,
@@ -817,7 +792,6 @@ namespace ZalneVio.CommonData
                 DataJson = fontConfig.TryToJson(),
                 Remark = "客显商品模式购物车商品名称样式"
             };
-            return result;
         }
         /// <summary>
         /// 客显商品模式购物车商品数量样式
@@ -837,7 +811,7 @@ namespace ZalneVio.CommonData
             };
             fontConfig.Font = fontConfig.DefaultFont;
             fontConfig.ForeColor = fontConfig.DefaultForeColor;
-            var result = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = fontConfig.Sort,
                 ConfigType = ConfigTypeEnum.Font,
@@ -845,7 +819,6 @@ namespace ZalneVio.CommonData
                 DataJson = fontConfig.TryToJson(),
                 Remark = "客显商品模式购物车商品数量样式"
             };
-            return result;
         }
         /// <summary>
         /// 客显商品模式购物车商品单价样式
@@ -867,7 +840,7 @@ namespace ZalneVio.CommonData
             };
             fontConfig.Font = fontConfig.DefaultFont;
             fontConfig.ForeColor = fontConfig.DefaultForeColor;
-            var result = new LocationConfigEntity()
+            return new LocationConfigEntity()
             {
                 Sort = fontConfig.Sort,
                 ConfigType = ConfigTypeEnum.Font,
@@ -875,7 +848,6 @@ namespace ZalneVio.CommonData
                 DataJson = fontConfig.TryToJson(),
                 Remark = "客显商品模式购物车商品单价样式"
             };
-            return result;
         }
     }
 }
