@@ -49,7 +49,9 @@ namespace ZalneVio.CommonData
             // The wrapper record carries the key used to find this setting, plus the settings
             // serialised to JSON. Sort is 1 for every column in this file, so it does not set any
             // column order among them.
-            LocationConfigEntity locationConfigEntity = new LocationConfigEntity()
+            // The record is returned without caching, so each call yields a new record with a new
+            // JSON string.
+            return new LocationConfigEntity()
             {
                 Sort = 1,
                 ConfigType = ConfigTypeEnum.DataGridViewColumn,
@@ -57,9 +59,6 @@ namespace ZalneVio.CommonData
                 DataJson = locationGridConfig.TryToJson(),
                 Remark = "配送验收详情 到期日期"
             };
-            // The record is returned without caching, so each call yields a new record with a new
-            // JSON string.
-            return locationConfigEntity;
         }
 
         /// <summary>
