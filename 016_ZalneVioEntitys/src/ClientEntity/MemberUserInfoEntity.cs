@@ -131,14 +131,14 @@ namespace ZalneVio.Entitys.ClientEntity
             get
             {
                 // Without a start date the text stays "长期有效" even if an end date is set.
-                var r = "长期有效";
+                var effectiveDateText = "长期有效";
                 if (StartEffectiveDate.HasValue)
                 {
                     // A start date gives a text like "2024.01.05-2024.12.31"; a missing end date
                     // formats as empty, leaving "2024.01.05-".
-                    r = string.Format("{0:yyyy.MM.dd}-{1:yyyy.MM.dd}", StartEffectiveDate, EndEffectiveDate);
+                    effectiveDateText = string.Format("{0:yyyy.MM.dd}-{1:yyyy.MM.dd}", StartEffectiveDate, EndEffectiveDate);
                 }
-                return r;
+                return effectiveDateText;
             }
         }
         /// <summary>
