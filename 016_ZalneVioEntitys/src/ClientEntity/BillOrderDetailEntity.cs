@@ -26,8 +26,7 @@ namespace ZalneVio.Entitys.ClientEntity
             // Children added after the change keep their old ProductDetailGUID.
             GuidChanged += (sender, e) =>
             {
-                var guid = GUID;
-                this.OrderDetailId = guid.ToString();
+                this.OrderDetailId = GUID.ToString();
                 if (this.Tastes?.Count > 0)
                 {
                     foreach (var taste in this.Tastes)
