@@ -34,7 +34,7 @@ namespace ZalneVio.PrintLibrary
             // A member user id of null or 0 means there is no member, so the member price columns
             // stay empty.
             if (((bill.MemberUserId) ?? 0) != 0L)
-                memberDatas = headerDatas.SetMemberInfo(new Func<long, MemberPersonEntity>(this.GetMemberPrintDatas), bill.MemberUserId.Value);
+                memberDatas = headerDatas.SetMemberInfo(this.GetMemberPrintDatas, bill.MemberUserId.Value);
             headerDatas.SettleAccountDateTime = bill.CreationTime.ToString("yyyy-MM-dd HH:mm:ss");
             headerDatas.BillNumber = CommonBasicData.IsPracticeMode ? "练习模式生成单据" : bill.BillNumber;
             headerDatas.MealCardNumber = bill.MealCardNumber;
@@ -43,13 +43,12 @@ namespace ZalneVio.PrintLibrary
             // Receivable is final total plus odd change, for example 18.6 + 0.4 = 19. A held bill
             // always shows 0 receivable, while FinalTotal is still printed.
             string str1 = (bill.FinalTotal + bill.OddChangePrice).ToString("0.##");
-            string str2 = bill.FinalTotal.ToString("0.##");
             if (bill.BillState == BillStateEnum.Hangup)
                 str1 = "0";
             headerDatas.ReceivableTotal = str1;
-            headerDatas.FinalTotal = str2;
+            headerDatas.FinalTotal = bill.FinalTotal.ToString("0.##");
             headerDatas.OddChangeTotal = bill.OddChangePrice.ToString("0.##");
-            headerDatas.QtyTotal = bill.ClientBillOrderDetailList.Sum<BillOrderDetailEntity>((Func<BillOrderDetailEntity, Decimal>)(p => p.Qty)).ToString("0.###");
+            headerDatas.QtyTotal = bill.ClientBillOrderDetailList.Sum(p => p.Qty).ToString("0.###");
             headerDatas.PackagesTotal = bill.PackagesTotal.ToString("0.###");
             headerDatas.BillRemark = bill.Remark;
             if (CommonLocationConfigs.GetConfigData<LocationSelectConfig>("PrintTaxReceiptInfo").IsSelected)
@@ -74,7 +73,7 @@ namespace ZalneVio.PrintLibrary
                     string discounTypeStr = "&d=0";
                     // The payment-platform parameters come only from the first payment that has a
                     // VeltaTroLog. They are appended only when its PaymentPlatform is positive.
-                    BillVeltaTroLogEntity payDetailEntity = bill.ClientBillPayDetailList.Find((Predicate<BillPayDetailEntity>)(s => s.VeltaTroLog != null))?.VeltaTroLog;
+                    BillVeltaTroLogEntity payDetailEntity = bill.ClientBillPayDetailList.Find(s => s.VeltaTroLog != null)?.VeltaTroLog;
                     string billPayStr = "";
                     if (payDetailEntity != null && payDetailEntity.PaymentPlatform > 0)
                     {
@@ -113,10 +112,7 @@ namespace ZalneVio.PrintLibrary
                 if (!(part.Qty == 0.0M))
                 {
                     PrintProductEntity printObject = this.CreatePrintObject<PrintProductEntity>();
-                    PrintProductEntity printProductEntity1 = printObject;
-                    int num = part.RowIndex;
-                    string rowNo = num.ToString();
-                    printProductEntity1.ProductNo = rowNo;
+                    printObject.ProductNo = part.RowIndex.ToString();
                     string productName = part.ProductName;
                     // A gift mark takes priority over a promotion mark. The promotion mark is left
                     // out for hand-edited prices. The "not in promotion" note is only checked when
@@ -145,10 +141,7 @@ namespace ZalneVio.PrintLibrary
                     printObject.DiscountScale = part.DiscountTotal.ToString("0.##");
                     if (part.ShelfLife > 0)
                     {
-                        PrintProductEntity printProductEntity2 = printObject;
-                        num = part.ShelfLife;
-                        string str3 = num.ToString();
-                        printProductEntity2.ProductShelfLife = str3;
+                        printObject.ProductShelfLife = part.ShelfLife.ToString();
                     }
                     printObject.DiscountProportion = string.Empty;
                     printObject.DiscountProportionSymbol = string.Empty;
@@ -209,7 +202,7 @@ namespace ZalneVio.PrintLibrary
                         {
               'я'
                         }, StringSplitOptions.RemoveEmptyEntries);
-                        printObject.ProductSerialNumber = string.Join(",", ((IEnumerable<string>)source).Select<string, string>((Func<string, string>)(s => s ?? "")));
+                        printObject.ProductSerialNumber = string.Join(",", source.Select(s => s ?? ""));
                     }
                     printObject.AssistantName = part.BusinessManName;
                     headerDatas.ProductList.Add(printObject);
@@ -231,7 +224,7 @@ namespace ZalneVio.PrintLibrary
                     // Lines with attribute 4 get no flavour text of their own. Flavours with a
                     // non-zero price show that price, such as "Spicy(￥1.5)".
                     if (part.ProductAttribute != 4 && part.Tastes?.Count > 0)
-                        printObject.TasteInfos = string.Join("、", ((IEnumerable<BillOrderDetail4TasteEntity>)part.Tastes).Select<BillOrderDetail4TasteEntity, string>((Func<BillOrderDetail4TasteEntity, string>)(t => t.TasteName + (t.FinalTotal != 0M ? $"(￥{t.FinalTotal:0.##})" : ""))));
+                        printObject.TasteInfos = string.Join("、", part.Tastes.Select(t => t.TasteName + (t.FinalTotal != 0M ? $"(￥{t.FinalTotal:0.##})" : "")));
                     if (part.PackageProducts?.Count > 0)
                     {
                         foreach (BillOrderDetail4PackageEntity p1 in part.PackageProducts)
@@ -244,9 +237,9 @@ namespace ZalneVio.PrintLibrary
                             {
                                 // A bundle item shows only the flavours whose OrderDetailId
                                 // matches its own.
-                                List<BillOrderDetail4TasteEntity> all = part.Tastes?.FindAll((Predicate<BillOrderDetail4TasteEntity>)(t1 => t1.OrderDetailId == p1.OrderDetailId));
+                                List<BillOrderDetail4TasteEntity> all = part.Tastes?.FindAll(t1 => t1.OrderDetailId == p1.OrderDetailId);
                                 if (all?.Count > 0)
-                                    printObject2.TasteInfos = string.Join("、", ((IEnumerable<BillOrderDetail4TasteEntity>)all).Select<BillOrderDetail4TasteEntity, string>((Func<BillOrderDetail4TasteEntity, string>)(t => t.TasteName + (t.FinalTotal != 0M ? $"(￥{t.FinalTotal:0.##})" : ""))));
+                                    printObject2.TasteInfos = string.Join("、", all.Select(t => t.TasteName + (t.FinalTotal != 0M ? $"(￥{t.FinalTotal:0.##})" : "")));
                             }
                             headerDatas.ProductList.Add(printObject2);
                         }
@@ -257,7 +250,7 @@ namespace ZalneVio.PrintLibrary
             headerDatas.DiscountPayList = new List<PrintDiscountPayEntity>();
             foreach (BillPayDetailEntity billPaymentWay in bill.ClientBillPayDetailList)
             {
-                PaymentWayEntity paymentWayEntity = CommonBasicData.PaymentWays.Find((Predicate<PaymentWayEntity>)(p => p.Id == billPaymentWay.PaymentWayId));
+                PaymentWayEntity paymentWayEntity = CommonBasicData.PaymentWays.Find(p => p.Id == billPaymentWay.PaymentWayId);
                 // A payment whose method is not among the loaded payment ways is left off the
                 // receipt.
                 if (paymentWayEntity != null)
@@ -272,7 +265,7 @@ namespace ZalneVio.PrintLibrary
                             // The match is on the bill's PaymentWayName, but new lines take the
                             // configured Name. If these differ, no match is found and a new line
                             // is added each time.
-                            PrintPayEntity printPayEntity = headerDatas.PayList.Find((Predicate<PrintPayEntity>)(p => p.PaymentWay.Equals(billPaymentWay.PaymentWayName)));
+                            PrintPayEntity printPayEntity = headerDatas.PayList.Find(p => p.PaymentWay.Equals(billPaymentWay.PaymentWayName));
                             if (printPayEntity == null)
                                 headerDatas.PayList.Add(new PrintPayEntity()
                                 {
@@ -311,9 +304,9 @@ namespace ZalneVio.PrintLibrary
                                 headerDatas.DiscountPayList.Add(new PrintDiscountPayEntity()
                                 {
                                     DiscountPaymentWay = billPaymentWay.GiftCardPayLog.GiftCardName,
-                                    DiscountPayAmount = string.Format("{0:0.##}", (object)billPaymentWay.Amount),
-                                    DiscountOtherInfo = string.Format("{0:0.##}", (object)giftCard),
-                                    GiftCardSurplusAmount = string.Format("本次消费后余额：{0:0.##}", (object)giftCard)
+                                    DiscountPayAmount = string.Format("{0:0.##}", billPaymentWay.Amount),
+                                    DiscountOtherInfo = string.Format("{0:0.##}", giftCard),
+                                    GiftCardSurplusAmount = string.Format("本次消费后余额：{0:0.##}", giftCard)
                                 });
                                 continue;
                         }
@@ -324,7 +317,7 @@ namespace ZalneVio.PrintLibrary
                         {
                             discountName = billPaymentWay.ProjectPayLog.ProjectMasterName;
                         }
-                        PrintDiscountPayEntity discountPayEntity = headerDatas.DiscountPayList.Find((Predicate<PrintDiscountPayEntity>)(p => p.DiscountPaymentWay.Equals(discountName)));
+                        PrintDiscountPayEntity discountPayEntity = headerDatas.DiscountPayList.Find(p => p.DiscountPaymentWay.Equals(discountName));
                         if (discountPayEntity == null)
                             headerDatas.DiscountPayList.Add(new PrintDiscountPayEntity()
                             {
@@ -337,7 +330,7 @@ namespace ZalneVio.PrintLibrary
                 }
             }
             headerDatas.CouponsList = new List<PrintCouponEntity>();
-            foreach (GiftCouponResponse giftCoupon in (List<object>)bill.GiftCoupons)
+            foreach (GiftCouponResponse giftCoupon in bill.GiftCoupons)
                 headerDatas.CouponsList.Add(new PrintCouponEntity()
                 {
                     CouponName = giftCoupon.CouponName,
