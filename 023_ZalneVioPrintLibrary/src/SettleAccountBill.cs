@@ -42,10 +42,10 @@ namespace ZalneVio.PrintLibrary
             headerDatas.DiscountTotal = bill.DiscountTotal.ToString("0.##");
             // Receivable is final total plus odd change, for example 18.6 + 0.4 = 19. A held bill
             // always shows 0 receivable, while FinalTotal is still printed.
-            string str1 = (bill.FinalTotal + bill.OddChangePrice).ToString("0.##");
+            string receivableTotal = (bill.FinalTotal + bill.OddChangePrice).ToString("0.##");
             if (bill.BillState == BillStateEnum.Hangup)
-                str1 = "0";
-            headerDatas.ReceivableTotal = str1;
+                receivableTotal = "0";
+            headerDatas.ReceivableTotal = receivableTotal;
             headerDatas.FinalTotal = bill.FinalTotal.ToString("0.##");
             headerDatas.OddChangeTotal = bill.OddChangePrice.ToString("0.##");
             headerDatas.QtyTotal = bill.ClientBillOrderDetailList.Sum(p => p.Qty).ToString("0.###");
@@ -81,14 +81,14 @@ namespace ZalneVio.PrintLibrary
                     }
                     // The link carries the tenant, bill number and tax-device fields, followed by
                     // the fixed d=0 and the optional payment part.
-                    string types = $"{CommonBasicData.InvoiceUrl}?tenantId={posBindInfo.TenantId}&billNumber={bill.BillNumber}&a={defTaxTray.EquipmentNumber}&b={defTaxTray.TaxNumber}&c={defTaxTray.Drawer}{discounTypeStr}{billPayStr}";
-                    LogLibrary.DebugLoggerWrite("发票信息：" + types);
-                    headerDatas.TaxTray = types;
+                    string invoiceLink = $"{CommonBasicData.InvoiceUrl}?tenantId={posBindInfo.TenantId}&billNumber={bill.BillNumber}&a={defTaxTray.EquipmentNumber}&b={defTaxTray.TaxNumber}&c={defTaxTray.Drawer}{discounTypeStr}{billPayStr}";
+                    LogLibrary.DebugLoggerWrite("发票信息：" + invoiceLink);
+                    headerDatas.TaxTray = invoiceLink;
                     // The link is saved to the bill only the first time. A reprint keeps the
                     // stored value, but the receipt shows the newly built link.
                     if (string.IsNullOrEmpty(bill.TaxTray))
                     {
-                        bill.TaxTray = types;
+                        bill.TaxTray = invoiceLink;
                         // A failed save is only logged, and printing continues with the link still
                         // set on the bill in memory.
                         if (!IocService.DBOperaion<IBillBLL, bool>(DatabaseOperationEnum.UpdateBillMaster, new object[] { bill }))
@@ -134,9 +134,9 @@ namespace ZalneVio.PrintLibrary
                     // The unit price leaves out flavour and bundle add-on totals so that only the
                     // item's own share is shown. For example, a FinalTotal of 12 with 2 of
                     // flavours over Qty 2 gives 5.
-                    decimal num1 = part.FinalTotal - BusinessDataCalculate.GetProductTasteFinalTotal(part) - BusinessDataCalculate.GetProductPackageFinalTotal(part);
+                    decimal productOwnTotal = part.FinalTotal - BusinessDataCalculate.GetProductTasteFinalTotal(part) - BusinessDataCalculate.GetProductPackageFinalTotal(part);
                     // Qty cannot be zero here because zero-quantity lines are skipped above.
-                    printObject.FinalPrice = (num1 / part.Qty).ToString("0.##");
+                    printObject.FinalPrice = (productOwnTotal / part.Qty).ToString("0.##");
                     printObject.FinalTotal = part.FinalTotal.ToString("0.##");
                     printObject.DiscountScale = part.DiscountTotal.ToString("0.##");
                     if (part.ShelfLife > 0)
@@ -153,10 +153,10 @@ namespace ZalneVio.PrintLibrary
                         // For example, final 8, shared discount 0 and retail 10 give 80, which
                         // prints as "80" and "80%". A result of exactly 100 leaves both fields
                         // empty.
-                        decimal num2 = (part.FinalPrice - part.ShareDiscountTotal) / part.RetailPrice * 100M;
-                        if (num2 != 100M)
+                        decimal discountPercent = (part.FinalPrice - part.ShareDiscountTotal) / part.RetailPrice * 100M;
+                        if (discountPercent != 100M)
                         {
-                            string proportion = num2.ToString("F0");
+                            string proportion = discountPercent.ToString("F0");
                             printObject.DiscountProportion = proportion;
                             printObject.DiscountProportionSymbol = proportion + "%";
                         }
@@ -167,28 +167,28 @@ namespace ZalneVio.PrintLibrary
                     // tier, and any other non-zero value uses the base MemberPrice.
                     if (memberDatas != null && memberDatas.MemberUser.MemberCardTypeLevel.IsMemberPrice != 0)
                     {
-                        Decimal num2 = part.MemberPrice;
+                        Decimal memberPrice = part.MemberPrice;
                         switch (memberDatas.MemberUser.MemberCardTypeLevel.IsMemberPrice)
                         {
                             case 2:
-                                num2 = part.MemberPrice2;
+                                memberPrice = part.MemberPrice2;
                                 break;
                             case 3:
-                                num2 = part.MemberPrice3;
+                                memberPrice = part.MemberPrice3;
                                 break;
                             case 4:
-                                num2 = part.MemberPrice4;
+                                memberPrice = part.MemberPrice4;
                                 break;
                             case 5:
-                                num2 = part.MemberPrice5;
+                                memberPrice = part.MemberPrice5;
                                 break;
                         }
                         // A member price equal to int.MaxValue is printed as 0 instead of as that
                         // number, so it never reaches the price or line-total columns.
-                        if (num2 == int.MaxValue)
-                            num2 = 0.0M;
-                        printObject.MemberPrice = num2.ToString("0.##");
-                        printObject.MemberTotal = (num2 * part.Qty).ToString("0.##");
+                        if (memberPrice == int.MaxValue)
+                            memberPrice = 0.0M;
+                        printObject.MemberPrice = memberPrice.ToString("0.##");
+                        printObject.MemberTotal = (memberPrice * part.Qty).ToString("0.##");
                     }
                     printObject.StandardName = part.StandardName;
                     printObject.ProductUnit = part.Spec;
@@ -237,9 +237,9 @@ namespace ZalneVio.PrintLibrary
                             {
                                 // A bundle item shows only the flavours whose OrderDetailId
                                 // matches its own.
-                                List<BillOrderDetail4TasteEntity> all = part.Tastes?.FindAll(t1 => t1.OrderDetailId == p1.OrderDetailId);
-                                if (all?.Count > 0)
-                                    printObject2.TasteInfos = string.Join("、", all.Select(t => t.TasteName + (t.FinalTotal != 0M ? $"(￥{t.FinalTotal:0.##})" : "")));
+                                List<BillOrderDetail4TasteEntity> packageTastes = part.Tastes?.FindAll(t1 => t1.OrderDetailId == p1.OrderDetailId);
+                                if (packageTastes?.Count > 0)
+                                    printObject2.TasteInfos = string.Join("、", packageTastes.Select(t => t.TasteName + (t.FinalTotal != 0M ? $"(￥{t.FinalTotal:0.##})" : "")));
                             }
                             headerDatas.ProductList.Add(printObject2);
                         }
@@ -284,7 +284,7 @@ namespace ZalneVio.PrintLibrary
                     }
                     else
                     {
-                        decimal giftCard;
+                        decimal giftCardSurplus;
                         switch (paymentWayEntity.Code)
                         {
                             case "YH004":
@@ -300,13 +300,13 @@ namespace ZalneVio.PrintLibrary
                                 // The gift card's remaining balance is printed twice, once as
                                 // plain other-info and once in the "balance after this purchase"
                                 // text.
-                                giftCard = billPaymentWay.GiftCardPayLog.SurplusAmount;
+                                giftCardSurplus = billPaymentWay.GiftCardPayLog.SurplusAmount;
                                 headerDatas.DiscountPayList.Add(new PrintDiscountPayEntity()
                                 {
                                     DiscountPaymentWay = billPaymentWay.GiftCardPayLog.GiftCardName,
                                     DiscountPayAmount = string.Format("{0:0.##}", billPaymentWay.Amount),
-                                    DiscountOtherInfo = string.Format("{0:0.##}", giftCard),
-                                    GiftCardSurplusAmount = string.Format("本次消费后余额：{0:0.##}", giftCard)
+                                    DiscountOtherInfo = string.Format("{0:0.##}", giftCardSurplus),
+                                    GiftCardSurplusAmount = string.Format("本次消费后余额：{0:0.##}", giftCardSurplus)
                                 });
                                 continue;
                         }
