@@ -190,7 +190,7 @@ namespace ZalneVio.MemberPlugin
                         }
                         // Only cashier ways of type 2 are offered. The code YS005 and the shared
                         // member, Calmebex, point and member-credit ways are excluded.
-                        if (entity.PaymentWayType == 2 && entity.Code != "YS005"
+                        if (entity.PaymentWayType == (int)PaymentWayTypeEnum.Payment && entity.Code != "YS005"
                             && entity != CommonBasicData.MemberPaymentWay && entity != CommonBasicData.VeltaTromentWay
                             && entity != CommonBasicData.PointPaymentWay && entity != CommonBasicData.MemberCreditPaymentWay)
                         {

@@ -135,7 +135,7 @@ namespace ZalneVio.MemberPlugin
                     if (CommonBasicData.ServerConfig.IsEnableSmartCard && way.IsSmartCardPay) continue;//火眼智能卡模式下，如果大后台之前有设置该付款方式是可以作为智能卡的来源，则前台收银找零之类的地方不应该再出现该付款方式
                     // Only payment ways of type 2 are kept; the other checks exclude special ways
                     // of any type.
-                    if (way.PaymentWayType != 2) continue;//会员集中储值点
+                    if (way.PaymentWayType != (int)PaymentWayTypeEnum.Payment) continue;//会员集中储值点
                     if (way.Code == "YS005") continue;//免单，这本身其实是员工卡功能
                     if (way == CommonBasicData.MemberPaymentWay) continue;//会员专用付款方式（不能帮账）
                     if (way == CommonBasicData.VeltaTromentWay) continue;//根组织付款方式（不能集中储值到这个上面）

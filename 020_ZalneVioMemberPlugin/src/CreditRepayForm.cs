@@ -249,7 +249,7 @@ namespace ZalneVio.MemberPlugin
                         continue;
                     if (CommonBasicData.ServerConfig.IsEnableSmartCard && payment.IsSmartCardPay)
                         continue;
-                    if (payment.PaymentWayType != 2 || payment.Code == "YS005" || payment == CommonBasicData.MemberPaymentWay)
+                    if (payment.PaymentWayType != (int)PaymentWayTypeEnum.Payment || payment.Code == "YS005" || payment == CommonBasicData.MemberPaymentWay)
                         continue;
                     if (payment == CommonBasicData.VeltaTromentWay && string.IsNullOrEmpty(CommonBasicData.PosBindInfo.PayAccount))
                         continue;

@@ -451,7 +451,7 @@ namespace ZalneVio.MemberPlugin
                         }
 
                         // Only payment ways of type 2 get a button.
-                        if (paymentWay.PaymentWayType == 2)
+                        if (paymentWay.PaymentWayType == (int)PaymentWayTypeEnum.Payment)
                         {
 
                             PaymentWayControl control = new PaymentWayControl();

@@ -259,7 +259,7 @@ namespace ZalneVio.MemberPlugin
                              t.Code == "PS00005") //不支持的支付方式
                             continue;
 
-                        if (t.PaymentWayType != 2) //只获取可支付的方式
+                        if (t.PaymentWayType != (int)PaymentWayTypeEnum.Payment) //只获取可支付的方式
                             continue;
 
                         //实例化并初始化样式

@@ -411,7 +411,7 @@ namespace ZalneVio.MemberPlugin
                     if (!payItem.IsCashier || (CommonBasicData.ServerConfig.IsEnableSmartCard && payItem.IsSmartCardPay))
                         continue;
 
-                    if (payItem.PaymentWayType != 2)//只添加类型为2的付款方式
+                    if (payItem.PaymentWayType != (int)PaymentWayTypeEnum.Payment)//只添加类型为2的付款方式
                         continue;
                     if (payItem.Code == "YS005") //会员卡不允许选择会员支付
                         continue;

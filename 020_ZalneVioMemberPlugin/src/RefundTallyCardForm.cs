@@ -227,7 +227,7 @@ namespace ZalneVio.MemberPlugin
                         if (CommonBasicData.ServerConfig.IsEnableSmartCard == false || way.IsSmartCardPay == false)
                         {
                             //系统支付方式除外
-                            if (way.PaymentWayType == 2
+                            if (way.PaymentWayType == (int)PaymentWayTypeEnum.Payment
                                 && way.Code != "00002"
                                  && way.Code != "YS005"
                                 && way.Code != "00004"
@@ -235,7 +235,7 @@ namespace ZalneVio.MemberPlugin
                                 && way.Code != "YH007"
                                 && way.Code != "00003"
                                 && way.Code != "PS00005"
-                                && way.PaymentWayType == 2)
+                                && way.PaymentWayType == (int)PaymentWayTypeEnum.Payment)
                             {
                                 // Only cashier ways of type 2 whose code is not in this list get a
                                 // button. When smart cards are enabled, smart-card ways are also

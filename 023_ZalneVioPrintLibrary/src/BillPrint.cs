@@ -406,7 +406,7 @@ namespace ZalneVio.PrintLibrary
                 // Payments whose payment way is not in the cached list are left off the receipt.
                 var paymentWay = CommonBasicData.PaymentWays.Find(p => p.Id == billPaymentWay.PaymentWayId);
                 if (paymentWay == null) continue;
-                if (paymentWay.PaymentWayType == 2)//付款方式
+                if (paymentWay.PaymentWayType == (int)PaymentWayTypeEnum.Payment)//付款方式
                 {
                     // Payments with codes 00003 and 00004 are listed one row each, because balance
                     // payments are not merged; other payment ways are summed per name.

@@ -255,7 +255,7 @@ namespace ZalneVio.PrintLibrary
                 // receipt.
                 if (paymentWayEntity != null)
                 {
-                    if (paymentWayEntity.PaymentWayType == 2)
+                    if (paymentWayEntity.PaymentWayType == (int)PaymentWayTypeEnum.Payment)
                     {
                         // Only the codes 00003 and 00004 are added as separate lines each time.
                         // Other type-2 methods with the same name are merged into one line with
