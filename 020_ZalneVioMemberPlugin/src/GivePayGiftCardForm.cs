@@ -532,8 +532,8 @@ namespace ZalneVio.MemberPlugin
             }
 
             //绑定右侧
-            int num = SelectData.Sum(s => s.Value.Count);
-            this.lblTipCount.TextContent = $"{num}张";
+            int sumQty = SelectData.Sum(s => s.Value.Count);
+            this.lblTipCount.TextContent = $"{sumQty}张";
 
             //已选中的数据中改变显示
             for (int i = 0; i < this.selectDataGrid.RowCount; i++)

@@ -233,11 +233,11 @@ namespace ZalneVio.MemberPlugin
             // This is the number of buttons per row, each at least 103 px plus a 10 px gap. The
             // row must fit one such button after padding, otherwise this is zero and the next line
             // divides by zero.
-            int bWidth2 = bWidth / (bSize.Width + bPadding.Right);
+            int buttonsPerRow = bWidth / (bSize.Width + bPadding.Right);
             // The buttons are stretched so a row fills the bar. For a 936 px bar with 0 padding:
             // 936/113 = 8 per row, and (936+10)/8-10 = 108 px wide. With 17 px padding: 902/113 =
             // 7 per row, and 912/7-10 = 120 px wide.
-            var s = new Size((bWidth + bPadding.Right) / bWidth2 - bPadding.Right, bSize.Height);
+            var s = new Size((bWidth + bPadding.Right) / buttonsPerRow - bPadding.Right, bSize.Height);
 
             //如果控件未初始化，则初始化控件
             if (!this.InitControlCompleted)
@@ -313,8 +313,8 @@ namespace ZalneVio.MemberPlugin
                 var btn = this.panelDownBar.Controls[i] as OtherShortcutsButton;
                 // Index i goes to column i % perRow and row i / perRow. With 8 per row and 108 px
                 // buttons, button 10 is placed at x = 2*(108+10)+0 = 236 and y = 1*(37+6)+10 = 53.
-                int x = i % bWidth2;
-                int y = Convert.ToInt32(Math.Floor(i * 1.0 / bWidth2));
+                int x = i % buttonsPerRow;
+                int y = Convert.ToInt32(Math.Floor(i * 1.0 / buttonsPerRow));
                 var currentX = x * (btn.Width + bPadding.Right) + bPadding.Left;
                 var currentY = y * (btn.Height + bPadding.Bottom) + bPadding.Top;
                 btn.Location = new Point(currentX, currentY);

@@ -365,14 +365,14 @@ namespace ZalneVio.MemberPlugin
             // MemberPayId stays 0 unless member balance paid.
             detail.MemberPayId = _memberPayLog?.MemberPayId ?? 0;
 
-            var result2 = LoadingWaitForm.ShowLoadingForm(() =>
+            var createOrderResponse = LoadingWaitForm.ShowLoadingForm(() =>
                 new Tuple<Func<PayCouponCreateOrderResponse>, PayCouponCreateOrderResponse>(null,
                 IocService.NetworkRequestAsync<IMemberAPI, PayCouponCreateOrderResponse>(
                     NetworkRequestEnum.MemberPayCouponCreateOrder, bTallyCardParameter).Result
             ));
             // On failure the form stays open and both pay logs stay set for the retry described
             // above.
-            if (result2 == null || result2.OrderId <= 0)
+            if (createOrderResponse == null || createOrderResponse.OrderId <= 0)
             {
                 LogLibrary.DebugLoggerWrite("付费优惠券执行购买时，未购买成功", bTallyCardParameter.TryToJson());
                 return;
@@ -403,7 +403,7 @@ namespace ZalneVio.MemberPlugin
                 logOtherInfo = $"({_veltaTroLog.BillNumber})";
             }
             LogLibrary.DebugLoggerWrite("购买优惠券操作成功", $"会员({MemberInfo.Id}){MemberInfo.PersonName}购买优惠券成功：方案Id {_currentTallyCard.Id}，" +
-                $"优惠券订单Id {result2.OrderId}，" +
+                $"优惠券订单Id {createOrderResponse.OrderId}，" +
                 $"支付方式：{CurrentPaymentWayControl.PaymentWay.Name}{logOtherInfo} {total:0.00}，" +
                 $"购买张数：{txtBuyCount.Content}");
             DialogResultOKClose();
@@ -751,11 +751,11 @@ namespace ZalneVio.MemberPlugin
             dataGrid.Rows.Clear();
             // Page slice example: page 3 with 10 rows a page and 25 items gives an offset of 20
             // and a size of min(10, 5) = 5, so items 20 to 24 are shown.
-            var num = (dataGrid.CurrentPage - 1) * dataGrid.PageCount;
+            var pageOffset = (dataGrid.CurrentPage - 1) * dataGrid.PageCount;
             int pageCount = dataGrid.PageCount;
-            if (pageCount > dataGrid.DataCountTotal - num)
+            if (pageCount > dataGrid.DataCountTotal - pageOffset)
             {
-                pageCount = dataGrid.DataCountTotal - num;
+                pageCount = dataGrid.DataCountTotal - pageOffset;
             }
             // Zero or fewer items left, for example an empty list or search result, leaves the
             // grid empty.
@@ -771,7 +771,7 @@ namespace ZalneVio.MemberPlugin
                 placeCards = _searchTallyCardDatas;
             }
 
-            var tempDatas = placeCards.GetRange(num, pageCount);
+            var tempDatas = placeCards.GetRange(pageOffset, pageCount);
             for (int i = 0; i < tempDatas.Count; i++)
             {
                 int rowIndex = dataGrid.Rows.Add();

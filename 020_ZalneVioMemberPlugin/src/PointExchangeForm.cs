@@ -934,30 +934,30 @@ namespace ZalneVio.MemberPlugin
             // amounts. Otherwise the whole requested amount is logged as a card payment.
             if (_payInfo.PayType == 1)
             {
-                var obj = payInfo as MemberCreditPayResponse;
+                var creditPayResponse = payInfo as MemberCreditPayResponse;
                 MemberPayLog = new BillMemberCardPayLogEntity()
                 {
-                    MemberPayId = obj.MemberPayId,
+                    MemberPayId = creditPayResponse.MemberPayId,
                     MemberUserId = MemberInfo.MemberUser.Id,
                     MemberCardId = MemberInfo.MemberUser.CardNumber,
                     MemberPayName = MemberInfo.PersonName,
-                    PayMoney = obj.MemberCardPayAmount
+                    PayMoney = creditPayResponse.MemberCardPayAmount
                 };
                 MemberCreditPayLog = new BillMemberCreditPayLogEntity()
                 {
-                    MemberCreditPayId = obj.MemberCreditPayId,
+                    MemberCreditPayId = creditPayResponse.MemberCreditPayId,
                     MemberUserId = MemberInfo.MemberUser.Id,
                     MemberCardId = MemberInfo.MemberUser.CardNumber,
                     MemberPayName = MemberInfo.PersonName,
-                    PayMoney = obj.MemberCreditPayAmount
+                    PayMoney = creditPayResponse.MemberCreditPayAmount
                 };
             }
             else
             {
-                var obj = payInfo as MemberPayResponse;
+                var memberPayResponse = payInfo as MemberPayResponse;
                 MemberPayLog = new BillMemberCardPayLogEntity()
                 {
-                    MemberPayId = obj.MemberPayId,
+                    MemberPayId = memberPayResponse.MemberPayId,
                     MemberUserId = MemberInfo.MemberUser.Id,
                     MemberCardId = MemberInfo.MemberUser.CardNumber,
                     MemberPayName = MemberInfo.PersonName,

@@ -183,8 +183,8 @@ namespace ZalneVio.MemberPlugin
                 dataGrid.CurrentCell.Value = "";
                 for (int i = 0; i < selectDataGrid.RowCount; i++)
                 {
-                    object obj = selectDataGrid.Rows[i].Tag;
-                    if (obj is PayGiftCardCorrelationDto gcard && gcard.Id == data.CorrelationId)
+                    object rowTag = selectDataGrid.Rows[i].Tag;
+                    if (rowTag is PayGiftCardCorrelationDto gcard && gcard.Id == data.CorrelationId)
                     {
                         qty = GiftCardDatas.Find(c => c.Id == gcard.Id).Qty * BuyQty;
                         selectDataGrid[0, i + 1].Value = "应选数量：" + qty + "，已选：" + SelectData[key].Count;
@@ -267,8 +267,8 @@ namespace ZalneVio.MemberPlugin
             lblTipCount.TextContent = $"{sumQty}张";
             for (int i = 0; i < selectDataGrid.RowCount; i++)
             {
-                object obj = selectDataGrid.Rows[i].Tag;
-                if (obj is PayGiftCardCorrelationDto gcard && gcard.Id == data.CorrelationId)
+                object rowTag = selectDataGrid.Rows[i].Tag;
+                if (rowTag is PayGiftCardCorrelationDto gcard && gcard.Id == data.CorrelationId)
                 {
                     int qty = GiftCardDatas.Find(c => c.Id == gcard.Id).Qty * BuyQty;
                     selectDataGrid[0, i + 1].Value = "应选数量：" + qty + "，已选：" + SelectData[key].Count;

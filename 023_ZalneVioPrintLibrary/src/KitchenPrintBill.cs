@@ -171,10 +171,10 @@ namespace ZalneVio.PrintLibrary
                 PrintInfo.StoreName = "厨打小票【练习模式】";
             }
             var Platform = "未知平台";
-            var desc1 = takeoutData.Platform.GetEnumAttribute<System.ComponentModel.DescriptionAttribute>();
-            if (desc1 != null)
+            var descriptionAttribute = takeoutData.Platform.GetEnumAttribute<System.ComponentModel.DescriptionAttribute>();
+            if (descriptionAttribute != null)
             {
-                Platform = desc1.Description;
+                Platform = descriptionAttribute.Description;
             }
             // For a group order in BATCH mode, one pickup code covers several orders, so every day
             // number is listed, for example "#12 #15", with a note that they must be cooked and
