@@ -421,7 +421,7 @@ namespace ZalneVio.MemberPlugin
             DepositOrderRequest bill = new DepositOrderRequest();
             // The bill number comes from the local database and is keyed by this POS's code.
             bill.BillNumber = IocService.DBOperaion<ILocalSystemDataBLL, string>(DatabaseOperationEnum.GetBillNumber, CommonBasicData.PosBindInfo.PosCode);
-            bill.ClientDepositBillType = 2;
+            bill.ClientDepositBillType = (int)ClientDepositBillTypeEnum.Pickup;
             bill.ClientPosBindId = CommonBasicData.PosBindInfo.Id;
             bill.MemberUserId = MemberInfo.MemberUser.Id;
             bill.ClientShiftKey = CommonBasicData.ShiftData.ShiftKey;

@@ -531,7 +531,7 @@ namespace ZalneVio.MemberPlugin
 
             // One number is issued per deposit. It is repeated on every detail line below.
             bill.BillNumber = IocService.DBOperaion<ILocalSystemDataBLL, string>(DatabaseOperationEnum.GetBillNumber, CommonBasicData.PosBindInfo.PosCode);
-            bill.ClientDepositBillType = 1;
+            bill.ClientDepositBillType = (int)ClientDepositBillTypeEnum.Storage;
             bill.ClientPosBindId = CommonBasicData.PosBindInfo.Id;
             bill.MemberUserId = MemberInfo.MemberUser.Id;
             bill.ClientShiftKey = CommonBasicData.ShiftData.ShiftKey;
