@@ -643,7 +643,7 @@ namespace ZalneVio.MemberPlugin
         {
             // Key 8 is Backspace, which is always allowed. Every other key is accepted only if it
             // keeps the text a valid number.
-            if (e.KeyChar != 8)
+            if (e.KeyChar != (int)Keys.Back)
             {
                 e.Handled = !txtGiftCount.Content.ValidateNumber(e.KeyChar.ToString(), false, 2);
             }
@@ -673,7 +673,7 @@ namespace ZalneVio.MemberPlugin
         /// </summary>
         private void TextBox_Qty_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar != 8)
+            if (e.KeyChar != (int)Keys.Back)
             {
                 e.Handled = !txtQty.Content.ValidateNumber(e.KeyChar.ToString(), false, 2);
             }

@@ -584,7 +584,7 @@ namespace ZalneVio.MemberPlugin
         {
             // Backspace always passes. Any other key is kept only if the resulting text is still a
             // valid number.
-            if (e.KeyChar != 8)
+            if (e.KeyChar != (int)Keys.Back)
             {
                 e.Handled = !txtBuyCount.Content.ValidateNumber(e.KeyChar.ToString(), false, 2);
             }

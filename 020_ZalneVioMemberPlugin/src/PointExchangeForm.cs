@@ -612,7 +612,7 @@ namespace ZalneVio.MemberPlugin
                 }
             }
             //退格键
-            else if (e.KeyChar == 8)
+            else if (e.KeyChar == (int)Keys.Back)
             {
                 if (!string.IsNullOrWhiteSpace(curVal))
                 {
@@ -627,7 +627,7 @@ namespace ZalneVio.MemberPlugin
                 }
             }
             //回车键
-            else if (e.KeyChar == 13)
+            else if (e.KeyChar == (int)Keys.Enter)
             {
                 e.Handled = true;
                 // Enter submits the exchange and then recomputes the totals for the current row.

@@ -557,7 +557,7 @@ namespace ZalneVio.MemberPlugin
         private void TextBox_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Backspace (8) and Enter (13) skip the input check.
-            if (e.KeyChar != 8 && e.KeyChar != 13)
+            if (e.KeyChar != (int)Keys.Back && e.KeyChar != (int)Keys.Enter)
             {
                 InputKeyPressCheck(sender, e, Keyboard_BeforeInputClick);
             }

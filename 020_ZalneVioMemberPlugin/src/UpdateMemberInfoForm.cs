@@ -289,7 +289,7 @@ namespace ZalneVio.MemberPlugin
             // can edit and submit.
             if ((e.KeyChar < '0' || e.KeyChar > '9'))//非数字, 限制只能输入数字,且不能输入负数
             {
-                if (e.KeyChar != 8 && e.KeyChar != '\r')//退格键back并且松开时事件
+                if (e.KeyChar != (int)Keys.Back && e.KeyChar != '\r')//退格键back并且松开时事件
                 {
                     e.Handled = true;
                 }
