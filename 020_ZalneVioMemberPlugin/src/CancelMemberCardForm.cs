@@ -67,8 +67,7 @@ namespace ZalneVio.MemberPlugin
             var member = LoadingWaitForm.ShowLoadingForm<MemberPersonEntity>(new LoadingWaitForm.LoadingWaitResult<MemberPersonEntity>(() =>
             {
                 var networkResult = IocService.NetworkRequestAsync<IMemberAPI, MemberPersonEntity>(NetworkRequestEnum.CancelMemberCard, carNumberDto).Result;
-                var tuple = new Tuple<Func<MemberPersonEntity>, MemberPersonEntity>(null, networkResult);
-                return tuple;
+                return new Tuple<Func<MemberPersonEntity>, MemberPersonEntity>(null, networkResult);
             }));
 
             // Stop here when the member check fails, so the shift totals are only changed after
