@@ -40,10 +40,10 @@ namespace ZalneVio.PrintLibrary
                 Platform += "拼团";
                 if (takeoutData.MerchantFulfillJobMode == "BATCH")
                 {
-                    string str1 = string.Empty;
+                    string daySns = string.Empty;
                     foreach (var group in takeoutData.PtOrderExtraData.GroupOrders)
-                        str1 += $"#{group.DaySn} ";
-                    printEntity.PtOrderExtraData = str1.TrimEnd();
+                        daySns += $"#{group.DaySn} ";
+                    printEntity.PtOrderExtraData = daySns.TrimEnd();
                     printEntity.PtExtraString = "所有拼单需同时出餐并一起打包";
                 }
             }
