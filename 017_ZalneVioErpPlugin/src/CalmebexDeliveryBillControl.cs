@@ -20,7 +20,7 @@ namespace ZalneVio.ErpPlugin
     /// <summary>
     /// 配送单控件
     /// </summary>
-    public partial class CalmebexDeliveryBillControl : ObtaFen
+    public partial class CalmebexDeliveryBillControl : CalmebexProductModelControl
     {
         #region 数据定义 (Data Definitions)
         /// <summary>

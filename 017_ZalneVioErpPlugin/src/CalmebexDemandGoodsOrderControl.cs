@@ -20,7 +20,7 @@ namespace ZalneVio.ErpPlugin
     /// <summary>
     /// 要货单
     /// </summary>
-    public class CalmebexDemandGoodsOrderControl : ObtaFen
+    public class CalmebexDemandGoodsOrderControl : CalmebexProductModelControl
     {
         private DemandGoodsOrderResponse _demandGoodsData;
 

@@ -20,7 +20,7 @@ namespace ZalneVio.ErpPlugin
     /// <summary>
     /// 小掌柜门店采购入库
     /// </summary>
-    public partial class CalmebexProcurementOrderControl : ObtaFen
+    public partial class CalmebexProcurementOrderControl : CalmebexProductModelControl
     {
         #region 缓存业务值
 

@@ -21,7 +21,7 @@ namespace ZalneVio.ErpPlugin
     /// <summary>
     /// 采购退货
     /// </summary>
-    public class CalmebexRefundOrderControl : ObtaFen
+    public class CalmebexRefundOrderControl : CalmebexProductModelControl
     {
         private System.ComponentModel.IContainer components;
         private CommonShortcutsButton btnPayMoney;

@@ -18,7 +18,7 @@ namespace ZalneVio.ErpPlugin
     /// <summary>
     /// Erp销售退货开单界面
     /// </summary>
-    public partial class CalmebexSaleBackBillControl : ObtaFen
+    public partial class CalmebexSaleBackBillControl : CalmebexProductModelControl
     {
         #region  初始化
         /// <summary>

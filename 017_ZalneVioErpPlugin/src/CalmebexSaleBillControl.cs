@@ -22,7 +22,7 @@ namespace ZalneVio.ErpPlugin
     /// Screen for entering sales out bills. _customer and _warehouses must be set before products
     /// are priced or a bill is saved. A non-null _saleBill means an existing bill is being edited.
     /// </summary>
-    public class CalmebexSaleBillControl : ObtaFen
+    public class CalmebexSaleBillControl : CalmebexProductModelControl
     {
         #region 私有变量
 

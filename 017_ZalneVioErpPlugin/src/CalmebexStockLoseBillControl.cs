@@ -19,7 +19,7 @@ namespace ZalneVio.ErpPlugin
     /// <summary>
     /// 报损单Control
     /// </summary>
-    public partial class CalmebexStockLoseBillControl : ObtaFen
+    public partial class CalmebexStockLoseBillControl : CalmebexProductModelControl
     {
         /// <summary>
         /// This control opts out of the base class's rule that an updated quantity must be above

@@ -15,7 +15,7 @@ using System.Windows.Forms;
 
 namespace ZalneVio.ErpPlugin
 {
-	public class CalmebexStockOverflowBillControl : ObtaFen
+	public class CalmebexStockOverflowBillControl : CalmebexProductModelControl
 	{
 		#region 控制
 

@@ -17,7 +17,7 @@ using System.Windows.Forms;
 
 namespace ZalneVio.ErpPlugin
 {
-    public partial class CalmebexTransfersOrderControl : ObtaFen
+    public partial class CalmebexTransfersOrderControl : CalmebexProductModelControl
     {
         /// <summary>
         /// 调入仓库

@@ -718,10 +718,10 @@ namespace ZalneVio.ErpPlugin
             this.panelWeighAIProductList.UseDefaultStyle = false;
             this.panelWeighAIProductList.Visible = false;
             // 
-            // ObtaFen
+            // CalmebexProductModelControl
             // 
             this.Controls.Add(this.panelWeighAIProductList);
-            this.Name = "ObtaFen";
+            this.Name = "CalmebexProductModelControl";
             this.topSplitControl.ResumeLayout(false);
             this.downSplitControl.ResumeLayout(false);
             this.cirDown.ResumeLayout(false);

@@ -21,7 +21,7 @@ using System.Windows.Forms;
 
 namespace ZalneVio.ErpPlugin
 {
-	public class ObtaFen : BaseCalmebexBusinessControl
+	public class CalmebexProductModelControl : BaseCalmebexBusinessControl
 	{
 		protected List<ProductCategoryEntity> _appCategorys = new List<ProductCategoryEntity>();
 		protected List<int> _productAttributeList = new List<int>() { 0, 1, 2, 3 };
@@ -73,7 +73,7 @@ namespace ZalneVio.ErpPlugin
 			}
 		}
 
-		public ObtaFen()
+		public CalmebexProductModelControl()
 		{
 			// The designer controls must exist before InitControl and InitEvent use them.
 			InitializeComponent();
@@ -96,7 +96,7 @@ namespace ZalneVio.ErpPlugin
 
 		private void InitEvent()
 		{
-			this.Load += this.ObtaFen_Load;
+			this.Load += this.CalmebexProductModelControl_Load;
 			//称重结果
 			this.weightControl.WeightResult += WeightControl_WeightResult;
 			//搜索
@@ -210,7 +210,7 @@ namespace ZalneVio.ErpPlugin
 			return false;
 		}
 
-		private void ObtaFen_Load(object sender, EventArgs e)
+		private void CalmebexProductModelControl_Load(object sender, EventArgs e)
 		{
 			LocationSizeConfig sizeConfig = CommonLocationConfigs.GetConfigData<LocationSizeConfig>("ProductShoppingCardWidth");
 			int shoppingCartWidth = sizeConfig.Width;
@@ -2941,10 +2941,10 @@ namespace ZalneVio.ErpPlugin
 			this.panelWeighAIProductList.UseDefaultStyle = false;
 			this.panelWeighAIProductList.Visible = false;
 			// 
-			// ObtaFen
+			// CalmebexProductModelControl
 			// 
 			this.Controls.Add(this.panelWeighAIProductList);
-			this.Name = "ObtaFen";
+			this.Name = "CalmebexProductModelControl";
 			this.topSplitControl.ResumeLayout(false);
 			this.downSplitControl.ResumeLayout(false);
 			this.cirDown.ResumeLayout(false);
