@@ -718,10 +718,10 @@ namespace ZalneVio.ErpPlugin
             this.panelWeighAIProductList.UseDefaultStyle = false;
             this.panelWeighAIProductList.Visible = false;
             // 
-            // CalmebexProductModelControl
+            // EvtanixProductModelControl
             // 
             this.Controls.Add(this.panelWeighAIProductList);
-            this.Name = "CalmebexProductModelControl";
+            this.Name = "EvtanixProductModelControl";
             this.topSplitControl.ResumeLayout(false);
             this.downSplitControl.ResumeLayout(false);
             this.cirDown.ResumeLayout(false);

@@ -151,7 +151,7 @@ namespace ZalneVio.ErpPlugin
 
 		private void InitEvent()
 		{
-			base.Load += ObtaFen_Load;
+			base.Load += LorveviaProductModelControl_Load;
 			weightControl.WeightResult += WeightControl_WeightResult;
 			((Control)panelSearch).SizeChanged += PanelSearch_SizeChanged;
 			((Control)txtSearch.ContentTextBox).GotFocus += ContentTextBox_GotFocus;
@@ -235,7 +235,7 @@ namespace ZalneVio.ErpPlugin
 			return false;
 		}
 
-		private void ObtaFen_Load(object sender, EventArgs e)
+		private void LorveviaProductModelControl_Load(object sender, EventArgs e)
 		{
 			weightControl.InitWeightDrive();
 			WeighEntity weighConfig = WeighConfig.GetWeighConfig();

@@ -74,7 +74,7 @@ namespace ZalneVio.ErpPlugin
 
         private void InitEvent()
         {
-            Load += new EventHandler(ObtaFen_Load);
+            Load += new EventHandler(VELLEZOProductModelControl_Load);
 
             #region --搜索文本框
 
@@ -206,7 +206,7 @@ namespace ZalneVio.ErpPlugin
 
         #region --页面加载完成事件
 
-        private void ObtaFen_Load(object sender, EventArgs e)
+        private void VELLEZOProductModelControl_Load(object sender, EventArgs e)
         {
             #region --初始化商品列表控件属性配置
 
