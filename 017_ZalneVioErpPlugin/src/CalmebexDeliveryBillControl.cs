@@ -858,12 +858,12 @@ namespace ZalneVio.ErpPlugin
                 }
             }
             //取消商品的高亮状态
-            foreach (var item6 in currentOrderProduct)
+            foreach (var orderProduct in currentOrderProduct)
             {
-                item6.IsHighlighted = false;
+                orderProduct.IsHighlighted = false;
             }
             this.panelShoppingCart.Refresh();
-            var products1 = new List<VerifySerialItemDTO>();
+            var verifySerials = new List<VerifySerialItemDTO>();
             // Rebuilt on every attempt before verification, because InsertCostPrice writes cost
             // prices into this list.
             _selectProducts = new List<DeliveryBillSerialCreateInput>();
@@ -914,7 +914,7 @@ namespace ZalneVio.ErpPlugin
                 _selectProducts.Add(item);
                 // RowKey is the 1-based cart row, so verification results can be matched back to
                 // rows.
-                var product1 = new VerifySerialItemDTO()
+                var verifySerial = new VerifySerialItemDTO()
                 {
                     RowKey = $"{j + 1}",
                     ProductId = product.ProductId,
@@ -925,11 +925,11 @@ namespace ZalneVio.ErpPlugin
                     Price = product.BuyingPrice
                 };
                 //商品附加信息
-                product1.BatchNoProductionDutDateMainId = product.ProductDetail.BatchNoProductionDutDateMainId;
-                product1.BatchNo = product.ProductDetail.BatchNo;
-                product1.ProductionDate = product.ProductDetail.ProductionDate;
-                product1.DueDate = product.ProductDetail.DueDate;
-                products1.Add(product1);
+                verifySerial.BatchNoProductionDutDateMainId = product.ProductDetail.BatchNoProductionDutDateMainId;
+                verifySerial.BatchNo = product.ProductDetail.BatchNo;
+                verifySerial.ProductionDate = product.ProductDetail.ProductionDate;
+                verifySerial.DueDate = product.ProductDetail.DueDate;
+                verifySerials.Add(verifySerial);
                 #endregion
             }
 
@@ -942,7 +942,7 @@ namespace ZalneVio.ErpPlugin
                     new VerifyBeforeSavePostInput()
                     {
                         BillType = this.billType,
-                        Serials = products1
+                        Serials = verifySerials
                     });
                 if (ret == null)
                 {

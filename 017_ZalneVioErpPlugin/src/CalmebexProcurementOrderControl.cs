@@ -455,8 +455,8 @@ namespace ZalneVio.ErpPlugin
             // BillId and always match.
             for (var i = 0; i < panelShoppingCart.Datas.Count; i++)
             {
-                var temp = panelShoppingCart.Datas[i].OtherData as BuyOrderBillSerialDto;
-                if (temp != null && temp.BillId == _callInOrder.BillId)
+                var callInSerial = panelShoppingCart.Datas[i].OtherData as BuyOrderBillSerialDto;
+                if (callInSerial != null && callInSerial.BillId == _callInOrder.BillId)
                 {
                     isAddTotal = false;
                     break;
@@ -571,12 +571,12 @@ namespace ZalneVio.ErpPlugin
             decimal finalTotal = 0;
             for (var i = 0; i < panelShoppingCart.Datas.Count; i++)
             {
-                var temp = panelShoppingCart.Datas[i] as ShoppingCartProduct4VELNOLIAWholeEntity;
-                qty += temp.Qty;
-                originalTotal += temp.OriginalTotal;
-                if (!temp.IsGift)
+                var cartProduct = panelShoppingCart.Datas[i] as ShoppingCartProduct4VELNOLIAWholeEntity;
+                qty += cartProduct.Qty;
+                originalTotal += cartProduct.OriginalTotal;
+                if (!cartProduct.IsGift)
                 {
-                    finalTotal += temp.FinalTotal;
+                    finalTotal += cartProduct.FinalTotal;
                 }
             }
             //应结金额 减去 整单优惠

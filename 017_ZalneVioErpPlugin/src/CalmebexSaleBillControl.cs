@@ -459,8 +459,8 @@ namespace ZalneVio.ErpPlugin
             bool first = true;
             for (int i = 0; i < this.panelShoppingCart.Datas.Count; i++)
             {
-                SaleOrderBillSerialDto obj = this.panelShoppingCart.Datas[i].OtherData as SaleOrderBillSerialDto;
-                if (obj != null && obj.BillId == resultOrder.BillId)
+                SaleOrderBillSerialDto billSerial = this.panelShoppingCart.Datas[i].OtherData as SaleOrderBillSerialDto;
+                if (billSerial != null && billSerial.BillId == resultOrder.BillId)
                 {
                     first = false;
                     break;

@@ -177,7 +177,7 @@ namespace ZalneVio.ErpPlugin
                 ErpProductInfo product = item.ProductInfo;
 
                 ErpStandardInfo standard = item.ProductInfo.Standards.Find(s1 => s1.StandardId == item.StandardId);
-                VELNOLIAStockTakingProductResponse temp = new VELNOLIAStockTakingProductResponse()
+                VELNOLIAStockTakingProductResponse stockTakingProduct = new VELNOLIAStockTakingProductResponse()
                 {
                     Id = item.ProductId,
                     Code = product.Code,
@@ -211,7 +211,7 @@ namespace ZalneVio.ErpPlugin
 
                 StockTakingItem stockTaking = new StockTakingItem()
                 {
-                    Product = temp,
+                    Product = stockTakingProduct,
                     Qty = item.Qty.GetValueOrDefault(),
                     SubUnitQty = item.SubUnitQty
                 };
@@ -1208,21 +1208,21 @@ namespace ZalneVio.ErpPlugin
         /// <summary>
         /// Opens the batch and shelf-life entry through AddBSDataProduct2ShoppingCart and returns
         /// null if that reports false. On success it copies the chosen batch, dates and batch
-        /// record id into temp and returns temp with the entered quantity.
+        /// record id into product and returns product with the entered quantity.
         /// </summary>
-        private Tuple<VELNOLIAStockTakingProductResponse, decimal> BSEdit(VELNOLIAStockTakingProductResponse temp, decimal qty)
+        private Tuple<VELNOLIAStockTakingProductResponse, decimal> BSEdit(VELNOLIAStockTakingProductResponse product, decimal qty)
         {
-            ProductEntity productEntity = IocService.DBOperaion<IBaseDataBLL, ProductEntity>(DatabaseOperationEnum.GetProductByProductId, temp.Id);
+            ProductEntity productEntity = IocService.DBOperaion<IBaseDataBLL, ProductEntity>(DatabaseOperationEnum.GetProductByProductId, product.Id);
             BillOrderDetailEntity model = new BillOrderDetailEntity()
             {
                 ProductId = productEntity.Id,
                 IsBatchNo = productEntity.IsBatchNo,
                 IsShelfLife = productEntity.IsShelfLife,
                 ProductShelfLife = productEntity.ProductShelfLife,
-                BatchNoProductionDutDateMainId = temp.BatchNoProductionDutDateMainId,
-                BatchNo = temp.BatchNo,
-                ProductionDate = temp.ProductionDate,
-                DueDate = temp.DueDate,
+                BatchNoProductionDutDateMainId = product.BatchNoProductionDutDateMainId,
+                BatchNo = product.BatchNo,
+                ProductionDate = product.ProductionDate,
+                DueDate = product.DueDate,
                 Qty = qty,
             };
             if (!this.AddBSDataProduct2ShoppingCart(model))
@@ -1230,12 +1230,12 @@ namespace ZalneVio.ErpPlugin
                 return null;
             }
 
-            temp.BatchNoProductionDutDateMainId = model.BatchNoProductionDutDateMainId;
-            temp.BatchNo = model.BatchNo;
-            temp.ProductionDate = model.ProductionDate;
-            temp.DueDate = model.DueDate;
+            product.BatchNoProductionDutDateMainId = model.BatchNoProductionDutDateMainId;
+            product.BatchNo = model.BatchNo;
+            product.ProductionDate = model.ProductionDate;
+            product.DueDate = model.DueDate;
 
-            return new Tuple<VELNOLIAStockTakingProductResponse, decimal>(temp, model.Qty);
+            return new Tuple<VELNOLIAStockTakingProductResponse, decimal>(product, model.Qty);
         }
 
         /// <summary>

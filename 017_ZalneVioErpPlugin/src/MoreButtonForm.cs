@@ -61,8 +61,8 @@ namespace ZalneVio.ErpPlugin
                 if (keyboardShortcutEntity == null)
                     continue;
                 // Modifiers must match exactly, so Ctrl+F1 does not fire a plain F1 shortcut.
-                bool flag = keyboardShortcutEntity.NewKey.Equals(e.KeyCode.GetKeyToString()) && keyboardShortcutEntity.Alt == e.Alt && keyboardShortcutEntity.Control == e.Control && keyboardShortcutEntity.Shift == e.Shift;
-                if (flag)
+                bool keyMatches = keyboardShortcutEntity.NewKey.Equals(e.KeyCode.GetKeyToString()) && keyboardShortcutEntity.Alt == e.Alt && keyboardShortcutEntity.Control == e.Control && keyboardShortcutEntity.Shift == e.Shift;
+                if (keyMatches)
                 {
                     this.ClickKeyboardShortcut = keyboardShortcutEntity;
                     this.DialogResultOKClose();

@@ -40,21 +40,21 @@ namespace ZalneVio.ErpPlugin
                 // Zero-based offset of the page start: page 3 with PageCount 8 gives 16.
                 int currentIndex = (this.dataGrid.CurrentPage - 1) * this.dataGrid.PageCount;
                 // .Result blocks inside the loading form until the ERP reply arrives.
-                var response1 = IocService.NetworkRequestAsync<IErpAPI, VELNOLIAErpStoreListResponse>(
+                var response = IocService.NetworkRequestAsync<IErpAPI, VELNOLIAErpStoreListResponse>(
                    NetworkRequestEnum.GetErpOrganizationList, this.txtSearch.TextBoxText,
                    false, currentIndex, this.dataGrid.PageCount).Result;
-                this.dataGrid.DataCountTotal = response1.TotalCount;
-                results = response1.Items ?? new List<VELNOLIAErpStoreResponse>();
+                this.dataGrid.DataCountTotal = response.TotalCount;
+                results = response.Items ?? new List<VELNOLIAErpStoreResponse>();
             });
-            VELNOLIAErpStoreResponse defaultze = new VELNOLIAErpStoreResponse() { Code = "全部配送中心", Name = "全部配送中心" };
+            VELNOLIAErpStoreResponse allEntry = new VELNOLIAErpStoreResponse() { Code = "全部配送中心", Name = "全部配送中心" };
 
             // AgencyAttribute 1 swaps the text of the "all" entry. Other values keep the
             // distribution-centre text.
             if (CommonBasicData.PosBindInfo.AgencyAttribute == 1)
             {
-                defaultze = new VELNOLIAErpStoreResponse() { Code = "全部要货机构", Name = "全部要货机构" };
+                allEntry = new VELNOLIAErpStoreResponse() { Code = "全部要货机构", Name = "全部要货机构" };
             }
-            results.Insert(0, defaultze);
+            results.Insert(0, allEntry);
             foreach (var item in results)
             {
 

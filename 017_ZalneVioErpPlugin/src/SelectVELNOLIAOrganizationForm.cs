@@ -39,19 +39,19 @@ namespace ZalneVio.ErpPlugin
             List<VELNOLIAOrganizationResponse> results = new List<VELNOLIAOrganizationResponse>();
             LoadingWaitForm.ShowLoadingForm(() =>
             {
-                // The flag goes out only when AgencyAttribute is 1, and is null otherwise.
-                string flag = "0,99";
+                // The agency attribute types go out only when AgencyAttribute is 1; otherwise null goes out.
+                string agencyAttributeTypes = "0,99";
                 if (CommonBasicData.PosBindInfo.AgencyAttribute != 1)
                 {
-                    flag = null;
+                    agencyAttributeTypes = null;
                 }
                 int currentIndex = (this.dataGrid.CurrentPage - 1) * this.dataGrid.PageCount;
-                var response1 = IocService.NetworkRequestAsync<IErpAPI, VELNOLIAOrganizationListResponse>(
+                var response = IocService.NetworkRequestAsync<IErpAPI, VELNOLIAOrganizationListResponse>(
                    NetworkRequestEnum.GetErpStoreList, this.txtSearch.TextBoxText,
-                   CommonBasicData.ServerConfig.EnableMultiLevelStore, flag,
+                   CommonBasicData.ServerConfig.EnableMultiLevelStore, agencyAttributeTypes,
                    currentIndex, this.dataGrid.PageCount).Result;
-                this.dataGrid.DataCountTotal = response1.TotalCount;
-                results = response1.Items;
+                this.dataGrid.DataCountTotal = response.TotalCount;
+                results = response.Items;
             });
             // An empty page adds no rows and leaves Result as it was.
             if (results == null || results.Count <= 0)

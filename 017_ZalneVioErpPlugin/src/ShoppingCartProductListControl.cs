@@ -491,12 +491,12 @@ namespace ZalneVio.ErpPlugin
                 BaseShowShoppingCartProductEntity p = _allDatas[i];
                 // Row numbers count down from the top in front-end order and up in back-end order,
                 // so the newest item always gets the highest number.
-                int num = _allDatas.Count - i;//项/序号 Erp显示成项
+                int rowIndex = _allDatas.Count - i;//项/序号 Erp显示成项
                 if (_sortType)
                 {
-                    num = i + 1;
+                    rowIndex = i + 1;
                 }
-                p.ShowRowIndex = num;
+                p.ShowRowIndex = rowIndex;
             }
 
             base.InitPropertys();
@@ -574,12 +574,12 @@ namespace ZalneVio.ErpPlugin
             for (int i = 0; i < _allDatas.Count; i++)
             {
                 BaseShowShoppingCartProductEntity p = _allDatas[i];
-                int num = _allDatas.Count - i;//项/序号 Erp显示成项
+                int rowIndex = _allDatas.Count - i;//项/序号 Erp显示成项
                 if (_sortType)
                 {
-                    num = i + 1;
+                    rowIndex = i + 1;
                 }
-                p.ShowRowIndex = num;
+                p.ShowRowIndex = rowIndex;
             }
             return b;
         }

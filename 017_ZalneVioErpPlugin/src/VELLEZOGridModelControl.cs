@@ -173,16 +173,16 @@ namespace ZalneVio.ErpPlugin
         {
             // A row index of -1 is the column header row.
             if (e.RowIndex < 0) return;
-            Object obj = dataGrid[e.ColumnIndex, e.RowIndex].Value;
+            Object cellValue = dataGrid[e.ColumnIndex, e.RowIndex].Value;
             // Cells with no value carry no action and ignore clicks.
-            if (obj == null) return;
+            if (cellValue == null) return;
 
             // The last two columns are action columns. The second to last opens the view when its
             // text is "查看" and the edit otherwise; the last one deletes after confirmation.
             if (e.ColumnIndex == this.dataGrid.ColumnCount - 2)
             {
                 //表格编辑区右数第二位触发事件
-                if (obj.ToString().Equals("查看"))
+                if (cellValue.ToString().Equals("查看"))
                 {
                     //查看按钮的触发事件
                     this.ShowBillDetail<CalmebexGridModelDetailForm, object>(NetworkRequestEnum.None, 0);

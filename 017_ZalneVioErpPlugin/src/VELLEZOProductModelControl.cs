@@ -897,10 +897,10 @@ namespace ZalneVio.ErpPlugin
                 item.FinalTotal = (item.FinalPrice * detail.Qty).Total();
             }
 
-            ShoppingCartProduct4VELLEZOWholeEntity item1 = detail as ShoppingCartProduct4VELLEZOWholeEntity;
-            if (item1 != null) //计算当前商品合计金额
+            ShoppingCartProduct4VELLEZOWholeEntity wholeProduct = detail as ShoppingCartProduct4VELLEZOWholeEntity;
+            if (wholeProduct != null) //计算当前商品合计金额
             {
-                item1.DiscountTotal = (item1.OriginalTotal - item1.FinalTotal).Total();
+                wholeProduct.DiscountTotal = (wholeProduct.OriginalTotal - wholeProduct.FinalTotal).Total();
             }
             _billDiscountTotal = 0;
 

@@ -183,14 +183,14 @@ namespace ZalneVio.ErpPlugin
                 products = productContent.Items;
                 for (int i = 0; i < products.Count; i++)
                 {
-                    VELLEZOProduct4StockCheckResponse temp = products[i];
+                    VELLEZOProduct4StockCheckResponse product = products[i];
                     result.Add(new ShowStockTakingProductEntity
                     {
-                        MapKey = $"{temp.GoodsCode},{temp.UnitsCode}",
-                        ProductCode = temp.GoodsCode,
-                        ProductBarCode = temp.BarCode,
-                        ProductName = temp.GoodsName,
-                        StandardName = temp.UnitName
+                        MapKey = $"{product.GoodsCode},{product.UnitsCode}",
+                        ProductCode = product.GoodsCode,
+                        ProductBarCode = product.BarCode,
+                        ProductName = product.GoodsName,
+                        StandardName = product.UnitName
                     });
                 }
             }, null);
@@ -368,12 +368,12 @@ namespace ZalneVio.ErpPlugin
             }
             else if (e.ColumnIndex == 7)
             {
-                VELLEZOProduct4StockCheckResponse temp = dataGrid.CurrentRow.Tag as VELLEZOProduct4StockCheckResponse;
+                VELLEZOProduct4StockCheckResponse product = dataGrid.CurrentRow.Tag as VELLEZOProduct4StockCheckResponse;
                 //有多个零售批号
-                if (temp.GoodsNumbers.Count > 1)
+                if (product.GoodsNumbers.Count > 1)
                 {
                     SelectGoodsNumberForm selectGoodsNumberForm = new SelectGoodsNumberForm();
-                    selectGoodsNumberForm.GoodsNumbers = temp.GoodsNumbers;
+                    selectGoodsNumberForm.GoodsNumbers = product.GoodsNumbers;
                     // The cell Tag is set only here, and it is lost whenever SetDatas2Grid
                     // rebuilds the rows. Save and redraw read the batch from
                     // _stockCheckGoodsNumber instead.
@@ -385,13 +385,13 @@ namespace ZalneVio.ErpPlugin
                     dataGrid[7, e.RowIndex].Tag = selectGoodsNumberForm.SelectGoodsNumber;
                     dataGrid[7, e.RowIndex].Value = selectGoodsNumberForm.SelectGoodsNumber.GoodsNumber;
 
-                    if (_stockCheckGoodsNumber.ContainsKey(temp))
+                    if (_stockCheckGoodsNumber.ContainsKey(product))
                     {
-                        _stockCheckGoodsNumber[temp] = selectGoodsNumberForm.SelectGoodsNumber;
+                        _stockCheckGoodsNumber[product] = selectGoodsNumberForm.SelectGoodsNumber;
                     }
                     else
                     {
-                        _stockCheckGoodsNumber.Add(temp, selectGoodsNumberForm.SelectGoodsNumber);
+                        _stockCheckGoodsNumber.Add(product, selectGoodsNumberForm.SelectGoodsNumber);
                     }
                 }
             }
@@ -565,25 +565,25 @@ namespace ZalneVio.ErpPlugin
 
             for (int i = 0; i < pageContent.Count; i++)
             {
-                VELLEZOProduct4StockCheckResponse temp = _stockCheckProducts[startRowIndex + i];
+                VELLEZOProduct4StockCheckResponse product = _stockCheckProducts[startRowIndex + i];
                 int index = dataGrid.Rows.Add();
-                dataGrid.Rows[index].Tag = temp;
-                dataGrid[0, index].Value = temp.GoodsCode;
-                dataGrid[1, index].Value = temp.BarCode;
-                dataGrid[2, index].Value = temp.GoodsName;
-                dataGrid[3, index].Value = temp.UnitName;
-                dataGrid[5, index].Value = temp.Qty.ToString("0.###");
+                dataGrid.Rows[index].Tag = product;
+                dataGrid[0, index].Value = product.GoodsCode;
+                dataGrid[1, index].Value = product.BarCode;
+                dataGrid[2, index].Value = product.GoodsName;
+                dataGrid[3, index].Value = product.UnitName;
+                dataGrid[5, index].Value = product.Qty.ToString("0.###");
                 dataGrid[5, index].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
                 dataGrid[4, index].Value = Theme.GetResToImage("icon_reduce_normal").ProportionallyResizeImage(new Size(45, 45));
                 dataGrid[6, index].Value = Theme.GetResToImage("icon_add_normal").ProportionallyResizeImage(new Size(45, 45));
                 // The batch cell is filled only for goods with batches. Clicking it does nothing
                 // unless there is more than one batch.
-                if (temp.GoodsNumbers.Count > 0)
+                if (product.GoodsNumbers.Count > 0)
                 {
                     dataGrid[7, index].Value = "点此选择批次";
-                    if (_stockCheckGoodsNumber.ContainsKey(temp))
+                    if (_stockCheckGoodsNumber.ContainsKey(product))
                     {
-                        dataGrid[7, index].Value = _stockCheckGoodsNumber[temp].GoodsNumber;
+                        dataGrid[7, index].Value = _stockCheckGoodsNumber[product].GoodsNumber;
                     }
                     dataGrid[7, index].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
                 }

@@ -206,9 +206,9 @@ namespace ZalneVio.ErpPlugin
                 return;
             }
 
-            decimal num;
+            decimal enteredQty;
             // Only validates the box; the quantity actually saved is _currentQty.
-            if (!decimal.TryParse(this.txtQty.ContentTextBox.Text, out num) || num <= 0)
+            if (!decimal.TryParse(this.txtQty.ContentTextBox.Text, out enteredQty) || enteredQty <= 0)
             {
                 MessageBoxEx.ShowCommonTip(this, @"请设置正确的商品数量");
 
