@@ -144,8 +144,8 @@ namespace ZalneVio.ErpPlugin
 			((BasePanel)pageButton.PageUpButton).SetControlTheme((Control)(object)pageButton.PageUpButton, CommonBasicData.AppConfig.CashierType);
 			pageButton.PageDownButton.DirectionType = SmallDirectionTypeEnum.Right;
 			((BasePanel)pageButton.PageDownButton).SetControlTheme((Control)(object)pageButton.PageDownButton, CommonBasicData.AppConfig.CashierType);
-			((TextBoxEx)txtSerialNumber.ContentTextBox).DefaultText = "输入序列号";
-			((TextBoxEx)txtSearch.ContentTextBox).DefaultText = "条码 / 编码 / 名称 / 拼音码";
+			txtSerialNumber.ContentTextBox.DefaultText = "输入序列号";
+			txtSearch.ContentTextBox.DefaultText = "条码 / 编码 / 名称 / 拼音码";
 			((BaseProductStandardListControl)panelWeighAIProductList.WeighAIStandardControl).ShowPrice = false;
 		}
 
@@ -153,24 +153,24 @@ namespace ZalneVio.ErpPlugin
 		{
 			base.Load += LorveviaProductModelControl_Load;
 			weightControl.WeightResult += WeightControl_WeightResult;
-			((Control)panelSearch).SizeChanged += PanelSearch_SizeChanged;
-			((Control)txtSearch.ContentTextBox).GotFocus += ContentTextBox_GotFocus;
-			((Control)txtSearch.ContentTextBox).KeyDown += ContentTextBox_KeyDown;
-			((Control)txtSearch.ContentTextBox).KeyPress += ContentTextBox_KeyPress;
-			((Control)txtSearch.ContentTextBox).TextChanged += ContentTextBox_TextChanged;
-			((Control)txtSerialNumber.ContentTextBox).KeyDown += ContentTextBox_KeyDown;
-			((Control)txtSerialNumber.ContentTextBox).KeyPress += ContentTextBox_KeyPress;
-			((Control)txtSerialNumber.ContentTextBox).TextChanged += ContentTextBox_TextChanged;
+			panelSearch.SizeChanged += PanelSearch_SizeChanged;
+			txtSearch.ContentTextBox.GotFocus += ContentTextBox_GotFocus;
+			txtSearch.ContentTextBox.KeyDown += ContentTextBox_KeyDown;
+			txtSearch.ContentTextBox.KeyPress += ContentTextBox_KeyPress;
+			txtSearch.ContentTextBox.TextChanged += ContentTextBox_TextChanged;
+			txtSerialNumber.ContentTextBox.KeyDown += ContentTextBox_KeyDown;
+			txtSerialNumber.ContentTextBox.KeyPress += ContentTextBox_KeyPress;
+			txtSerialNumber.ContentTextBox.TextChanged += ContentTextBox_TextChanged;
 			((BaseContentPagingControl<ErpCategoryEntity>)panelCategory).ContentControlClick += new EventHandler(PanelCategory_ContentControlClick);
 			panelCategory.RepeatContentControlClick += new EventHandler(PanelCategory_RepeatContentControlClick);
 			panelStandard.ContentControlClick += PanelStandard_ContentControlClick;
 			panelStandard.PageUp += ProductStandard_PageUp;
 			panelStandard.PageDown += ProductStandard_PageDown;
-			((Control)btnUpdateQty).Click += new EventHandler(Button_ShortcutsButtonClick);
-			((Control)btnProductDelete).Click += new EventHandler(Button_ShortcutsButtonClick);
+			btnUpdateQty.Click += new EventHandler(Button_ShortcutsButtonClick);
+			btnProductDelete.Click += new EventHandler(Button_ShortcutsButtonClick);
 			pageButton.PageUp += PageButton_PageUp;
 			pageButton.PageDown += PageButton_PageDown;
-			((Control)btnWeighAIProductList).Click += BtnWeighAIProductList_Click;
+			btnWeighAIProductList.Click += BtnWeighAIProductList_Click;
 			panelWeighAIProductList.ResetButtonClick += PanelWeighAIProductList_ResetButtonClick;
 			panelWeighAIProductList.SearchModelStandardClick += new EventHandler(PanelWeighAIProductList_SearchModelStandardClick);
 		}
@@ -186,14 +186,14 @@ namespace ZalneVio.ErpPlugin
 			((BasePanel)panelOperation).BackColor = this.Theme.GetResToColor("theme_erppage_panel_operations_bgcolor");
 			// Only the CommonShortcutsButton children of the operations bar get button theming.
 			// Other children keep their own colours.
-			for (int i = 0; i < ((Control)panelOperation).Controls.Count; i++)
+			for (int i = 0; i < panelOperation.Controls.Count; i++)
 			{
-				CommonShortcutsButton button = ((Control)panelOperation).Controls[i] as CommonShortcutsButton;
+				CommonShortcutsButton button = panelOperation.Controls[i] as CommonShortcutsButton;
 				if (button != null)
 				{
 					((BasePanel)button).BackColor = this.Theme.GetResToColor("theme_common_button_bgcolor");
 					((CommonPanel)button).BorderColor = this.Theme.GetResToColor("theme_common_button_border_color");
-					((Control)button).ForeColor = this.Theme.GetResToColor("theme_common_button_font_color");
+					button.ForeColor = this.Theme.GetResToColor("theme_common_button_font_color");
 					((CommonPanel)button).ActiveBackColor = this.Theme.GetResToColor("theme_active_color");
 				}
 			}
@@ -220,7 +220,7 @@ namespace ZalneVio.ErpPlugin
 			// Shortcut keys act only while the focused input box is empty, so typing into a filled
 			// box never fires a shortcut. The flag makes the following KeyPress discard the
 			// character the shortcut key would otherwise type.
-			if (((Control)txtSearch.ContentTextBox).Focused && string.IsNullOrWhiteSpace(txtSearch.TextBoxText) || ((Control)txtSerialNumber.ContentTextBox).Focused && string.IsNullOrWhiteSpace(txtSerialNumber.TextBoxText))
+			if (txtSearch.ContentTextBox.Focused && string.IsNullOrWhiteSpace(txtSearch.TextBoxText) || txtSerialNumber.ContentTextBox.Focused && string.IsNullOrWhiteSpace(txtSerialNumber.TextBoxText))
 			{
 				_suppressKeyPress = true;
 				// Arrow keys raise no KeyPress in Windows Forms. If the flag stayed set, it would
@@ -239,7 +239,7 @@ namespace ZalneVio.ErpPlugin
 		{
 			weightControl.InitWeightDrive();
 			WeighEntity weighConfig = WeighConfig.GetWeighConfig();
-			((Control)weightControl).Visible = _showWeightControl && weighConfig != null && weighConfig?.IsQuickWight == 1;
+			weightControl.Visible = _showWeightControl && weighConfig != null && weighConfig?.IsQuickWight == 1;
 			panelShoppingCart.ShowPrice = _showWeightFormPrice;
 			weightControl.IsShowWeightFormPrice = _showWeightFormPrice;
 			weightControl.ShowWeightFormPriceString = _showWeightFormPriceString;
@@ -268,24 +268,24 @@ namespace ZalneVio.ErpPlugin
 				CategoryName = "全部分类"
 			});
 			panelCategory.SetDatas(categories);
-			((TextBoxEx)txtSearch.ContentTextBox).TabStop = true;
-			((Control)txtSerialNumber).Visible = CommonBasicData.ServerConfig.IsEnableSerialNumber;
+			txtSearch.ContentTextBox.TabStop = true;
+			txtSerialNumber.Visible = CommonBasicData.ServerConfig.IsEnableSerialNumber;
 			// With serial numbers enabled, the search panel grows to 108 px to hold the second
 			// input box. The cart then starts right below it and stretches down to the operations
 			// bar.
 			if (_showSerialNumberControl && CommonBasicData.ServerConfig.IsEnableSerialNumber)
 			{
-				((Control)panelSearch).Height = 108;
-				((Control)panelShoppingCart).Location = new Point(((Control)panelShoppingCart).Location.X, ((Control)panelSearch).Location.Y + ((Control)panelSearch).Height);
-				((Control)panelShoppingCart).Height = ((Control)panelOperation).Location.Y - ((Control)panelShoppingCart).Location.Y;
+				panelSearch.Height = 108;
+				panelShoppingCart.Location = new Point(panelShoppingCart.Location.X, panelSearch.Location.Y + panelSearch.Height);
+				panelShoppingCart.Height = panelOperation.Location.Y - panelShoppingCart.Location.Y;
 			}
 			else
 			{
-				((TextBoxEx)txtSerialNumber.ContentTextBox).TabStop = false;
+				txtSerialNumber.ContentTextBox.TabStop = false;
 			}
 			panelShoppingCart.InitPropertys();
-			((Control)panelWeighAIProductList).Size = new Size(((Control)this).Width - ((Control)panelPayInfo).Width, ((Control)this).Height - ((Control)cirDown).Height);
-			((Control)panelWeighAIProductList).Location = new Point(((Control)panelPayInfo).Width, 0);
+			panelWeighAIProductList.Size = new Size(this.Width - panelPayInfo.Width, this.Height - cirDown.Height);
+			panelWeighAIProductList.Location = new Point(panelPayInfo.Width, 0);
 			((BasePanel)panelWeighAIProductList.panelTopBar).RoundPathStyle = RoundPathStyleEnum.LeftTop;
 			Task.Run(delegate
 			{
@@ -296,7 +296,7 @@ namespace ZalneVio.ErpPlugin
 					// _refreshStandardListIntervalTime ms have passed since the last edit. For
 					// example, an edit at 10:00:00.000 followed by no further typing triggers a
 					// query at about 10:00:00.500. Each new keystroke pushes that moment back.
-					if (!((Control)panelWeighAIProductList).Visible && !((CommonBasicData.AppDateTime - _oldRefreshDateTime).TotalMilliseconds < (double)_refreshStandardListIntervalTime))
+					if (!panelWeighAIProductList.Visible && !((CommonBasicData.AppDateTime - _oldRefreshDateTime).TotalMilliseconds < (double)_refreshStandardListIntervalTime))
 					{
 						// The timestamp is reset before querying, so one edit produces one query
 						// even if the query throws.
@@ -326,7 +326,7 @@ namespace ZalneVio.ErpPlugin
 					// Both loops share _oldRefreshDateTime, and panel visibility decides which one
 					// consumes a pending edit. When the recognition panel is shown, the typed text
 					// searches model and spec products instead of the normal grid.
-					if (((Control)panelWeighAIProductList).Visible && !((CommonBasicData.AppDateTime - _oldRefreshDateTime).TotalMilliseconds < (double)_refreshStandardListIntervalTime))
+					if (panelWeighAIProductList.Visible && !((CommonBasicData.AppDateTime - _oldRefreshDateTime).TotalMilliseconds < (double)_refreshStandardListIntervalTime))
 					{
 						_oldRefreshDateTime = DateTime.MaxValue;
 						try
@@ -378,7 +378,7 @@ namespace ZalneVio.ErpPlugin
 					// The recognition loop has its own timestamp and a shorter 200 ms interval.
 					// WeightControl_WeightResult arms it, and it sleeps whenever the panel is
 					// hidden or nothing is pending.
-					if (!(((Control)panelWeighAIProductList).Visible && !((CommonBasicData.AppDateTime - _oldRefreshWeighAIDateTime).TotalMilliseconds < (double)_refreshWeighAIDataIntervalTime)))
+					if (!(panelWeighAIProductList.Visible && !((CommonBasicData.AppDateTime - _oldRefreshWeighAIDateTime).TotalMilliseconds < (double)_refreshWeighAIDataIntervalTime)))
 					{
 						Thread.Sleep(100);
 					}
@@ -424,9 +424,9 @@ namespace ZalneVio.ErpPlugin
 				break;
 			case Keys.Tab:
 				// Tab from the serial number box always returns focus to the search box.
-				if (((Control)txtSerialNumber.ContentTextBox).Focused)
+				if (txtSerialNumber.ContentTextBox.Focused)
 				{
-					((Control)txtSearch.ContentTextBox).Focus();
+					txtSearch.ContentTextBox.Focus();
 				}
 				break;
 			}
@@ -438,7 +438,7 @@ namespace ZalneVio.ErpPlugin
 			// only one keystroke is suppressed.
 			if (_suppressKeyPress)
 			{
-				((Control)(sender as TextBoxEx)).Text = (sender as TextBoxEx)?.DefaultText;
+				(sender as TextBoxEx).Text = (sender as TextBoxEx)?.DefaultText;
 				e.Handled = true;
 				_suppressKeyPress = false;
 			}
@@ -449,7 +449,7 @@ namespace ZalneVio.ErpPlugin
 			// Setting the placeholder text also raises TextChanged, and that must not start a
 			// search. The check always looks at txtSearch, even when the serial number box raised
 			// the event.
-			if (!((Control)txtSearch.ContentTextBox).Text.Equals(((TextBoxEx)txtSearch.ContentTextBox).DefaultText))
+			if (!txtSearch.ContentTextBox.Text.Equals(txtSearch.ContentTextBox.DefaultText))
 			{
 				_oldRefreshDateTime = CommonBasicData.AppDateTime;
 			}
@@ -483,7 +483,7 @@ namespace ZalneVio.ErpPlugin
 
 		private void PanelStandard_ContentControlClick(object sender, EventArgs e)
 		{
-			((Control)_currentTextBox).Focus();
+			_currentTextBox.Focus();
 			ErpProductStandardControl standardControl = sender as ErpProductStandardControl;
 			BillOrderDetailEntity productDetail = BusinessDataCalculate.CreateProductDetail(IocService.DBOperaion<IBaseDataBLL, ProductDetailEntity>(DatabaseOperationEnum.GetProductDetailByStandardId, new object[1] { Convert.ToInt64(standardControl.ShowProductStandardInfo.MapKey) }));
 			AddProduct2ShoppingCart(productDetail);
@@ -538,9 +538,9 @@ namespace ZalneVio.ErpPlugin
 			}
 			// Weight results may arrive on the scale driver thread and are marshalled to the UI
 			// thread before any control is touched.
-			if (((Control)weightControl).InvokeRequired)
+			if (weightControl.InvokeRequired)
 			{
-				((Control)weightControl).Invoke((Action)delegate
+				weightControl.Invoke((Action)delegate
 				{
 					WeightControl_WeightResult(sender, e);
 				});
@@ -550,27 +550,27 @@ namespace ZalneVio.ErpPlugin
 				// If the configured start weight fails to parse, the threshold is 0 and any
 				// positive weight opens the panel.
 				decimal.TryParse(CommonLocationConfigs.GetConfigData<LocationStringConfig>("AIStartWeight").Value, out var result);
-				((Control)panelWeighAIProductList).Visible = weightControl.Weight > result;
+				panelWeighAIProductList.Visible = weightControl.Weight > result;
 				_oldRefreshWeighAIDateTime = CommonBasicData.AppDateTime;
 			}
 		}
 
 		protected virtual void PanelSearch_SizeChanged(object sender, EventArgs e)
 		{
-			((Control)btnWeighAIProductList).Location = new Point(((Control)panelSearch).Width - ((Control)btnWeighAIProductList).Width - 8, 7);
+			btnWeighAIProductList.Location = new Point(panelSearch.Width - btnWeighAIProductList.Width - 8, 7);
 			// The input boxes shrink to make room for the recognition button only while the
 			// recognition drive is active.
 			if (CommonBasicData.AIDriveIsActive)
 			{
-				((Control)txtSearch).Width = ((Control)btnWeighAIProductList).Location.X - 12;
-				((Control)txtSerialNumber).Width = ((Control)txtSearch).Width;
+				txtSearch.Width = btnWeighAIProductList.Location.X - 12;
+				txtSerialNumber.Width = txtSearch.Width;
 			}
 		}
 
 		private void BtnWeighAIProductList_Click(object sender, EventArgs e)
 		{
-			((Control)panelWeighAIProductList).Visible = !((Control)panelWeighAIProductList).Visible;
-			((Control)panelWeighAIProductList).BringToFront();
+			panelWeighAIProductList.Visible = !panelWeighAIProductList.Visible;
+			panelWeighAIProductList.BringToFront();
 		}
 
 		protected virtual void PanelWeighAIProductList_ResetButtonClick(object sender, EventArgs e)
@@ -587,14 +587,14 @@ namespace ZalneVio.ErpPlugin
 		{
 			try
 			{
-				((Control)_currentTextBox).Focus();
+				_currentTextBox.Focus();
 				BillOrderDetailEntity productDetail = BusinessDataCalculate.CreateProductDetail(IocService.DBOperaion<IBaseDataBLL, ProductDetailEntity>(DatabaseOperationEnum.GetProductDetailByStandardId, new object[1] { (sender as ProductStandardControl).Product.StandardId }));
 				AddProduct2ShoppingCart(productDetail);
 				panelWeighAIProductList.SetAIProductData(productDetail);
 			}
 			finally
 			{
-				((Control)_currentTextBox).Text = string.Empty;
+				_currentTextBox.Text = string.Empty;
 			}
 		}
 
@@ -609,7 +609,7 @@ namespace ZalneVio.ErpPlugin
 				FormTitle = "修改数量",
 				Result = qty
 			};
-			if (((Form)qtyForm).ShowDialog() != DialogResult.OK)
+			if (qtyForm.ShowDialog() != DialogResult.OK)
 			{
 				qty = default(decimal);
 				return false;
@@ -798,7 +798,7 @@ namespace ZalneVio.ErpPlugin
 						LogLibrary.InfoLoggerWrite(CommonBasicData.UserInfo.UserName + "Erp新开账单", string.Format("开单时间：{0}", CommonBasicData.AppDateTime));
 					}
 					panelShoppingCart.AddOrderProduct(CreateShowShoppingCartProductInfo(productDetail));
-					string productInfo = $"商品：{productDetail.ProductName}({productDetail.ProductId}),单位：{productDetail.StandardName}({productDetail.ProductStandardId}),数量：{productDetail.Qty}," + "录入框内容：" + ((Control)txtSearch).Text;
+					string productInfo = $"商品：{productDetail.ProductName}({productDetail.ProductId}),单位：{productDetail.StandardName}({productDetail.ProductStandardId}),数量：{productDetail.Qty}," + "录入框内容：" + txtSearch.Text;
 					LogLibrary.InfoLoggerWrite(CommonBasicData.UserInfo.UserName + "新增商品", $"{productInfo},金额：{productDetail.FinalPrice * productDetail.Qty},新增时间：{CommonBasicData.AppDateTime}");
 					// Both inputs are cleared only after a successful add, so a rejected product
 					// leaves the typed text for correction.
@@ -873,7 +873,7 @@ namespace ZalneVio.ErpPlugin
 						hasInvalidSerialNumber = true;
 					}
 				}
-				((Control)panelShoppingCart).Refresh();
+				panelShoppingCart.Refresh();
 				if (hasInvalidSerialNumber)
 				{
 					return false;
@@ -966,7 +966,7 @@ namespace ZalneVio.ErpPlugin
 			serialNumberForm.ProductDetail = pDetail;
 			serialNumberForm.AllSerialNumberList = response.Items;
 			serialNumberForm.SerialNumberList = pDetail.SequenceNumber.Split(new char[1] { 'я' }, StringSplitOptions.RemoveEmptyEntries).ToList();
-			if (((Form)serialNumberForm).ShowDialog() != DialogResult.OK)
+			if (serialNumberForm.ShowDialog() != DialogResult.OK)
 			{
 				pDetail.Qty = qty;
 				return false;
@@ -1081,7 +1081,7 @@ namespace ZalneVio.ErpPlugin
 		{
 			// Enter in the serial number box looks up the product by serial instead of running a
 			// product search.
-			if (((Control)txtSerialNumber.ContentTextBox).Focused)
+			if (txtSerialNumber.ContentTextBox.Focused)
 			{
 				GetSerialNumberProduct();
 				return;
@@ -1142,7 +1142,7 @@ namespace ZalneVio.ErpPlugin
 					{
 						if (panelStandard.DataCountTotal == 1)
 						{
-							PanelStandard_ContentControlClick(((Control)panelStandard).Controls[0], null);
+							PanelStandard_ContentControlClick(panelStandard.Controls[0], null);
 						}
 						// This returns even when nothing was added, so the "not found" tip appears
 						// only when the grid search is empty too.
@@ -1159,7 +1159,7 @@ namespace ZalneVio.ErpPlugin
 				{
 					SelectProductForm selectProductForm = new SelectProductForm(is4X4: false);
 					selectProductForm.ProducDatas = billProducts;
-					if (((Form)selectProductForm).ShowDialog() != DialogResult.OK)
+					if (selectProductForm.ShowDialog() != DialogResult.OK)
 					{
 						return;
 					}
@@ -1225,7 +1225,7 @@ namespace ZalneVio.ErpPlugin
 			discountForm.FormTitle = "商品折扣";
 			discountForm.DiscountQty = cartProduct.Qty;
 			discountForm.DiscountValue = cartProduct.BuyingPrice;
-			if (((Form)discountForm).ShowDialog() != DialogResult.OK)
+			if (discountForm.ShowDialog() != DialogResult.OK)
 			{
 				return;
 			}
@@ -1273,7 +1273,7 @@ namespace ZalneVio.ErpPlugin
 			orderDiscountForm.FormTitle = "整单减免";
 			orderDiscountForm.MaxSpecial = discountableTotal;
 			orderDiscountForm.Result = discountableTotal;
-			if (((Form)orderDiscountForm).ShowDialog() != DialogResult.OK)
+			if (orderDiscountForm.ShowDialog() != DialogResult.OK)
 			{
 				return;
 			}
@@ -1301,7 +1301,7 @@ namespace ZalneVio.ErpPlugin
 			priceForm.ProductQty = cartProduct.Qty;
 			priceForm.ProductSubtotal = cartProduct.OriginalTotal;
 			priceForm.MaxPrice = new decimal(int.MaxValue);
-			if (((Form)priceForm).ShowDialog() != DialogResult.OK)
+			if (priceForm.ShowDialog() != DialogResult.OK)
 			{
 				return;
 			}
@@ -1410,7 +1410,7 @@ namespace ZalneVio.ErpPlugin
 			RemarkForm remarkForm = new RemarkForm();
 			remarkForm.RemarkType = _remarkType;
 			remarkForm.RemarkString = _billRemark;
-			if (((Form)remarkForm).ShowDialog() != DialogResult.OK)
+			if (remarkForm.ShowDialog() != DialogResult.OK)
 			{
 				return;
 			}
@@ -1428,12 +1428,12 @@ namespace ZalneVio.ErpPlugin
 			RemarkForm remarkForm = new RemarkForm();
 			remarkForm.RemarkType = 2;
 			remarkForm.RemarkString = currentSelectData.Remark;
-			if (((Form)remarkForm).ShowDialog() != DialogResult.OK)
+			if (remarkForm.ShowDialog() != DialogResult.OK)
 			{
 				return;
 			}
 			currentSelectData.Remark = remarkForm.RemarkString;
-			((Control)panelShoppingCart.CurrentSelectControl).Invalidate();
+			panelShoppingCart.CurrentSelectControl.Invalidate();
 		}
 
 		protected void UpdateSerialNumber()
