@@ -333,11 +333,10 @@ namespace ZalneVio.Controls
 
             if (columnConfig.Width != e.Column.Width)
             {
-                var obj = columnConfig;
-                obj.Width = e.Column.Width;
+                columnConfig.Width = e.Column.Width;
                 // Only columns that already have a saved entry are stored; a width change on any
                 // other column is not kept.
-                CommonLocationConfigs.SetConfigData(columnName, obj, true);
+                CommonLocationConfigs.SetConfigData(columnName, columnConfig, true);
             }
         }
         #endregion

@@ -322,7 +322,7 @@ namespace ZalneVio.Controls
             config.MaxHeight = this.Height;
             using (var face = new FaceDetector(config))
             {
-                using (var imageFace = ((Image)image).ToFaceImage())
+                using (var imageFace = image.ToFaceImage())
                 {
                     return face.Detect(imageFace);
                 }

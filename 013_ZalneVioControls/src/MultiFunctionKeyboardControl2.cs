@@ -86,8 +86,8 @@ namespace ZalneVio.Controls
         /// </summary>
         private void InitControl()
         {
-            Radius = (int)(14);
-            BorderWidth = (int)2;
+            Radius = 14;
+            BorderWidth = 2;
 
             CreateControls(ref _row_1, "0123456789关");
             CreateControls(ref _row_2, "QWERTYUIOP清");

@@ -87,8 +87,8 @@ namespace ZalneVio.Controls
         /// </summary>
         private void InitControl()
         {
-            Radius = (int)(14);
-            BorderWidth = (int)2;
+            Radius = 14;
+            BorderWidth = 2;
 
             // Each character becomes one key named by that character. The Chinese characters are
             // the function keys matched by name below.

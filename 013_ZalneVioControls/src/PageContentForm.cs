@@ -63,7 +63,7 @@ namespace ZalneVio.Controls
                 this.SetGridDatas();
                 // Only when paging comes from the grid: moving up selects the last row of the new
                 // page, so the selection continues upward from there.
-                if ((object)DataGrid == sender)
+                if (DataGrid == sender)
                 {
                     DataGridViewEx dataGrid = sender as DataGridViewEx;
                     dataGrid.CurrentCell = dataGrid.Rows[dataGrid.RowCount - 1].Cells[0];
