@@ -676,7 +676,7 @@ namespace ZalneVio.BusinessControls
                                 // Money is sent ×100 and quantity ×1000. For example, RetailPrice
                                 // 12.50 becomes 1250 and Qty 0.352 becomes 352. PricingMode 2
                                 // means by weight; anything else means by number.
-                                var setReqeust = new AiMarkRequest() { RequestType = ObnorioRequestTypeEnum.AiMarkedPlu, IdentifyID = ymr.IdentifyID, Plu = new PluInfo() { Code = $"{pDetail.ProductStandardId}", Name = pDetail.ProductName.FiltrationSpecialCharacter() }, PluSaleInfo = new PluSaleInfo() { Sales = Convert.ToInt32(pDetail.Qty * 1000), PriceUnit = pDetail.PricingMode == 2 ? PriceUnitType.ByWeight : PriceUnitType.ByNumber, Price = Convert.ToInt32(pDetail.RetailPrice * 100), SalePrice = Convert.ToInt32(pDetail.FinalPrice * 100), Amount = Convert.ToInt32(pDetail.FinalTotal * 100), BarCode = pDetail.BarCode } };
+                                var setReqeust = new AiMarkRequest() { RequestType = ObnorioRequestTypeEnum.AiMarkedPlu, IdentifyID = ymr.IdentifyID, Plu = new PluInfo() { Code = $"{pDetail.ProductStandardId}", Name = pDetail.ProductName.FiltrationSpecialCharacter() }, PluSaleInfo = new PluSaleInfo() { Sales = Convert.ToInt32(pDetail.Qty * 1000), PriceUnit = pDetail.PricingMode == (int)ProductPricingModeEnum.Weight ? PriceUnitType.ByWeight : PriceUnitType.ByNumber, Price = Convert.ToInt32(pDetail.RetailPrice * 100), SalePrice = Convert.ToInt32(pDetail.FinalPrice * 100), Amount = Convert.ToInt32(pDetail.FinalTotal * 100), BarCode = pDetail.BarCode } };
 
                                 setReqeust.MarkType = MarkType.NewMark;
                                 // NewPlu is used when the recogniser returned no match, or when

@@ -1,6 +1,7 @@
 using ZalneVio.CommonData;
 using ZalneVio.CommonEntitys;
 using ZalneVio.CommonLibrary;
+using ZalneVio.Entitys.BasicEntity;
 using ZalneVio.Entitys.ClientEntity;
 using ZalneVio.Entitys.NetworkEntity;
 using ZalneVio.InterfaceCore.NetworkService;
@@ -377,9 +378,9 @@ namespace ZalneVio.Controls
             }
             // 0 is the only usable state. 1 is shown as not yet effective, and any other value as
             // expired.
-            if (memberPerson.MemberUser.ComeIntoForceState != 0)
+            if (memberPerson.MemberUser.ComeIntoForceState != (int)MemberComeIntoForceStateEnum.Available)
             {
-                MessageBoxEx.ShowWarning($"会员{(memberPerson.MemberUser.ComeIntoForceState == 1 ? "未生效" : "已过期")}，禁止使用");
+                MessageBoxEx.ShowWarning($"会员{(memberPerson.MemberUser.ComeIntoForceState == (int)MemberComeIntoForceStateEnum.PendingUse ? "未生效" : "已过期")}，禁止使用");
                 return;
             }
             if (memberPerson.MemberUser.MemberCardType.StoreLimitMode == 2 && memberPerson.MemberUser.JoinStoreId != CommonBasicData.PosBindInfo.StoreId)

@@ -2,6 +2,7 @@ using ZalneVio.CardReaderDevice;
 using ZalneVio.CommonData;
 using ZalneVio.CommonEntitys;
 using ZalneVio.CommonLibrary;
+using ZalneVio.Entitys.BasicEntity;
 using ZalneVio.Entitys.ClientEntity;
 using ZalneVio.Entitys.NetworkEntity;
 using ZalneVio.InterfaceCore.NetworkService;
@@ -454,9 +455,9 @@ namespace ZalneVio.Controls
             }
             // State 0 is usable; 1 is shown as not yet effective; any other value is shown as
             // expired.
-            if (mPerson.MemberUser.ComeIntoForceState != 0)
+            if (mPerson.MemberUser.ComeIntoForceState != (int)MemberComeIntoForceStateEnum.Available)
             {
-                MessageBoxEx.ShowWarning("会员" + (mPerson.MemberUser.ComeIntoForceState == 1 ? "未生效" : "已过期") + "，禁止使用");
+                MessageBoxEx.ShowWarning("会员" + (mPerson.MemberUser.ComeIntoForceState == (int)MemberComeIntoForceStateEnum.PendingUse ? "未生效" : "已过期") + "，禁止使用");
                 return;
             }
             if (mPerson.MemberUser.MemberCardType.StoreLimitMode == 2 &&

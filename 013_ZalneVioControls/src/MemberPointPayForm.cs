@@ -1,6 +1,7 @@
 using ZalneVio.CommonData;
 using ZalneVio.CommonEntitys;
 using ZalneVio.CommonLibrary;
+using ZalneVio.Entitys.BasicEntity;
 using ZalneVio.Entitys.ClientEntity;
 using ZalneVio.Entitys.NetworkEntity;
 using ZalneVio.InterfaceCore.NetworkService;
@@ -448,9 +449,9 @@ namespace ZalneVio.Controls
                 return;
             }
             // 0 means in force. 1 is reported as not yet in force and any other value as expired.
-            if (mPerson.MemberUser.ComeIntoForceState != 0)
+            if (mPerson.MemberUser.ComeIntoForceState != (int)MemberComeIntoForceStateEnum.Available)
             {
-                MessageBoxEx.ShowWarning($"会员{(mPerson.MemberUser.ComeIntoForceState == 1 ? "未生效" : "已过期")}，禁止使用");
+                MessageBoxEx.ShowWarning($"会员{(mPerson.MemberUser.ComeIntoForceState == (int)MemberComeIntoForceStateEnum.PendingUse ? "未生效" : "已过期")}，禁止使用");
                 return;
             }
             if (mPerson.MemberUser.MemberCardType.StoreLimitMode == 2

@@ -523,11 +523,11 @@ namespace ZalneVio.Controls
                 // PricingMode 2 is weighed, 3 is counted, and any other value is shown as an
                 // ordinary product.
                 string pricingInfo = "普通商品";
-                if (pInfo.PricingMode == 2)
+                if (pInfo.PricingMode == (int)ProductPricingModeEnum.Weight)
                 {
                     pricingInfo = "称重商品";
                 }
-                else if (pInfo.PricingMode == 3)
+                else if (pInfo.PricingMode == (int)ProductPricingModeEnum.Univalent)
                 {
                     pricingInfo = "计数商品";
                 }
