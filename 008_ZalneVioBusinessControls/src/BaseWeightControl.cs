@@ -216,23 +216,23 @@ namespace ZalneVio.BusinessControls
             // occupies the first _offsetx pixels.
             GTextPoint = new Point((width - s.Width) / 2 + _offsetx, 2);
             base.OnChildPaint(e);
-            Font rFrm = new Font("微软雅黑", 10F);
-            SolidBrush rFntdr = new SolidBrush(Color.Black);
+            Font font = new Font("微软雅黑", 10F);
+            SolidBrush textBrush = new SolidBrush(Color.Black);
             using (var rEllipse = new SolidBrush(_stableWeightBackColor))
                 e.Graphics.FillEllipse(rEllipse, new Rectangle(new Point(11, 5), new Size(20, 20)));
-            e.Graphics.DrawString("稳  重", rFrm, rFntdr, new Point(43, 5));
+            e.Graphics.DrawString("稳  重", font, textBrush, new Point(43, 5));
             using (var rEllipse = new SolidBrush(_netWeight))
                 e.Graphics.FillEllipse(rEllipse, new Rectangle(new Point(11, 39), new Size(20, 20)));
-            e.Graphics.DrawString("净  重", rFrm, rFntdr, new Point(43, 39));
+            e.Graphics.DrawString("净  重", font, textBrush, new Point(43, 39));
             using (var rEllipse = new SolidBrush(_zeroWeightBackColor))
                 e.Graphics.FillEllipse(rEllipse, new Rectangle(new Point(11, 71), new Size(20, 20)));
-            e.Graphics.DrawString("零  重", rFrm, rFntdr, new Point(43, 71));
-            rFntdr.Dispose();
-            rFrm.Dispose();
+            e.Graphics.DrawString("零  重", font, textBrush, new Point(43, 71));
+            textBrush.Dispose();
+            font.Dispose();
 
             int timeheigh = s.Height;
-            rFrm = new Font("微软雅黑", 20F, FontStyle.Bold);
-            s = e.Graphics.MeasureString(_drawWeightString, rFrm).ToSize();
+            font = new Font("微软雅黑", 20F, FontStyle.Bold);
+            s = e.Graphics.MeasureString(_drawWeightString, font).ToSize();
             int offset = 0;
             if (!_showOperationButton)
             {
@@ -241,8 +241,8 @@ namespace ZalneVio.BusinessControls
                 offset = 11;
             }
             Point newpoint = new Point((width - s.Width) / 2 + _offsetx, GTextPoint.Y + timeheigh + 3 + offset);
-            e.Graphics.DrawString(_drawWeightString, rFrm, Brushes.Black, newpoint);
-            rFrm.Dispose();
+            e.Graphics.DrawString(_drawWeightString, font, Brushes.Black, newpoint);
+            font.Dispose();
         }
 
         /// <summary>

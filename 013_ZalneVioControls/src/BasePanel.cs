@@ -372,7 +372,7 @@ namespace ZalneVio.Controls
             {
                 return;
             }
-            var sucs = new List<Control>();
+            var placedControls = new List<Control>();
             Control preControl = null;
             // This walks the children from last to first, so the newest child ends up on the left.
             // The ascending version below is otherwise identical.
@@ -390,9 +390,9 @@ namespace ZalneVio.Controls
                     // position.
                     var judgeWidth = (c.Width + AutoLayoutSpace) / 2;
                     var judgeY = preControl.Location.Y;
-                    for (int j = 0; j < sucs.Count; j++)
+                    for (int j = 0; j < placedControls.Count; j++)
                     {
-                        sucs[j].Location = new Point(sucs[j].Location.X - judgeWidth, judgeY);
+                        placedControls[j].Location = new Point(placedControls[j].Location.X - judgeWidth, judgeY);
                     }
                     c.Location = new Point(preControl.Width + preControl.Location.X + AutoLayoutSpace, judgeY);
                 }
@@ -401,7 +401,7 @@ namespace ZalneVio.Controls
                     c.Location = new Point((Width - c.Width) / 2, (Height - c.Height) / 2);
                 }
                 preControl = c;
-                sucs.Add(preControl);
+                placedControls.Add(preControl);
             }
         }
 
@@ -414,7 +414,7 @@ namespace ZalneVio.Controls
             {
                 return;
             }
-            var sucs = new List<Control>();
+            var placedControls = new List<Control>();
             Control preControl = null;
             for (int i = 0; i < Controls.Count; i++)
             {
@@ -427,9 +427,9 @@ namespace ZalneVio.Controls
                 {
                     var judgeWidth = (c.Width + AutoLayoutSpace) / 2;
                     var judgeY = preControl.Location.Y;
-                    for (int j = 0; j < sucs.Count; j++)
+                    for (int j = 0; j < placedControls.Count; j++)
                     {
-                        sucs[j].Location = new Point(sucs[j].Location.X - judgeWidth, judgeY);
+                        placedControls[j].Location = new Point(placedControls[j].Location.X - judgeWidth, judgeY);
                     }
                     c.Location = new Point(preControl.Width + preControl.Location.X + AutoLayoutSpace, judgeY);
                 }
@@ -438,7 +438,7 @@ namespace ZalneVio.Controls
                     c.Location = new Point((Width - c.Width) / 2, (Height - c.Height) / 2);
                 }
                 preControl = c;
-                sucs.Add(preControl);
+                placedControls.Add(preControl);
             }
         }
 

@@ -107,14 +107,14 @@ namespace ZalneVio.Controls
         protected override void Window_KeyDown(object sender, KeyEventArgs e)
         {
             //处理小数点
-            var sts = keyboardControl.Controls.Find(".", true);
-            (sts[0] as CommonPanel).TextContent = ".";
+            var dotKeys = keyboardControl.Controls.Find(".", true);
+            (dotKeys[0] as CommonPanel).TextContent = ".";
             // The decimal key is restored on every shortcut and blanked again only under F1, so it
             // is hidden in rate mode alone.
             switch (e.KeyCode)
             {
                 case Keys.F1://折扣
-                    (sts[0] as CommonPanel).TextContent = "";
+                    (dotKeys[0] as CommonPanel).TextContent = "";
                     txtInput.MaxLength = 3;
                     // Rate mode always restarts at "100", which means no discount, not at the
                     // previous rate.

@@ -598,21 +598,21 @@ namespace ZalneVio.Controls
                 // The full requested amount is announced, not the stored and credit split.
                 AudioPlayManager.PlayAudio("memberpay", _payInfo.Amount, audioTypeInfo.TypeValue == 0);
             }
-            string burseBurseContent = string.Empty;
+            string creditMessage = string.Empty;
             // MemberCreditPayLog starts as a new entity and is replaced only on the credit path,
             // so a null check alone does not tell which path ran; the amount test decides.
             if (MemberCreditPayLog != null && MemberCreditPayLog.PayMoney > decimal.Zero)
             {
-                burseBurseContent = $"，使用了{MemberCreditPayLog.PayMoney:0.00}挂账金额";
+                creditMessage = $"，使用了{MemberCreditPayLog.PayMoney:0.00}挂账金额";
             }
 
-            string operationPagType = "会员卡储值";
+            string operationName = "会员卡储值";
             if (setType == 1)
             {
-                operationPagType = "会员支付查询";
+                operationName = "会员支付查询";
             }
-            LogLibrary.InfoLoggerWrite($"{CommonBasicData.UserInfo.UserName}使用{operationPagType}功能({this})",
-                $"会员卡号：{MemberPerson.MemberUser.CardNumber}，会员名称：{MemberPerson.PersonName}，使用了{MemberPayLog.PayMoney:0.00}储值金额{burseBurseContent}");
+            LogLibrary.InfoLoggerWrite($"{CommonBasicData.UserInfo.UserName}使用{operationName}功能({this})",
+                $"会员卡号：{MemberPerson.MemberUser.CardNumber}，会员名称：{MemberPerson.PersonName}，使用了{MemberPayLog.PayMoney:0.00}储值金额{creditMessage}");
 
             //结束窗口操作
             DialogResultOKClose();

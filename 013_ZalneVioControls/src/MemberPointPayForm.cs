@@ -297,10 +297,10 @@ namespace ZalneVio.Controls
                 return;
             }
 
-            var pont = response.MemberPointPay;
+            var pointPay = response.MemberPointPay;
             MemberPointPayLog = new BillMemberPointPayLogEntity
             {
-                MemberPayId = pont.MemberPayId,
+                MemberPayId = pointPay.MemberPayId,
                 MemberUserId = MemberPerson.MemberUser.Id,
                 MemberCardId = MemberPerson.MemberUser.CardNumber,
                 MemberPayName = MemberPerson.PersonName,
