@@ -914,7 +914,7 @@ namespace ZalneVio.Controls
             _oldPayNumber = txtPayNumber.TextBoxText.Trim();
             ProductListJson = BuildProductListJson();
             string other = string.Empty;
-            if (_payType == 1)
+            if (_payType == (int)PayTypeEnum.FuiouPay)
             {
                 other = "，PayExtConfigJson：" + _payExtConfigJson;
             }
