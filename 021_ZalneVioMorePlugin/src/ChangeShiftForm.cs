@@ -486,14 +486,14 @@ namespace ZalneVio.MorePlugin
                         index = gridDiscountPay.Rows.Add();
                         gridDiscountPay[0, index].Value = paymentway.PaymentWayName;
                         gridDiscountPay[1, index].Value = paymentway.Amount.ToString("0.00");
-                        string num = paymentway.OrderCount.ToString();
+                        string countText = paymentway.OrderCount.ToString();
                         // A zero UseNum shows only the order count. For example, OrderCount 3 with
                         // UseNum 5 shows "3 / 5张".
                         if (paymentway.UseNum != 0)
                         {
-                            num += $" / {paymentway.UseNum}张";
+                            countText += $" / {paymentway.UseNum}张";
                         }
-                        gridDiscountPay[2, index].Value = num;
+                        gridDiscountPay[2, index].Value = countText;
                         break;
                 }
             }

@@ -168,7 +168,7 @@ namespace ZalneVio.MorePlugin
                 if (cmbSetMeal.ComboBox.SelectedIndex == 0)
                 {
                     int page = 1;
-                    int num = 1;
+                    int rowNumber = 1;
                     int handleCount = 50;
                     LoadingWaitForm.ShowLoadingForm(() =>
                     {
@@ -182,11 +182,11 @@ namespace ZalneVio.MorePlugin
                                 var request = GetZentariaRequest(page);
                                 var datas = IOSerialDeviceManager.WriteDatas<List<QueryPersonnelResponse>>(request);
                                 handleCount = datas.Count;
-                                // num is 1-based so the progress text and error log show the row
+                                // rowNumber is 1-based so the progress text and error log show the row
                                 // position within the page.
-                                for (num = 1; num <= handleCount; num++)
+                                for (rowNumber = 1; rowNumber <= handleCount; rowNumber++)
                                 {
-                                    var data = datas[num - 1];
+                                    var data = datas[rowNumber - 1];
                                     if (string.IsNullOrEmpty(data.cardno))
                                     {
                                         LogLibrary.ErrorLoggerWrite($"人员编号：{data.perno}没有卡号数据，跳过");
@@ -225,7 +225,7 @@ namespace ZalneVio.MorePlugin
                                     }
                                     catch (Exception ex)
                                     {
-                                        LogLibrary.ErrorLoggerWrite($"转换博西尼第{page}页第{num}条人员编号：{data.perno}的图片时出现异常；原始数据：{data.TryToJson()}", ex);
+                                        LogLibrary.ErrorLoggerWrite($"转换博西尼第{page}页第{rowNumber}条人员编号：{data.perno}的图片时出现异常；原始数据：{data.TryToJson()}", ex);
                                     }
                                 }
                                 if (handleCount < 50)
@@ -242,10 +242,10 @@ namespace ZalneVio.MorePlugin
                         }
                     }, (f) =>
                     {
-                        // page / 100 is integer division, so the bar reads 0 until page 100. num
+                        // page / 100 is integer division, so the bar reads 0 until page 100. rowNumber
                         // is capped at 50 because it ends one past handleCount after the inner
                         // loop.
-                        f.SetProgressValues($"接口数据获取中[{page}_{(num > 50 ? 50 : num)}/{handleCount}]...", page / 100);
+                        f.SetProgressValues($"接口数据获取中[{page}_{(rowNumber > 50 ? 50 : rowNumber)}/{handleCount}]...", page / 100);
                     });
                     // From here on, HandleContent reads the renamed copies in the staging folder,
                     // not the folder the user picked.

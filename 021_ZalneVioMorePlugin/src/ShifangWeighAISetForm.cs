@@ -209,7 +209,7 @@ namespace ZalneVio.MorePlugin
             Task.Run(delegate
             {
                 // Polling interval in milliseconds, used both while idle and between frames.
-                int num = 150;
+                int pollIntervalMs = 150;
                 // This runs on a pool thread until the form sets _formClosed.
                 while (!_formClosed)
                 {
@@ -217,7 +217,7 @@ namespace ZalneVio.MorePlugin
                     // the camera was not reported open. _cameraInfo is refreshed only by Load.
                     if (_pauseGetCameraImage || !File.Exists(_exePath) || _cameraInfo?.status != 0)
                     {
-                        Thread.Sleep(num);
+                        Thread.Sleep(pollIntervalMs);
                     }
                     else
                     {
@@ -248,7 +248,7 @@ namespace ZalneVio.MorePlugin
                         }
                         // Any error while fetching or drawing a frame is ignored. The loop keeps
                         // polling after this sleep.
-                        Thread.Sleep(num);
+                        Thread.Sleep(pollIntervalMs);
                     }
                 }
             });

@@ -251,7 +251,7 @@ namespace ZalneVio.StartupForm
                 this.txtBindStore.SetFocus("机构编号不能为空，请输入");
                 return;
             }
-            PosInfoEntity val = null;
+            PosInfoEntity posInfo = null;
             LoadingWaitForm.ShowLoadingForm(() =>
             {
                 // Both codes are trimmed here, after the whitespace checks, so padded input is
@@ -276,16 +276,16 @@ namespace ZalneVio.StartupForm
                     // Read back as stored; the contents are not trimmed or validated.
                     request.MachineMac = File.ReadAllText(GlobalField.ZalneVioGuidPath);
                 }
-                // Blocks on .Result inside the loading-form action. val stays null unless the call
+                // Blocks on .Result inside the loading-form action. posInfo stays null unless the call
                 // completes with an entity, and a null result returns at the next check with the
                 // form still open.
-                val = IocService.NetworkRequestAsync<IStorePosAPI,PosInfoEntity>(NetworkRequestEnum.BindPOS, request).Result;
+                posInfo = IocService.NetworkRequestAsync<IStorePosAPI,PosInfoEntity>(NetworkRequestEnum.BindPOS, request).Result;
             });
             // A null result leaves the form open with the entered values intact for another try.
-            if(val==null) { return; }
+            if(posInfo==null) { return; }
             // The bind result is published before closing, so whatever runs after the OK result
             // can read it.
-            CommonBasicData.PosBindInfo = val;
+            CommonBasicData.PosBindInfo = posInfo;
             DialogResultOKClose();
         }
 

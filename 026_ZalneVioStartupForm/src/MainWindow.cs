@@ -541,7 +541,7 @@ namespace ZalneVio.StartupForm
                     }
                 }
                 SetProgress(18, string.Format("升级程序更新中..."), 0);
-                int num = ExtensionLibrary.DecompressionZip(newAppZipPath, GlobalField.NewCalmebexAppDirectory);
+                int extractedFileCount = ExtensionLibrary.DecompressionZip(newAppZipPath, GlobalField.NewCalmebexAppDirectory);
                 var processes = Process.GetProcessesByName("CalmebexUpdate");
                 if (processes != null && processes.Length > 0)
                 {
@@ -556,7 +556,7 @@ namespace ZalneVio.StartupForm
                 {
                     File.Copy(item, Path.Combine(GlobalField.UpdataPath, Path.GetFileName(item)), true);
                 }
-                string arg = string.Format("{0}|V{1}|{2}|", updateInfo.Md5, Path.GetFileNameWithoutExtension(newAppZipPath), num);
+                string arg = string.Format("{0}|V{1}|{2}|", updateInfo.Md5, Path.GetFileNameWithoutExtension(newAppZipPath), extractedFileCount);
                 Process.Start(new ProcessStartInfo() { FileName = GlobalField.UpdateAppPath, Arguments = arg, UseShellExecute = false });
                 Application.Exit();
                 return false;
@@ -1110,7 +1110,7 @@ namespace ZalneVio.StartupForm
             {
                 return;
             }
-            int num = ExtensionLibrary.DecompressionZip(zipPath, GlobalField.NewCalmebexAppDirectory);
+            int extractedFileCount = ExtensionLibrary.DecompressionZip(zipPath, GlobalField.NewCalmebexAppDirectory);
             var updateFiles = Directory.GetFiles(Path.Combine(GlobalField.NewCalmebexAppDirectory, "CalmebexUpdate"));
             foreach (var item in updateFiles)
             {
@@ -1122,7 +1122,7 @@ namespace ZalneVio.StartupForm
                 md5 = ExtensionLibrary.GenerateMD5(stream).ToUpper();
                 stream.Dispose();
             }
-            string arg = string.Format("{0}|V{1}|{2}|true", md5, Path.GetFileNameWithoutExtension(zipPath), num);
+            string arg = string.Format("{0}|V{1}|{2}|true", md5, Path.GetFileNameWithoutExtension(zipPath), extractedFileCount);
             Process.Start(new ProcessStartInfo() { FileName = GlobalField.UpdateAppPath, Arguments = arg, UseShellExecute = false });
             Application.Exit();
         }
