@@ -226,13 +226,13 @@ namespace ZalneVio.MorePlugin
                                 FileStream fso = new FileStream(Path.Combine(ZalneVio.CommonLibrary.GlobalField.PrintModelDataPath, "RPDB.db"), FileMode.Create);
                                 Stream responseStream = wr.GetResponseStream();
                                 byte[] bArr = new byte[1024];
-                                int size = responseStream.Read(bArr, 0, (int)bArr.Length);
+                                int size = responseStream.Read(bArr, 0, bArr.Length);
                                 // Copies in 1024 byte chunks until Read returns 0 at the end of
                                 // the response.
                                 while (size > 0)
                                 {
                                     fso.Write(bArr, 0, size);
-                                    size = responseStream.Read(bArr, 0, (int)bArr.Length);
+                                    size = responseStream.Read(bArr, 0, bArr.Length);
                                 }
                                 fso.Close();
                                 responseStream.Close();

@@ -81,7 +81,7 @@ namespace ZalneVio.MorePlugin
         private void TxtInput_KeyPress(object sender, KeyPressEventArgs e)
         {
             //Control key(删除)
-            if ((int)e.KeyChar == 8)
+            if (e.KeyChar == 8)
                 return;
             //过滤非数字类字符
             if (e.KeyChar < '0' || e.KeyChar > '9')

@@ -68,7 +68,7 @@ namespace ZalneVio.ReportPlugin
 
         public Control PluginContentControl
         {
-            get { return (Control)this; }
+            get { return this; }
         }
 
         public bool InitControlCompleted { get; set; }
