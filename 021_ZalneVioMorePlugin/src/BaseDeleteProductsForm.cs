@@ -138,11 +138,11 @@ namespace ZalneVio.MorePlugin
                 // PricingMode 2 means weighed and 3 means counted. Any other value shows as an
                 // ordinary product.
                 var li = "普通商品";
-                if (item.PricingMode == 2)
+                if (item.PricingMode == (int)ProductPricingModeEnum.Weight)
                 {
                     li = "称重商品";
                 }
-                else if (item.PricingMode == 3)
+                else if (item.PricingMode == (int)ProductPricingModeEnum.Univalent)
                 {
                     li = "计数商品";
                 }

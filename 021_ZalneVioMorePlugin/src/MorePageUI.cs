@@ -148,7 +148,7 @@ namespace ZalneVio.MorePlugin
                             // Reseller-run tills skip these tiles, but the group box above is
                             // already created. A group whose items are all hidden still shows as
                             // an empty box.
-                            if (CommonBasicData.PosBindInfo.AgencyAttribute == 1 
+                            if (CommonBasicData.PosBindInfo.AgencyAttribute == (int)AgencyAttributeEnum.DistributionCenter 
                                 && agencyItems.Any(m => m == modelType))
                             {
                                 continue;
@@ -658,7 +658,7 @@ namespace ZalneVio.MorePlugin
         private void ChangeShift()
         {
             //代理商不备交班操作
-            if (CommonBasicData.PosBindInfo.AgencyAttribute == 1)
+            if (CommonBasicData.PosBindInfo.AgencyAttribute == (int)AgencyAttributeEnum.DistributionCenter)
             {
                 return;
             }

@@ -462,7 +462,7 @@ namespace ZalneVio.MorePlugin
             // ScreenType comes from the load-time copy, so a mode changed and saved on this page
             // is not reflected until reload. 1 means "商品" (product mode), matching the combo
             // order.
-            if (_appConfig.ScreenType == 1)
+            if (_appConfig.ScreenType == (int)ScreenTypeEnum.Commodity)
             {
                 message = "副屏Logo：179*29；";
                 strType = "商品";

@@ -536,7 +536,7 @@ namespace ZalneVio.MorePlugin
                     TransmitInputPLUForm balanceCodeForm = new TransmitInputPLUForm("称内码");
                     // The balance code entry length is 6 when TransmitIdentification is 1, and 5
                     // otherwise.
-                    balanceCodeForm.PLULength = CommonBasicData.ServerConfig.TransmitIdentification == 1 ? 6 : 5;
+                    balanceCodeForm.PLULength = CommonBasicData.ServerConfig.TransmitIdentification == (int)ScaleIdTypeEnum.D6 ? 6 : 5;
                     if (balanceCodeForm.ShowDialog() != DialogResult.OK)
                     {
                         return;

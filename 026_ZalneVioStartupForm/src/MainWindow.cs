@@ -811,7 +811,7 @@ namespace ZalneVio.StartupForm
                         "MorePage"
                     };
                     //配送中心下只有零售管理和更多功能
-                    if (CommonBasicData.PosBindInfo.AgencyAttribute == 1 && checkNames.Find(p => p.Equals(cControl.Plugin.PluginInfo.PluginButtonName)) == null)
+                    if (CommonBasicData.PosBindInfo.AgencyAttribute == (int)AgencyAttributeEnum.DistributionCenter && checkNames.Find(p => p.Equals(cControl.Plugin.PluginInfo.PluginButtonName)) == null)
                     {
                         MessageBoxEx.ShowWarning("配送中心不支持此功能！");
                         _currentPluginControl.Checked = true;
@@ -832,7 +832,7 @@ namespace ZalneVio.StartupForm
                         case "ErpPage":
                             if (!CheckErpPage(cControl))
                             {
-                                if (CommonBasicData.PosBindInfo.AgencyAttribute == 1)
+                                if (CommonBasicData.PosBindInfo.AgencyAttribute == (int)AgencyAttributeEnum.DistributionCenter)
                                 {
                                     MessageBoxEx.ShowWarning("当前配送中心无ERP功能权限，点击确定后退出程序");
                                     CommonMethodExecution.ExecutionMethod(ZalneVioCommonMethodTypeEnum.MainFormExit);
