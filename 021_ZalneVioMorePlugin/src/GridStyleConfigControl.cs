@@ -47,7 +47,7 @@ namespace ZalneVio.MorePlugin
         /// </summary>
         private void InitEvent()
         {
-            this.Load += this.FontStyleConfigControl_Load;
+            this.Load += this.GridStyleConfigControl_Load;
             this.dataGrid.CellClick += this.DataGrid_CellClick;
             this.dataGrid.CellDoubleClick += this.DataGrid_CellDoubleClick;
             this.dataGrid.CellPainting += this.DataGrid_CellPainting;
@@ -95,7 +95,7 @@ namespace ZalneVio.MorePlugin
         /// <summary>
         /// 窗体加载完成的事件
         /// </summary>
-        private void FontStyleConfigControl_Load(object sender, EventArgs e)
+        private void GridStyleConfigControl_Load(object sender, EventArgs e)
         {            
             // Table-style entries are sorted by Sort before grouping. GroupBy keeps
             // first-appearance order, so groups appear in the order of their lowest Sort, and rows

@@ -41,7 +41,7 @@ namespace ZalneVio.MorePlugin
 
         private void InitEvent()
         {
-            this.Load += CardReaderSetForm_Load;
+            this.Load += IOSerialDeviceSetForm_Load;
             this.Shown += (sender, e) =>
             {
                 cirContent.Focus();
@@ -112,7 +112,7 @@ namespace ZalneVio.MorePlugin
         /// from the display text. The first CreateDeviceControl call only makes sure a control
         /// exists.
         /// </summary>
-        private void CardReaderSetForm_Load(object sender, EventArgs e)
+        private void IOSerialDeviceSetForm_Load(object sender, EventArgs e)
         {
             IOSerialDeviceEntity ioDeviceData = IOSerialDeviceConfig.GetIODeviceConfig();
             string deviceName = ioDeviceData?.DeviceName;

@@ -49,7 +49,7 @@ namespace ZalneVio.MorePlugin
 
 		private void InitEvent()
 		{
-			this.Load += new System.EventHandler(this.AddTransmitDeviceForm_Load);
+			this.Load += new System.EventHandler(this.TransmitDeviceForm_Load);
 			this.Shown += (object sender, System.EventArgs e) => { txtDeviceIP.SetFocus(""); };
 			cmbDeviceType.ComboBox.SelectedIndexChanged += ComboBox_SelectedIndexChanged;
 		}
@@ -153,9 +153,9 @@ namespace ZalneVio.MorePlugin
 
 		#endregion
 
-		#region -- AddTransmitDeviceForm_Load --
+		#region -- TransmitDeviceForm_Load --
 
-		private void AddTransmitDeviceForm_Load(object sender, System.EventArgs e)
+		private void TransmitDeviceForm_Load(object sender, System.EventArgs e)
 		{
 			string selectItem = string.Empty;
 			int defaultIndex = 0;

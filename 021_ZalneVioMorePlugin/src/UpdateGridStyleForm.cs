@@ -44,7 +44,7 @@ namespace ZalneVio.MorePlugin
         /// </summary>
         private void InitEvent()
         {
-            this.Load += UpdateFontStyleForm_Load;
+            this.Load += UpdateGridStyleForm_Load;
             this.btnFontStyle.Click += BtnFontStyle_Click;
             this.btnMoreColor.Click += BtnMoreColor_Click;
         }
@@ -116,7 +116,7 @@ namespace ZalneVio.MorePlugin
         /// </summary>
         /// <param name="sender">对象</param>
         /// <param name="e">参数</param>
-        private void UpdateFontStyleForm_Load(object sender, EventArgs e)
+        private void UpdateGridStyleForm_Load(object sender, EventArgs e)
         {
             // Replaces GridStyleData from the stored JSON, so FontConfig must be set before the
             // form is shown, and any GridStyleData set by the caller is overwritten here.

@@ -91,7 +91,7 @@ namespace ZalneVio.ReportPlugin
         private void InitEvent()
         {
             startEndDate.SelectDateTimeCompleted += StartEndDate_SelectDateTimeCompleted;
-            Load += CashierPageUI_Load;
+            Load += ReportPageUI_Load;
             btnPrint.Click += BtnPrint_Click;
             switchNetworkState.SwitchChanged += SwitchNetworkState_SwitchChanged;
             btnSearch.Click += BtnSearch_Click;
@@ -223,7 +223,7 @@ namespace ZalneVio.ReportPlugin
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void CashierPageUI_Load(object sender, EventArgs e)
+        private void ReportPageUI_Load(object sender, EventArgs e)
         {
             // Without network query rights the switch is hidden and the search button takes its
             // place. Otherwise search sits 31 px to its right: 554 + 175 + 31 = 760, matching the

@@ -50,13 +50,13 @@ namespace ZalneVio.StartupForm
         /// </summary>
         private void InitEvent()
         {
-            this.Load += BindUserControl_Load;
+            this.Load += BindForm_Load;
             this.Shown += ((object sender, EventArgs e) =>
             {
                 // Runs once, when the form is first displayed.
                 ExtensionLibrary.SimulationMouseLeftClick(MousePosition);
             });
-            this.Paint += BindUserControl_Paint;
+            this.Paint += BindForm_Paint;
             this.btnClose.Click += ((object sender, EventArgs e) =>
             {
                 Application.Exit();
@@ -126,7 +126,7 @@ namespace ZalneVio.StartupForm
         /// <summary>
         /// 加载
         /// </summary>
-        private void BindUserControl_Load(object sender, EventArgs e)
+        private void BindForm_Load(object sender, EventArgs e)
         {
             int x = (base.Width - panelBind.Width) / 2;
             // The +80 pushes the panel below centre to leave room for the logo drawn 130 px above
@@ -140,7 +140,7 @@ namespace ZalneVio.StartupForm
         /// <summary>
         /// 绘制
         /// </summary>
-        private void BindUserControl_Paint(object sender, PaintEventArgs e)
+        private void BindForm_Paint(object sender, PaintEventArgs e)
         {
             string msg = "V" + CommonBasicData.AppVersion;
             Font fnt = new Font("微软雅黑", 9);

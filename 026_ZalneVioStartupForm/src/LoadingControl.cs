@@ -65,7 +65,7 @@ namespace ZalneVio.StartupForm
 
             _main_copyright = Theme.GetResToString("main_copyright");
 
-            this.Paint += StartupLoadPanel_Paint;
+            this.Paint += LoadingControl_Paint;
         }
 
         /// <summary>
@@ -73,7 +73,7 @@ namespace ZalneVio.StartupForm
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void StartupLoadPanel_Paint(object sender, PaintEventArgs e)
+        private void LoadingControl_Paint(object sender, PaintEventArgs e)
         {
             Graphics g = SetGraphicsQuality(e.Graphics);
 

@@ -42,7 +42,7 @@ namespace ZalneVio.StartupForm
 
         private void InitEvent()
         {
-            this.Load += LoginUserControl_Load;
+            this.Load += LoginForm_Load;
             this.Shown += (sender, e) =>
             {
                 if (CommonBasicData.AppConfig != null && CommonBasicData.AppConfig.RememberUser)
@@ -56,7 +56,7 @@ namespace ZalneVio.StartupForm
                 this.txtLoginAccount.ImeMode = ImeMode.Off;
                 this.txtLoginPwd.ImeMode = ImeMode.Off;
             };
-            this.Paint += LoginUserControl_Paint;
+            this.Paint += LoginForm_Paint;
             this.btnClose.Click += (sender, e) =>
             {
                 Application.Exit();
@@ -104,7 +104,7 @@ namespace ZalneVio.StartupForm
 
         #region 界面相关事件
 
-        private void LoginUserControl_Load(object sender, EventArgs e)
+        private void LoginForm_Load(object sender, EventArgs e)
         {
             if (CommonBasicData.PosBindInfo == null) return;
             this.lblStoreName.TextContent = CommonBasicData.PosBindInfo.StoreName;
@@ -117,7 +117,7 @@ namespace ZalneVio.StartupForm
             this.txtLoginPwd.ContentTextBox.IsPasswordTextBox = true;
         }
 
-        private void LoginUserControl_Paint(object sender, PaintEventArgs e)
+        private void LoginForm_Paint(object sender, PaintEventArgs e)
         {
             var graphics = this.SetGraphicsQuality(e.Graphics);
             var VerTR = "V" + CommonBasicData.AppVersion;

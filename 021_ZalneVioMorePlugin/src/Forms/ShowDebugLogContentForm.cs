@@ -43,10 +43,10 @@ namespace ZalneVio.MorePlugin.Forms
         /// </summary>
         void InitEvent()
         {
-            Load += DebugLogInfoForm_Load;
+            Load += ShowDebugLogContentForm_Load;
         }
 
-        private void DebugLogInfoForm_Load(object sender, EventArgs e)
+        private void ShowDebugLogContentForm_Load(object sender, EventArgs e)
         {
             // Content is read only once, at load, so it must be set before ShowDialog; later
             // changes are not shown.
