@@ -344,7 +344,7 @@ namespace ZalneVio.MorePlugin
         /// 此设置只针对商品数量 * 2，目前为配合秤单位为公斤情况下，商品单位为斤的时候根据数量返回两倍的数量
         /// 单击小五星符号事件
         /// </summary>
-        private void PanelScreenImageSize_Click(object sender, EventArgs e)
+        private void IsKGWeightTip_Click(object sender, EventArgs e)
         {
             // This option doubles the weighed quantity whatever the product unit is. It is
             // intended for kilogram scales with products sold by jin.

@@ -171,9 +171,7 @@ namespace ZalneVio.MorePlugin
             this.Load += new EventHandler(CashierConfigControl_Load);
             chkIsKGWeight.Click += new EventHandler(ChkIsKGWeight_Click);//公斤变克事件
             chkIsKGWeight4Price.Click += new EventHandler(ChkIsKGWeight4Price_Click);//金额位置
-            // The weight tip panel is wired to PanelScreenImageSize_Click, not to a handler named
-            // after the tip; keep this pairing in mind when renaming either side.
-            isKGWeightTip.Click += new EventHandler(PanelScreenImageSize_Click);
+            isKGWeightTip.Click += new EventHandler(IsKGWeightTip_Click);
             printFixedFieldTip.Click += new EventHandler(PrintFixedFieldTip_Click);
 
             consumerDeviceDirectSettTip.Click += new EventHandler(ConsumerDeviceDirectSettTip_Click);
