@@ -45,7 +45,7 @@ namespace ZalneVio.MorePlugin
         }
         private void InitEvent()
         {
-            Shown += LabelPrintForm_Shown;
+            Shown += BaseDeleteProductsForm_Shown;
             btnDeleteAll.Click += BtnDeleteAll_Click;
             txtSearch.SearchButton.Click += SearchButton_Click;
             btnDeleteProduct.Click += BtnDeleteProduct_Click;
@@ -149,7 +149,7 @@ namespace ZalneVio.MorePlugin
                 dataGrid[9, index].Value = li;
             }
         }
-        private void LabelPrintForm_Shown(object sender, EventArgs e)
+        private void BaseDeleteProductsForm_Shown(object sender, EventArgs e)
         {
             txtSearch.ContentTextBox.DefaultText = _defaultText;
             txtSearch.ContentTextBox.Focus();

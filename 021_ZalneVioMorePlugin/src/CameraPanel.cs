@@ -155,9 +155,9 @@ namespace ZalneVio.MorePlugin
 
         private void InitEvent()
         {
-            MouseDown += VideoSourcePlayerEx_MouseDown;
-            MouseMove += VideoSourcePlayerEx_MouseMove;
-            MouseUp += VideoSourcePlayerEx_MouseUp;
+            MouseDown += CameraPanel_MouseDown;
+            MouseMove += CameraPanel_MouseMove;
+            MouseUp += CameraPanel_MouseUp;
         }
 
         /// <summary>
@@ -190,7 +190,7 @@ namespace ZalneVio.MorePlugin
         /// Left button only. A press on a corner handle starts moving that handle. A press anywhere
         /// else starts a new rectangle from that point.
         /// </summary>
-        private void VideoSourcePlayerEx_MouseDown(object sender, MouseEventArgs e)
+        private void CameraPanel_MouseDown(object sender, MouseEventArgs e)
         {
             if (!AllowDraw)
                 return;
@@ -220,7 +220,7 @@ namespace ZalneVio.MorePlugin
             }
         }
 
-        private void VideoSourcePlayerEx_MouseMove(object sender, MouseEventArgs e)
+        private void CameraPanel_MouseMove(object sender, MouseEventArgs e)
         {
             if (_isMouseMove)
             {
@@ -248,7 +248,7 @@ namespace ZalneVio.MorePlugin
             }
         }
 
-        private void VideoSourcePlayerEx_MouseUp(object sender, MouseEventArgs e)
+        private void CameraPanel_MouseUp(object sender, MouseEventArgs e)
         {
             // Releasing after a rectangle drag turns DrawRange into four editable corners.
             if (_isMouseMove)
