@@ -181,11 +181,11 @@ namespace ZalneVio.MorePlugin
             //获取可用系统端口
             Assembly asm = Assembly.GetExecutingAssembly();
             // SerialPort.txt sits beside the executing assembly and lists one port name per line.
-            string tempPath = Path.Combine(asm.Location.Replace(asm.ManifestModule.Name, string.Empty), "SerialPort.txt");
+            string serialPortListPath = Path.Combine(asm.Location.Replace(asm.ManifestModule.Name, string.Empty), "SerialPort.txt");
             List<string> strPorts = new List<string>();
-            if (File.Exists(tempPath))
+            if (File.Exists(serialPortListPath))
             {
-                strPorts.AddRange(File.ReadAllLines(tempPath));
+                strPorts.AddRange(File.ReadAllLines(serialPortListPath));
             }
             // A missing or empty file falls back to COM1 through COM6.
             if (strPorts.Count <= 0)

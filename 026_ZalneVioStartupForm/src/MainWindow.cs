@@ -479,8 +479,8 @@ namespace ZalneVio.StartupForm
             {
                 if (isManual && isReset == false)
                 {
-                    string tempConfigBasePath = Path.Combine(GlobalField.AppPath, "CalmebexCashClient.exe");
-                    request.CurrentVersion = FileVersionInfo.GetVersionInfo(tempConfigBasePath).FileVersion.ToString();
+                    string appExePath = Path.Combine(GlobalField.AppPath, "CalmebexCashClient.exe");
+                    request.CurrentVersion = FileVersionInfo.GetVersionInfo(appExePath).FileVersion.ToString();
                 }
                 else
                 {
@@ -706,14 +706,14 @@ namespace ZalneVio.StartupForm
             for (int i = 0; i < files.Length; i++)
             {
                 SetProgress(96, string.Format(@"初始化功能模块数据[{0}/{1}]...", i + 1, files.Length), 0);
-                var temp = files[i];
+                var pluginPath = files[i];
                 try
                 {
                     //载入并获取继承于IPlugin的类型
-                    Type tempCurrentType = Assembly.LoadFile(temp).GetTypes().Where(t => t.GetInterfaces().Contains(typeof(IPlugin))).FirstOrDefault();
-                    if (tempCurrentType != null)
+                    Type pluginType = Assembly.LoadFile(pluginPath).GetTypes().Where(t => t.GetInterfaces().Contains(typeof(IPlugin))).FirstOrDefault();
+                    if (pluginType != null)
                     {
-                        Control pluginContentControl = (Control)Activator.CreateInstance(tempCurrentType); //创建当前插件的创口 
+                        Control pluginContentControl = (Control)Activator.CreateInstance(pluginType); //创建当前插件的创口 
                         pluginContentControl.Size = new Size(MainScreenSize.Width - leftSeparatorControl.Location.X - leftSeparatorControl.Width - 8, MainScreenSize.Height - topBarControl.Height - 16 - 25);
                         pluginContentControl.Location = new Point(leftSeparatorControl.Location.X + 8, topBarControl.Height + 8);
                         plugins.Add(pluginContentControl as IPlugin);
@@ -723,7 +723,7 @@ namespace ZalneVio.StartupForm
                 {
                     if (ex.GetInnerException() is IgnoreException)
                     {
-                        LogLibrary.BehaviorLoggerWrite(temp + "加载时，无此功能权限已跳过");
+                        LogLibrary.BehaviorLoggerWrite(pluginPath + "加载时，无此功能权限已跳过");
                     }
                     else
                     {
@@ -1649,15 +1649,15 @@ namespace ZalneVio.StartupForm
         {
             for (int i = 0; i < leftBarControl.Controls.Count; i++)
             {
-                PluginButton temp = leftBarControl.Controls[i] as PluginButton;
-                if (temp != null)
+                PluginButton pluginButton = leftBarControl.Controls[i] as PluginButton;
+                if (pluginButton != null)
                 {
-                    int oldHeight = temp.Height;
-                    temp.RefreshControl();
+                    int oldHeight = pluginButton.Height;
+                    pluginButton.RefreshControl();
                     for (int j = i + 1; j < leftBarControl.Controls.Count; j++)
                     {
                         Control control = leftBarControl.Controls[j];
-                        control.Location = new Point(temp.Location.X, control.Location.Y + temp.Height - oldHeight);
+                        control.Location = new Point(pluginButton.Location.X, control.Location.Y + pluginButton.Height - oldHeight);
                     }
                 }
             }
