@@ -449,7 +449,7 @@ namespace ZalneVio.BillPlugin
 
                             // dgvRow may move to a taste row below, so the component's own row
                             // index is kept here for its total.
-                            int dgvRowTmp = dgvRow;
+                            int componentRow = dgvRow;
 
                             //口味附属项目
                             decimal tastePrice = 0.00M;
@@ -471,7 +471,7 @@ namespace ZalneVio.BillPlugin
 
                             // A component's shown total excludes its tastes, which appear on their
                             // own row. A FinalTotal of 12.00 with 2.00 of tastes shows "10".
-                            dataGrid["billDetailDiscountTotal", dgvRowTmp].Value = (goods.FinalTotal - tastePrice).ToString("0.##");
+                            dataGrid["billDetailDiscountTotal", componentRow].Value = (goods.FinalTotal - tastePrice).ToString("0.##");
                         }
                     }
 
