@@ -174,10 +174,10 @@ namespace ZalneVio.CashierPlugin
         {
             // The result replaces the current member only when the recharge call returns
             // something; a non-member result becomes null through the as cast.
-            Object obj = CommonMethodExecution.ExecutionMethod(ZalneVioCommonMethodTypeEnum.Recharge, new Object[] { CommonBasicData.MemberPerson });
-            if (obj != null)
+            Object rechargeResult = CommonMethodExecution.ExecutionMethod(ZalneVioCommonMethodTypeEnum.Recharge, new Object[] { CommonBasicData.MemberPerson });
+            if (rechargeResult != null)
             {
-                CommonBasicData.MemberPerson = obj as MemberPersonEntity;
+                CommonBasicData.MemberPerson = rechargeResult as MemberPersonEntity;
             }
             this.Invalidate();
         }

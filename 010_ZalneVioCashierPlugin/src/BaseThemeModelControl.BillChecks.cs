@@ -43,18 +43,18 @@ namespace ZalneVio.CashierPlugin
                             {
                                 // Several serial numbers can be stored in one field, joined by the
                                 // separator character, and each one becomes its own request entry.
-                                string[] array = p.SequenceNumber.Split(new char[]
+                                string[] sequenceNumbers = p.SequenceNumber.Split(new char[]
                                 {
                                 'я'
                                 }, StringSplitOptions.RemoveEmptyEntries);
-                                for (int i = 0; i < array.Length; i++)
+                                for (int i = 0; i < sequenceNumbers.Length; i++)
                                 {
                                     vParameters.Add(new ValidateInSequenceNumberRequest
                                     {
                                         ProductGUID = p.GUID,
                                         ProductId = p.ProductId,
                                         ShopId = CommonBasicData.PosBindInfo.StoreId,
-                                        SequenceNumber = array[i]
+                                        SequenceNumber = sequenceNumbers[i]
                                     });
                                 }
                                 // Returning here skips the highlight below, so an item that has

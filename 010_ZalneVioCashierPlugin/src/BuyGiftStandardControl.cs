@@ -405,7 +405,7 @@ namespace ZalneVio.CashierPlugin
                 string value = dataGrid.Rows[i].Cells[5].Value?.ToString() ?? "";
                 // Empty or non-positive quantities become "0" and the row is unticked. Text that
                 // does not parse as a number is left untouched.
-                if (string.IsNullOrEmpty(value) || (decimal.TryParse(value, out var num) && num <= 0))
+                if (string.IsNullOrEmpty(value) || (decimal.TryParse(value, out var quantity) && quantity <= 0))
                 {
                     if (Convert.ToBoolean(dataGrid[0, i].Value))
                     {

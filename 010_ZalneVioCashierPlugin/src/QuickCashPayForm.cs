@@ -366,7 +366,7 @@ namespace ZalneVio.CashierPlugin
         {
             if ((e.KeyChar >= '0' && e.KeyChar <= '9') || e.KeyChar == '.' || _calculatorSignString.Contains(e.KeyChar) || e.KeyChar == (char)Keys.Back || e.KeyChar == (char)Keys.Enter)
             {
-                bool flag = true;
+                bool canAppendKey = true;
                 bool isFirstZero = !string.IsNullOrEmpty(txtPayMoney.Text);
                 e.Handled = !txtPayMoney.Text.Trim().ValidateNumber(e.KeyChar.ToString(), true, 2, isFirstZero);//因为可能是计算器过来的，所以负数应该放开
                 // Continue when the key passed validation. Also continue when it failed but the
@@ -406,7 +406,7 @@ namespace ZalneVio.CashierPlugin
                         if (e.Handled)
                         {
                             GetPayMoney();//表明是第一次计算，或者计算器字段只能会是负数
-                            flag = false;
+                            canAppendKey = false;
                         }
                         SetCalculatorString(_calculatorString + e.KeyChar);
                     }
@@ -439,7 +439,7 @@ namespace ZalneVio.CashierPlugin
                         }
                     }
                     GetPayMoney();//表明是第一次计算，或者计算器字段只能会是负数
-                    flag = false;
+                    canAppendKey = false;
                 }
                 else if (txtPayMoney.Text.Equals("0"))
                 {
@@ -496,19 +496,19 @@ namespace ZalneVio.CashierPlugin
                     else
                     {
                         //判断是否包含计算符号，如果有算下结果，如果没有做出收款操作
-                        bool flag3 = true;
+                        bool noOperatorPending = true;
                         for (int i = 0; i < _calculatorSignString.Length; i++)
                         {
                             if (_calculatorString.Contains(_calculatorSignString[i]))
                             {
-                                flag3 = false;
+                                noOperatorPending = false;
                                 break;
                             }
                         }
-                        if (!flag3)
+                        if (!noOperatorPending)
                         {
                             GetPayMoney();//表明是第一次计算，或者计算器字段只能会是负数
-                            flag = false;
+                            canAppendKey = false;
                             // This makes the next backspace clear the whole result.
                             _clearResult = true;
                         }
@@ -521,9 +521,9 @@ namespace ZalneVio.CashierPlugin
                     // Enter and Backspace are never inserted as characters.
                     e.Handled = true;
                 }
-                // flag is false whenever an operator or an evaluation consumed the key. Only when
+                // canAppendKey is false whenever an operator or an evaluation consumed the key. Only when
                 // it is still true is a digit or a first '.' appended.
-                if (((e.KeyChar >= '0' && e.KeyChar <= '9') || (!txtPayMoney.Text.Contains('.') && e.KeyChar == '.')) && flag && !e.Handled)
+                if (((e.KeyChar >= '0' && e.KeyChar <= '9') || (!txtPayMoney.Text.Contains('.') && e.KeyChar == '.')) && canAppendKey && !e.Handled)
                 {
                     txtPayMoney.Text += e.KeyChar;
                     txtPayMoney.SelectionStart = txtPayMoney.Text.Length;

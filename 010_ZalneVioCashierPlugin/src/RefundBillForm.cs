@@ -599,18 +599,18 @@ namespace ZalneVio.CashierPlugin
             }
             else if (e.KeyChar == '\r')
             {
-                decimal num;
-                if (!decimal.TryParse(cValue, out num))
+                decimal refundQty;
+                if (!decimal.TryParse(cValue, out refundQty))
                     c.Value = "0";
                 else
-                    c.Value = num.ToString("0.###");
+                    c.Value = refundQty.ToString("0.###");
 
                 //判断退货数量是否有错误
                 var info = dataGrid.CurrentRow.Tag as BillOrderDetailEntity;
                 // The accepted range is 0.001 up to the remaining quantity. For example, Qty 5
                 // with BackQty 2 allows 0.001 to 3. An unparsable entry has already become "0" and
                 // fails here.
-                if (num > (info.Qty - info.BackQty) || num < 0.001M)
+                if (refundQty > (info.Qty - info.BackQty) || refundQty < 0.001M)
                 {
                     MessageBoxEx.ShowCommonTip(this, "退货数量错误");
                     e.Handled = true;

@@ -168,14 +168,14 @@ namespace ZalneVio.CashierPlugin
                 // after a failure.
                 this.Enabled = false;
                 //标志退款是否成功。
-                bool flag = true;
+                bool allRefunded = true;
                 // A new default style, as null gives on .NET: under Mono the grid keeps a null and its rows fail to draw.
                 dataGrid.AlternatingRowsDefaultCellStyle = new DataGridViewCellStyle();
                 for (int i = 0; i < dataGrid.RowCount; i++)
                 {
-                    DataGridViewCell cell2 = dataGrid[2, i];
+                    DataGridViewCell statusCell = dataGrid[2, i];
                     //标志退款状态,退款成功为true,退款失败为false
-                    if (cell2.Tag != null && (bool)cell2.Tag == true)
+                    if (statusCell.Tag != null && (bool)statusCell.Tag == true)
                     {
                         continue;
                     }
@@ -187,32 +187,32 @@ namespace ZalneVio.CashierPlugin
                     //优惠券支付
                     if (pay.CouponPayLog != null)
                     {
-                        msg = await RefundPay(cell2, RefundCouponPay, pay);
+                        msg = await RefundPay(statusCell, RefundCouponPay, pay);
                     }
                     //礼品卡支付
                     else if (pay.GiftCardPayLog != null)
                     {
-                        msg = await RefundPay(cell2, RefundGiftCardPay, pay);
+                        msg = await RefundPay(statusCell, RefundGiftCardPay, pay);
                     }
                     //会员卡支付
                     else if (pay.MemberCardPayLog != null)
                     {
-                        msg = await RefundPay(cell2, RefundMemberCardPay, pay);
+                        msg = await RefundPay(statusCell, RefundMemberCardPay, pay);
                     }
                     //会员挂账
                     else if (pay.MemberCreditPayLog != null)
                     {
-                        msg = await RefundPay(cell2, RefundMemberCreditPay, pay);
+                        msg = await RefundPay(statusCell, RefundMemberCreditPay, pay);
                     }
                     //会员积分支付
                     else if (pay.MemberPointPayLog != null)
                     {
-                        msg = await RefundPay(cell2, RefundMemberPointPay, pay);
+                        msg = await RefundPay(statusCell, RefundMemberPointPay, pay);
                     }
                     //Grasp支付
                     else if (pay.VeltaTroLog != null)
                     {
-                        msg = await RefundPay(cell2, RefundVeltaTro, pay);
+                        msg = await RefundPay(statusCell, RefundVeltaTro, pay);
                     }
 
                     // An empty message means success. The true Tag written here is what the skip
@@ -220,29 +220,29 @@ namespace ZalneVio.CashierPlugin
                     // must keep that prefix.
                     if (string.IsNullOrEmpty(msg))
                     {
-                        cell2.Tag = true;
-                        cell2.Value = "✔";
+                        statusCell.Tag = true;
+                        statusCell.Value = "✔";
                         // SelectionForeColor is kept equal to ForeColor so the row selected by
                         // CurrentCell below still shows its status color.
-                        cell2.Style.ForeColor = System.Drawing.Color.Lime;
-                        cell2.Style.SelectionForeColor = System.Drawing.Color.Lime;
+                        statusCell.Style.ForeColor = System.Drawing.Color.Lime;
+                        statusCell.Style.SelectionForeColor = System.Drawing.Color.Lime;
                     }
                     else
                     {
-                        cell2.Value = "✖ " + msg;
-                        cell2.Style.ForeColor = System.Drawing.Color.Red;
-                        cell2.Style.SelectionForeColor = System.Drawing.Color.Red;
+                        statusCell.Value = "✖ " + msg;
+                        statusCell.Style.ForeColor = System.Drawing.Color.Red;
+                        statusCell.Style.SelectionForeColor = System.Drawing.Color.Red;
                     }
-                    if (!string.IsNullOrEmpty(msg) && flag)
+                    if (!string.IsNullOrEmpty(msg) && allRefunded)
                     {
-                        flag = false;
+                        allRefunded = false;
                     }
 
                     // Moving the current cell here scrolls the grid to the row just processed.
-                    this.dataGrid.CurrentCell = cell2;
-                    cell2 = null;
+                    this.dataGrid.CurrentCell = statusCell;
+                    statusCell = null;
                 }
-                if (flag)
+                if (allRefunded)
                 {
                     // The countdown runs on a pool thread so the UI keeps painting. It reaches the
                     // controls only through Invoke.
@@ -363,11 +363,11 @@ namespace ZalneVio.CashierPlugin
         /// <summary>
         /// 退款。
         /// </summary>
-        /// <param name="cell2">退款状态单元格。</param>
+        /// <param name="statusCell">退款状态单元格。</param>
         /// <param name="delg">退款方法。</param>
         /// <param name="pay">支付记录。</param>
         /// <returns>异步返回退款错误提示消息。</returns>
-        private async Task<string> RefundPay(DataGridViewCell cell2, RefundPayDelegate delg, BillPayDetailEntity pay)
+        private async Task<string> RefundPay(DataGridViewCell statusCell, RefundPayDelegate delg, BillPayDetailEntity pay)
         {
             // Runs the refund delegate on a pool thread so its blocking .Result calls do not
             // freeze the UI. A second task redraws the status cell through Invoke once a second:
@@ -386,9 +386,9 @@ namespace ZalneVio.CashierPlugin
                         {
                             dataGrid.Invoke(new Action(() =>
                             {
-                                cell2.Style.ForeColor = this.Theme.GetResToColor("theme_highlighted_color");
-                                cell2.Style.SelectionForeColor = cell2.Style.ForeColor;
-                                cell2.Value = "退款中" + new string('.', s);
+                                statusCell.Style.ForeColor = this.Theme.GetResToColor("theme_highlighted_color");
+                                statusCell.Style.SelectionForeColor = statusCell.Style.ForeColor;
+                                statusCell.Value = "退款中" + new string('.', s);
                             }));
                             Thread.Sleep(1000);
                             s++;

@@ -39,14 +39,14 @@ namespace ZalneVio.CashierPlugin
                 BillPayDetailEntity tag = this.dataGrid.Rows[e.RowIndex].Tag as BillPayDetailEntity;
                 // Column 1 is the tick column; column indices follow the AddRange order (0 spacer,
                 // 1 tick, 2 name, 3 type, 4 start, 5 end).
-                bool flag = Convert.ToBoolean(this.dataGrid[1, e.RowIndex].Value);
+                bool wasTicked = Convert.ToBoolean(this.dataGrid[1, e.RowIndex].Value);
                 // Clicking an already ticked row unticks it and leaves PayDetail null.
                 this.PayDetail = null;
-                if (!flag)
+                if (!wasTicked)
                 {
                     this.PayDetail = tag;
                 }
-                this.dataGrid[1, e.RowIndex].Value = !flag;
+                this.dataGrid[1, e.RowIndex].Value = !wasTicked;
                 for (int i = 0; i < this.dataGrid.RowCount; i++)
                 {
                     // Compares against CurrentRow rather than e.RowIndex, so this relies on the
