@@ -176,34 +176,34 @@ namespace DorlaVan.TakeoutPlugin
                     }
                     break;
                 case TakeoutButtonEnum.RefuseRefundOrder:
-                    var request3 = new RefuseRefundOrderParameterRequest();
-                    request3.orderID = request.orderID;
-                    request3.platformType = request.platformType;
-                    request3.Reason = "商户拒绝退单申请";
+                    var refuseRequest = new RefuseRefundOrderParameterRequest();
+                    refuseRequest.orderID = request.orderID;
+                    refuseRequest.platformType = request.platformType;
+                    refuseRequest.Reason = "商户拒绝退单申请";
                     switch (data.Platform)
                     {
                         case InsidePlatformTypeEnum.ElemeRetail:
-                            request3.RefundId = data.ElemeRetailExtend.refund_order_id;
+                            refuseRequest.RefundId = data.ElemeRetailExtend.refund_order_id;
                             break;
                         case InsidePlatformTypeEnum.京东到家:
-                            request3.RefundId = data.RefundId;
+                            refuseRequest.RefundId = data.RefundId;
                             break;
                         default: break;
                     }
-                    NetworkRequest(NetworkRequestEnum.DisAgreeRefund, request3);
+                    NetworkRequest(NetworkRequestEnum.DisAgreeRefund, refuseRequest);
                     break;
                 case TakeoutButtonEnum.ConsentRefundOrder:
-                    var request4 = new ConsentRefundOrderParameterRequest();
-                    request4.orderID = request.orderID;
-                    request4.platformType = request.platformType;
-                    request4.Reason = "商户同意退单申请";
+                    var consentRequest = new ConsentRefundOrderParameterRequest();
+                    consentRequest.orderID = request.orderID;
+                    consentRequest.platformType = request.platformType;
+                    consentRequest.Reason = "商户同意退单申请";
                     switch (data.Platform)
                     {
                         case InsidePlatformTypeEnum.ElemeRetail:
-                            request4.RefundId = data.ElemeRetailExtend.refund_order_id;
+                            consentRequest.RefundId = data.ElemeRetailExtend.refund_order_id;
                             break;
                         case InsidePlatformTypeEnum.京东到家:
-                            request4.RefundId = data.RefundId;
+                            consentRequest.RefundId = data.RefundId;
                             break;
                         default: break;
                     }
@@ -226,7 +226,7 @@ namespace DorlaVan.TakeoutPlugin
                     }
                     // The agree-refund response is not read, so the displayed state comes only
                     // from the next line.
-                    NetworkRequest(NetworkRequestEnum.AgreeRefund, request4);
+                    NetworkRequest(NetworkRequestEnum.AgreeRefund, consentRequest);
                     // For JD Daojia the status is set locally to the refund-applied state so the
                     // buttons refresh without a server round trip.
                     if (request.platformType == InsidePlatformTypeEnum.京东到家)
@@ -236,31 +236,31 @@ namespace DorlaVan.TakeoutPlugin
                     }
                     break;
                 case TakeoutButtonEnum.Refund:
-                    var request2 = new RefundParameterRequest();
-                    request2.orderID = request.orderID;
-                    request2.platformType = request.platformType;
+                    var refundRequest = new RefundParameterRequest();
+                    refundRequest.orderID = request.orderID;
+                    refundRequest.platformType = request.platformType;
                     switch (data.Platform)
                     {
                         case InsidePlatformTypeEnum.Meituan:
                         case InsidePlatformTypeEnum.MeituanShangou:
                         case InsidePlatformTypeEnum.京东到家:
-                            var form1 = new RefundRemarkForm();
-                            form1.PlatformType = data.Platform;
-                            if (form1.ShowDialog() != DialogResult.OK)
+                            var remarkForm = new RefundRemarkForm();
+                            remarkForm.PlatformType = data.Platform;
+                            if (remarkForm.ShowDialog() != DialogResult.OK)
                                 return;
 
-                            request2.ReasonCode = form1.ReasonCode;
-                            request2.Remark = form1.RefundMsg;
+                            refundRequest.ReasonCode = remarkForm.ReasonCode;
+                            refundRequest.Remark = remarkForm.RefundMsg;
                             break;
                         case InsidePlatformTypeEnum.ElemeRetail:
                             // Eleme Retail skips the reason dialog and sends a fixed reason code
                             // of -1.
-                            request2.ReasonCode = -1;
-                            request2.Remark = "其它原因";
+                            refundRequest.ReasonCode = -1;
+                            refundRequest.Remark = "其它原因";
                             break;
                         default: break;
                     }
-                    NetworkRequest(NetworkRequestEnum.CancelOrder, request2);
+                    NetworkRequest(NetworkRequestEnum.CancelOrder, refundRequest);
                     // For JD Daojia the order is marked refunded locally after the request is
                     // sent. The response is not checked.
                     if (request.platformType == InsidePlatformTypeEnum.京东到家) 
@@ -301,24 +301,24 @@ namespace DorlaVan.TakeoutPlugin
                     }
                     break;
                 case TakeoutButtonEnum.Complete:
-                    var request5 = new CompleteParameterRequest();
-                    request5.orderID = request.orderID;
-                    request5.platformType = request.platformType;
+                    var completeRequest = new CompleteParameterRequest();
+                    completeRequest.orderID = request.orderID;
+                    completeRequest.platformType = request.platformType;
                     if (data.Platform == InsidePlatformTypeEnum.WeiXinMiniProgram && data.MallExtend.DeliveryMode == 2)
                     {
-                        var form5 = new QctSelfValidateForm();
-                        form5.ExtractCode = data.MallExtend.DeliveryCode;
-                        if (form5.ShowDialog() != DialogResult.OK)
+                        var extractCodeForm = new QctSelfValidateForm();
+                        extractCodeForm.ExtractCode = data.MallExtend.DeliveryCode;
+                        if (extractCodeForm.ShowDialog() != DialogResult.OK)
                             return;
 
-                        request5.DeliveryCode = form5.ExtractCode;
+                        completeRequest.DeliveryCode = extractCodeForm.ExtractCode;
                     }
-                    var result5 = NetworkRequest(NetworkRequestEnum.OutStorageAllOrder, request5);
-                    if (result5 != null)
+                    var completeResult = NetworkRequest(NetworkRequestEnum.OutStorageAllOrder, completeRequest);
+                    if (completeResult != null)
                     {
                         // The status is taken from the server response. A null response leaves the
                         // order unchanged.
-                        TakeoutData.TradStatusCode = result5.TradeStatus;
+                        TakeoutData.TradStatusCode = completeResult.TradeStatus;
                         RefreshButtonsState?.Invoke(TakeoutData, e);
                     }
                     break;
@@ -331,9 +331,9 @@ namespace DorlaVan.TakeoutPlugin
                     bool isMeituan = false;
                     string wmDeliveryTypeCode;
                     var takeoutSeting = CommonBasicData.WaiMaiDistributionSetting;
-                    var request6 = new TransportParameterRequest();
-                    request6.orderID = request.orderID;
-                    request6.platformType = request.platformType;
+                    var transportRequest = new TransportParameterRequest();
+                    transportRequest.orderID = request.orderID;
+                    transportRequest.platformType = request.platformType;
                     switch (data.Platform)
                     {
                         case InsidePlatformTypeEnum.百度外卖:
@@ -344,12 +344,12 @@ namespace DorlaVan.TakeoutPlugin
                             // the request is sent. Cancelling the dialog aborts the whole action.
                             if (data.QctExtend.Shop.DistributionTypeID.Equals("2"))
                             {
-                                var form66 = new QctSelfValidateForm();
-                                form66.ExtractCode = data.QctExtend.Shop.VerificationCode;
-                                if (form66.ShowDialog() != DialogResult.OK)
+                                var verificationCodeForm = new QctSelfValidateForm();
+                                verificationCodeForm.ExtractCode = data.QctExtend.Shop.VerificationCode;
+                                if (verificationCodeForm.ShowDialog() != DialogResult.OK)
                                     return;
 
-                                request6.DeliveryCode = form66.ExtractCode;
+                                transportRequest.DeliveryCode = verificationCodeForm.ExtractCode;
                             }
                             break;
                         case InsidePlatformTypeEnum.Meituan:
@@ -370,13 +370,13 @@ namespace DorlaVan.TakeoutPlugin
                                         MessageBoxEx.ShowCommonTip(this, "请添加外卖配送员");
                                         return;
                                     }
-                                    var form68 = new DeliveryManSelectForm();
-                                    form68.AllDeliveryMan = wmDeliveryManDetailEntity;
-                                    if (form68.ShowDialog() != DialogResult.OK)
+                                    var deliveryManForm = new DeliveryManSelectForm();
+                                    deliveryManForm.AllDeliveryMan = wmDeliveryManDetailEntity;
+                                    if (deliveryManForm.ShowDialog() != DialogResult.OK)
                                         return;
 
-                                    request6.DeliverName = form68.DeliveryMan.Name;
-                                    request6.DeliverPhone = form68.DeliveryMan.PhoneNumber;
+                                    transportRequest.DeliverName = deliveryManForm.DeliveryMan.Name;
+                                    transportRequest.DeliverPhone = deliveryManForm.DeliveryMan.PhoneNumber;
                                     break;
                                 case "3"://众包配送
                                     if (data.Platform == InsidePlatformTypeEnum.Meituan || data.Platform == InsidePlatformTypeEnum.京东到家)
@@ -399,10 +399,10 @@ namespace DorlaVan.TakeoutPlugin
                                             if (zbform.ShowDialog() != DialogResult.OK)
                                                 return;
 
-                                            ZbDeliverCallResponse cellResult = null;
+                                            ZbDeliverCallResponse callResult = null;
                                             LoadingWaitForm.ShowLoadingForm(() =>
                                             {
-                                                cellResult = IocService.NetworkRequestAsync<ITakeoutAPI, ZbDeliverCallResponse>(NetworkRequestEnum.DeliverZbCall, new ZbDeliverCallRequest()
+                                                callResult = IocService.NetworkRequestAsync<ITakeoutAPI, ZbDeliverCallResponse>(NetworkRequestEnum.DeliverZbCall, new ZbDeliverCallRequest()
                                                 {
                                                     OrderId = TakeoutData.OrderID,
                                                     Platform = TakeoutData.Platform,
@@ -410,13 +410,13 @@ namespace DorlaVan.TakeoutPlugin
                                                     Tip = zbform.Tip
                                                 }).Result;
                                             });
-                                            if (cellResult != null)
+                                            if (callResult != null)
                                             {
                                                 // The call may come back with a different fee than
                                                 // the quote. If the user agrees, the whole click is
                                                 // run again with a fresh quote. The return stops the
                                                 // outer call from continuing after that nested run.
-                                                if (deliveryInfo.Fee != cellResult.NewFee && MessageBoxEx.ShowQuestion("时段配送费不一致，是否重新呼叫众包"))
+                                                if (deliveryInfo.Fee != callResult.NewFee && MessageBoxEx.ShowQuestion("时段配送费不一致，是否重新呼叫众包"))
                                                 {
                                                     P_Click(sender, e);
                                                     return;
@@ -538,10 +538,10 @@ namespace DorlaVan.TakeoutPlugin
                         TakeoutData.MeituanDistributionState = orderState.MeituanDistributionState;
                         RefreshButtonsState?.Invoke(TakeoutData, e);
                     }
-                    var result6 = NetworkRequest(NetworkRequestEnum.DeliveryOrder, request6);
-                    if (result6 != null)
+                    var deliveryResult = NetworkRequest(NetworkRequestEnum.DeliveryOrder, transportRequest);
+                    if (deliveryResult != null)
                     {
-                        TakeoutData.TradStatusCode = result6.TradeStatus;
+                        TakeoutData.TradStatusCode = deliveryResult.TradeStatus;
                         RefreshButtonsState?.Invoke(TakeoutData, e);
 
                         //接单后设置语音提示
