@@ -394,24 +394,24 @@ namespace ZalneVio.CashierPlugin
                     }
                     // Each row is compared with every other row. Conversion factors are compared
                     // as text, so "2" and "2.0" do not count as duplicates.
-                    foreach (Control control1 in standardContent.Controls)
+                    foreach (Control otherControl in standardContent.Controls)
                     {
-                        if (control1 != control)
+                        if (otherControl != control)
                         {
-                            AddStandardControl control2 = control1 as AddStandardControl;
-                            if (control2 != null)
+                            AddStandardControl otherStandard = otherControl as AddStandardControl;
+                            if (otherStandard != null)
                             {
-                                if (control2.txtStandardName.Content.Equals(control.txtStandardName.Content))
+                                if (otherStandard.txtStandardName.Content.Equals(control.txtStandardName.Content))
                                 {
                                     control.txtStandardName.SetFocus("单位名称不能相同");
                                     return false;
                                 }
-                                if (control2.txtStandardName.Content.Equals(this.BaseStandardName))
+                                if (otherStandard.txtStandardName.Content.Equals(this.BaseStandardName))
                                 {
-                                    control2.txtStandardName.SetFocus("单位名称不能和基本单位相同");
+                                    otherStandard.txtStandardName.SetFocus("单位名称不能和基本单位相同");
                                     return false;
                                 }
-                                if (control2.txtStandardRelation.Content.Equals(control.txtStandardRelation.Content))
+                                if (otherStandard.txtStandardRelation.Content.Equals(control.txtStandardRelation.Content))
                                 {
                                     control.txtStandardRelation.SetFocus("单位换算关系不能相同");
                                     return false;

@@ -461,9 +461,9 @@ namespace ZalneVio.CashierPlugin
                 {
                     // The receipt prints a deep copy that carries the reloaded cart lines, so the
                     // saved bill's own lines are left unchanged.
-                    var billmaster1 = billMaster.DeepCopy();
-                    billmaster1.ClientBillOrderDetailList = originalBillMaster.ClientBillOrderDetailList;
-                    PrintManager.PrintBillService<SettleAccountBill>(billmaster1);
+                    var printBill = billMaster.DeepCopy();
+                    printBill.ClientBillOrderDetailList = originalBillMaster.ClientBillOrderDetailList;
+                    PrintManager.PrintBillService<SettleAccountBill>(printBill);
                 }
                 else
                 {

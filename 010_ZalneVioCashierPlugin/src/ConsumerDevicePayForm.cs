@@ -703,12 +703,12 @@ namespace ZalneVio.CashierPlugin
                 {
                     return;
                 }
-                var info1 = "卡号转换前：" + cardNo + "，";
+                var cardNoLog = "卡号转换前：" + cardNo + "，";
                 // The reader returns the card number in decimal. It is sent as at least 8
                 // uppercase hex digits: "305419896" becomes "12345678" and "255" becomes
                 // "000000FF". A non-numeric value throws, and the callers catch that.
                 cardNo = long.Parse(cardNo).ToString("X8");
-                LogLibrary.DebugLoggerWrite(info1 + "卡号转换后：" + cardNo + "\n");
+                LogLibrary.DebugLoggerWrite(cardNoLog + "卡号转换后：" + cardNo + "\n");
                 this._cardNo = cardNo;
                 this.cirContent.TextContent = "请求扣款中，请稍后...";
                 var request = GetZentariaRequest("400302", new ZentariaBaseBodyEntity());

@@ -126,12 +126,12 @@ namespace ZalneVio.CashierPlugin
 
                 for (int i = 0; i < dataGrid.RowCount; i++)
                 {
-                    DataGridViewCell cell2 = dataGrid[2, i];
+                    DataGridViewCell statusCell = dataGrid[2, i];
 
-                    if (cell2.Tag != null && (bool)cell2.Tag) continue;
+                    if (statusCell.Tag != null && (bool)statusCell.Tag) continue;
                 
                     //判断上一次执行过程中是否出错了
-                    if (cell2.Value?.ToString()?.Contains("✖") == true)
+                    if (statusCell.Value?.ToString()?.Contains("✖") == true)
                     {
                         // A row that failed earlier stops the whole run, so a failed refund is
                         // never retried from this form.
@@ -151,33 +151,33 @@ namespace ZalneVio.CashierPlugin
                     {
                         // Rows that are neither member nor scan-code make no call here. Their
                         // result stays empty and they are marked ✔.
-                        result = await RefundPay(cell2, RefundMemberMoney, pay);
+                        result = await RefundPay(statusCell, RefundMemberMoney, pay);
                     }
                     else  if (pay.VeltaTroLog != null)
                     {
-                        result = await RefundPay(cell2, RefundVeltaTro, pay);
+                        result = await RefundPay(statusCell, RefundVeltaTro, pay);
                     }
 
                     if (string.IsNullOrEmpty(result))
                     {
-                        cell2.Value = "✔";
-                        cell2.Tag = true;
-                        cell2.Style.ForeColor = Color.Lime;
-                        cell2.Style.SelectionForeColor = Color.Lime;
+                        statusCell.Value = "✔";
+                        statusCell.Tag = true;
+                        statusCell.Style.ForeColor = Color.Lime;
+                        statusCell.Style.SelectionForeColor = Color.Lime;
                     }
                     else
                     {
                         //如果存在错误对类目进行编辑并且改变颜色
 
-                        cell2.Value = $"✖ {result}";
-                        cell2.Style.ForeColor = Color.Red;
-                        cell2.Style.SelectionForeColor = Color.Red;
+                        statusCell.Value = $"✖ {result}";
+                        statusCell.Style.ForeColor = Color.Red;
+                        statusCell.Style.SelectionForeColor = Color.Red;
                     }
 
                     //如果退款失败，将标识置为false
                     if (!string.IsNullOrEmpty(result) && isRefund) isRefund = false;
 
-                    dataGrid.CurrentCell = cell2;
+                    dataGrid.CurrentCell = statusCell;
                 }
 
                 //部分退款成功
@@ -378,7 +378,7 @@ namespace ZalneVio.CashierPlugin
         ///     对部分退款中的耗时操作进行取消提交按钮并显示仍在继续退款操作
         /// </summary>
         /// <returns></returns>
-        private async Task<string> RefundPay(DataGridViewCell cell2, RefundPayDelegate delg, BillPayDetailEntity pay)
+        private async Task<string> RefundPay(DataGridViewCell statusCell, RefundPayDelegate delg, BillPayDetailEntity pay)
         {
             // The refund runs on a pool thread so the grid keeps repainting while it waits.
             return await Task.Run(() =>
@@ -395,9 +395,9 @@ namespace ZalneVio.CashierPlugin
                         {
                             dataGrid.Invoke((Action)(() =>
                             {
-                                cell2.Style.ForeColor = Theme.GetResToColor("theme_highlighted_color");
-                                cell2.Style.SelectionForeColor = cell2.Style.ForeColor;
-                                cell2.Value = $"退款中{new string('.', w)}";
+                                statusCell.Style.ForeColor = Theme.GetResToColor("theme_highlighted_color");
+                                statusCell.Style.SelectionForeColor = statusCell.Style.ForeColor;
+                                statusCell.Value = $"退款中{new string('.', w)}";
                             }));
                             Thread.Sleep(1000);
                             // The dots cycle 0, 1, 2, 3, 0 with one step per second.

@@ -223,11 +223,11 @@ namespace ZalneVio.CashierPlugin
                 this.dataGrid[1, index].Value = false;
                 this.dataGrid[2, index].Value = entity.CouponPayLog.CouponName;
                 this.dataGrid[3, index].Value = entity.CouponPayLog.CouponTypeName;
-                // Every listed coupon's CouponNo needs a match in CouponDatas; otherwise entity2
+                // Every listed coupon's CouponNo needs a match in CouponDatas; otherwise coupon
                 // is null and the next line throws.
-                CouponMasterEntity entity2 = this.CouponDatas.Find(f => f.CouponNo == entity.CouponPayLog.CouponNo);
-                this.dataGrid[4, index].Value = entity2.BeginDate.ToString("yyyy-MM-dd");
-                this.dataGrid[5, index].Value = entity2.EndDate.ToString("yyyy-MM-dd");
+                CouponMasterEntity coupon = this.CouponDatas.Find(f => f.CouponNo == entity.CouponPayLog.CouponNo);
+                this.dataGrid[4, index].Value = coupon.BeginDate.ToString("yyyy-MM-dd");
+                this.dataGrid[5, index].Value = coupon.EndDate.ToString("yyyy-MM-dd");
             }
             this.dataGrid.Focus();
         }
