@@ -117,7 +117,7 @@ namespace ZalneVio.CashierPlugin
         {
             // Bill types 2 and 6 skip marketing activities, and _marketingDiscountTotal is left
             // unchanged.
-            if (_nowBill.BillType == 2 || _nowBill.BillType == 6)
+            if (_nowBill.BillType == (int)BillTypeEnum.Refund || _nowBill.BillType == (int)BillTypeEnum.RefundBackBill)
             {
                 return;
             }
@@ -374,7 +374,7 @@ namespace ZalneVio.CashierPlugin
                 return false;
             }
             //手动执行满减优惠处理-单独存在
-            if (_nowBill.BillType == 1)
+            if (_nowBill.BillType == (int)BillTypeEnum.Sales)
             {
                 // Manual full-reduction offers are applied only to bill type 1.
                 var allDatas = BusinessDataCalculate.GetManualExecutionFullReductionProject(_nowBill);

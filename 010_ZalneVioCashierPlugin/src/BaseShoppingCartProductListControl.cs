@@ -825,7 +825,7 @@ namespace ZalneVio.CashierPlugin
             }
 
             var billMasterInfo = new BillMasterEntity();
-            billMasterInfo.BillType = 1; // 销售单
+            billMasterInfo.BillType = (int)BillTypeEnum.Sales; // 销售单
             billMasterInfo.ClientPosBindId = CommonBasicData.PosBindInfo.Id;
             billMasterInfo.StoreName = CommonBasicData.PosBindInfo.StoreName;
             if (CommonBasicData.MemberPerson != null)
@@ -842,13 +842,13 @@ namespace ZalneVio.CashierPlugin
 
             if (billState.Equals(BillStateEnum.Refund))
             {
-                billMasterInfo.BillType = 2; // 销售退货单
+                billMasterInfo.BillType = (int)BillTypeEnum.Refund; // 销售退货单
                 if (OldBillMaster != null)
                 {
                     // 现金退货单
-                    if (OldBillMaster.BillType == 3)
+                    if (OldBillMaster.BillType == (int)BillTypeEnum.Consume)
                     {
-                        billMasterInfo.BillType = 6;
+                        billMasterInfo.BillType = (int)BillTypeEnum.RefundBackBill;
                     }
                     billMasterInfo.OriginalBillNumber = OldBillMaster.BillNumber;
                 }

@@ -184,7 +184,7 @@ namespace ZalneVio.CashierPlugin
             if (RefundBill != null)
             {
                 // 快速订单|| 售货后付费
-                if (RefundBill.IsFastCash || RefundBill.BillType == 3)
+                if (RefundBill.IsFastCash || RefundBill.BillType == (int)BillTypeEnum.Consume)
                 {
                     // 输入一致  原单退款关闭
                     if (RefundBill.BillNumber.Equals(txtBillNumber.TextBoxText))
@@ -727,7 +727,7 @@ namespace ZalneVio.CashierPlugin
                     var response = IocService.NetworkRequestAsync<IBillAPI, BillDatasResponse>(NetworkRequestEnum.GetBills, keyworks, sDate, eDate, sIdx, pageCount, 0).Result;
                     // Online results keep BillType 1 or 3 only, without counter card or one-card
                     // payment.
-                    return new Tuple<Func<List<BillMasterEntity>>, List<BillMasterEntity>>(null, response.Items.FindAll(b => ( b.BillType == 1 || b.BillType == 3 ) && !b.IsCounterCard && b.BillTypeDetail != BillTypeDetailEnum.CounterCard && !b.IsOneCardPay));
+                    return new Tuple<Func<List<BillMasterEntity>>, List<BillMasterEntity>>(null, response.Items.FindAll(b => ( b.BillType == (int)BillTypeEnum.Sales || b.BillType == (int)BillTypeEnum.Consume ) && !b.IsCounterCard && b.BillTypeDetail != BillTypeDetailEnum.CounterCard && !b.IsOneCardPay));
                 }));
             }
             // 离线查询账单
@@ -879,7 +879,7 @@ namespace ZalneVio.CashierPlugin
             // 重新统计折扣
             BusinessDataCalculate.InitParameters();
             // 售货后付款不计算折扣成本
-            if (temp.BillType != 3)
+            if (temp.BillType != (int)BillTypeEnum.Consume)
             {
                 // 是否强制分摊优惠 or 网络单据存在抵值优惠券计算
                 var isCalcSharePrice = false;
@@ -1075,11 +1075,11 @@ namespace ZalneVio.CashierPlugin
             refundBill.BillNumber = string.Empty;
             refundBill.MealCardNumber = string.Empty;
             // Refunds are stored as BillType 2, or BillType 6 when the original is BillType 3.
-            refundBill.BillType = 2;
+            refundBill.BillType = (int)BillTypeEnum.Refund;
             // 售货后付款
-            if (RefundBill.BillType == 3)
+            if (RefundBill.BillType == (int)BillTypeEnum.Consume)
             {
-                refundBill.BillType = 6;
+                refundBill.BillType = (int)BillTypeEnum.RefundBackBill;
                 for (int i = 0; i < refundBill.ClientBillOrderDetailList.Count; i++)
                 {
                     var product = refundBill.ClientBillOrderDetailList[i];
@@ -1234,11 +1234,11 @@ namespace ZalneVio.CashierPlugin
             refundBill.OriginalBillNumber = RefundBill.BillNumber;
             refundBill.BillNumber = string.Empty;
             refundBill.MealCardNumber = string.Empty;
-            refundBill.BillType = 2;
+            refundBill.BillType = (int)BillTypeEnum.Refund;
             // 售货后付款
-            if (RefundBill.BillType == 3)
+            if (RefundBill.BillType == (int)BillTypeEnum.Consume)
             {
-                refundBill.BillType = 6;
+                refundBill.BillType = (int)BillTypeEnum.RefundBackBill;
                 for (int i = 0; i < refundBill.ClientBillOrderDetailList.Count; i++)
                 {
                     var product = refundBill.ClientBillOrderDetailList[i];
@@ -1442,7 +1442,7 @@ namespace ZalneVio.CashierPlugin
                 // 重新统计价格
                 product.RetailPrice = product.FinalPrice = (product.FinalTotal / originalQty).Price(); // 重新计算单价
                 // 主账单是售货后付款
-                if(RefundBill.BillType == 3)
+                if(RefundBill.BillType == (int)BillTypeEnum.Consume)
                 {
                     if (product.ConsumeAmount > 0)
                     {
