@@ -366,7 +366,7 @@ namespace ZalneVio.CashierPlugin
 
                 // Payments whose way is not in PaymentWays compare null != 2, so they are skipped
                 // as well.
-                if (way?.PaymentWayType != 2) continue;
+                if (way?.PaymentWayType != (int)PaymentWayTypeEnum.Payment) continue;
 
                 setPayDetail(pay);
 

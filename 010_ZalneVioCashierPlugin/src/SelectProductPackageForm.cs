@@ -115,7 +115,7 @@ namespace ZalneVio.CashierPlugin
                     }
                 }
 
-                if (packageControl.PackageSetting.PackageType == 1 && total < packageControl.PackageSetting.Qty)
+                if (packageControl.PackageSetting.PackageType == (int)ProductPackageTypeEnum.SelectProductPackage && total < packageControl.PackageSetting.Qty)
                 {
                     MessageBoxEx.ShowCommonTip(this, $"套餐组{groupIndex} 必须任选{packageControl.PackageSetting.Qty}个商品，现已选{total}个");
                     return;
