@@ -1,4 +1,5 @@
 using ZalneVio.CommonData;
+using ZalneVio.CommonEntitys;
 using ZalneVio.CommonLibrary;
 using ZalneVio.Controls;
 using ZalneVio.Entitys.ClientEntity;
@@ -269,7 +270,7 @@ namespace ZalneVio.DoubleViewPlugin
             if (scaleSize.Width == 4 && scaleSize.Height == 3)
             {
                 img = this.Theme.GetResToImage("auxiliary_4_3_background");
-                if (CommonBasicData.AppConfig.ScreenType == 0)
+                if (CommonBasicData.AppConfig.ScreenType == (int)ScreenTypeEnum.Advertisement)
                 {
                     img = this.Theme.GetResToImage($"auxiliary_4_3_h665_background");
                 }

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using ZalneVio.CommonData;
+using ZalneVio.CommonEntitys;
 using ZalneVio.Controls;
 using ZalneVio.Entitys.ClientEntity;
 using ZalneVio.Services;
@@ -48,7 +49,7 @@ namespace ZalneVio.DoubleViewPlugin
                 return;
 
             base.OnChildPaint(e);
-            if (CommonBasicData.AppConfig.ScreenType == 0)
+            if (CommonBasicData.AppConfig.ScreenType == (int)ScreenTypeEnum.Advertisement)
                 DrawADProductInfo(e.Graphics);
             else
                 DrawProductProductInfo(e.Graphics);

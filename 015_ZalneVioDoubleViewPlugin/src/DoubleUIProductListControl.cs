@@ -38,7 +38,7 @@ namespace ZalneVio.DoubleViewPlugin
                 this.Controls.Clear();
             int width = this.Width;
             int height = 33;
-            if (CommonBasicData.AppConfig.ScreenType == 1)
+            if (CommonBasicData.AppConfig.ScreenType == (int)ScreenTypeEnum.Commodity)
                 height = 60;
             Size size = new Size(width, height);
             // The row height is stretched so whole rows fill the height exactly. With Height 500
@@ -56,7 +56,7 @@ namespace ZalneVio.DoubleViewPlugin
                 control.Location = new Point(0, i * size.Height);
                 control.BackColor = Color.White;
                 // Only the advertising layout stripes every second row.
-                if ((CommonBasicData.AppConfig.ScreenType == 0) && (i + 1) % 2 == 0)
+                if ((CommonBasicData.AppConfig.ScreenType == (int)ScreenTypeEnum.Advertisement) && (i + 1) % 2 == 0)
                     control.BackColor = Color.FromArgb(240, 245, 252);
                 // Rows stay hidden until the paging base assigns data to them.
                 control.Visible = false;

@@ -1,5 +1,6 @@
 using ZalneVio.Controls;
 using ZalneVio.CommonData;
+using ZalneVio.CommonEntitys;
 using ZalneVio.Entitys.ClientEntity;
 using ZalneVio.Services;
 using System;
@@ -68,7 +69,7 @@ namespace ZalneVio.DoubleViewPlugin
             if (imageScale.Width == 4 && imageScale.Height == 3)
             {
                 defaltImg = this.Theme.GetResToImage("auxiliary_background");
-                if (CommonBasicData.AppConfig.ScreenType == 0)
+                if (CommonBasicData.AppConfig.ScreenType == (int)ScreenTypeEnum.Advertisement)
                 {
                     defaltImg = this.Theme.GetResToImage("auxiliary_4_3_h665_background");
                 }
