@@ -81,8 +81,8 @@ namespace ZalneVio.CashierPlugin
                 // earlier in this pass, so the loop must run in Controls order.
                 if (i != 0)
                 {
-                    var now1 = this.Controls[i - 1];
-                    cell.Location = new Point(0, now1.Location.Y + (now1.Height));
+                    var previousLine = this.Controls[i - 1];
+                    cell.Location = new Point(0, previousLine.Location.Y + (previousLine.Height));
                 }
             }
         }

@@ -118,7 +118,7 @@ namespace ZalneVio.CashierPlugin
                         {
                             LocationSelectConfig sConfig = CommonLocationConfigs.GetConfigData<LocationSelectConfig>("EnabledModelSpecSelect");
                             //总数
-                            Func<ProductCategoryEntity,int> func1= (category)=> {
+                            Func<ProductCategoryEntity,int> dataTotalFunc= (category)=> {
                                 SelectProductKeywordInput input = new SelectProductKeywordInput();
                                 input.Category = category;
                                 input.Keywords = this.txtSearch.TextBoxText;
@@ -126,7 +126,7 @@ namespace ZalneVio.CashierPlugin
                                 return IocService.DBOperaion<InterfaceCore.DatabaseService.IBaseDataBLL,int>(InterfaceCore.DatabaseService.DatabaseOperationEnum.GetProductBriefInfoCountByKeywords, input);
                             };
                             //查询
-                            Func<ProductCategoryEntity, int, int, List<ProductBriefInfoEntity>> func2= (category, startIndex, dataCount) =>
+                            Func<ProductCategoryEntity, int, int, List<ProductBriefInfoEntity>> standardsFunc= (category, startIndex, dataCount) =>
                             {
                                 LocationTypeConfig sortType = CommonLocationConfigs.GetConfigData<LocationTypeConfig>("SelectProductSortType");
                                 SelectProductKeywordInput input = new SelectProductKeywordInput();
@@ -138,7 +138,7 @@ namespace ZalneVio.CashierPlugin
                                 return IocService.DBOperaion<InterfaceCore.DatabaseService.IBaseDataBLL,List<ProductBriefInfoEntity>>(InterfaceCore.DatabaseService.DatabaseOperationEnum.GetHotProductBriefInfoByKeywords, input);
                             };
 
-                            SetHomePageStandardDatas(func1, func2);
+                            SetHomePageStandardDatas(dataTotalFunc, standardsFunc);
                         }
                         catch (Exception ex)
                         {

@@ -92,13 +92,13 @@ namespace ZalneVio.CashierPlugin
             for (int i = 0; i < backStyle.Count; i++)
             {
                 Entitys.ClientEntity.LocationConfigEntity temp = backStyle[i];
-                Entitys.ClientEntity.LocationConfigEntity s = defaultStyle.Find(f => f.Key.Equals(temp.Key));
+                Entitys.ClientEntity.LocationConfigEntity defaultConfig = defaultStyle.Find(f => f.Key.Equals(temp.Key));
                 // Only the two font colours are taken from the default with the same Key. The
                 // other settings in each entry's DataJson stay as they were.
                 Entitys.ClientEntity.LocationFontConfig tempStyle = temp.DataJson.JsonToEntity<Entitys.ClientEntity.LocationFontConfig>();
-                Entitys.ClientEntity.LocationFontConfig s1 = s.DataJson.JsonToEntity<Entitys.ClientEntity.LocationFontConfig>();
-                tempStyle.DefaultForeColor = s1.DefaultForeColor;
-                tempStyle.ForeColor = s1.ForeColor;
+                Entitys.ClientEntity.LocationFontConfig defaultFontStyle = defaultConfig.DataJson.JsonToEntity<Entitys.ClientEntity.LocationFontConfig>();
+                tempStyle.DefaultForeColor = defaultFontStyle.DefaultForeColor;
+                tempStyle.ForeColor = defaultFontStyle.ForeColor;
                 temp.DataJson = tempStyle.TryToJson();
             }
             #endregion
