@@ -291,11 +291,11 @@ namespace DorlaVan.TakeoutPlugin
 
             //绘制实收金额
             var totalFeeFont = new Font("微软雅黑", 11, FontStyle.Bold);
-            var tempText2 = string.Format("实收金额：￥{0:0.00}", TakeoutData.TotalFee);
-            currSize = e.Graphics.MeasureString(tempText2, totalFeeFont).ToSize();
+            var totalFeeText = string.Format("实收金额：￥{0:0.00}", TakeoutData.TotalFee);
+            currSize = e.Graphics.MeasureString(totalFeeText, totalFeeFont).ToSize();
             // The amount is laid out right-to-left: it ends 15 pixels before the courier icon.
             startPoint = new Point(startPoint.X - currSize.Width - 15, 15);
-            e.Graphics.DrawString(tempText2, totalFeeFont, new SolidBrush(Color.FromArgb(252, 141, 59)), startPoint);
+            e.Graphics.DrawString(totalFeeText, totalFeeFont, new SolidBrush(Color.FromArgb(252, 141, 59)), startPoint);
             e.Graphics.DrawLine(new Pen(new SolidBrush(Color.FromArgb(230, 230, 230)), 1), new Point(20, 45), new Point(this.Width - 20, 45));
 
             int beginX = 20;
@@ -390,13 +390,13 @@ namespace DorlaVan.TakeoutPlugin
                 startPoint = new Point(startPoint.X + currSize.Width, startPoint.Y);
                 // Same day gives "BeginDate 09:30-11:00". When the dates differ it gives
                 // "BeginDate 09:30到EndDate -11:00".
-                var tempcontent2 = string.Format("-{0:00}:{1:00}", deliveryTimes.EndHours, deliveryTimes.EndMinute);
+                var endTimeText = string.Format("-{0:00}:{1:00}", deliveryTimes.EndHours, deliveryTimes.EndMinute);
                 if (!deliveryTimes.BeginDate.Equals(deliveryTimes.EndDate))
                 {
-                    tempcontent2 = "到" + deliveryTimes.EndDate + " " + tempcontent2;
+                    endTimeText = "到" + deliveryTimes.EndDate + " " + endTimeText;
                 }
-                string _tempcontent = string.Format("{0} {1:00}:{2:00}{3}", deliveryTimes.BeginDate, deliveryTimes.BeginHours, deliveryTimes.BeginMinute, tempcontent2);
-                e.Graphics.DrawString(_tempcontent, titleFont, titleBrush, new Rectangle(startPoint, new Size(300, currSize.Height)));
+                string deliveryTimeText = string.Format("{0} {1:00}:{2:00}{3}", deliveryTimes.BeginDate, deliveryTimes.BeginHours, deliveryTimes.BeginMinute, endTimeText);
+                e.Graphics.DrawString(deliveryTimeText, titleFont, titleBrush, new Rectangle(startPoint, new Size(300, currSize.Height)));
 
                 tempText = "提示配送时间  ";
                 titleBrush = new SolidBrush(TitleForeColor);
