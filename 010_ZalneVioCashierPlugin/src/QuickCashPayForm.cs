@@ -313,7 +313,7 @@ namespace ZalneVio.CashierPlugin
                             {
                                 continue;
                             }
-                            if (payment == CommonBasicData.VeltaTromentWay && string.IsNullOrEmpty(CommonBasicData.PosBindInfo.PayAccount))
+                            if (payment == CommonBasicData.VeltaTroPaymentWay && string.IsNullOrEmpty(CommonBasicData.PosBindInfo.PayAccount))
                             {
                                 continue;
                             }

@@ -129,7 +129,7 @@ namespace ZalneVio.CashierPlugin
                             if (item.PaymentWayType == 2
                                 && item.Code != "YS005"
                                 && item != CommonData.CommonBasicData.MemberPaymentWay
-                                && item != CommonData.CommonBasicData.VeltaTromentWay
+                                && item != CommonData.CommonBasicData.VeltaTroPaymentWay
                                 && item != CommonData.CommonBasicData.PointPaymentWay
                                 && item != CommonData.CommonBasicData.MemberCreditPaymentWay)
                             {

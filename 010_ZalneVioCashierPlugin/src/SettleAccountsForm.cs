@@ -149,7 +149,7 @@ namespace ZalneVio.CashierPlugin
                     continue;
                 }
                 if (payment == CommonBasicData.CouponPaymentWay || payment == CommonBasicData.GiftCardPaymentWay
-                    || (payment.PaymentWayType == (int)PaymentWayTypeEnum.Offline && payment != CommonBasicData.VeltaTromentWay
+                    || (payment.PaymentWayType == (int)PaymentWayTypeEnum.Offline && payment != CommonBasicData.VeltaTroPaymentWay
                         && payment != CommonBasicData.WouldPaymentWay && payment != CommonBasicData.MemberCreditPaymentWay))
                 {
                     ways.Add(payment);

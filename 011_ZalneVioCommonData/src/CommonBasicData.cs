@@ -308,14 +308,14 @@ namespace ZalneVio.CommonData
         /// <summary>
         /// 聚合支付(00002)
         /// </summary>
-        public static PaymentWayEntity VeltaTromentWay { get; set; }
+        public static PaymentWayEntity VeltaTroPaymentWay { get; set; }
 
         /// <summary>
         /// 聚合支付的显示名称
         /// </summary>
         public static string PayTypeName
         {
-            get { return VeltaTromentWay?.Name; }
+            get { return VeltaTroPaymentWay?.Name; }
         }
 
         /// <summary>

@@ -273,7 +273,7 @@ namespace ZalneVio.Controls
             {
                 BillNumber = BillNumber,
                 BusinessId = _payAccount,
-                VeltaTroName = CommonBasicData.VeltaTromentWay.Name,
+                VeltaTroName = CommonBasicData.VeltaTroPaymentWay.Name,
                 OutTradeNo = BillNumber,
                 Remark = guid,
             };
@@ -899,7 +899,7 @@ namespace ZalneVio.Controls
             VeltaTroLog = new BillVeltaTroLogEntity();
 
             VeltaTroLog.BusinessId = _payAccount;
-            VeltaTroLog.VeltaTroName = CommonBasicData.VeltaTromentWay.Name;
+            VeltaTroLog.VeltaTroName = CommonBasicData.VeltaTroPaymentWay.Name;
             // From the second attempt on, a fresh order number is built. It is OptCode, then 13
             // digits of the yyMMddHHmmfff timestamp, then PosCode, then the last 5 characters of
             // the current BillNumber, so a retry never reuses the previous number. BillNumber must

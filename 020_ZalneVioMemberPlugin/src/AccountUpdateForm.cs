@@ -191,7 +191,7 @@ namespace ZalneVio.MemberPlugin
                         // Only cashier ways of type 2 are offered. The code YS005 and the shared
                         // member, Calmebex, point and member-credit ways are excluded.
                         if (entity.PaymentWayType == (int)PaymentWayTypeEnum.Payment && entity.Code != "YS005"
-                            && entity != CommonBasicData.MemberPaymentWay && entity != CommonBasicData.VeltaTromentWay
+                            && entity != CommonBasicData.MemberPaymentWay && entity != CommonBasicData.VeltaTroPaymentWay
                             && entity != CommonBasicData.PointPaymentWay && entity != CommonBasicData.MemberCreditPaymentWay)
                         {
                             _paymentWays.Add(entity);

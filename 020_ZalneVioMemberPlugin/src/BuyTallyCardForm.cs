@@ -738,9 +738,9 @@ namespace ZalneVio.MemberPlugin
             }
             CurrentPaymentWayControl = paymentWayControl;
 
-            // Choosing the payment way that equals VeltaTromentWay submits the sale at once,
+            // Choosing the payment way that equals VeltaTroPaymentWay submits the sale at once,
             // without a separate OK click.
-            if (paymentWayControl.PaymentWay == CommonBasicData.VeltaTromentWay)
+            if (paymentWayControl.PaymentWay == CommonBasicData.VeltaTroPaymentWay)
             {
                 BtnOk_Click(null, null);
             }

@@ -137,7 +137,7 @@ namespace ZalneVio.MemberPlugin
                     if (way.PaymentWayType != (int)PaymentWayTypeEnum.Payment) continue;//会员集中储值点
                     if (way.Code == "YS005") continue;//免单，这本身其实是员工卡功能
                     if (way == CommonBasicData.MemberPaymentWay) continue;//会员专用付款方式（不能帮账）
-                    if (way == CommonBasicData.VeltaTromentWay) continue;//根组织付款方式（不能集中储值到这个上面）
+                    if (way == CommonBasicData.VeltaTroPaymentWay) continue;//根组织付款方式（不能集中储值到这个上面）
                     if (way == CommonBasicData.PointPaymentWay) continue;//积分付款方式（不能帮账）
                     if (way == CommonBasicData.MemberCreditPaymentWay) continue;//会员赊账付款方式（不能帮账）
                     _paymentWays.Add(way);

@@ -251,7 +251,7 @@ namespace ZalneVio.MemberPlugin
                         continue;
                     if (payment.PaymentWayType != (int)PaymentWayTypeEnum.Payment || payment.Code == "YS005" || payment == CommonBasicData.MemberPaymentWay)
                         continue;
-                    if (payment == CommonBasicData.VeltaTromentWay && string.IsNullOrEmpty(CommonBasicData.PosBindInfo.PayAccount))
+                    if (payment == CommonBasicData.VeltaTroPaymentWay && string.IsNullOrEmpty(CommonBasicData.PosBindInfo.PayAccount))
                         continue;
                     if (payment == CommonBasicData.PointPaymentWay || payment == CommonBasicData.MemberCreditPaymentWay)//挂账还款不能赊销挂账方式
                         continue;

@@ -626,9 +626,9 @@ namespace ZalneVio.MemberPlugin
             }
 
             CurrentPaymentWayControl = current;
-            // Picking the payment way that is the same instance as CommonBasicData.VeltaTromentWay
+            // Picking the payment way that is the same instance as CommonBasicData.VeltaTroPaymentWay
             // submits the purchase at once, with no click on OK.
-            if (current.PaymentWay == CommonBasicData.VeltaTromentWay)
+            if (current.PaymentWay == CommonBasicData.VeltaTroPaymentWay)
             {
                 BtnOk_Click(null, null);
             }

@@ -921,7 +921,7 @@ namespace ZalneVio.MemberPlugin
 
             // Choosing the Calmebex payment way submits the sale at once, with no separate confirm
             // click.
-            if (view_PayWay.PaymentWay == CommonBasicData.VeltaTromentWay)
+            if (view_PayWay.PaymentWay == CommonBasicData.VeltaTroPaymentWay)
             {
                 BtnOk_Click(null, null);
             }

@@ -340,7 +340,7 @@ namespace ZalneVio.MemberPlugin
                         return;
 
                     billNumber = billVeltaTroLog.BillNumber;
-                    var billPayDetail = BusinessDataCalculate.CreateBillPayDetail(_bill, CommonBasicData.VeltaTromentWay, _totalAmount, billVeltaTroLog);
+                    var billPayDetail = BusinessDataCalculate.CreateBillPayDetail(_bill, CommonBasicData.VeltaTroPaymentWay, _totalAmount, billVeltaTroLog);
                     _bill.ClientBillPayDetailList.Add(billPayDetail);
                 }
                 //会员卡支付
@@ -417,7 +417,7 @@ namespace ZalneVio.MemberPlugin
                         continue;
                     // Network pay is offered only when the POS has a pay account. Points and
                     // member credit are excluded; credit is reached only through card pay.
-                    if ((payItem == CommonBasicData.VeltaTromentWay && string.IsNullOrEmpty(CommonBasicData.PosBindInfo.PayAccount)) || payItem == CommonBasicData.PointPaymentWay || payItem == CommonBasicData.MemberCreditPaymentWay)
+                    if ((payItem == CommonBasicData.VeltaTroPaymentWay && string.IsNullOrEmpty(CommonBasicData.PosBindInfo.PayAccount)) || payItem == CommonBasicData.PointPaymentWay || payItem == CommonBasicData.MemberCreditPaymentWay)
                         continue;
 
                     //添加至集合

@@ -329,7 +329,7 @@ namespace ZalneVio.MemberPlugin
                                 && item.Code != "YS005" //不要现收
                                 && item != CommonBasicData.MemberPaymentWay)//不要会员支付
                             {
-                                if (item != CommonBasicData.VeltaTromentWay || !string.IsNullOrEmpty(payAccount))//未绑定账户时不要聚合支付
+                                if (item != CommonBasicData.VeltaTroPaymentWay || !string.IsNullOrEmpty(payAccount))//未绑定账户时不要聚合支付
                                 {
                                     if (item != CommonBasicData.PointPaymentWay && item != CommonBasicData.MemberCreditPaymentWay)
                                     {

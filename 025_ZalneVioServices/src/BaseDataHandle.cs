@@ -836,7 +836,7 @@ namespace ZalneVio.Services
 
             CommonBasicData.MemberPaymentWay = paymentWayDatas.Find(p => p.Code.Equals("00003"));
             CommonBasicData.PointPaymentWay = paymentWayDatas.Find(p => p.Code.Equals("00004"));
-            CommonBasicData.VeltaTromentWay = paymentWayDatas.Find(p => p.Code.Equals("00002"));
+            CommonBasicData.VeltaTroPaymentWay = paymentWayDatas.Find(p => p.Code.Equals("00002"));
             CommonBasicData.CashPaymentWay = paymentWayDatas.Find(p => p.Code.Equals("00001"));
             CommonBasicData.WouldPaymentWay = paymentWayDatas.Find(p => p.Code.Equals("YS005"));
 
