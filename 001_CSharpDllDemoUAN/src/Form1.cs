@@ -92,16 +92,16 @@ namespace CSharpDllDemo_UAN
         }
         private void READWEIGHT_Click(object sender, EventArgs e)
         {
-            int num = Marshal.SizeOf(typeof(SDK.Standard));
-            IntPtr intPtr = Marshal.AllocHGlobal(num + 1);
+            int standardSize = Marshal.SizeOf(typeof(SDK.Standard));
+            IntPtr intPtr = Marshal.AllocHGlobal(standardSize + 1);
             MessageBox.Show("read weight test");
-            int num2 = SDK.read_standard(intPtr);
+            int readResult = SDK.read_standard(intPtr);
             SDK.Standard standard = (SDK.Standard)Marshal.PtrToStructure(intPtr, typeof(SDK.Standard));
             Marshal.FreeHGlobal(intPtr);
             NETWEIGHT.Text = standard.net_weight;
             // A result of -1 means the read failed. The error mark replaces the value and is also
             // written to the file.
-            if (num2 == -1)
+            if (readResult == -1)
             {
                 NETWEIGHT.Text = "┗━┛";
             }
@@ -130,15 +130,15 @@ namespace CSharpDllDemo_UAN
         /// </summary>
         private static void weightthread(object myform)
         {
-            int num = Marshal.SizeOf(typeof(SDK.Standard));
-            IntPtr intPtr = Marshal.AllocHGlobal(num + 1);
+            int standardSize = Marshal.SizeOf(typeof(SDK.Standard));
+            IntPtr intPtr = Marshal.AllocHGlobal(standardSize + 1);
             while (true)
             {
-                int num2 = SDK.read_standard(intPtr);
+                int readResult = SDK.read_standard(intPtr);
                 SDK.Standard standard = (SDK.Standard)Marshal.PtrToStructure(intPtr, typeof(SDK.Standard));
                 System.Threading.Thread.Sleep(100);
                 runloop++;
-                if (num2 == -1)
+                if (readResult == -1)
                 {
                     ((Form1)myform).SetWeightText("┗━┛");
                     continue ;
