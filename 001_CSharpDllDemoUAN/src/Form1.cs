@@ -177,20 +177,20 @@ namespace CSharpDllDemo_UAN
         {
             IntPtr ptr = Marshal.AllocHGlobal(8);
             MessageBox.Show("ManualTare_Click");
-            int num = SDK.set_tare_bykey(ptr);
+            SDK.set_tare_bykey(ptr);
         }
 
         private void ClearTare_Click(object sender, EventArgs e)
         {
             IntPtr ptr = Marshal.AllocHGlobal(8);
             MessageBox.Show("ClearTare_Click");
-            int num = SDK.clear_tare(ptr);
+            SDK.clear_tare(ptr);
         }
 
         private void Zero_Click(object sender, EventArgs e)
         {
             MessageBox.Show("Zero_Click");
-            int num = SDK.zero_uan();
+            SDK.zero_uan();
         }
 
         protected override void Dispose(bool disposing)
