@@ -28,7 +28,7 @@ namespace ZalneVio.Services
             HandleBuyFullActivity<ProjectProductBrandEntity>(billMaster, CommonBasicData.BuyFullBrandSalesPromotion, ref discountTotal);
 
             //*计算组合营销活动
-            //fix7490 组合活动类型合并
+            //组合活动类型合并
             CommonBasicData.CombinationSalesPromotion.AddRange(CommonBasicData.CombinationBrandSalesSalesPromotion);
             // Both lists are appended to the shared CombinationSalesPromotion list itself, not to
             // a copy, so the brand and category promotions stay in it after this call and each
