@@ -41,16 +41,16 @@ namespace ZalneVio.Services
                 .GetConfigData<LocationSelectConfig>("BuyGiftOrFullReduction")
                 .IsSelected)
             {
-                // When BuyGiftOrFullReduction is selected, the transmit step runs before the
-                // gift/reduction step; otherwise it runs after. Swapping the order changes which
-                // lines have already been discounted when the other step runs.
-                HandleTransmitLogic(ref discountTotal, billMaster);
-                HandleBuyGiftAndReduceActivity(ref billMaster, ref discountTotal, args);
+                // When BuyGiftOrFullReduction is selected, the automatic full-reduction step runs
+                // before the buy-gift step; otherwise it runs after. Swapping the order changes
+                // which lines have already been discounted when the other step runs.
+                HandleAutoFullReduction(ref discountTotal, billMaster);
+                HandleBuyGifts(ref billMaster, ref discountTotal, args);
             }
             else
             {
-                HandleBuyGiftAndReduceActivity(ref billMaster, ref discountTotal, args);
-                HandleTransmitLogic(ref discountTotal, billMaster);
+                HandleBuyGifts(ref billMaster, ref discountTotal, args);
+                HandleAutoFullReduction(ref discountTotal, billMaster);
             }
 
             //返回

@@ -13,7 +13,7 @@ namespace ZalneVio.Services
     /// </summary>
     public static partial class BusinessDataCalculate
     {
-        private class SwitchTem
+        private class ActivityContext
         {
             public BillMasterEntity billMaster { get; set; }
             public object[] args { get; set; }
@@ -235,8 +235,8 @@ namespace ZalneVio.Services
         /// <summary>
         /// 购买赠品计算过程
         /// </summary>
-        /// <param name="ca"></param>
-        static void HandleBuyGiftSpecial(ref SwitchTem ca)
+        /// <param name="context"></param>
+        static void HandleBuyGiftSpecial(ref ActivityContext context)
         {
             // Gifts are collected from standard, category and brand promotions into one dictionary
             // keyed by promotion Id, and each handler adds to it through ref.
@@ -244,11 +244,11 @@ namespace ZalneVio.Services
 
             #region 逐一计算赠品活动
             //一、标准商品活动
-            HandleBuyGiftActivity<ProjectProductStandard4BuyGiftsEntity>(ca.billMaster, CommonBasicData.BuyGiftStandardSalesPromotion, ref datas);
+            HandleBuyGiftActivity<ProjectProductStandard4BuyGiftsEntity>(context.billMaster, CommonBasicData.BuyGiftStandardSalesPromotion, ref datas);
             //二、分类商品活动
-            HandleBuyGiftActivity<ProjectProductCategoryEntity>(ca.billMaster, CommonBasicData.BuyGiftCategorySalesPromotion, ref datas);
+            HandleBuyGiftActivity<ProjectProductCategoryEntity>(context.billMaster, CommonBasicData.BuyGiftCategorySalesPromotion, ref datas);
             //三、品牌商品活动
-            HandleBuyGiftActivity<ProjectProductBrandEntity>(ca.billMaster, CommonBasicData.BuyGiftBrandSalesPromotion, ref datas);
+            HandleBuyGiftActivity<ProjectProductBrandEntity>(context.billMaster, CommonBasicData.BuyGiftBrandSalesPromotion, ref datas);
             #endregion
             if (datas.Count > 0)
             {
@@ -261,21 +261,21 @@ namespace ZalneVio.Services
                     datas2.Add(item.Key, item.Value);
                 }
 
-                ((Action<Dictionary<long/*促销活动Id*/, Tuple<string/*PrintTitle */, ProjectMasterEntity/*活动基础信息*/, List<ProjectMaster4BuyGiftsDetailEntity>/*当前赠品*/>>>)ca.args[0]).Invoke(datas2);
+                ((Action<Dictionary<long/*促销活动Id*/, Tuple<string/*PrintTitle */, ProjectMasterEntity/*活动基础信息*/, List<ProjectMaster4BuyGiftsDetailEntity>/*当前赠品*/>>>)context.args[0]).Invoke(datas2);
             }
         }
 
         /// <summary>
         /// 满减计算
         /// </summary>
-        static void HandleFullReductionSpecial(ref decimal dTotal, ref SwitchTem a)
+        static void HandleFullReductionSpecial(ref decimal discountTotal, ref ActivityContext context)
         {
             //一、标准商品满减
-            HandleFullReductionActivity<ProjectProductStandard4FullReductionEntity>(a.billMaster, CommonBasicData.FullReductionStandardSalesPromotion, true, ref dTotal);
+            HandleFullReductionActivity<ProjectProductStandard4FullReductionEntity>(context.billMaster, CommonBasicData.FullReductionStandardSalesPromotion, true, ref discountTotal);
             //二、分类商品满减
-            HandleFullReductionActivity<ProjectProductCategoryEntity>(a.billMaster, CommonBasicData.FullReductionCategorySalesPromotion, true, ref dTotal);
+            HandleFullReductionActivity<ProjectProductCategoryEntity>(context.billMaster, CommonBasicData.FullReductionCategorySalesPromotion, true, ref discountTotal);
             //三、品牌商品满减
-            HandleFullReductionActivity<ProjectProductBrandEntity>(a.billMaster, CommonBasicData.FullReductionBrandSalesPromotion, true, ref dTotal);
+            HandleFullReductionActivity<ProjectProductBrandEntity>(context.billMaster, CommonBasicData.FullReductionBrandSalesPromotion, true, ref discountTotal);
         }
 
         /// <summary>
@@ -283,10 +283,10 @@ namespace ZalneVio.Services
         /// </summary>
         /// <param name="discountTotal">营销优惠总额</param>
         /// <param name="billMaster">账单</param>
-        static void HandleTransmitLogic(ref decimal discountTotal, BillMasterEntity billMaster)
+        static void HandleAutoFullReduction(ref decimal discountTotal, BillMasterEntity billMaster)
         {
-            SwitchTem a = new SwitchTem { billMaster = billMaster };
-            HandleFullReductionSpecial(ref discountTotal, ref a);
+            ActivityContext context = new ActivityContext { billMaster = billMaster };
+            HandleFullReductionSpecial(ref discountTotal, ref context);
         }
 
         /// <summary>
@@ -296,11 +296,11 @@ namespace ZalneVio.Services
         /// <param name="billMaster">账单</param>
         /// <param name="discountTotal">营销优惠总额</param>
         /// <param name="args">args[0]：选赠品回调</param>
-        static void HandleBuyGiftAndReduceActivity(ref BillMasterEntity billMaster, ref decimal discountTotal, object[] args)
+        static void HandleBuyGifts(ref BillMasterEntity billMaster, ref decimal discountTotal, object[] args)
         {
-            SwitchTem ca = new SwitchTem { billMaster = billMaster, args = args };
-            HandleBuyGiftSpecial(ref ca);
-            billMaster = ca.billMaster;
+            ActivityContext context = new ActivityContext { billMaster = billMaster, args = args };
+            HandleBuyGiftSpecial(ref context);
+            billMaster = context.billMaster;
         }
     }
 }
