@@ -35,18 +35,14 @@ namespace ZalneVio.NetworkCore
         public RepertoryQueryItemResponse GetProductStockPageList(VELNOLIAProductStockPageListRequest input)
         {
 
-            var response = Post<RepertoryQueryItemResponse>(input);
-
-            return response;
+            return Post<RepertoryQueryItemResponse>(input);
         }
 
         public RepertoryQueryItemResponse GetProductStockPageList4HaveInventory(VELNOLIAProductStockPageListRequest input)
         {
 
             // This body is the same as GetProductStockPageList.
-            var response = Post<RepertoryQueryItemResponse>(input);
-
-            return response;
+            return Post<RepertoryQueryItemResponse>(input);
         }
 
         /// <summary>
@@ -60,9 +56,7 @@ namespace ZalneVio.NetworkCore
             dictionary.Add("SkipCount", skipCount.ToString());
             dictionary.Add("MaxResultCount", maxResultCount.ToString());
 
-            StroreFriendItemResponse response = Get<StroreFriendItemResponse>(dictionary);
-
-            return response;
+            return Get<StroreFriendItemResponse>(dictionary);
         }
 
         /// <summary>
@@ -81,9 +75,7 @@ namespace ZalneVio.NetworkCore
             dictionary.Add("SkipCount", skipCount.ToString());
             dictionary.Add("MaxResultCount", maxResultCount.ToString());
 
-            VELNOLIAOrganizationListResponse organizationListResponse = Get<VELNOLIAOrganizationListResponse>(dictionary);
-
-            return organizationListResponse;
+            return Get<VELNOLIAOrganizationListResponse>(dictionary);
         }
 
         /// <summary>
@@ -95,25 +87,19 @@ namespace ZalneVio.NetworkCore
 
             dictionary.Add("StoreId", storeId.ToString());
 
-            List<VELNOLIAWarehouseListResponse> whsListResponse = Get<List<VELNOLIAWarehouseListResponse>>(dictionary);
-
-            return whsListResponse;
+            return Get<List<VELNOLIAWarehouseListResponse>>(dictionary);
         }
 
 
         public List<VELNOLIAErpInventoryResponse> GetProductInventory(VELNOLIACheckInventoryRequest param)
         {
-            List<VELNOLIAErpInventoryResponse> productInventoryResult = Post<List<VELNOLIAErpInventoryResponse>>(param);
-
-            return productInventoryResult;
+            return Post<List<VELNOLIAErpInventoryResponse>>(param);
         }
 
         public List<VELNOLIAErpInventoryResponse> GetAlwaysQueryNoEnoughStocks(VELNOLIACheckInventoryRequest param)
         {
             // This body is the same as GetProductInventory.
-            List<VELNOLIAErpInventoryResponse> productInventoryResult = Post<List<VELNOLIAErpInventoryResponse>>(param);
-
-            return productInventoryResult;
+            return Post<List<VELNOLIAErpInventoryResponse>>(param);
         }
 
         /// <summary>
@@ -197,8 +183,7 @@ namespace ZalneVio.NetworkCore
         /// <returns></returns>
         public List<VELNOLIAProductPriceItem> GetProductPriceItem(VELNOLIAGetProductPriceListRequest parameter)
         {
-            List<VELNOLIAProductPriceItem> productPriceList = Post<List<VELNOLIAProductPriceItem>>(parameter);
-            return productPriceList;
+            return Post<List<VELNOLIAProductPriceItem>>(parameter);
         }
 
         /// <summary>
@@ -208,8 +193,7 @@ namespace ZalneVio.NetworkCore
         /// <returns></returns>
         public PagedResultDto<ProductSelectorDto> GetSelectorProduct(ProductSelectorGetAllInput input)
         {
-            PagedResultDto<ProductSelectorDto> productSelectorDtoResult = Post<PagedResultDto<ProductSelectorDto>>(input);
-            return productSelectorDtoResult;
+            return Post<PagedResultDto<ProductSelectorDto>>(input);
         }
         #endregion
 
@@ -221,8 +205,7 @@ namespace ZalneVio.NetworkCore
         /// <param name="billOrder"></param>
         public ErpBillCreateResult TransfersBillOrder(TransfersOrderRequest billOrder)
         {
-            ErpBillCreateResult erpBillCreateResult = Post<ErpBillCreateResult>(billOrder);
-            return erpBillCreateResult;
+            return Post<ErpBillCreateResult>(billOrder);
         }
 
         /// <summary>
@@ -232,8 +215,7 @@ namespace ZalneVio.NetworkCore
         public ErpBillCreateResult TransfersBillOrderListUpdate(TransfersOrderRequest billOrder)
         {
             // This body is the same as TransfersBillOrder; only the method called differs.
-            ErpBillCreateResult erpBillCreateResult = Post<ErpBillCreateResult>(billOrder);
-            return erpBillCreateResult;
+            return Post<ErpBillCreateResult>(billOrder);
         }
 
         /// <summary>
@@ -245,8 +227,7 @@ namespace ZalneVio.NetworkCore
         {
             // The request object is turned into a query string dictionary, so only what that
             // conversion emits is sent.
-            TransfersOrderListResponse transfersOrderListResponse = Get<TransfersOrderListResponse>(GetParameterObject2Dictionary<TransfersOrderListRequest>(parm));
-            return transfersOrderListResponse;
+            return Get<TransfersOrderListResponse>(GetParameterObject2Dictionary<TransfersOrderListRequest>(parm));
         }
 
         /// <summary>
@@ -276,8 +257,7 @@ namespace ZalneVio.NetworkCore
 
             dictionary.Add("Id", billId.ToString());
 
-            TransfersOrderResponse transfersOrderResponse = Get<TransfersOrderResponse>(dictionary);
-            return transfersOrderResponse;
+            return Get<TransfersOrderResponse>(dictionary);
 
         }
         #endregion
@@ -289,8 +269,7 @@ namespace ZalneVio.NetworkCore
         /// <param name="billOrder"></param>
         public ErpBillCreateResult DemandGoodsBillOrder(DemandGoodsOrderRequest billOrder)
         {
-            ErpBillCreateResult erpBillCreateResult = Post<ErpBillCreateResult>(billOrder);
-            return erpBillCreateResult;
+            return Post<ErpBillCreateResult>(billOrder);
         }
 
         /// <summary>
@@ -300,8 +279,7 @@ namespace ZalneVio.NetworkCore
         public ErpBillCreateResult DemandGoodsBillOrderUpdate(DemandGoodsOrderRequest billOrder)
         {
             // This body is the same as DemandGoodsBillOrder.
-            ErpBillCreateResult erpBillCreateResult = Post<ErpBillCreateResult>(billOrder);
-            return erpBillCreateResult;
+            return Post<ErpBillCreateResult>(billOrder);
         }
 
         /// <summary>
@@ -311,8 +289,7 @@ namespace ZalneVio.NetworkCore
         /// <returns></returns>
         public DemandGoodsOrderListResponse DemandGoodsBillOrderList(DemandGoodsOrderListRequest parm)
         {
-            DemandGoodsOrderListResponse canceledOrderListResponse = Get<DemandGoodsOrderListResponse>(GetParameterObject2Dictionary<DemandGoodsOrderListRequest>(parm));
-            return canceledOrderListResponse;
+            return Get<DemandGoodsOrderListResponse>(GetParameterObject2Dictionary<DemandGoodsOrderListRequest>(parm));
         }
 
         /// <summary>
@@ -338,8 +315,7 @@ namespace ZalneVio.NetworkCore
             Dictionary<string, string> dictionary = new Dictionary<string, string>();
             dictionary.Add("Id", billId.ToString());
 
-            DemandGoodsOrderResponse canceledOrderListResponse = Get<DemandGoodsOrderResponse>(dictionary);
-            return canceledOrderListResponse;
+            return Get<DemandGoodsOrderResponse>(dictionary);
 
         }
         #endregion
@@ -351,8 +327,7 @@ namespace ZalneVio.NetworkCore
         /// <param name="billOrder"></param>
         public StockLoseBillDto StockLoseBillOrder(StockLoseOrderRequest billOrder)
         {
-            StockLoseBillDto erpBillCreateResult = Post<StockLoseBillDto>(billOrder);
-            return erpBillCreateResult;
+            return Post<StockLoseBillDto>(billOrder);
         }
 
         /// <summary>
@@ -363,8 +338,7 @@ namespace ZalneVio.NetworkCore
         {
             // This body is the same as StockLoseBillOrder, and both return the bill DTO, not an
             // ErpBillCreateResult.
-            StockLoseBillDto erpBillCreateResult = Post<StockLoseBillDto>(billOrder);
-            return erpBillCreateResult;
+            return Post<StockLoseBillDto>(billOrder);
         }
 
         /// <summary>
@@ -376,8 +350,7 @@ namespace ZalneVio.NetworkCore
         {
             // Unlike the transfer and requisition lists, this list is sent as a POST body instead
             // of query parameters.
-            StockLoseOrderListResponse stockLoseOrderListResponse = Post<StockLoseOrderListResponse>(parm);
-            return stockLoseOrderListResponse;
+            return Post<StockLoseOrderListResponse>(parm);
         }
 
         /// <summary>
@@ -403,8 +376,7 @@ namespace ZalneVio.NetworkCore
             Dictionary<string, string> dictionary = new Dictionary<string, string>();
             dictionary.Add("Id", billId.ToString());
 
-            StockLoseOrderResponse stockLoseOrderResponse = Get<StockLoseOrderResponse>(dictionary);
-            return stockLoseOrderResponse;
+            return Get<StockLoseOrderResponse>(dictionary);
 
         }
         #endregion
@@ -416,8 +388,7 @@ namespace ZalneVio.NetworkCore
         /// <param name="billOrder"></param>
         public StockOverflowBillDto StockOverflowBillOrder(StockOverflowOrderRequest billOrder)
         {
-            StockOverflowBillDto erpBillCreateResult = Post<StockOverflowBillDto>(billOrder);
-            return erpBillCreateResult;
+            return Post<StockOverflowBillDto>(billOrder);
         }
 
         /// <summary>
@@ -426,8 +397,7 @@ namespace ZalneVio.NetworkCore
         /// <param name="billOrder"></param>
         public StockOverflowBillDto StockOverflowBillOrderUpdate(StockOverflowOrderRequest billOrder)
         {
-            StockOverflowBillDto erpBillCreateResult = Post<StockOverflowBillDto>(billOrder);
-            return erpBillCreateResult;
+            return Post<StockOverflowBillDto>(billOrder);
         }
 
         /// <summary>
@@ -438,8 +408,7 @@ namespace ZalneVio.NetworkCore
         public StockOverflowOrderListResponse StockOverflowBillOrderList(StockOverflowOrderListRequest parm)
         {
             // This list is also sent as a POST body.
-            StockOverflowOrderListResponse stockOverflowOrderListResponse = Post<StockOverflowOrderListResponse>(parm);
-            return stockOverflowOrderListResponse;
+            return Post<StockOverflowOrderListResponse>(parm);
         }
 
         /// <summary>
@@ -465,8 +434,7 @@ namespace ZalneVio.NetworkCore
             Dictionary<string, string> dictionary = new Dictionary<string, string>();
             dictionary.Add("Id", billId.ToString());
 
-            StockOverflowOrderResponse stockOverflowOrderResponse = Get<StockOverflowOrderResponse>(dictionary);
-            return stockOverflowOrderResponse;
+            return Get<StockOverflowOrderResponse>(dictionary);
 
         }
         #endregion
@@ -479,8 +447,7 @@ namespace ZalneVio.NetworkCore
         /// <param name="billOrder"></param>
         public ErpBillCreateResult DeliveryBillOrder(DeliveryBillCreateInput billOrder)
         {
-            ErpBillCreateResult erpBillCreateResult = Post<ErpBillCreateResult>(billOrder);
-            return erpBillCreateResult;
+            return Post<ErpBillCreateResult>(billOrder);
         }
 
         /// <summary>
@@ -489,8 +456,7 @@ namespace ZalneVio.NetworkCore
         /// <param name="billOrder"></param>
         public ErpBillCreateResult DeliveryBillOrderUpdate(DeliveryBillCreateInput billOrder)
         {
-            ErpBillCreateResult erpBillCreateResult = Post<ErpBillCreateResult>(billOrder);
-            return erpBillCreateResult;
+            return Post<ErpBillCreateResult>(billOrder);
         }
 
         /// <summary>
@@ -501,8 +467,7 @@ namespace ZalneVio.NetworkCore
         public PagedResultDto<DeliveryBillDto> DeliveryBillOrderList(DeliveryBillGetAllInput parm)
         {
             // This list is sent as a POST body and returned as a generic paged result.
-            PagedResultDto<DeliveryBillDto> deliveryOrderListResponse = Post<PagedResultDto<DeliveryBillDto>>(parm);
-            return deliveryOrderListResponse;
+            return Post<PagedResultDto<DeliveryBillDto>>(parm);
         }
 
         /// <summary>
@@ -528,8 +493,7 @@ namespace ZalneVio.NetworkCore
             Dictionary<string, string> dictionary = new Dictionary<string, string>();
             dictionary.Add("Id", billId.ToString());
 
-            DeliveryBillDto deliveryOrderResponse = Get<DeliveryBillDto>(dictionary);
-            return deliveryOrderResponse;
+            return Get<DeliveryBillDto>(dictionary);
 
         }
 
@@ -538,20 +502,17 @@ namespace ZalneVio.NetworkCore
         #region 单据类
         public VerifyBeforeSaveDraftOutput VerifyBeforeSaveDraft(VerifyBeforeSaveDraftInput input)
         {
-            var VerifyBeforeSaveDraftOutputs = Post<VerifyBeforeSaveDraftOutput>(input);
-            return VerifyBeforeSaveDraftOutputs;
+            return Post<VerifyBeforeSaveDraftOutput>(input);
         }
 
         public VerifyBeforeSavePostOutput VerifyBeforeSavePost(VerifyBeforeSavePostInput input)
         {
-            VerifyBeforeSavePostOutput VerifyBeforeSavePostOutputs = Post<VerifyBeforeSavePostOutput>(input);
-            return VerifyBeforeSavePostOutputs;
+            return Post<VerifyBeforeSavePostOutput>(input);
         }
 
         public VerifyBeforePostOutput VerifyBeforePost(VerifyBeforePostInput input)
         {
-            VerifyBeforePostOutput VerifyBeforePostOutput = Post<VerifyBeforePostOutput>(input);
-            return VerifyBeforePostOutput;
+            return Post<VerifyBeforePostOutput>(input);
         }
         #endregion
 
@@ -596,8 +557,7 @@ namespace ZalneVio.NetworkCore
         /// <param name="billOrder"></param>
         public ErpBillCreateResult ProcurementBillOrder(ProcurementOrderRequest billOrder)
         {
-            ErpBillCreateResult erpBillCreateResult = Post<ErpBillCreateResult>(billOrder);
-            return erpBillCreateResult;
+            return Post<ErpBillCreateResult>(billOrder);
         }
 
         /// <summary>
@@ -607,8 +567,7 @@ namespace ZalneVio.NetworkCore
         public ErpBillCreateResult ProcurementBillOrderListUpdate(ProcurementOrderRequest billOrder)
         {
             // This body is the same as ProcurementBillOrder.
-            ErpBillCreateResult erpBillCreateResult = Post<ErpBillCreateResult>(billOrder);
-            return erpBillCreateResult;
+            return Post<ErpBillCreateResult>(billOrder);
         }
 
         /// <summary>
@@ -618,9 +577,7 @@ namespace ZalneVio.NetworkCore
         /// <returns></returns>
         public ProcurementBillOrderListResponse ProcurementBillOrderList(ProcurementBillOrderListRequest parm)
         {
-            ProcurementBillOrderListResponse pbolResponse = Get<ProcurementBillOrderListResponse>(GetParameterObject2Dictionary<ProcurementBillOrderListRequest>(parm));
-
-            return pbolResponse;
+            return Get<ProcurementBillOrderListResponse>(GetParameterObject2Dictionary<ProcurementBillOrderListRequest>(parm));
         }
 
         /// <summary>
@@ -646,8 +603,7 @@ namespace ZalneVio.NetworkCore
             Dictionary<string, string> dictionary = new Dictionary<string, string>();
             dictionary.Add("Id", billId.ToString());
 
-            ProcurementBillOrderResponse pbolResponse = Get<ProcurementBillOrderResponse>(dictionary);
-            return pbolResponse;
+            return Get<ProcurementBillOrderResponse>(dictionary);
         }
 
         #endregion
@@ -659,8 +615,7 @@ namespace ZalneVio.NetworkCore
         /// <param name="billOrder"></param>
         public ErpBillCreateResult RefundBillOrder(RefundOrderRequest billOrder)
         {
-            ErpBillCreateResult erpBillCreateResult = Post<ErpBillCreateResult>(billOrder);
-            return erpBillCreateResult;
+            return Post<ErpBillCreateResult>(billOrder);
         }
 
         /// <summary>
@@ -670,8 +625,7 @@ namespace ZalneVio.NetworkCore
         public ErpBillCreateResult RefundBillOrderListUpdate(RefundOrderRequest billOrder)
         {
             // This body is the same as RefundBillOrder.
-            ErpBillCreateResult erpBillCreateResult = Post<ErpBillCreateResult>(billOrder);
-            return erpBillCreateResult;
+            return Post<ErpBillCreateResult>(billOrder);
         }
 
         /// <summary>
@@ -681,8 +635,7 @@ namespace ZalneVio.NetworkCore
         /// <returns></returns>
         public RefundBillOrderListResponse RefundBillOrderList(RefundBillOrderListRequest parm)
         {
-            RefundBillOrderListResponse refundOrderListResponse = Get<RefundBillOrderListResponse>(GetParameterObject2Dictionary<RefundBillOrderListRequest>(parm));
-            return refundOrderListResponse;
+            return Get<RefundBillOrderListResponse>(GetParameterObject2Dictionary<RefundBillOrderListRequest>(parm));
         }
 
         /// <summary>
@@ -708,8 +661,7 @@ namespace ZalneVio.NetworkCore
             Dictionary<string, string> dictionary = new Dictionary<string, string>();
             dictionary.Add("Id", billId.ToString());
 
-            RefundBillOrderResponse refundResponse = Get<RefundBillOrderResponse>(dictionary);
-            return refundResponse;
+            return Get<RefundBillOrderResponse>(dictionary);
         }
 
         #endregion
@@ -758,8 +710,7 @@ namespace ZalneVio.NetworkCore
         /// <param name="billOrder"></param>
         public ErpBillCreateResult SaleBillOrder(SaleBillRequest billOrder)
         {
-            ErpBillCreateResult erpBillCreateResult = Post<ErpBillCreateResult>(billOrder);
-            return erpBillCreateResult;
+            return Post<ErpBillCreateResult>(billOrder);
         }
 
         /// <summary>
@@ -769,8 +720,7 @@ namespace ZalneVio.NetworkCore
         public ErpBillCreateResult SaleBillListUpdate(SaleBillRequest billOrder)
         {
             // This body is the same as SaleBillOrder.
-            ErpBillCreateResult erpBillCreateResult = Post<ErpBillCreateResult>(billOrder);
-            return erpBillCreateResult;
+            return Post<ErpBillCreateResult>(billOrder);
         }
 
         /// <summary>
@@ -780,8 +730,7 @@ namespace ZalneVio.NetworkCore
         /// <returns></returns>
         public SaleBillListResponse SaleBillList(SaleBillListRequest parm)
         {
-            SaleBillListResponse saleOrderListResponse = Get<SaleBillListResponse>(GetParameterObject2Dictionary<SaleBillListRequest>(parm));
-            return saleOrderListResponse;
+            return Get<SaleBillListResponse>(GetParameterObject2Dictionary<SaleBillListRequest>(parm));
         }
 
         /// <summary>
@@ -807,8 +756,7 @@ namespace ZalneVio.NetworkCore
             Dictionary<string, string> dictionary = new Dictionary<string, string>();
             dictionary.Add("Id", billId.ToString());
 
-            SaleBillResponse saleResponse = Get<SaleBillResponse>(dictionary);
-            return saleResponse;
+            return Get<SaleBillResponse>(dictionary);
 
         }
         #endregion
@@ -820,8 +768,7 @@ namespace ZalneVio.NetworkCore
         /// <param name="billOrder"></param>
         public ErpBillCreateResult SaleBackBillOrder(SaleBackBillRequest billOrder)
         {
-            ErpBillCreateResult erpBillCreateResult = Post<ErpBillCreateResult>(billOrder);
-            return erpBillCreateResult;
+            return Post<ErpBillCreateResult>(billOrder);
         }
 
         /// <summary>
@@ -831,8 +778,7 @@ namespace ZalneVio.NetworkCore
         public ErpBillCreateResult SaleBackBillListUpdate(SaleBackBillRequest billOrder)
         {
             // This body is the same as SaleBackBillOrder.
-            ErpBillCreateResult erpBillCreateResult = Post<ErpBillCreateResult>(billOrder);
-            return erpBillCreateResult;
+            return Post<ErpBillCreateResult>(billOrder);
         }
 
         /// <summary>
@@ -842,8 +788,7 @@ namespace ZalneVio.NetworkCore
         /// <returns></returns>
         public SaleBackBillListResponse SaleBackBillList(SaleBackBillListRequest parm)
         {
-            SaleBackBillListResponse saleBackOrderResponse = Get<SaleBackBillListResponse>(GetParameterObject2Dictionary<SaleBackBillListRequest>(parm));
-            return saleBackOrderResponse;
+            return Get<SaleBackBillListResponse>(GetParameterObject2Dictionary<SaleBackBillListRequest>(parm));
         }
 
         /// <summary>
@@ -869,8 +814,7 @@ namespace ZalneVio.NetworkCore
             Dictionary<string, string> dictionary = new Dictionary<string, string>();
             dictionary.Add("Id", billId.ToString());
 
-            SaleBackBillResponse saleBackResponse = Get<SaleBackBillResponse>(dictionary);
-            return saleBackResponse;
+            return Get<SaleBackBillResponse>(dictionary);
 
         }
         #endregion
@@ -891,9 +835,7 @@ namespace ZalneVio.NetworkCore
             dictionary.Add("BillType", billType.ToString());
             dictionary.Add("ShopId", CommonBasicData.PosBindInfo.StoreId.ToString());
 
-            List<VELNOLIAErpPaymentWayResponse> paymentWayResponse = Get<List<VELNOLIAErpPaymentWayResponse>>(dictionary);
-
-            return paymentWayResponse;
+            return Get<List<VELNOLIAErpPaymentWayResponse>>(dictionary);
         }
         #endregion
 
@@ -937,8 +879,7 @@ namespace ZalneVio.NetworkCore
 
         public ErpBillCreateResult CreateStockTakeOrder(VELNOLIAStockTakingOrderRequest stockTakeBill)
         {
-            ErpBillCreateResult erpBillCreateResult = Post<ErpBillCreateResult>(stockTakeBill);
-            return erpBillCreateResult;
+            return Post<ErpBillCreateResult>(stockTakeBill);
         }
 
         /// <summary>
@@ -948,8 +889,7 @@ namespace ZalneVio.NetworkCore
         public ErpBillCreateResult StockTakeOrderListUpdate(VELNOLIAStockTakingOrderRequest billOrder)
         {
             // This body is the same as CreateStockTakeOrder.
-            ErpBillCreateResult erpBillCreateResult = Post<ErpBillCreateResult>(billOrder);
-            return erpBillCreateResult;
+            return Post<ErpBillCreateResult>(billOrder);
         }
 
         /// <summary>
@@ -959,8 +899,7 @@ namespace ZalneVio.NetworkCore
         /// <returns></returns>
         public CalmebexStockTakingOrderListResponse StockTakeOrderList(CalmebexStockTakingOrderListRequest parm)
         {
-            CalmebexStockTakingOrderListResponse stockTakingOrderListResponse = Get<CalmebexStockTakingOrderListResponse>(GetParameterObject2Dictionary<CalmebexStockTakingOrderListRequest>(parm));
-            return stockTakingOrderListResponse;
+            return Get<CalmebexStockTakingOrderListResponse>(GetParameterObject2Dictionary<CalmebexStockTakingOrderListRequest>(parm));
         }
 
         /// <summary>
@@ -1033,8 +972,7 @@ namespace ZalneVio.NetworkCore
             Dictionary<string, string> dictionary = new Dictionary<string, string>();
 
             dictionary.Add("Id", billId.ToString());
-            VELNOLIADeliveryCheckOrderDataResponse orderDataResponse = Get<VELNOLIADeliveryCheckOrderDataResponse>(dictionary);
-            return orderDataResponse;
+            return Get<VELNOLIADeliveryCheckOrderDataResponse>(dictionary);
         }
 
         /// <summary>
@@ -1055,8 +993,7 @@ namespace ZalneVio.NetworkCore
         public List<VELLEZOCategoryResponse> GetVELLEZOGoodsCategoryList()
         {
             // A null dictionary is passed, so this request carries no query parameters.
-            List<VELLEZOCategoryResponse> response = Get<List<VELLEZOCategoryResponse>>(null);
-            return response;
+            return Get<List<VELLEZOCategoryResponse>>(null);
         }
 
         public VELLEZOProductListResponse GetVELLEZOGetObneniaGoodsUnits(int pageNo, int pageSize, string keywords, string entryCode, string categoryCode,int searchServiceProduct)
