@@ -1672,8 +1672,7 @@ namespace ZalneVio.DatabaseCore
             }
             sql = $"{sql} group by s.Id,s.ProductId) as TempStandardCountTable";
 
-            var count = CommonQuery<int>(sql, new { Keywords = "%" + keywords + "%" }).FirstOrDefault();
-            return count;
+            return CommonQuery<int>(sql, new { Keywords = "%" + keywords + "%" }).FirstOrDefault();
         }
 
         /// <summary>
@@ -1997,8 +1996,7 @@ namespace ZalneVio.DatabaseCore
         /// <param name="remarkType">备注类型</param>
         public List<QuickRemarkEntity> GetRemarks(int remarkType)
         {
-            var result = CommonQuery<QuickRemarkEntity>($"select * from QuickRemark where RemarkType = {remarkType}", null);
-            return result;
+            return CommonQuery<QuickRemarkEntity>($"select * from QuickRemark where RemarkType = {remarkType}", null);
         }
 
         #endregion

@@ -553,8 +553,7 @@ namespace ZalneVio.DatabaseCore
         public List<BillMasterEntity> GetNotUploadedCountBill(long bindId, int billCount)
         {
             // This returns completed bills, oldest first, up to billCount rows.
-            var result = GetBills(bindId, new BillStateEnum[] { BillStateEnum.Completed }, true, "CreationTime", false, 0, billCount, string.Empty);
-            return result;
+            return GetBills(bindId, new BillStateEnum[] { BillStateEnum.Completed }, true, "CreationTime", false, 0, billCount, string.Empty);
         }
 
         #endregion
@@ -602,8 +601,7 @@ namespace ZalneVio.DatabaseCore
         public List<BillMasterEntity> GetAllHangUpBill(long bindId)
         {
             // At most 100 parked bills are returned, oldest first.
-            var result = GetBills(bindId, new BillStateEnum[] { BillStateEnum.ToBeContinued }, true, "CreationTime", false, 0, 100, string.Empty);
-            return result;
+            return GetBills(bindId, new BillStateEnum[] { BillStateEnum.ToBeContinued }, true, "CreationTime", false, 0, 100, string.Empty);
         }
         #endregion
 

@@ -468,8 +468,7 @@ namespace ZalneVio.DatabaseCore
         /// <returns></returns>
         protected virtual List<RT> CommonQuery<RT>(string sql, object param = null)
         {
-            var dataList = _conn.Query<RT>(sql, param).ToList();
-            return dataList;
+            return _conn.Query<RT>(sql, param).ToList();
         }
         /// <summary>
         /// 获取数据库操作服务对象

@@ -116,9 +116,7 @@ namespace ZalneVio.DatabaseCore
 
             // The statement is bound to the table name chosen in InitTable, so it must not be
             // built before InitTable has set _tableName.
-            string sqlString = "insert into " + _tableName + " (" + keyOfDictionary + ") values (" + valueOfDictionary + ")";
-
-            return sqlString;
+            return "insert into " + _tableName + " (" + keyOfDictionary + ") values (" + valueOfDictionary + ")";
         }
         #endregion
 

@@ -66,8 +66,7 @@ namespace ZalneVio.DatabaseCore.BusinessImp
 														       and s.IsHide = 0 
 														       and (p.PricingMode == 2 or p.PricingMode == 3) " + barCodeSql + " "
                                                            + GetBusinessScopeSqlString2In("s.Id", true, "standard");
-            var result = CommonQuery<ProductCategoryEntity>(sql);
-            return result;
+            return CommonQuery<ProductCategoryEntity>(sql);
         }
 
         /// <summary>
@@ -138,8 +137,7 @@ namespace ZalneVio.DatabaseCore.BusinessImp
             sql = sql + " limit " + startIndex + "," + count + ";";
             // keywords is bound as a parameter; it is compared against upper-cased columns, so the
             // caller supplies it upper-cased.
-            var result = CommonQuery<TransmitShowEntity>(sql, new { keywords });
-            return result;
+            return CommonQuery<TransmitShowEntity>(sql, new { keywords });
         }
 
         /// <summary>
@@ -190,8 +188,7 @@ namespace ZalneVio.DatabaseCore.BusinessImp
         /// <returns></returns>
         public List<TransmitConfigEntity> GetDevicesConfig()
         {
-            var result = _transmitDevice.SelectList();
-            return result;
+            return _transmitDevice.SelectList();
         }
 
         /// <summary>
