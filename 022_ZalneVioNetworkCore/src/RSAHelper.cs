@@ -128,8 +128,7 @@ namespace ZalneVio.NetworkCore
                     crypStream.Write(cryptographicByte, 0, cryptographicByte.Length);
                     len = plaiStream.Read(Buffer, 0, encriptBlockSize);
                 }
-                string str = Convert.ToBase64String(crypStream.ToArray(), Base64FormattingOptions.None);
-                return str;
+                return Convert.ToBase64String(crypStream.ToArray(), Base64FormattingOptions.None);
             }
         }
 

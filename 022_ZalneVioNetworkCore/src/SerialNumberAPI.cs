@@ -68,8 +68,7 @@ namespace ZalneVio.NetworkCore
         /// </summary>
         public List<string> ValidateInSequenceNumber(List<ValidateInSequenceNumberRequest> vParameters)
         {
-            var dynamicList = Post<List<string>>(vParameters,null);
-            return dynamicList;
+            return Post<List<string>>(vParameters,null);
         }
 
 

@@ -612,8 +612,7 @@ namespace ZalneVio.NetworkCore
         {
             // The list holds the ids of products that are short of stock. It is returned exactly
             // as the server sent it.
-            List<long> result = Post<List<long>>(param);
-            return result;
+            return Post<List<long>>(param);
         }
 
         /// <summary>
