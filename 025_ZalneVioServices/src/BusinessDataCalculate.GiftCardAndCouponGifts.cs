@@ -140,8 +140,7 @@ namespace ZalneVio.Services
             };
             // The log entity carries the card details and process mode into the payment line, so
             // the gift card payment can be traced back to its card.
-            BillPayDetailEntity payDetail = billMaster.CreateBillPayDetail(CommonBasicData.GiftCardPaymentWay, payAmount, logEntity);
-            return payDetail;
+            return billMaster.CreateBillPayDetail(CommonBasicData.GiftCardPaymentWay, payAmount, logEntity);
         }
 
         #region 优惠券赠品处理 HandleCouponActivity

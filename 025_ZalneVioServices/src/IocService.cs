@@ -165,8 +165,7 @@ namespace ZalneVio.Services
 					if (_dbOperationMethodInfoServices.ContainsKey(methodKey))
 					{
 						var value = _dbOperationMethodInfoServices[methodKey];
-						var result = (TResult)value.Item2.Invoke(value.Item1, args);
-						return result;
+						return (TResult)value.Item2.Invoke(value.Item1, args);
 					}
 					else
 					{
@@ -185,8 +184,7 @@ namespace ZalneVio.Services
 							// entry and the second instance is used once and then dropped.
 							_dbOperationMethodInfoServices.TryAdd(methodKey, new Tuple<object, MethodInfo>(newInstance, methodInfo));
 
-							var result = (TResult)methodInfo.Invoke(newInstance, args);
-							return result;
+							return (TResult)methodInfo.Invoke(newInstance, args);
 						}
 
 						#endregion
@@ -409,8 +407,7 @@ namespace ZalneVio.Services
 					// never cast and a void method is fine.
 					if (returnResult)
 					{
-						var result = (TResult)methodInfo.Invoke(tRequestApi, reqParameterList.ToArray());
-						return result;
+						return (TResult)methodInfo.Invoke(tRequestApi, reqParameterList.ToArray());
 					}
 					else
 					{
