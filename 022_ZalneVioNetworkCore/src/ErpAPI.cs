@@ -51,12 +51,12 @@ namespace ZalneVio.NetworkCore
         /// <returns></returns>
         public StroreFriendItemResponse GetFriendStore(string keyword, int skipCount, int maxResultCount)
         {
-            Dictionary<string, string> dictionary = new Dictionary<string, string>();
-            dictionary.Add("Keyword", keyword);
-            dictionary.Add("SkipCount", skipCount.ToString());
-            dictionary.Add("MaxResultCount", maxResultCount.ToString());
+            Dictionary<string, string> queryParameters = new Dictionary<string, string>();
+            queryParameters.Add("Keyword", keyword);
+            queryParameters.Add("SkipCount", skipCount.ToString());
+            queryParameters.Add("MaxResultCount", maxResultCount.ToString());
 
-            return Get<StroreFriendItemResponse>(dictionary);
+            return Get<StroreFriendItemResponse>(queryParameters);
         }
 
         /// <summary>
@@ -66,16 +66,16 @@ namespace ZalneVio.NetworkCore
         {
             // IsQueryDisabled is always "false". The bool is sent through ToString, so it goes out
             // as "True" or "False".
-            Dictionary<string, string> dictionary = new Dictionary<string, string>();
+            Dictionary<string, string> queryParameters = new Dictionary<string, string>();
 
-            dictionary.Add("Keyword", keyword);
-            dictionary.Add("IsQueryDisabled", "false");
-            dictionary.Add("IsOnlyForMe", isOnlyForMe.ToString());
-            dictionary.Add("AgencyAttributeTypes", agencyAttributeTypes);
-            dictionary.Add("SkipCount", skipCount.ToString());
-            dictionary.Add("MaxResultCount", maxResultCount.ToString());
+            queryParameters.Add("Keyword", keyword);
+            queryParameters.Add("IsQueryDisabled", "false");
+            queryParameters.Add("IsOnlyForMe", isOnlyForMe.ToString());
+            queryParameters.Add("AgencyAttributeTypes", agencyAttributeTypes);
+            queryParameters.Add("SkipCount", skipCount.ToString());
+            queryParameters.Add("MaxResultCount", maxResultCount.ToString());
 
-            return Get<VELNOLIAOrganizationListResponse>(dictionary);
+            return Get<VELNOLIAOrganizationListResponse>(queryParameters);
         }
 
         /// <summary>
@@ -83,11 +83,11 @@ namespace ZalneVio.NetworkCore
         /// </summary>       
         public List<VELNOLIAWarehouseListResponse> GetWhsListByStoreId(long storeId)
         {
-            Dictionary<string, string> dictionary = new Dictionary<string, string>();
+            Dictionary<string, string> queryParameters = new Dictionary<string, string>();
 
-            dictionary.Add("StoreId", storeId.ToString());
+            queryParameters.Add("StoreId", storeId.ToString());
 
-            return Get<List<VELNOLIAWarehouseListResponse>>(dictionary);
+            return Get<List<VELNOLIAWarehouseListResponse>>(queryParameters);
         }
 
 
@@ -253,11 +253,11 @@ namespace ZalneVio.NetworkCore
         public TransfersOrderResponse TransfersBillOrderListQuery(long billId)
         {
             // The detail lookup sends only the bill id, as the Id query parameter.
-            Dictionary<string, string> dictionary = new Dictionary<string, string>();
+            Dictionary<string, string> queryParameters = new Dictionary<string, string>();
 
-            dictionary.Add("Id", billId.ToString());
+            queryParameters.Add("Id", billId.ToString());
 
-            return Get<TransfersOrderResponse>(dictionary);
+            return Get<TransfersOrderResponse>(queryParameters);
 
         }
         #endregion
@@ -312,10 +312,10 @@ namespace ZalneVio.NetworkCore
         /// <returns></returns>
         public DemandGoodsOrderResponse DemandGoodsBillOrderListQuery(long billId)
         {
-            Dictionary<string, string> dictionary = new Dictionary<string, string>();
-            dictionary.Add("Id", billId.ToString());
+            Dictionary<string, string> queryParameters = new Dictionary<string, string>();
+            queryParameters.Add("Id", billId.ToString());
 
-            return Get<DemandGoodsOrderResponse>(dictionary);
+            return Get<DemandGoodsOrderResponse>(queryParameters);
 
         }
         #endregion
@@ -373,10 +373,10 @@ namespace ZalneVio.NetworkCore
         /// <returns></returns>
         public StockLoseOrderResponse StockLoseBillOrderListQuery(long billId)
         {
-            Dictionary<string, string> dictionary = new Dictionary<string, string>();
-            dictionary.Add("Id", billId.ToString());
+            Dictionary<string, string> queryParameters = new Dictionary<string, string>();
+            queryParameters.Add("Id", billId.ToString());
 
-            return Get<StockLoseOrderResponse>(dictionary);
+            return Get<StockLoseOrderResponse>(queryParameters);
 
         }
         #endregion
@@ -431,10 +431,10 @@ namespace ZalneVio.NetworkCore
         /// <returns></returns>
         public StockOverflowOrderResponse StockOverflowBillOrderListQuery(long billId)
         {
-            Dictionary<string, string> dictionary = new Dictionary<string, string>();
-            dictionary.Add("Id", billId.ToString());
+            Dictionary<string, string> queryParameters = new Dictionary<string, string>();
+            queryParameters.Add("Id", billId.ToString());
 
-            return Get<StockOverflowOrderResponse>(dictionary);
+            return Get<StockOverflowOrderResponse>(queryParameters);
 
         }
         #endregion
@@ -490,10 +490,10 @@ namespace ZalneVio.NetworkCore
         /// <returns></returns>
         public DeliveryBillDto DeliveryBillOrderListQuery(long billId)
         {
-            Dictionary<string, string> dictionary = new Dictionary<string, string>();
-            dictionary.Add("Id", billId.ToString());
+            Dictionary<string, string> queryParameters = new Dictionary<string, string>();
+            queryParameters.Add("Id", billId.ToString());
 
-            return Get<DeliveryBillDto>(dictionary);
+            return Get<DeliveryBillDto>(queryParameters);
 
         }
 
@@ -600,10 +600,10 @@ namespace ZalneVio.NetworkCore
         /// <returns></returns>
         public ProcurementBillOrderResponse ProcurementBillOrderListQuery(long billId)
         {
-            Dictionary<string, string> dictionary = new Dictionary<string, string>();
-            dictionary.Add("Id", billId.ToString());
+            Dictionary<string, string> queryParameters = new Dictionary<string, string>();
+            queryParameters.Add("Id", billId.ToString());
 
-            return Get<ProcurementBillOrderResponse>(dictionary);
+            return Get<ProcurementBillOrderResponse>(queryParameters);
         }
 
         #endregion
@@ -658,10 +658,10 @@ namespace ZalneVio.NetworkCore
         /// <returns></returns>
         public RefundBillOrderResponse RefundBillOrderListQuery(long billId)
         {
-            Dictionary<string, string> dictionary = new Dictionary<string, string>();
-            dictionary.Add("Id", billId.ToString());
+            Dictionary<string, string> queryParameters = new Dictionary<string, string>();
+            queryParameters.Add("Id", billId.ToString());
 
-            return Get<RefundBillOrderResponse>(dictionary);
+            return Get<RefundBillOrderResponse>(queryParameters);
         }
 
         #endregion
@@ -753,10 +753,10 @@ namespace ZalneVio.NetworkCore
         /// <returns></returns>
         public SaleBillResponse SaleBillListQuery(long billId)
         {
-            Dictionary<string, string> dictionary = new Dictionary<string, string>();
-            dictionary.Add("Id", billId.ToString());
+            Dictionary<string, string> queryParameters = new Dictionary<string, string>();
+            queryParameters.Add("Id", billId.ToString());
 
-            return Get<SaleBillResponse>(dictionary);
+            return Get<SaleBillResponse>(queryParameters);
 
         }
         #endregion
@@ -811,10 +811,10 @@ namespace ZalneVio.NetworkCore
         /// <returns></returns>
         public SaleBackBillResponse SaleBackBillListQuery(long billId)
         {
-            Dictionary<string, string> dictionary = new Dictionary<string, string>();
-            dictionary.Add("Id", billId.ToString());
+            Dictionary<string, string> queryParameters = new Dictionary<string, string>();
+            queryParameters.Add("Id", billId.ToString());
 
-            return Get<SaleBackBillResponse>(dictionary);
+            return Get<SaleBackBillResponse>(queryParameters);
 
         }
         #endregion
@@ -827,15 +827,15 @@ namespace ZalneVio.NetworkCore
         /// </summary>       
         public List<VELNOLIAErpPaymentWayResponse> GetErpPaymentWayList(ErpBillTypeEnum billType)
         {
-            Dictionary<string, string> dictionary = new Dictionary<string, string>();
+            Dictionary<string, string> queryParameters = new Dictionary<string, string>();
 
             // ShopId always comes from the bound store, and BillType is sent as the enum member's
             // name, not its number.
-            dictionary.Add("IsNotContainSpeacial", "true");
-            dictionary.Add("BillType", billType.ToString());
-            dictionary.Add("ShopId", CommonBasicData.PosBindInfo.StoreId.ToString());
+            queryParameters.Add("IsNotContainSpeacial", "true");
+            queryParameters.Add("BillType", billType.ToString());
+            queryParameters.Add("ShopId", CommonBasicData.PosBindInfo.StoreId.ToString());
 
-            return Get<List<VELNOLIAErpPaymentWayResponse>>(dictionary);
+            return Get<List<VELNOLIAErpPaymentWayResponse>>(queryParameters);
         }
         #endregion
 
@@ -845,12 +845,12 @@ namespace ZalneVio.NetworkCore
         {
             // This is the only Get in the class whose parameter values are lists rather than
             // strings; the product attribute filter is always 0, 1 and 2.
-            Dictionary<string, List<int>> dictionary = new Dictionary<string, List<int>>();
+            Dictionary<string, List<int>> queryParameters = new Dictionary<string, List<int>>();
             //商品属性，启过滤器之后，可以根据运营人管理的商品类型过滤盘点商品
-            dictionary.Add("productAttributes", new List<int> { 0, 1, 2 });
+            queryParameters.Add("productAttributes", new List<int> { 0, 1, 2 });
 
             // The server's reply is read directly as an int count with no wrapper object.
-            return Get<int>(dictionary);
+            return Get<int>(queryParameters);
         }
 
         /// <summary>
@@ -922,10 +922,10 @@ namespace ZalneVio.NetworkCore
         /// <returns></returns>
         public CalmebexStockTakingOrderResponse StockTakeOrderListQuery(long billId)
         {
-            Dictionary<string, string> dictionary = new Dictionary<string, string>();
-            dictionary.Add("Id", billId.ToString());
+            Dictionary<string, string> queryParameters = new Dictionary<string, string>();
+            queryParameters.Add("Id", billId.ToString());
 
-            return Get<CalmebexStockTakingOrderResponse>(dictionary);
+            return Get<CalmebexStockTakingOrderResponse>(queryParameters);
         }
 
         #endregion
@@ -969,10 +969,10 @@ namespace ZalneVio.NetworkCore
         /// <returns>配送验收单详情</returns>
         public VELNOLIADeliveryCheckOrderDataResponse DeliveryCheckBillDetail(long billId)
         {
-            Dictionary<string, string> dictionary = new Dictionary<string, string>();
+            Dictionary<string, string> queryParameters = new Dictionary<string, string>();
 
-            dictionary.Add("Id", billId.ToString());
-            return Get<VELNOLIADeliveryCheckOrderDataResponse>(dictionary);
+            queryParameters.Add("Id", billId.ToString());
+            return Get<VELNOLIADeliveryCheckOrderDataResponse>(queryParameters);
         }
 
         /// <summary>
@@ -1014,26 +1014,26 @@ namespace ZalneVio.NetworkCore
 
         public VELLEZOContactsItemResponse GetObneniaCompany(string searchStr, int pageNo, int pageSize)
         {
-            Dictionary<string, string> dictionary = new Dictionary<string, string>();
+            Dictionary<string, string> queryParameters = new Dictionary<string, string>();
             // CompanyType is fixed to "2" and IfDeleted to "1" for every call. The search text is
             // passed as given, including null.
-            dictionary.Add("CompanyType", "2");
-            dictionary.Add("PageNO", pageNo.ToString());
-            dictionary.Add("PageSize", pageSize.ToString());
-            dictionary.Add("SearchStr", searchStr);
-            dictionary.Add("IfDeleted", "1");
+            queryParameters.Add("CompanyType", "2");
+            queryParameters.Add("PageNO", pageNo.ToString());
+            queryParameters.Add("PageSize", pageSize.ToString());
+            queryParameters.Add("SearchStr", searchStr);
+            queryParameters.Add("IfDeleted", "1");
 
-            return Get<VELLEZOContactsItemResponse>(dictionary);
+            return Get<VELLEZOContactsItemResponse>(queryParameters);
         }
 
         public List<VELLEZOSettlementResponse> GetObneniaSubject(string searchStr)
         {
-            Dictionary<string, string> dictionary = new Dictionary<string, string>();
+            Dictionary<string, string> queryParameters = new Dictionary<string, string>();
             // IfDeleted is fixed to "1", the same as in the company and warehouse lookups.
-            dictionary.Add("SearchStr", searchStr);
-            dictionary.Add("IfDeleted", "1");
+            queryParameters.Add("SearchStr", searchStr);
+            queryParameters.Add("IfDeleted", "1");
 
-            return Get<List<VELLEZOSettlementResponse>>(dictionary);
+            return Get<List<VELLEZOSettlementResponse>>(queryParameters);
         }
         #endregion
 
@@ -1111,15 +1111,15 @@ namespace ZalneVio.NetworkCore
         /// <returns></returns>
         public VELLEZOWarehousesItemResponse GetObneniaWhs(string searchStr, int pageNo, int pageSize)
         {
-            Dictionary<string, string> dictionary = new Dictionary<string, string>();
+            Dictionary<string, string> queryParameters = new Dictionary<string, string>();
             // Same paging keys as GetObneniaCompany. PageNO keeps this exact casing in all these
             // partner calls.
-            dictionary.Add("PageNO", pageNo.ToString());
-            dictionary.Add("PageSize", pageSize.ToString());
-            dictionary.Add("SearchStr", searchStr);
-            dictionary.Add("IfDeleted", "1");
+            queryParameters.Add("PageNO", pageNo.ToString());
+            queryParameters.Add("PageSize", pageSize.ToString());
+            queryParameters.Add("SearchStr", searchStr);
+            queryParameters.Add("IfDeleted", "1");
 
-            return Get<VELLEZOWarehousesItemResponse>(dictionary);
+            return Get<VELLEZOWarehousesItemResponse>(queryParameters);
         }
 
         /// <summary>
@@ -1237,13 +1237,13 @@ namespace ZalneVio.NetworkCore
         /// <returns></returns>
         public YLSSTypeBillInSearchResponse StoreMoveInBillGet(int billNumberId, string billCode)
         {
-            Dictionary<string, string> dictionary = new Dictionary<string, string>();
+            Dictionary<string, string> queryParameters = new Dictionary<string, string>();
 
             // A null bill code is sent as "". The numeric id is always sent, even when it is 0.
-            dictionary.Add("BillNumberId", string.Format("{0}", billNumberId));
-            dictionary.Add("BillCode", billCode == null ? "" : billCode);
+            queryParameters.Add("BillNumberId", string.Format("{0}", billNumberId));
+            queryParameters.Add("BillCode", billCode == null ? "" : billCode);
 
-            return Get<YLSSTypeBillInSearchResponse>(dictionary);
+            return Get<YLSSTypeBillInSearchResponse>(queryParameters);
         }
 
         /// <summary>
@@ -1274,13 +1274,13 @@ namespace ZalneVio.NetworkCore
         /// <returns></returns>
         public YLSSTypeBillOutSearchResponse StoreMoveOutBillGet(int billNumberId, string billCode)
         {
-            Dictionary<string, string> dictionary = new Dictionary<string, string>();
+            Dictionary<string, string> queryParameters = new Dictionary<string, string>();
 
             // This is built the same way as StoreMoveInBillGet; only the reply type differs.
-            dictionary.Add("BillNumberId", string.Format("{0}", billNumberId));
-            dictionary.Add("BillCode", billCode == null ? "" : billCode);
+            queryParameters.Add("BillNumberId", string.Format("{0}", billNumberId));
+            queryParameters.Add("BillCode", billCode == null ? "" : billCode);
 
-            return Get<YLSSTypeBillOutSearchResponse>(dictionary);
+            return Get<YLSSTypeBillOutSearchResponse>(queryParameters);
 
         }
 
@@ -1315,14 +1315,14 @@ namespace ZalneVio.NetworkCore
         /// <returns></returns>
         public YLSSTypeBillOutSearchResponse StoreMoveBillCheckGet(int billNumberId, string billCode)
         {
-            Dictionary<string, string> dictionary = new Dictionary<string, string>();
+            Dictionary<string, string> queryParameters = new Dictionary<string, string>();
 
             // This dictionary is the same as the one in StoreMoveOutBillGet, with the same reply
             // type; only the method called differs.
-            dictionary.Add("BillNumberId", string.Format("{0}", billNumberId));
-            dictionary.Add("BillCode", billCode == null ? "" : billCode);
+            queryParameters.Add("BillNumberId", string.Format("{0}", billNumberId));
+            queryParameters.Add("BillCode", billCode == null ? "" : billCode);
 
-            return Get<YLSSTypeBillOutSearchResponse>(dictionary);
+            return Get<YLSSTypeBillOutSearchResponse>(queryParameters);
 
         }
 
