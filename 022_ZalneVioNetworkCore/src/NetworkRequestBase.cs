@@ -295,10 +295,10 @@ namespace ZalneVio.NetworkCore
                     PropertyInfo[] properties = parameter.GetType().GetProperties();
                     foreach (PropertyInfo p in properties)
                     {
-                        var obj = p.GetValue(parameter);
+                        var value = p.GetValue(parameter);
                         
                         // Values are URL-encoded. A null property gives "name=".
-                        sbPara.Append(string.Format("{0}={1}&", p.Name, HttpUtility.UrlEncode(obj?.ToString())));
+                        sbPara.Append(string.Format("{0}={1}&", p.Name, HttpUtility.UrlEncode(value?.ToString())));
 
                     }
                 }

@@ -134,23 +134,23 @@ namespace ZalneVio.NetworkCore.BusinessImp
 
         public JObject DeliverNo(string orderID, InsidePlatformTypeEnum platformType)
         {
-            object obj = new
+            object body = new
             {
                 orderID,
                 platformType,
             };
             // Returns the raw Result for callers to read as they need.
-            return this.Post<JObject>(obj);
+            return this.Post<JObject>(body);
         }
 
         public JObject DeliveringSelfLite(string orderID, InsidePlatformTypeEnum platformType)
         {
-            object obj = new
+            object body = new
             {
                 orderID,
                 platformType,
             };
-            return this.Post<JObject>(obj);
+            return this.Post<JObject>(body);
         }
     }
 }
