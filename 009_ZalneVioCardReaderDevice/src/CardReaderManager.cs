@@ -36,9 +36,9 @@ namespace ZalneVio.CardReaderDevice
                         // The device name must match a class name in this namespace exactly, e.g.
                         // "MW_Q3_U100" resolves to ZalneVio.CardReaderDevice.MW_Q3_U100.
                         var assembly = Assembly.GetExecutingAssembly();
-                        Type obj = assembly.GetType(string.Format("ZalneVio.CardReaderDevice.{0}", type));
+                        Type readerType = assembly.GetType(string.Format("ZalneVio.CardReaderDevice.{0}", type));
                         //实例化类
-                        var reader = obj.Assembly.CreateInstance(obj.FullName) as BaseCardReader;
+                        var reader = readerType.Assembly.CreateInstance(readerType.FullName) as BaseCardReader;
                         // The constructor reads the settings file again, so the file can change or
                         // vanish between the two reads.
                         if (reader.CardReaderConfig == null)
