@@ -141,12 +141,12 @@ namespace ZalneVio.IOSerialDevice
                             // An empty string means no status text is available.
                             return "";
                         }
-                        int flag;
-                        if (!int.TryParse(strs[0], out flag))
+                        int status;
+                        if (!int.TryParse(strs[0], out status))
                         {
                             return "";
                         }
-                        switch (flag)
+                        switch (status)
                         {
                             case 0:
                                 return "被取消";
