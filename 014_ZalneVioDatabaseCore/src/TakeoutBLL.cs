@@ -42,7 +42,7 @@ namespace ZalneVio.DatabaseCore
                 // flag still 0, never picks the order up.
                 var time = tData.MallExtend.DeliveryTimes;
                 //是否终结类状态
-                if ((int)tData.TradStatusCode != 50000)
+                if (tData.TradStatusCode != PlatformOrderMsgTypeEnum.MallMsg4NewOrder)
                 {
                     tData.MallExtend.DeliveryTimes.PlayStartTip = 1;
                     tData.MallExtend.DeliveryTimes.PlayBeginTip = 1;
