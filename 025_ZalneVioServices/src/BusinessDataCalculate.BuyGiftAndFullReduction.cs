@@ -4,6 +4,7 @@ using System.Linq;
 using ZalneVio.Entitys.ClientEntity;
 using ZalneVio.CommonLibrary;
 using ZalneVio.CommonData;
+using ZalneVio.CommonEntitys;
 
 namespace ZalneVio.Services
 {
@@ -45,7 +46,7 @@ namespace ZalneVio.Services
                                                 //满减进行特殊操作
                                                 && (!selectConfig.IsSelected || (selectConfig.IsSelected
                                                 && !FullReductionShare.Any(cs => cs.GUID == p.GUID)))
-                                                && (p.ProjectMasterId == 0 || p.ProjectMasterId == 1003));
+                                                && (p.ProjectMasterId == 0 || p.ProjectMasterId == (long)DiscountTypeEnum.MemberSpecialPrice));
                         }
                         else
                         {

@@ -1,4 +1,5 @@
 using ZalneVio.CommonData;
+using ZalneVio.CommonEntitys;
 using ZalneVio.Entitys.ClientEntity;
 using System.Collections.Generic;
 using System.Linq;
@@ -130,8 +131,8 @@ namespace ZalneVio.Services
 
                     // Only project ids 1004 and 1005 mark a project payment as closed. Other
                     // projects leave IsClosePayDetail false.
-                    result.IsClosePayDetail = projectPayLog.ProjectMasterId == 1004 ||
-                                              projectPayLog.ProjectMasterId == 1005;
+                    result.IsClosePayDetail = projectPayLog.ProjectMasterId == (long)DiscountTypeEnum.DiscountForBill ||
+                                              projectPayLog.ProjectMasterId == (long)DiscountTypeEnum.ReduceForBill;
                 }
                 else if (payLog is BillMemberCardPayLogEntity)
                 {

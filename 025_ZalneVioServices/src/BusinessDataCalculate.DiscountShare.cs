@@ -133,8 +133,8 @@ namespace ZalneVio.Services
             #endregion 平均分摊业务处理
 
             //获取支付优惠价
-            var billPayDiscountPay = GetBillPayDetail(billMaster, CommonBasicData.DiscountPaymentWay.Id, 1004L);
-            var billPayDeductionPay = GetBillPayDetail(billMaster, CommonBasicData.DiscountPaymentWay.Id, 1005L);
+            var billPayDiscountPay = GetBillPayDetail(billMaster, CommonBasicData.DiscountPaymentWay.Id, (long)DiscountTypeEnum.DiscountForBill);
+            var billPayDeductionPay = GetBillPayDetail(billMaster, CommonBasicData.DiscountPaymentWay.Id, (long)DiscountTypeEnum.ReduceForBill);
             var billPayGotRidPay = GetBillPayDetail(billMaster, CommonBasicData.GotRidOfPaymentWay.Id);
 
             //支付中的优惠总额
@@ -440,11 +440,11 @@ namespace ZalneVio.Services
                         //默认是会员价，用户手动修改价格忽略的项目集合。
                         //如果商品本身是可以参加会员折扣
                         if (productDetail.IsJoinMemberDiscount &&
-                            !IgnoreProjects.Any(s => s.ProjectPayLog?.ProjectMasterId == 1002L))
+                            !IgnoreProjects.Any(s => s.ProjectPayLog?.ProjectMasterId == (long)DiscountTypeEnum.MemberDiscount))
                         {
                             priceComparisons.Add(new MarketingAvtivityPriceComparisonEntity
                             {
-                                ProjectMasterId = 1002L,
+                                ProjectMasterId = (long)DiscountTypeEnum.MemberDiscount,
                                 ProjectMasterName = "会员折扣",
                                 FinalPrice = productDetail.RetailPrice * memberUserCardTypeLevel.DiscountPercent / 100m
                             });
@@ -452,7 +452,7 @@ namespace ZalneVio.Services
 
                         //目前一个会员营销类型，一个会员价格，一个会员折扣
                         //会员价格
-                        if (memberUserCardTypeLevel.IsMemberPrice != default && !IgnoreProjects.Any(s => s.ProjectPayLog?.ProjectMasterId == 1003L))
+                        if (memberUserCardTypeLevel.IsMemberPrice != default && !IgnoreProjects.Any(s => s.ProjectPayLog?.ProjectMasterId == (long)DiscountTypeEnum.MemberSpecialPrice))
                         {
                             var memberPrice = productDetail.MemberPrice;
 
@@ -487,8 +487,8 @@ namespace ZalneVio.Services
 
                             priceComparisons.Add(new MarketingAvtivityPriceComparisonEntity
                             {
-                                ProjectMasterId = 1003L,
-                                ProjectMasterName = ((DiscountTypeEnum)1003L).GetAttribute<DescriptionAttribute>().Description,
+                                ProjectMasterId = (long)DiscountTypeEnum.MemberSpecialPrice,
+                                ProjectMasterName = DiscountTypeEnum.MemberSpecialPrice.GetAttribute<DescriptionAttribute>().Description,
                                 FinalPrice = memberPrice
                             });
                         }
@@ -552,7 +552,7 @@ namespace ZalneVio.Services
                                 productDetail.DiscountRate = default;
                             }
                         }
-                        else if (productDetail.ProjectMasterId == 1002L)
+                        else if (productDetail.ProjectMasterId == (long)DiscountTypeEnum.MemberDiscount)
                         {
                             // This assumes the member data checked above are present, since 1002
                             // is only added on that path.
