@@ -137,7 +137,7 @@ namespace ZalneVio.TransmitLibrary
                 // Items priced per piece (mode 3) override the code picked above with piece
                 // variants, and under setting 2 the barcode's first character is replaced with
                 // "2", e.g. "012345" becomes "212345".
-                if (info.PricingMode == 3)
+                if (info.PricingMode == (int)ProductPricingModeEnum.Univalent)
                 {
                     weight = "1";
                     switch (CommonBasicData.ServerConfig.TransmitBarType)
@@ -165,7 +165,7 @@ namespace ZalneVio.TransmitLibrary
                 }
 
                 // Unit id 10 is sent for per-piece items and 4 for all others.
-                var unit = info.PricingMode == 3 ? "10" : "4";
+                var unit = info.PricingMode == (int)ProductPricingModeEnum.Univalent ? "10" : "4";
                 var freshday = info.ShelfLife.ToString();
                 string specification = info.Spec;
                 // When the product has no spec, the standard's name is used for the last column.

@@ -145,12 +145,12 @@ namespace ZalneVio.TransmitLibrary
                 var weight = "0";
                 // Pricing mode 3 is sent as price type 1 with unit "个"; every other mode is sent
                 // as type 0 per kg.
-                if (info.PricingMode == 3)
+                if (info.PricingMode == (int)ProductPricingModeEnum.Univalent)
                 {
                     weight = "1";
                 }
 
-                var unit = info.PricingMode == 3 ? "个" : "kg";
+                var unit = info.PricingMode == (int)ProductPricingModeEnum.Univalent ? "个" : "kg";
 
                 List<string> otherInfos = new List<string>();
                 otherInfos.Add(pluCode);

@@ -78,7 +78,7 @@ namespace ZalneVio.TransmitLibrary
                 // gives just "(500g)".
                 string name = product.Name + "(" + standard.StandardName + ")";
                 // Pricing mode 2 maps to unit 1, every other mode to unit 2.
-                string unitid = product.PricingMode == 2 ? "1" : "2";
+                string unitid = product.PricingMode == (int)ProductPricingModeEnum.Weight ? "1" : "2";
                 int shelfLife = product.ShelfLife;
 
                 sb.Append("<PLU>" + Environment.NewLine);

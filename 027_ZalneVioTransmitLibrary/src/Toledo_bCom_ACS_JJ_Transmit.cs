@@ -89,7 +89,7 @@ namespace ZalneVio.TransmitLibrary
                    if (standardSpecial != null) { price = standardSpecial.RetailPrice; }
                }
                string name = product.Name == null ? "" : product.Name;
-               string key = product.PricingMode == 3 ? "1" : "0";
+               string key = product.PricingMode == (int)ProductPricingModeEnum.Univalent ? "1" : "0";
                int shelfLife = product.ShelfLife;
                string key1 = product.IsAllowBargain ? "1" : "0";
                string key2 = product.IsAllowDiscount ? "1" : "0";

@@ -115,7 +115,7 @@ namespace ZalneVio.TransmitLibrary
                 string name = product.Name == null ? "" : product.Name;
                 // Pricing mode 3 is sold by the piece ("PCS"); every other mode is priced per
                 // kilogram ("KGM").
-                string unit = product.PricingMode == 3 ? "PCS" : "KGM";
+                string unit = product.PricingMode == (int)ProductPricingModeEnum.Univalent ? "PCS" : "KGM";
                 int shelfLife = product.ShelfLife;
                 bool allowBargain = product.IsAllowBargain;
                 bool allowDiscount = product.IsAllowDiscount;
