@@ -45,15 +45,15 @@ namespace ZalneVio.DatabaseCore
             this.ExecuteTransaction(tran =>
             {
                     string _sql ="delete from KeyboardShortcut where GUID = @GUID";
-                    var res1 = CommonExecute(_sql, delShorts, tran);
+                    var deletedCount = CommonExecute(_sql, delShorts, tran);
 
                     //插入新数据
                     _sql = GetInsertSqlString(typeof(KeyboardShortcutEntity));
-                    var res2 = CommonExecute(_sql, insShorts, tran);
+                    var insertedCount = CommonExecute(_sql, insShorts, tran);
 
                     // True when anything was deleted or inserted; an empty delete list with a
                     // non-empty insert list still counts as success.
-                    result = (res1 > 0) || (res2 > 0);
+                    result = (deletedCount > 0) || (insertedCount > 0);
             });
             return result;
         }
@@ -84,13 +84,13 @@ namespace ZalneVio.DatabaseCore
             {
                 //删除快捷键
                 var _sql = "delete from KeyboardShortcut";
-                var res1 = CommonExecute(_sql,null, tran);
+                var deletedCount = CommonExecute(_sql,null, tran);
 
                 //插入新数据
                 _sql = GetInsertSqlString(typeof(KeyboardShortcutEntity));
-                var res2 = CommonExecute(_sql, kShorts, tran);
+                var insertedCount = CommonExecute(_sql, kShorts, tran);
 
-                result = (res1 > 0) || (res2 > 0);
+                result = (deletedCount > 0) || (insertedCount > 0);
             });
             return result;
         }

@@ -226,13 +226,13 @@ namespace ZalneVio.DatabaseCore
             {
                 //删除数据
                 var _sql = "delete from LocationConfig";
-                var res1 = CommonExecute(_sql, null, tran);
+                var deletedCount = CommonExecute(_sql, null, tran);
 
                 //插入新数据
                 _sql = GetInsertSqlString(typeof(LocationConfigEntity));
-                var res2 = CommonExecute(_sql, datas, tran);
+                var insertedCount = CommonExecute(_sql, datas, tran);
 
-                result = (res1 > 0) || (res2 > 0);
+                result = (deletedCount > 0) || (insertedCount > 0);
             });
 
             return result;
@@ -251,13 +251,13 @@ namespace ZalneVio.DatabaseCore
                 //删除数据
                 var _sql = "delete from LocationConfig where Key = @Key";
                 // Delete and insert by Key act as a replace of that single entry.
-                var res1 = CommonExecute(_sql, data, tran);
+                var deletedCount = CommonExecute(_sql, data, tran);
 
                 //插入新数据
                 _sql = GetInsertSqlString(typeof(LocationConfigEntity));
-                var res2 = CommonExecute(_sql, data, tran);
+                var insertedCount = CommonExecute(_sql, data, tran);
 
-                result = (res1 > 0) || (res2 > 0);
+                result = (deletedCount > 0) || (insertedCount > 0);
             });
 
             return result;
