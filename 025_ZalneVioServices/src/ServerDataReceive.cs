@@ -794,7 +794,7 @@ namespace ZalneVio.Services
                             //开始进行数据处理
                             if (productDetails != null && productDetails.ProductList != null && productDetails.ProductList.Count > 0)
                             {
-                                var localValue1 = new LocalSystemDataEntity
+                                var businessScopeState = new LocalSystemDataEntity
                                 {
                                     Key = "IsSetBusinessScope",
                                     Value = productDetails.IsSetBusinessScope.ToString(),
@@ -803,7 +803,7 @@ namespace ZalneVio.Services
 
                                 // The business-scope flag from the response is saved so that the
                                 // next run sends it back.
-                                IocService.DBOperaion<ILocalSystemDataBLL>(DatabaseOperationEnum.InsertBusinessScopeState, localValue1);
+                                IocService.DBOperaion<ILocalSystemDataBLL>(DatabaseOperationEnum.InsertBusinessScopeState, businessScopeState);
 
                                 //云端商品数据
                                 var serverProductList = new List<ProductEntity>();
@@ -816,13 +816,13 @@ namespace ZalneVio.Services
                                 // server marks it deleted.
                                 if (_maxProductIndex != -1)
                                 {
-                                    var serverProductList1 = productDetails.ProductList ?? new List<ProductEntity>();
-                                    var serverStandardList1 = productDetails.StandardList ?? new List<ProductStandardEntity>();
-                                    var serverBarCodeList1 = productDetails.BarCodeList ?? new List<ProductStandardBarCodeEntity>();
+                                    var responseProductList = productDetails.ProductList ?? new List<ProductEntity>();
+                                    var responseStandardList = productDetails.StandardList ?? new List<ProductStandardEntity>();
+                                    var responseBarCodeList = productDetails.BarCodeList ?? new List<ProductStandardBarCodeEntity>();
 
-                                    for (int i = 0; i < serverProductList1.Count; i++)
+                                    for (int i = 0; i < responseProductList.Count; i++)
                                     {
-                                        var serverProduct = serverProductList1[i];
+                                        var serverProduct = responseProductList[i];
 
                                         var clientProduct = baseProductList.Find(p => serverProduct.Id == p.Id);
                                         if (clientProduct != null)
@@ -851,7 +851,7 @@ namespace ZalneVio.Services
                                                 serverProductList.Add(serverProduct);
 
                                                 //添加规格
-                                                var serverStandardProductList = serverStandardList1.FindAll(s => s.ProductId == serverProduct.Id);
+                                                var serverStandardProductList = responseStandardList.FindAll(s => s.ProductId == serverProduct.Id);
                                                 if (serverStandardProductList != null)
                                                 {
                                                     serverStandardList.AddRange(serverStandardProductList);
@@ -859,7 +859,7 @@ namespace ZalneVio.Services
                                                     foreach (var item in serverStandardProductList)
                                                     {
                                                         //添加条码
-                                                        var barCodeList = serverBarCodeList1.FindAll(bc => bc.BaseProductStandardId == item.Id);
+                                                        var barCodeList = responseBarCodeList.FindAll(bc => bc.BaseProductStandardId == item.Id);
                                                         if (barCodeList != null)
                                                         {
                                                             serverBarCodeList.AddRange(barCodeList);
@@ -886,7 +886,7 @@ namespace ZalneVio.Services
                                                 serverProductList.Add(serverProduct);
 
                                                 //添加规格
-                                                var serverStandardProductList = serverStandardList1.FindAll(s => s.ProductId == serverProduct.Id);
+                                                var serverStandardProductList = responseStandardList.FindAll(s => s.ProductId == serverProduct.Id);
                                                 if (serverStandardProductList != null)
                                                 {
                                                     serverStandardList.AddRange(serverStandardProductList);
@@ -894,7 +894,7 @@ namespace ZalneVio.Services
                                                     foreach (var item in serverStandardProductList)
                                                     {
                                                         //添加条码
-                                                        var barCodeList = serverBarCodeList1.FindAll(bc => bc.BaseProductStandardId == item.Id);
+                                                        var barCodeList = responseBarCodeList.FindAll(bc => bc.BaseProductStandardId == item.Id);
                                                         if (barCodeList != null)
                                                         {
                                                             serverBarCodeList.AddRange(barCodeList);
@@ -916,7 +916,7 @@ namespace ZalneVio.Services
                                         // progress thread. For example, "_300/2500".
                                         if (i > 0 && i % 100 == 0)
                                         {
-                                            _otherTipString = string.Format("_{0}/{1}", i, serverProductList1.Count);
+                                            _otherTipString = string.Format("_{0}/{1}", i, responseProductList.Count);
                                         }
                                     }
 
@@ -1268,16 +1268,16 @@ namespace ZalneVio.Services
                 // in the kept products and _maxProductIndex. _maxProductIndex may have been raised
                 // by deleted products that are not in the list. For example, kept products up to
                 // 120 and a deleted product at 135 stores 135.
-                var productList2 = _baseDatas.Find(b => b is List<ProductEntity>) as List<ProductEntity>;
-                if (productList2 != null && productList2.Count > 0)
+                var collectedProducts = _baseDatas.Find(b => b is List<ProductEntity>) as List<ProductEntity>;
+                if (collectedProducts != null && collectedProducts.Count > 0)
                 {
-                    var maxIdentificationIndex = productList2.Max(p => p.IdentificationIndex);
+                    var maxIdentificationIndex = collectedProducts.Max(p => p.IdentificationIndex);
                     if (_maxProductIndex > maxIdentificationIndex)
                     {
                         maxIdentificationIndex = _maxProductIndex;
                     }
 
-                    var localData1 = new LocalSystemDataEntity
+                    var productVersion = new LocalSystemDataEntity
                     {
                         Key = "IdentificationIndex",
                         Value = maxIdentificationIndex.ToString(),
@@ -1286,7 +1286,7 @@ namespace ZalneVio.Services
 
                     // This runs only when at least one product was collected. With an empty
                     // product list, the previous IdentificationIndex is left unchanged.
-                    IocService.DBOperaion<ILocalSystemDataBLL>(DatabaseOperationEnum.InsertProductVersion, localData1);
+                    IocService.DBOperaion<ILocalSystemDataBLL>(DatabaseOperationEnum.InsertProductVersion, productVersion);
                 }
 
 
@@ -1294,14 +1294,14 @@ namespace ZalneVio.Services
                 // post-processing steps that follow the fetch phase.
                 ServerBaseDataUpdateProgressChanged?.Invoke(null, new ProgressChangedEventArgs(105, "处理商品条码基础数据..."));
                 //处理商品条码补全问题，以规格为基础去补全商品条码，方便切换经营模式
-                var standardList2 = _baseDatas.Find(b => b is List<ProductStandardEntity>) as List<ProductStandardEntity>;
-                if (standardList2 != null)
+                var collectedStandards = _baseDatas.Find(b => b is List<ProductStandardEntity>) as List<ProductStandardEntity>;
+                if (collectedStandards != null)
                 {
                     var addBarCodeList = new List<ProductStandardBarCodeEntity>();
-                    var barCodeList2 = _baseDatas.Find(b => b is List<ProductStandardBarCodeEntity>) as List<ProductStandardBarCodeEntity>;
-                    for (int i = 0; i < standardList2.Count; i++)
+                    var collectedBarCodes = _baseDatas.Find(b => b is List<ProductStandardBarCodeEntity>) as List<ProductStandardBarCodeEntity>;
+                    for (int i = 0; i < collectedStandards.Count; i++)
                     {
-                        var standard = standardList2[i];
+                        var standard = collectedStandards[i];
                         var add = new ProductStandardBarCodeEntity
                         {
                             Id = standard.Id,
@@ -1312,13 +1312,13 @@ namespace ZalneVio.Services
                         // Each barcode that is used is removed from the source list. If a standard
                         // has several barcodes, the next one stays in the list, and only the first
                         // is folded into the generated row.
-                        if (barCodeList2 != null && barCodeList2.Count > 0)
+                        if (collectedBarCodes != null && collectedBarCodes.Count > 0)
                         {
-                            var barCode = barCodeList2.Find(sc => sc.BaseProductStandardId == standard.Id);
+                            var barCode = collectedBarCodes.Find(sc => sc.BaseProductStandardId == standard.Id);
                             if (barCode != null)
                             {
                                 add.BarCode = barCode.BarCode;
-                                barCodeList2.Remove(barCode);
+                                collectedBarCodes.Remove(barCode);
                             }
                         }
 
@@ -1328,7 +1328,7 @@ namespace ZalneVio.Services
                     // The generated rows are appended to the same barcode list object that is
                     // already stored in _baseDatas. This means the bulk write below includes them
                     // without adding another entry.
-                    barCodeList2?.AddRange(addBarCodeList);
+                    collectedBarCodes?.AddRange(addBarCodeList);
                 }
 
 
