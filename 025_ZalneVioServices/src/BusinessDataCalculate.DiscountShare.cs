@@ -48,20 +48,20 @@ namespace ZalneVio.Services
                 }
 
                 //创建一份分摊的新集合，包含账单明细的金额引用
-                var shareDatas1 = new Dictionary<long, List<BillOrderDetailEntity>>();
+                var sharesByProject = new Dictionary<long, List<BillOrderDetailEntity>>();
                 foreach (BillOrderDetailEntity share in shareDatas)
                 {
-                    if (shareDatas1.ContainsKey(share.ProjectMasterId))
+                    if (sharesByProject.ContainsKey(share.ProjectMasterId))
                     {
-                        shareDatas1[share.ProjectMasterId].Add(share);
+                        sharesByProject[share.ProjectMasterId].Add(share);
                     }
                     else
                     {
-                        shareDatas1.Add(share.ProjectMasterId, new List<BillOrderDetailEntity> { share });
+                        sharesByProject.Add(share.ProjectMasterId, new List<BillOrderDetailEntity> { share });
                     }
                 }
 
-                foreach (KeyValuePair<long, List<BillOrderDetailEntity>> item in shareDatas1)
+                foreach (KeyValuePair<long, List<BillOrderDetailEntity>> item in sharesByProject)
                 {
                     List<BillOrderDetailEntity> sDatas = item.Value;
 

@@ -251,16 +251,16 @@ namespace ZalneVio.Services
             #endregion
             if (datas.Count > 0)
             {
-                Dictionary<long, Tuple<string, ProjectMasterEntity, List<ProjectMaster4BuyGiftsDetailEntity>>> datas2 = new Dictionary<long, Tuple<string, ProjectMasterEntity, List<ProjectMaster4BuyGiftsDetailEntity>>>();
+                Dictionary<long, Tuple<string, ProjectMasterEntity, List<ProjectMaster4BuyGiftsDetailEntity>>> sortedDatas = new Dictionary<long, Tuple<string, ProjectMasterEntity, List<ProjectMaster4BuyGiftsDetailEntity>>>();
                 // Rebuilding the dictionary in Sort order means the callback enumerates promotions
                 // by their configured Sort, since Dictionary keeps insertion order while nothing
                 // has been removed.
                 foreach (var item in datas.OrderBy(x => x.Value.Item2.Sort))
                 {
-                    datas2.Add(item.Key, item.Value);
+                    sortedDatas.Add(item.Key, item.Value);
                 }
 
-                ((Action<Dictionary<long/*促销活动Id*/, Tuple<string/*PrintTitle */, ProjectMasterEntity/*活动基础信息*/, List<ProjectMaster4BuyGiftsDetailEntity>/*当前赠品*/>>>)context.args[0]).Invoke(datas2);
+                ((Action<Dictionary<long/*促销活动Id*/, Tuple<string/*PrintTitle */, ProjectMasterEntity/*活动基础信息*/, List<ProjectMaster4BuyGiftsDetailEntity>/*当前赠品*/>>>)context.args[0]).Invoke(sortedDatas);
             }
         }
 
