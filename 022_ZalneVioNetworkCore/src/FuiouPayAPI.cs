@@ -269,9 +269,9 @@ namespace ZalneVio.NetworkCore
                 total_amt = payTotal > 0M ? Convert.ToInt64((payTotal * 100).ToString("F0")) : payDetailAmt,
                 reserved_addn_inf = CommonBasicData.PosBindInfo.StoreName
             };
-            if ((CommonBasicData.AppDateTime.Date - DateTime.Parse(((BaseEntity)payDetail).CreateDatetime).Date).TotalDays > 30)
+            if ((CommonBasicData.AppDateTime.Date - DateTime.Parse(payDetail.CreateDatetime).Date).TotalDays > 30)
             {
-                cmd.reserved_origi_dt = DateTime.Parse(((BaseEntity)payDetail).CreateDatetime).Date.ToString("yyyyMMdd");
+                cmd.reserved_origi_dt = DateTime.Parse(payDetail.CreateDatetime).Date.ToString("yyyyMMdd");
             }
             cmd.refund_amt = payDetailAmt;
             return ExcutePostMothod(NetworkRequestEnum.AggregatePayRefund, cmd);
