@@ -141,12 +141,12 @@ namespace ZalneVio.ErpPlugin
 		{
 			_appCategorys = CommonBasicData.ProductCategorys4ERP;
 			pageButton.PageUpButton.DirectionType = SmallDirectionTypeEnum.Left;
-			((BasePanel)pageButton.PageUpButton).SetControlTheme((Control)(object)pageButton.PageUpButton, CommonBasicData.AppConfig.CashierType);
+            pageButton.PageUpButton.SetControlTheme((Control)(object)pageButton.PageUpButton, CommonBasicData.AppConfig.CashierType);
 			pageButton.PageDownButton.DirectionType = SmallDirectionTypeEnum.Right;
-			((BasePanel)pageButton.PageDownButton).SetControlTheme((Control)(object)pageButton.PageDownButton, CommonBasicData.AppConfig.CashierType);
+            pageButton.PageDownButton.SetControlTheme((Control)(object)pageButton.PageDownButton, CommonBasicData.AppConfig.CashierType);
 			txtSerialNumber.ContentTextBox.DefaultText = "输入序列号";
 			txtSearch.ContentTextBox.DefaultText = "条码 / 编码 / 名称 / 拼音码";
-			((BaseProductStandardListControl)panelWeighAIProductList.WeighAIStandardControl).ShowPrice = false;
+            panelWeighAIProductList.WeighAIStandardControl.ShowPrice = false;
 		}
 
 		private void InitEvent()
@@ -161,7 +161,7 @@ namespace ZalneVio.ErpPlugin
 			txtSerialNumber.ContentTextBox.KeyDown += ContentTextBox_KeyDown;
 			txtSerialNumber.ContentTextBox.KeyPress += ContentTextBox_KeyPress;
 			txtSerialNumber.ContentTextBox.TextChanged += ContentTextBox_TextChanged;
-			((BaseContentPagingControl<ErpCategoryEntity>)panelCategory).ContentControlClick += new EventHandler(PanelCategory_ContentControlClick);
+            panelCategory.ContentControlClick += new EventHandler(PanelCategory_ContentControlClick);
 			panelCategory.RepeatContentControlClick += new EventHandler(PanelCategory_RepeatContentControlClick);
 			panelStandard.ContentControlClick += PanelStandard_ContentControlClick;
 			panelStandard.PageUp += ProductStandard_PageUp;
@@ -177,13 +177,13 @@ namespace ZalneVio.ErpPlugin
 
 		protected override void SetTheme()
 		{
-			((BasePanel)txtSearch).BackColor = this.Theme.GetResToColor("theme_common_operation_control_bgcolor");
-			((BasePanel)txtSerialNumber).BackColor = ((BasePanel)txtSearch).BackColor;
-			((BasePanel)pageButton).BackColor = this.Theme.GetResToColor("theme_samll_page_bgcolor");
-			((CommonPanel)pageButton).BorderColor = this.Theme.GetResToColor("theme_samll_page_border_color");
-			((BasePanel)panelPayInfo).BackColor = this.Theme.GetResToColor("theme_erppage_shoppingcartinfo_bgcolor");
-			((BasePanel)panelSearch).BackColor = this.Theme.GetResToColor("theme_erppage_txtsearch_control_bgcolor");
-			((BasePanel)panelOperation).BackColor = this.Theme.GetResToColor("theme_erppage_panel_operations_bgcolor");
+            txtSearch.BackColor = this.Theme.GetResToColor("theme_common_operation_control_bgcolor");
+            txtSerialNumber.BackColor = txtSearch.BackColor;
+            pageButton.BackColor = this.Theme.GetResToColor("theme_samll_page_bgcolor");
+            pageButton.BorderColor = this.Theme.GetResToColor("theme_samll_page_border_color");
+            panelPayInfo.BackColor = this.Theme.GetResToColor("theme_erppage_shoppingcartinfo_bgcolor");
+            panelSearch.BackColor = this.Theme.GetResToColor("theme_erppage_txtsearch_control_bgcolor");
+            panelOperation.BackColor = this.Theme.GetResToColor("theme_erppage_panel_operations_bgcolor");
 			// Only the CommonShortcutsButton children of the operations bar get button theming.
 			// Other children keep their own colours.
 			for (int i = 0; i < panelOperation.Controls.Count; i++)
@@ -191,26 +191,26 @@ namespace ZalneVio.ErpPlugin
 				CommonShortcutsButton button = panelOperation.Controls[i] as CommonShortcutsButton;
 				if (button != null)
 				{
-					((BasePanel)button).BackColor = this.Theme.GetResToColor("theme_common_button_bgcolor");
-					((CommonPanel)button).BorderColor = this.Theme.GetResToColor("theme_common_button_border_color");
+                    button.BackColor = this.Theme.GetResToColor("theme_common_button_bgcolor");
+                    button.BorderColor = this.Theme.GetResToColor("theme_common_button_border_color");
 					button.ForeColor = this.Theme.GetResToColor("theme_common_button_font_color");
-					((CommonPanel)button).ActiveBackColor = this.Theme.GetResToColor("theme_active_color");
+                    button.ActiveBackColor = this.Theme.GetResToColor("theme_active_color");
 				}
 			}
 			topColor1.StartColor = this.Theme.GetResToColor("theme_erppage_top_centertopsplit_start_color");
 			topColor1.EndColor = this.Theme.GetResToColor("theme_erppage_top_centertopsplit_end_color");
 			topColor2.StartColor = this.Theme.GetResToColor("theme_erppage_top_righttopsplit_start_color");
 			topColor2.EndColor = this.Theme.GetResToColor("theme_erppage_top_righttopsplit_end_color");
-			((BasePanel)panelStandard).BackColor = this.Theme.GetResToColor("theme_erppage_standardlist_control_bgcolor");
+            panelStandard.BackColor = this.Theme.GetResToColor("theme_erppage_standardlist_control_bgcolor");
 			downColor1.StartColor = this.Theme.GetResToColor("theme_erppage_down_lefttopsplit_start_color");
 			downColor1.EndColor = this.Theme.GetResToColor("theme_erppage_down_lefttopsplit_end_color");
 			downColor2.StartColor = this.Theme.GetResToColor("theme_erppage_down_centertopsplit_start_color");
 			downColor2.EndColor = this.Theme.GetResToColor("theme_erppage_down_centertopsplit_end_color");
 			downColor3.StartColor = this.Theme.GetResToColor("theme_erppage_down_righttopsplit_start_color");
 			downColor3.EndColor = this.Theme.GetResToColor("theme_erppage_down_righttopsplit_end_color");
-			((BasePanel)btnPost).BackColor = this.Theme.GetResToColor("theme_highlighted_color");
-			((BasePanel)btnWeighAIProductList).BackColor = this.Theme.GetResToColor("theme_common_operation_control_bgcolor");
-			((CommonPanel)btnWeighAIProductList).Icon = this.Theme.GetResToImage("icon_ai_scan");
+            btnPost.BackColor = this.Theme.GetResToColor("theme_highlighted_color");
+            btnWeighAIProductList.BackColor = this.Theme.GetResToColor("theme_common_operation_control_bgcolor");
+            btnWeighAIProductList.Icon = this.Theme.GetResToImage("icon_ai_scan");
 			// The base theme is applied after these panel colours.
 			base.SetTheme();
 		}
@@ -244,8 +244,8 @@ namespace ZalneVio.ErpPlugin
 			weightControl.IsShowWeightFormPrice = _showWeightFormPrice;
 			weightControl.ShowWeightFormPriceString = _showWeightFormPriceString;
 			panelStandard.InitPropertys();
-			((BasePanel)panelOperation).ControlHorizontalConterAutoLayoutDESC();
-			((BasePanel)cirDown).ControlHorizontalConterAutoLayoutDESC();
+            panelOperation.ControlHorizontalConterAutoLayoutDESC();
+            cirDown.ControlHorizontalConterAutoLayoutDESC();
 			List<ErpCategoryEntity> categories = new List<ErpCategoryEntity>();
 			for (int i = 0; i < _appCategorys.Count; i++)
 			{
@@ -286,7 +286,7 @@ namespace ZalneVio.ErpPlugin
 			panelShoppingCart.InitPropertys();
 			panelWeighAIProductList.Size = new Size(this.Width - panelPayInfo.Width, this.Height - cirDown.Height);
 			panelWeighAIProductList.Location = new Point(panelPayInfo.Width, 0);
-			((BasePanel)panelWeighAIProductList.panelTopBar).RoundPathStyle = RoundPathStyleEnum.LeftTop;
+            panelWeighAIProductList.panelTopBar.RoundPathStyle = RoundPathStyleEnum.LeftTop;
 			Task.Run(delegate
 			{
 				while (!this.IsDisposed)
@@ -296,7 +296,7 @@ namespace ZalneVio.ErpPlugin
 					// _refreshStandardListIntervalTime ms have passed since the last edit. For
 					// example, an edit at 10:00:00.000 followed by no further typing triggers a
 					// query at about 10:00:00.500. Each new keystroke pushes that moment back.
-					if (!panelWeighAIProductList.Visible && !((CommonBasicData.AppDateTime - _oldRefreshDateTime).TotalMilliseconds < (double)_refreshStandardListIntervalTime))
+					if (!panelWeighAIProductList.Visible && !((CommonBasicData.AppDateTime - _oldRefreshDateTime).TotalMilliseconds < _refreshStandardListIntervalTime))
 					{
 						// The timestamp is reset before querying, so one edit produces one query
 						// even if the query throws.
@@ -326,7 +326,7 @@ namespace ZalneVio.ErpPlugin
 					// Both loops share _oldRefreshDateTime, and panel visibility decides which one
 					// consumes a pending edit. When the recognition panel is shown, the typed text
 					// searches model and spec products instead of the normal grid.
-					if (panelWeighAIProductList.Visible && !((CommonBasicData.AppDateTime - _oldRefreshDateTime).TotalMilliseconds < (double)_refreshStandardListIntervalTime))
+					if (panelWeighAIProductList.Visible && !((CommonBasicData.AppDateTime - _oldRefreshDateTime).TotalMilliseconds < _refreshStandardListIntervalTime))
 					{
 						_oldRefreshDateTime = DateTime.MaxValue;
 						try
@@ -378,7 +378,7 @@ namespace ZalneVio.ErpPlugin
 					// The recognition loop has its own timestamp and a shorter 200 ms interval.
 					// WeightControl_WeightResult arms it, and it sleeps whenever the panel is
 					// hidden or nothing is pending.
-					if (!(panelWeighAIProductList.Visible && !((CommonBasicData.AppDateTime - _oldRefreshWeighAIDateTime).TotalMilliseconds < (double)_refreshWeighAIDataIntervalTime)))
+					if (!(panelWeighAIProductList.Visible && !((CommonBasicData.AppDateTime - _oldRefreshWeighAIDateTime).TotalMilliseconds < _refreshWeighAIDataIntervalTime)))
 					{
 						Thread.Sleep(100);
 					}
@@ -576,9 +576,9 @@ namespace ZalneVio.ErpPlugin
 		protected virtual void PanelWeighAIProductList_ResetButtonClick(object sender, EventArgs e)
 		{
 			// The zero-weight tip does not stop the request, so recognition is still attempted.
-			if (((BaseWeightControl)weightControl).Weight <= decimal.Zero)
+			if (weightControl.Weight <= decimal.Zero)
 			{
-				MessageBoxEx.ShowCommonTip((Control)this, "秤盘重量为0，无法识别，请确认");
+				MessageBoxEx.ShowCommonTip(this, "秤盘重量为0，无法识别，请确认");
 			}
 			panelWeighAIProductList.GetAIProductDatas();
 		}
@@ -698,13 +698,13 @@ namespace ZalneVio.ErpPlugin
 			// Products and barcodes are fetched in two batch queries instead of one query per
 			// standard. They are matched back by id in the loop.
 			List<ProductEntity> products = IocService.DBOperaion<IBaseDataBLL, List<ProductEntity>>(DatabaseOperationEnum.GetProductListByProductIds, new object[1] { standards.Select((ProductStandardEntity s) => s.ProductId).ToList() });
-			List<ProductStandardBarCodeEntity> barCodes = IocService.DBOperaion<IBaseDataBLL, List<ProductStandardBarCodeEntity>>(DatabaseOperationEnum.GetBarCodeListByStandardIds, new object[1] { standards.Select((ProductStandardEntity s) => ((BaseEntity)s).Id).ToList() });
+			List<ProductStandardBarCodeEntity> barCodes = IocService.DBOperaion<IBaseDataBLL, List<ProductStandardBarCodeEntity>>(DatabaseOperationEnum.GetBarCodeListByStandardIds, new object[1] { standards.Select((ProductStandardEntity s) => s.Id).ToList() });
 			List<BaseShowProductEntity> list = new List<BaseShowProductEntity>();
 			for (int i = 0; i < standards.Count; i++)
 			{
 				ProductStandardEntity standard = standards[i];
-				ProductEntity product = products.Find((ProductEntity p) => ((BaseEntity)p).Id == standard.ProductId);
-				ProductStandardBarCodeEntity barCode = barCodes.Find((ProductStandardBarCodeEntity b) => b.BaseProductStandardId == ((BaseEntity)standard).Id);
+				ProductEntity product = products.Find((ProductEntity p) => p.Id == standard.ProductId);
+				ProductStandardBarCodeEntity barCode = barCodes.Find((ProductStandardBarCodeEntity b) => b.BaseProductStandardId == standard.Id);
 				list.Add(CreateShowProductInfo(standard, product, barCode));
 			}
 			return list;
@@ -714,7 +714,7 @@ namespace ZalneVio.ErpPlugin
 		{
 			return new ShowProduct4VELNOLIAPriceEntity
 			{
-				MapKey = ((BaseEntity)standard).Id,
+				MapKey = standard.Id,
 				ProductName = product.Name,
 				StandardName = standard.StandardName,
 				ProductCode = product.Code,
@@ -745,11 +745,11 @@ namespace ZalneVio.ErpPlugin
 			}
 			// The server call runs behind the loading form and waits on .Result. ProductId above 0
 			// means the server recognised the serial.
-			ProductIdSequenceNumberDto productId = LoadingWaitForm.ShowLoadingForm((LoadingWaitForm.LoadingWaitResult<ProductIdSequenceNumberDto>)(() => new Tuple<Func<ProductIdSequenceNumberDto>, ProductIdSequenceNumberDto>(null, IocService.NetworkRequestAsync<ISerialNumberAPI, ProductIdSequenceNumberDto>(NetworkRequestEnum.GetProductIdBySequenceNumber, new object[2]
-			{
-				txtSerialNumber.TextBoxText,
-				0
-			}).Result)), null);
+			ProductIdSequenceNumberDto productId = LoadingWaitForm.ShowLoadingForm(() => new Tuple<Func<ProductIdSequenceNumberDto>, ProductIdSequenceNumberDto>(null, IocService.NetworkRequestAsync<ISerialNumberAPI, ProductIdSequenceNumberDto>(NetworkRequestEnum.GetProductIdBySequenceNumber, new object[2]
+            {
+                txtSerialNumber.TextBoxText,
+                0
+            }).Result), null);
 			if (productId.ProductId > 0)
 			{
 				ProductDetailEntity productDetail = IocService.DBOperaion<IBaseDataBLL, ProductDetailEntity>(DatabaseOperationEnum.GetProductDetailByProductId, new object[2] { productId.ProductId, true });
@@ -824,9 +824,9 @@ namespace ZalneVio.ErpPlugin
 			// ShoppingCartProduct4VELNOLIANoPriceEntity. The first line of any other type makes the
 			// check pass at once.
 			bool hasSerialNumberProduct = false;
-			for (int i = 0; i < ((AllDataPagingControl<BaseShowShoppingCartProductEntity>)panelShoppingCart).Datas.Count; i++)
+			for (int i = 0; i < panelShoppingCart.Datas.Count; i++)
 			{
-				ShoppingCartProduct4VELNOLIANoPriceEntity cartProduct = ((AllDataPagingControl<BaseShowShoppingCartProductEntity>)panelShoppingCart).Datas[i] as ShoppingCartProduct4VELNOLIANoPriceEntity;
+				ShoppingCartProduct4VELNOLIANoPriceEntity cartProduct = panelShoppingCart.Datas[i] as ShoppingCartProduct4VELNOLIANoPriceEntity;
 				if (cartProduct == null)
 				{
 					return true;
@@ -841,7 +841,7 @@ namespace ZalneVio.ErpPlugin
 			{
 				bool hasInvalidSerialNumber = false;
 				List<string> serialNumbers = new List<string>();
-				foreach (ShoppingCartProduct4VELNOLIANoPriceEntity item in ((AllDataPagingControl<BaseShowShoppingCartProductEntity>)panelShoppingCart).Datas)
+				foreach (ShoppingCartProduct4VELNOLIANoPriceEntity item in panelShoppingCart.Datas)
 				{
 					item.IsHighlighted = false;
 					if (!item.ProductDetail.IsEnableSerialNumber)
@@ -922,7 +922,7 @@ namespace ZalneVio.ErpPlugin
 			{
 				decimal serialNumberQty = pDetail.StandardRelation * pDetail.Qty;
 				int.TryParse(serialNumberQty.ToString("0.###"), out var result);
-				if (Math.Abs(serialNumberQty - (decimal)result) != decimal.Zero)
+				if (Math.Abs(serialNumberQty - result) != decimal.Zero)
 				{
 					MessageBoxEx.ShowMessage("商品数量与序列号数量不一致，无法加入购物退货", "");
 					return false;
@@ -933,25 +933,25 @@ namespace ZalneVio.ErpPlugin
 				MessageBoxEx.ShowWarning(this.Theme.GetResToString("tip_network_error_string"), "获取商品序列号(AddProduct2ShoppingCart)", null, null);
 				return false;
 			}
-			SerialNumberItemsResponse response = LoadingWaitForm.ShowLoadingForm((LoadingWaitForm.LoadingWaitResult<SerialNumberItemsResponse>)(() =>
-			{
-				try
-				{
-					return new Tuple<Func<SerialNumberItemsResponse>, SerialNumberItemsResponse>(null, IocService.NetworkRequestAsync<ISerialNumberAPI, SerialNumberItemsResponse>(NetworkRequestEnum.GetProductSequenceNumberList, new object[5]
-					{
-						CommonBasicData.PosBindInfo.StoreId,
-						pDetail.ProductId,
-						string.Empty,
-						0,
-						int.MaxValue
-					}).Result);
-				}
-				catch (Exception ex)
-				{
-					LogLibrary.ErrorLoggerWrite("获取序列号时出现错误", ex);
-					return null;
-				}
-			}), null);
+			SerialNumberItemsResponse response = LoadingWaitForm.ShowLoadingForm(() =>
+            {
+                try
+                {
+                    return new Tuple<Func<SerialNumberItemsResponse>, SerialNumberItemsResponse>(null, IocService.NetworkRequestAsync<ISerialNumberAPI, SerialNumberItemsResponse>(NetworkRequestEnum.GetProductSequenceNumberList, new object[5]
+                    {
+                        CommonBasicData.PosBindInfo.StoreId,
+                        pDetail.ProductId,
+                        string.Empty,
+                        0,
+                        int.MaxValue
+                    }).Result);
+                }
+                catch (Exception ex)
+                {
+                    LogLibrary.ErrorLoggerWrite("获取序列号时出现错误", ex);
+                    return null;
+                }
+            }, null);
 			if (response == null || response.TotalCount <= 0)
 			{
 				MessageBoxEx.ShowMessage("当前商品无可用序列号", "商品【" + pDetail.ProductName + "】无可用序列号，请添加序列号后重试");
@@ -987,7 +987,7 @@ namespace ZalneVio.ErpPlugin
 				return true;
 			}
 			pDetail.Qty = qty;
-			MessageBoxEx.ShowCommonTip((Control)this, "无可用序列号，添加失败");
+			MessageBoxEx.ShowCommonTip(this, "无可用序列号，添加失败");
 			return false;
 		}
 
@@ -1254,9 +1254,9 @@ namespace ZalneVio.ErpPlugin
 				return;
 			}
 			decimal discountableTotal = default(decimal);
-			for (int i = 0; i < ((AllDataPagingControl<BaseShowShoppingCartProductEntity>)panelShoppingCart).Datas.Count; i++)
+			for (int i = 0; i < panelShoppingCart.Datas.Count; i++)
 			{
-				ShoppingCartProduct4VELNOLIAWholeEntity cartProduct = ((AllDataPagingControl<BaseShowShoppingCartProductEntity>)panelShoppingCart).Datas[i] as ShoppingCartProduct4VELNOLIAWholeEntity;
+				ShoppingCartProduct4VELNOLIAWholeEntity cartProduct = panelShoppingCart.Datas[i] as ShoppingCartProduct4VELNOLIAWholeEntity;
 				// Gift lines are left out of the amount that can be reduced. The dialog caps the
 				// reduction at that amount, and it starts prefilled with the full amount.
 				if (!cartProduct.IsGift)
@@ -1391,7 +1391,7 @@ namespace ZalneVio.ErpPlugin
 		{
 			// The cart is cleared only after confirmation, and the bill-level reduction is reset
 			// along with it.
-			if (((AllDataPagingControl<BaseShowShoppingCartProductEntity>)panelShoppingCart).Datas.Count > 0 && MessageBoxEx.ShowQuestion("是否取消当前购物列表中的所有商品?", "整单取消将清空当前订单所有信息"))
+			if (panelShoppingCart.Datas.Count > 0 && MessageBoxEx.ShowQuestion("是否取消当前购物列表中的所有商品?", "整单取消将清空当前订单所有信息"))
 			{
 				_billDiscountTotal = default(decimal);
 				panelShoppingCart.ClearOrderProduct();
@@ -1402,7 +1402,7 @@ namespace ZalneVio.ErpPlugin
 		protected void BillRemark()
 		{
 			// A bill remark needs at least one line. Line remarks always use RemarkType 2.
-			if (((AllDataPagingControl<BaseShowShoppingCartProductEntity>)panelShoppingCart).Datas.Count <= 0)
+			if (panelShoppingCart.Datas.Count <= 0)
 			{
 				MessageBoxEx.ShowComonTipDisposedHideTip(this, "购物车无商品信息，禁止添加整单备注");
 				return;
@@ -1521,563 +1521,563 @@ namespace ZalneVio.ErpPlugin
 			downColor1 = new ColorGradientBarControl();
 			btnWeighAIProductList = new CommonPanel();
 			panelWeighAIProductList = new WeighAIProductListUserControl();
-			((Control)topSplitControl).SuspendLayout();
-			((Control)downSplitControl).SuspendLayout();
-			((Control)cirDown).SuspendLayout();
-			((Control)cirContent).SuspendLayout();
-			((Control)panelOperation).SuspendLayout();
-			((Control)panelSearch).SuspendLayout();
-			((Control)this).SuspendLayout();
-			((Control)topSplitControl).Controls.Add((Control)(object)topColor1);
-			((Control)topSplitControl).Controls.Add((Control)(object)topColor2);
+            topSplitControl.SuspendLayout();
+            downSplitControl.SuspendLayout();
+            cirDown.SuspendLayout();
+            cirContent.SuspendLayout();
+            panelOperation.SuspendLayout();
+            panelSearch.SuspendLayout();
+            this.SuspendLayout();
+            topSplitControl.Controls.Add((Control)(object)topColor1);
+            topSplitControl.Controls.Add((Control)(object)topColor2);
 			topSplitControl.EndColor = Color.FromArgb(250, 249, 249);
-			((Control)cirTop).Controls.Add((Control)weightControl);
-			((CommonPanel)cirTop).GTextPoint = new Point(468, 37);
-			((Control)downSplitControl).Controls.Add((Control)downColor2);
-			((Control)downSplitControl).Controls.Add((Control)downColor3);
-			((Control)downSplitControl).Controls.Add((Control)downColor1);
+            cirTop.Controls.Add(weightControl);
+            cirTop.GTextPoint = new Point(468, 37);
+            downSplitControl.Controls.Add(downColor2);
+            downSplitControl.Controls.Add(downColor3);
+            downSplitControl.Controls.Add(downColor1);
 			downSplitControl.EndColor = Color.FromArgb(39, 38, 42);
 			downSplitControl.StartColor = Color.FromArgb(65, 65, 65);
-			((Control)cirDown).Controls.Add((Control)btnPost);
-			((Control)cirDown).Controls.Add((Control)btnDraft);
-			((Control)cirDown).Controls.SetChildIndex((Control)(object)btnDraft, 0);
-			((Control)cirDown).Controls.SetChildIndex((Control)(object)btnPost, 0);
-			((Control)cirDown).Controls.SetChildIndex((Control)(object)btnCancel, 0);
-			((Control)cirContent).Controls.Add((Control)panelCategory);
-			((Control)cirContent).Controls.Add((Control)panelStandard);
-			((Control)cirContent).Controls.Add((Control)panelOperation);
-			((Control)cirContent).Controls.Add((Control)panelShoppingCart);
-			((Control)cirContent).Controls.Add((Control)panelSearch);
-			((Control)cirContent).Controls.Add((Control)panelPayInfo);
-			((Control)btnCancel).Location = new Point(773, 15);
-			((CommonPanel)panelOperation).ActiveBackColor = Color.Empty;
-			((CommonPanel)panelOperation).ActiveBorderColor = Color.Empty;
-			((CommonPanel)panelOperation).ActiveForeColor = Color.Empty;
+            cirDown.Controls.Add(btnPost);
+            cirDown.Controls.Add(btnDraft);
+            cirDown.Controls.SetChildIndex((Control)(object)btnDraft, 0);
+            cirDown.Controls.SetChildIndex((Control)(object)btnPost, 0);
+            cirDown.Controls.SetChildIndex((Control)(object)btnCancel, 0);
+            cirContent.Controls.Add(panelCategory);
+            cirContent.Controls.Add(panelStandard);
+            cirContent.Controls.Add(panelOperation);
+            cirContent.Controls.Add(panelShoppingCart);
+            cirContent.Controls.Add(panelSearch);
+            cirContent.Controls.Add(panelPayInfo);
+            btnCancel.Location = new Point(773, 15);
+            panelOperation.ActiveBackColor = Color.Empty;
+            panelOperation.ActiveBorderColor = Color.Empty;
+            panelOperation.ActiveForeColor = Color.Empty;
 			((Control)panelOperation).Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
-			((CommonPanel)panelOperation).AutoGTextPoint = true;
-			((BasePanel)panelOperation).AutoLayout = true;
-			((BasePanel)panelOperation).AutoLayoutSpace = 8;
+            panelOperation.AutoGTextPoint = true;
+            panelOperation.AutoLayout = true;
+            panelOperation.AutoLayoutSpace = 8;
 			((BasePanel)panelOperation).BackColor = Color.FromArgb(250, 249, 249);
-			((CommonPanel)panelOperation).BorderColor = Color.Empty;
-			((CommonPanel)panelOperation).BorderWidth = 0;
-			((Control)panelOperation).Controls.Add((Control)(object)pageButton);
-			((Control)panelOperation).Controls.Add((Control)(object)btnDynamic);
-			((Control)panelOperation).Controls.Add((Control)(object)btnProductDelete);
-			((Control)panelOperation).Controls.Add((Control)(object)btnUpdateQty);
-			((CommonPanel)panelOperation).GTextPoint = new Point(37, 11);
-			((CommonPanel)panelOperation).Icon = null;
-			((CommonPanel)panelOperation).IconDrawType = IconDrawTypeEnum.Left;
-			((CommonPanel)panelOperation).IconPoint = new Point(0, 0);
-			((Control)panelOperation).Location = new Point(0, 439);
-			((CommonPanel)panelOperation).MouseEnterBackColorChange = false;
-			((CommonPanel)panelOperation).MouseEnterCursorChnange = false;
-			((Control)panelOperation).Name = "panelOperation";
-			((BasePanel)panelOperation).Radius = 14;
-			((BasePanel)panelOperation).RoundPathStyle = RoundPathStyleEnum.Left;
-			((Control)panelOperation).Size = new Size(400, 50);
-			((Control)panelOperation).TabIndex = 7;
-			((CommonPanel)panelOperation).TextContent = "";
-			((CommonPanel)pageButton).ActiveBackColor = Color.Empty;
-			((CommonPanel)pageButton).ActiveBorderColor = Color.Empty;
-			((CommonPanel)pageButton).ActiveForeColor = Color.Empty;
-			((CommonPanel)pageButton).AutoGTextPoint = true;
-			((BasePanel)pageButton).AutoLayout = true;
-			((BasePanel)pageButton).AutoLayoutSpace = 20;
+            panelOperation.BorderColor = Color.Empty;
+            panelOperation.BorderWidth = 0;
+            panelOperation.Controls.Add((Control)(object)pageButton);
+            panelOperation.Controls.Add((Control)(object)btnDynamic);
+            panelOperation.Controls.Add((Control)(object)btnProductDelete);
+            panelOperation.Controls.Add((Control)(object)btnUpdateQty);
+            panelOperation.GTextPoint = new Point(37, 11);
+            panelOperation.Icon = null;
+            panelOperation.IconDrawType = IconDrawTypeEnum.Left;
+            panelOperation.IconPoint = new Point(0, 0);
+            panelOperation.Location = new Point(0, 439);
+            panelOperation.MouseEnterBackColorChange = false;
+            panelOperation.MouseEnterCursorChnange = false;
+            panelOperation.Name = "panelOperation";
+            panelOperation.Radius = 14;
+            panelOperation.RoundPathStyle = RoundPathStyleEnum.Left;
+            panelOperation.Size = new Size(400, 50);
+            panelOperation.TabIndex = 7;
+            panelOperation.TextContent = "";
+            pageButton.ActiveBackColor = Color.Empty;
+            pageButton.ActiveBorderColor = Color.Empty;
+            pageButton.ActiveForeColor = Color.Empty;
+            pageButton.AutoGTextPoint = true;
+            pageButton.AutoLayout = true;
+            pageButton.AutoLayoutSpace = 20;
 			((BasePanel)pageButton).BackColor = Color.FromArgb(235, 244, 254);
 			((CommonPanel)pageButton).BorderColor = Color.FromArgb(56, 78, 139);
-			((CommonPanel)pageButton).BorderWidth = 1;
-			((CommonPanel)pageButton).GTextPoint = new Point(45, 20);
-			((CommonPanel)pageButton).Icon = null;
-			((CommonPanel)pageButton).IconDrawType = IconDrawTypeEnum.Left;
-			((CommonPanel)pageButton).IconPoint = new Point(0, 0);
-			((Control)pageButton).Location = new Point(296, 5);
-			((CommonPanel)pageButton).MouseEnterBackColorChange = false;
-			((CommonPanel)pageButton).MouseEnterCursorChnange = false;
-			((Control)pageButton).Name = "pageButton";
-			((BasePanel)pageButton).Radius = 14;
-			((BasePanel)pageButton).RoundPathStyle = RoundPathStyleEnum.All;
-			((Control)pageButton).Size = new Size(90, 35);
-			((Control)pageButton).TabIndex = 0;
-			((CommonPanel)pageButton).TextContent = "";
-			((CommonPanel)btnDynamic).ActiveBackColor = Color.Empty;
-			((CommonPanel)btnDynamic).ActiveBorderColor = Color.Empty;
-			((CommonPanel)btnDynamic).ActiveForeColor = Color.Empty;
-			((CommonPanel)btnDynamic).AutoGTextPoint = true;
-			((BasePanel)btnDynamic).AutoLayout = true;
-			((BasePanel)btnDynamic).AutoLayoutSpace = 20;
+            pageButton.BorderWidth = 1;
+            pageButton.GTextPoint = new Point(45, 20);
+            pageButton.Icon = null;
+            pageButton.IconDrawType = IconDrawTypeEnum.Left;
+            pageButton.IconPoint = new Point(0, 0);
+            pageButton.Location = new Point(296, 5);
+            pageButton.MouseEnterBackColorChange = false;
+            pageButton.MouseEnterCursorChnange = false;
+            pageButton.Name = "pageButton";
+            pageButton.Radius = 14;
+            pageButton.RoundPathStyle = RoundPathStyleEnum.All;
+            pageButton.Size = new Size(90, 35);
+            pageButton.TabIndex = 0;
+            pageButton.TextContent = "";
+            btnDynamic.ActiveBackColor = Color.Empty;
+            btnDynamic.ActiveBorderColor = Color.Empty;
+            btnDynamic.ActiveForeColor = Color.Empty;
+            btnDynamic.AutoGTextPoint = true;
+            btnDynamic.AutoLayout = true;
+            btnDynamic.AutoLayoutSpace = 20;
 			((BasePanel)btnDynamic).BackColor = Color.FromArgb(235, 244, 254);
 			((CommonPanel)btnDynamic).BorderColor = Color.FromArgb(56, 78, 139);
-			((CommonPanel)btnDynamic).BorderWidth = 1;
-			((Control)btnDynamic).Font = new Font("微软雅黑", 10f);
+            btnDynamic.BorderWidth = 1;
+            btnDynamic.Font = new Font("微软雅黑", 10f);
 			((Control)btnDynamic).ForeColor = Color.FromArgb(51, 51, 51);
-			((CommonPanel)btnDynamic).GTextPoint = new Point(45, 17);
-			((CommonPanel)btnDynamic).Icon = null;
-			((CommonPanel)btnDynamic).IconDrawType = IconDrawTypeEnum.Left;
-			((CommonPanel)btnDynamic).IconPoint = new Point(0, 0);
-			((Control)btnDynamic).Location = new Point(200, 5);
-			((CommonPanel)btnDynamic).MouseEnterBackColorChange = true;
-			((CommonPanel)btnDynamic).MouseEnterCursorChnange = true;
-			((Control)btnDynamic).Name = "btnDynamic";
-			((BasePanel)btnDynamic).Radius = 14;
-			((BasePanel)btnDynamic).RoundPathStyle = RoundPathStyleEnum.All;
-			((ShortcutsButton)btnDynamic).Shortcuts = null;
-			((ShortcutsButton)btnDynamic).ShortcutsKeyId = "";
-			((ShortcutsButton)btnDynamic).ShortcutsString = "";
-			((Control)btnDynamic).Size = new Size(90, 35);
-			((Control)btnDynamic).TabIndex = 25;
-			((CommonPanel)btnDynamic).TextContent = "";
-			((CommonPanel)btnProductDelete).ActiveBackColor = Color.Empty;
-			((CommonPanel)btnProductDelete).ActiveBorderColor = Color.Empty;
-			((CommonPanel)btnProductDelete).ActiveForeColor = Color.Empty;
-			((CommonPanel)btnProductDelete).AutoGTextPoint = true;
-			((BasePanel)btnProductDelete).AutoLayout = true;
-			((BasePanel)btnProductDelete).AutoLayoutSpace = 20;
+            btnDynamic.GTextPoint = new Point(45, 17);
+            btnDynamic.Icon = null;
+            btnDynamic.IconDrawType = IconDrawTypeEnum.Left;
+            btnDynamic.IconPoint = new Point(0, 0);
+            btnDynamic.Location = new Point(200, 5);
+            btnDynamic.MouseEnterBackColorChange = true;
+            btnDynamic.MouseEnterCursorChnange = true;
+            btnDynamic.Name = "btnDynamic";
+            btnDynamic.Radius = 14;
+            btnDynamic.RoundPathStyle = RoundPathStyleEnum.All;
+            btnDynamic.Shortcuts = null;
+            btnDynamic.ShortcutsKeyId = "";
+            btnDynamic.ShortcutsString = "";
+            btnDynamic.Size = new Size(90, 35);
+            btnDynamic.TabIndex = 25;
+            btnDynamic.TextContent = "";
+            btnProductDelete.ActiveBackColor = Color.Empty;
+            btnProductDelete.ActiveBorderColor = Color.Empty;
+            btnProductDelete.ActiveForeColor = Color.Empty;
+            btnProductDelete.AutoGTextPoint = true;
+            btnProductDelete.AutoLayout = true;
+            btnProductDelete.AutoLayoutSpace = 20;
 			((BasePanel)btnProductDelete).BackColor = Color.FromArgb(235, 244, 254);
 			((CommonPanel)btnProductDelete).BorderColor = Color.FromArgb(56, 78, 139);
-			((CommonPanel)btnProductDelete).BorderWidth = 1;
-			((Control)btnProductDelete).Font = new Font("微软雅黑", 10f);
+            btnProductDelete.BorderWidth = 1;
+            btnProductDelete.Font = new Font("微软雅黑", 10f);
 			((Control)btnProductDelete).ForeColor = Color.FromArgb(51, 51, 51);
-			((CommonPanel)btnProductDelete).GTextPoint = new Point(15, 8);
-			((CommonPanel)btnProductDelete).Icon = null;
-			((CommonPanel)btnProductDelete).IconDrawType = IconDrawTypeEnum.Left;
-			((CommonPanel)btnProductDelete).IconPoint = new Point(0, 0);
-			((Control)btnProductDelete).Location = new Point(104, 5);
-			((CommonPanel)btnProductDelete).MouseEnterBackColorChange = true;
-			((CommonPanel)btnProductDelete).MouseEnterCursorChnange = true;
-			((Control)btnProductDelete).Name = "btnProductDelete";
-			((BasePanel)btnProductDelete).Radius = 14;
-			((BasePanel)btnProductDelete).RoundPathStyle = RoundPathStyleEnum.All;
-			((ShortcutsButton)btnProductDelete).Shortcuts = null;
-			((ShortcutsButton)btnProductDelete).ShortcutsKeyId = "ZalneVio.ErpPlugin.ErpPageUI.KeyboardErpProductDelete";
-			((ShortcutsButton)btnProductDelete).ShortcutsString = "";
-			((Control)btnProductDelete).Size = new Size(90, 35);
-			((Control)btnProductDelete).TabIndex = 24;
-			((CommonPanel)btnProductDelete).TextContent = "删除商品";
-			((CommonPanel)btnUpdateQty).ActiveBackColor = Color.Empty;
-			((CommonPanel)btnUpdateQty).ActiveBorderColor = Color.Empty;
-			((CommonPanel)btnUpdateQty).ActiveForeColor = Color.Empty;
-			((CommonPanel)btnUpdateQty).AutoGTextPoint = true;
-			((BasePanel)btnUpdateQty).AutoLayout = true;
-			((BasePanel)btnUpdateQty).AutoLayoutSpace = 20;
+            btnProductDelete.GTextPoint = new Point(15, 8);
+            btnProductDelete.Icon = null;
+            btnProductDelete.IconDrawType = IconDrawTypeEnum.Left;
+            btnProductDelete.IconPoint = new Point(0, 0);
+            btnProductDelete.Location = new Point(104, 5);
+            btnProductDelete.MouseEnterBackColorChange = true;
+            btnProductDelete.MouseEnterCursorChnange = true;
+            btnProductDelete.Name = "btnProductDelete";
+            btnProductDelete.Radius = 14;
+            btnProductDelete.RoundPathStyle = RoundPathStyleEnum.All;
+            btnProductDelete.Shortcuts = null;
+            btnProductDelete.ShortcutsKeyId = "ZalneVio.ErpPlugin.ErpPageUI.KeyboardErpProductDelete";
+            btnProductDelete.ShortcutsString = "";
+            btnProductDelete.Size = new Size(90, 35);
+            btnProductDelete.TabIndex = 24;
+            btnProductDelete.TextContent = "删除商品";
+            btnUpdateQty.ActiveBackColor = Color.Empty;
+            btnUpdateQty.ActiveBorderColor = Color.Empty;
+            btnUpdateQty.ActiveForeColor = Color.Empty;
+            btnUpdateQty.AutoGTextPoint = true;
+            btnUpdateQty.AutoLayout = true;
+            btnUpdateQty.AutoLayoutSpace = 20;
 			((BasePanel)btnUpdateQty).BackColor = Color.FromArgb(235, 244, 254);
 			((CommonPanel)btnUpdateQty).BorderColor = Color.FromArgb(56, 78, 139);
-			((CommonPanel)btnUpdateQty).BorderWidth = 1;
-			((Control)btnUpdateQty).Font = new Font("微软雅黑", 10f);
+            btnUpdateQty.BorderWidth = 1;
+            btnUpdateQty.Font = new Font("微软雅黑", 10f);
 			((Control)btnUpdateQty).ForeColor = Color.FromArgb(51, 51, 51);
-			((CommonPanel)btnUpdateQty).GTextPoint = new Point(15, 8);
-			((CommonPanel)btnUpdateQty).Icon = null;
-			((CommonPanel)btnUpdateQty).IconDrawType = IconDrawTypeEnum.Left;
-			((CommonPanel)btnUpdateQty).IconPoint = new Point(0, 0);
-			((Control)btnUpdateQty).Location = new Point(8, 5);
-			((CommonPanel)btnUpdateQty).MouseEnterBackColorChange = true;
-			((CommonPanel)btnUpdateQty).MouseEnterCursorChnange = true;
-			((Control)btnUpdateQty).Name = "btnUpdateQty";
-			((BasePanel)btnUpdateQty).Radius = 14;
-			((BasePanel)btnUpdateQty).RoundPathStyle = RoundPathStyleEnum.All;
-			((ShortcutsButton)btnUpdateQty).Shortcuts = null;
-			((ShortcutsButton)btnUpdateQty).ShortcutsKeyId = "ZalneVio.ErpPlugin.ErpPageUI.KeyboardErpUpdateQty";
-			((ShortcutsButton)btnUpdateQty).ShortcutsString = "";
-			((Control)btnUpdateQty).Size = new Size(90, 35);
-			((Control)btnUpdateQty).TabIndex = 23;
-			((CommonPanel)btnUpdateQty).TextContent = "修改数量";
-			((CommonPanel)panelShoppingCart).ActiveBackColor = Color.Empty;
-			((CommonPanel)panelShoppingCart).ActiveBorderColor = Color.Empty;
-			((CommonPanel)panelShoppingCart).ActiveForeColor = Color.Empty;
+            btnUpdateQty.GTextPoint = new Point(15, 8);
+            btnUpdateQty.Icon = null;
+            btnUpdateQty.IconDrawType = IconDrawTypeEnum.Left;
+            btnUpdateQty.IconPoint = new Point(0, 0);
+            btnUpdateQty.Location = new Point(8, 5);
+            btnUpdateQty.MouseEnterBackColorChange = true;
+            btnUpdateQty.MouseEnterCursorChnange = true;
+            btnUpdateQty.Name = "btnUpdateQty";
+            btnUpdateQty.Radius = 14;
+            btnUpdateQty.RoundPathStyle = RoundPathStyleEnum.All;
+            btnUpdateQty.Shortcuts = null;
+            btnUpdateQty.ShortcutsKeyId = "ZalneVio.ErpPlugin.ErpPageUI.KeyboardErpUpdateQty";
+            btnUpdateQty.ShortcutsString = "";
+            btnUpdateQty.Size = new Size(90, 35);
+            btnUpdateQty.TabIndex = 23;
+            btnUpdateQty.TextContent = "修改数量";
+            panelShoppingCart.ActiveBackColor = Color.Empty;
+            panelShoppingCart.ActiveBorderColor = Color.Empty;
+            panelShoppingCart.ActiveForeColor = Color.Empty;
 			((Control)panelShoppingCart).Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left;
-			((BaseContentPagingControl<BaseShowShoppingCartProductEntity>)panelShoppingCart).AutoContentControlSize = true;
-			((CommonPanel)panelShoppingCart).AutoGTextPoint = true;
-			((BasePanel)panelShoppingCart).AutoLayout = true;
-			((BasePanel)panelShoppingCart).AutoLayoutSpace = 20;
-			((ScrollableControl)panelShoppingCart).AutoScroll = true;
-			((BasePanel)panelShoppingCart).BackColor = Color.Empty;
-			((CommonPanel)panelShoppingCart).BorderColor = Color.Empty;
-			((CommonPanel)panelShoppingCart).BorderWidth = 0;
-			((BaseContentPagingControl<BaseShowShoppingCartProductEntity>)panelShoppingCart).ContentControlSize = new Size(400, 70);
-			((BaseContentPagingControl<BaseShowShoppingCartProductEntity>)panelShoppingCart).ContentPagingPadding = new Padding(0);
-			((BaseContentPagingControl<BaseShowShoppingCartProductEntity>)panelShoppingCart).ContentPagingType = ContentPagingTypeEnum.Vertical;
-			((BaseContentPagingControl<BaseShowShoppingCartProductEntity>)panelShoppingCart).CurrentPage = 1;
+            panelShoppingCart.AutoContentControlSize = true;
+            panelShoppingCart.AutoGTextPoint = true;
+            panelShoppingCart.AutoLayout = true;
+            panelShoppingCart.AutoLayoutSpace = 20;
+            panelShoppingCart.AutoScroll = true;
+            panelShoppingCart.BackColor = Color.Empty;
+            panelShoppingCart.BorderColor = Color.Empty;
+            panelShoppingCart.BorderWidth = 0;
+            panelShoppingCart.ContentControlSize = new Size(400, 70);
+            panelShoppingCart.ContentPagingPadding = new Padding(0);
+            panelShoppingCart.ContentPagingType = ContentPagingTypeEnum.Vertical;
+            panelShoppingCart.CurrentPage = 1;
 			panelShoppingCart.CurrentSelectControl = null;
 			panelShoppingCart.CurrentSelectData = null;
-			((BaseContentPagingControl<BaseShowShoppingCartProductEntity>)panelShoppingCart).DataCountTotal = 0;
-			((CommonPanel)panelShoppingCart).GTextPoint = new Point(37, 11);
-			((CommonPanel)panelShoppingCart).Icon = null;
-			((CommonPanel)panelShoppingCart).IconDrawType = IconDrawTypeEnum.Left;
-			((CommonPanel)panelShoppingCart).IconPoint = new Point(0, 0);
-			((Control)panelShoppingCart).Location = new Point(0, 119);
-			((CommonPanel)panelShoppingCart).MouseEnterBackColorChange = false;
-			((CommonPanel)panelShoppingCart).MouseEnterCursorChnange = false;
-			((Control)panelShoppingCart).Name = "panelShoppingCart";
-			((BaseContentPagingControl<BaseShowShoppingCartProductEntity>)panelShoppingCart).PageButton = null;
-			((BaseContentPagingControl<BaseShowShoppingCartProductEntity>)panelShoppingCart).PageCount = 4;
-			((BaseContentPagingControl<BaseShowShoppingCartProductEntity>)panelShoppingCart).PageTotal = 0;
-			((BasePanel)panelShoppingCart).Radius = 14;
-			((BasePanel)panelShoppingCart).RoundPathStyle = RoundPathStyleEnum.Left;
-			((Control)panelShoppingCart).Size = new Size(400, 320);
-			((Control)panelShoppingCart).TabIndex = 6;
-			((CommonPanel)panelShoppingCart).TextContent = "";
-			((CommonPanel)panelSearch).ActiveBackColor = Color.Empty;
-			((CommonPanel)panelSearch).ActiveBorderColor = Color.Empty;
-			((CommonPanel)panelSearch).ActiveForeColor = Color.Empty;
-			((CommonPanel)panelSearch).AutoGTextPoint = true;
-			((BasePanel)panelSearch).AutoLayout = true;
-			((BasePanel)panelSearch).AutoLayoutSpace = 20;
-			((BasePanel)panelSearch).BackColor = Color.Empty;
-			((CommonPanel)panelSearch).BorderColor = Color.Empty;
-			((CommonPanel)panelSearch).BorderWidth = 0;
-			((Control)panelSearch).Controls.Add((Control)(object)txtSerialNumber);
-			((Control)panelSearch).Controls.Add((Control)(object)txtSearch);
-			((Control)panelSearch).Controls.Add((Control)(object)btnWeighAIProductList);
-			((CommonPanel)panelSearch).GTextPoint = new Point(37, 11);
-			((CommonPanel)panelSearch).Icon = null;
-			((CommonPanel)panelSearch).IconDrawType = IconDrawTypeEnum.Left;
-			((CommonPanel)panelSearch).IconPoint = new Point(0, 0);
-			((Control)panelSearch).Location = new Point(0, 65);
-			((CommonPanel)panelSearch).MouseEnterBackColorChange = false;
-			((CommonPanel)panelSearch).MouseEnterCursorChnange = false;
-			((Control)panelSearch).Name = "panelSearch";
-			((BasePanel)panelSearch).Radius = 14;
-			((BasePanel)panelSearch).RoundPathStyle = RoundPathStyleEnum.Left;
-			((Control)panelSearch).Size = new Size(400, 54);
-			((Control)panelSearch).TabIndex = 5;
-			((CommonPanel)panelSearch).TextContent = "";
-			((CommonPanel)txtSerialNumber).ActiveBackColor = Color.Empty;
-			((CommonPanel)txtSerialNumber).ActiveBorderColor = Color.Empty;
-			((CommonPanel)txtSerialNumber).ActiveForeColor = Color.Empty;
+            panelShoppingCart.DataCountTotal = 0;
+            panelShoppingCart.GTextPoint = new Point(37, 11);
+            panelShoppingCart.Icon = null;
+            panelShoppingCart.IconDrawType = IconDrawTypeEnum.Left;
+            panelShoppingCart.IconPoint = new Point(0, 0);
+            panelShoppingCart.Location = new Point(0, 119);
+            panelShoppingCart.MouseEnterBackColorChange = false;
+            panelShoppingCart.MouseEnterCursorChnange = false;
+            panelShoppingCart.Name = "panelShoppingCart";
+            panelShoppingCart.PageButton = null;
+            panelShoppingCart.PageCount = 4;
+            panelShoppingCart.PageTotal = 0;
+            panelShoppingCart.Radius = 14;
+            panelShoppingCart.RoundPathStyle = RoundPathStyleEnum.Left;
+            panelShoppingCart.Size = new Size(400, 320);
+            panelShoppingCart.TabIndex = 6;
+            panelShoppingCart.TextContent = "";
+            panelSearch.ActiveBackColor = Color.Empty;
+            panelSearch.ActiveBorderColor = Color.Empty;
+            panelSearch.ActiveForeColor = Color.Empty;
+            panelSearch.AutoGTextPoint = true;
+            panelSearch.AutoLayout = true;
+            panelSearch.AutoLayoutSpace = 20;
+            panelSearch.BackColor = Color.Empty;
+            panelSearch.BorderColor = Color.Empty;
+            panelSearch.BorderWidth = 0;
+            panelSearch.Controls.Add((Control)(object)txtSerialNumber);
+            panelSearch.Controls.Add((Control)(object)txtSearch);
+            panelSearch.Controls.Add((Control)(object)btnWeighAIProductList);
+            panelSearch.GTextPoint = new Point(37, 11);
+            panelSearch.Icon = null;
+            panelSearch.IconDrawType = IconDrawTypeEnum.Left;
+            panelSearch.IconPoint = new Point(0, 0);
+            panelSearch.Location = new Point(0, 65);
+            panelSearch.MouseEnterBackColorChange = false;
+            panelSearch.MouseEnterCursorChnange = false;
+            panelSearch.Name = "panelSearch";
+            panelSearch.Radius = 14;
+            panelSearch.RoundPathStyle = RoundPathStyleEnum.Left;
+            panelSearch.Size = new Size(400, 54);
+            panelSearch.TabIndex = 5;
+            panelSearch.TextContent = "";
+            txtSerialNumber.ActiveBackColor = Color.Empty;
+            txtSerialNumber.ActiveBorderColor = Color.Empty;
+            txtSerialNumber.ActiveForeColor = Color.Empty;
 			((Control)txtSerialNumber).Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-			((CommonPanel)txtSerialNumber).AutoGTextPoint = true;
-			((BasePanel)txtSerialNumber).AutoLayout = true;
-			((BasePanel)txtSerialNumber).AutoLayoutSpace = 20;
+            txtSerialNumber.AutoGTextPoint = true;
+            txtSerialNumber.AutoLayout = true;
+            txtSerialNumber.AutoLayoutSpace = 20;
 			((BasePanel)txtSerialNumber).BackColor = Color.FromArgb(236, 240, 245);
-			((CommonPanel)txtSerialNumber).BorderColor = Color.Empty;
-			((CommonPanel)txtSerialNumber).BorderWidth = 0;
-			((CommonPanel)txtSerialNumber).GTextPoint = new Point(275, 20);
-			((CommonPanel)txtSerialNumber).IconDrawType = IconDrawTypeEnum.Left;
-			((CommonPanel)txtSerialNumber).IconPoint = new Point(9, 9);
-			((Control)txtSerialNumber).Location = new Point(8, 54);
-			((CommonPanel)txtSerialNumber).MouseEnterBackColorChange = false;
-			((CommonPanel)txtSerialNumber).MouseEnterCursorChnange = false;
-			((Control)txtSerialNumber).Name = "txtSerialNumber";
-			((BasePanel)txtSerialNumber).Radius = 14;
-			((BasePanel)txtSerialNumber).RoundPathStyle = RoundPathStyleEnum.All;
-			((Control)txtSerialNumber).Size = new Size(384, 40);
-			((Control)txtSerialNumber).TabIndex = 2;
+            txtSerialNumber.BorderColor = Color.Empty;
+            txtSerialNumber.BorderWidth = 0;
+            txtSerialNumber.GTextPoint = new Point(275, 20);
+            txtSerialNumber.IconDrawType = IconDrawTypeEnum.Left;
+            txtSerialNumber.IconPoint = new Point(9, 9);
+            txtSerialNumber.Location = new Point(8, 54);
+            txtSerialNumber.MouseEnterBackColorChange = false;
+            txtSerialNumber.MouseEnterCursorChnange = false;
+            txtSerialNumber.Name = "txtSerialNumber";
+            txtSerialNumber.Radius = 14;
+            txtSerialNumber.RoundPathStyle = RoundPathStyleEnum.All;
+            txtSerialNumber.Size = new Size(384, 40);
+            txtSerialNumber.TabIndex = 2;
 			txtSerialNumber.TextBoxText = "";
-			((CommonPanel)txtSerialNumber).TextContent = "";
-			((CommonPanel)weightControl).ActiveBackColor = Color.Empty;
-			((CommonPanel)weightControl).ActiveBorderColor = Color.Empty;
-			((CommonPanel)weightControl).ActiveForeColor = Color.Empty;
-			((CommonPanel)weightControl).AutoGTextPoint = true;
-			((BasePanel)weightControl).AutoLayout = true;
-			((BasePanel)weightControl).AutoLayoutSpace = 20;
+            txtSerialNumber.TextContent = "";
+            weightControl.ActiveBackColor = Color.Empty;
+            weightControl.ActiveBorderColor = Color.Empty;
+            weightControl.ActiveForeColor = Color.Empty;
+            weightControl.AutoGTextPoint = true;
+            weightControl.AutoLayout = true;
+            weightControl.AutoLayoutSpace = 20;
 			((BasePanel)weightControl).BackColor = Color.FromArgb(68, 69, 81);
-			((CommonPanel)weightControl).BorderColor = Color.Empty;
-			((CommonPanel)weightControl).BorderWidth = 0;
-			((Control)weightControl).Font = new Font("微软雅黑", 15f, FontStyle.Bold);
-			((CommonPanel)weightControl).GTextPoint = new Point(244, 2);
-			((CommonPanel)weightControl).Icon = null;
-			((CommonPanel)weightControl).IconDrawType = IconDrawTypeEnum.Left;
-			((CommonPanel)weightControl).IconPoint = new Point(0, 0);
-			((Control)weightControl).Location = new Point(0, 0);
-			((CommonPanel)weightControl).MouseEnterBackColorChange = false;
-			((CommonPanel)weightControl).MouseEnterCursorChnange = false;
-			((Control)weightControl).Name = "weightControl";
-			((BasePanel)weightControl).Radius = 14;
-			((BasePanel)weightControl).RoundPathStyle = RoundPathStyleEnum.Top;
-			((Control)weightControl).Size = new Size(400, 75);
-			((Control)weightControl).TabIndex = 20;
-			((CommonPanel)weightControl).TextContent = "";
-			((CommonPanel)weightControl).UseDefaultStyle = false;
-			((BaseWeightControl)weightControl).Weight = new decimal(new int[4]);
-			((BaseWeightControl)weightControl).WeightDeviceLinkSuccessful = false;
-			((BaseWeightControl)weightControl).IsShowWeightFormPrice = false;
-			((BaseWeightControl)weightControl).ShowWeightFormPriceString = "-";
-			((CommonPanel)txtSearch).ActiveBackColor = Color.Empty;
-			((CommonPanel)txtSearch).ActiveBorderColor = Color.Empty;
-			((CommonPanel)txtSearch).ActiveForeColor = Color.Empty;
+            weightControl.BorderColor = Color.Empty;
+            weightControl.BorderWidth = 0;
+            weightControl.Font = new Font("微软雅黑", 15f, FontStyle.Bold);
+            weightControl.GTextPoint = new Point(244, 2);
+            weightControl.Icon = null;
+            weightControl.IconDrawType = IconDrawTypeEnum.Left;
+            weightControl.IconPoint = new Point(0, 0);
+            weightControl.Location = new Point(0, 0);
+            weightControl.MouseEnterBackColorChange = false;
+            weightControl.MouseEnterCursorChnange = false;
+            weightControl.Name = "weightControl";
+            weightControl.Radius = 14;
+            weightControl.RoundPathStyle = RoundPathStyleEnum.Top;
+            weightControl.Size = new Size(400, 75);
+            weightControl.TabIndex = 20;
+            weightControl.TextContent = "";
+            weightControl.UseDefaultStyle = false;
+            weightControl.Weight = new decimal(new int[4]);
+            weightControl.WeightDeviceLinkSuccessful = false;
+            weightControl.IsShowWeightFormPrice = false;
+            weightControl.ShowWeightFormPriceString = "-";
+            txtSearch.ActiveBackColor = Color.Empty;
+            txtSearch.ActiveBorderColor = Color.Empty;
+            txtSearch.ActiveForeColor = Color.Empty;
 			((Control)txtSearch).Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-			((CommonPanel)txtSearch).AutoGTextPoint = true;
-			((BasePanel)txtSearch).AutoLayout = true;
-			((BasePanel)txtSearch).AutoLayoutSpace = 20;
+            txtSearch.AutoGTextPoint = true;
+            txtSearch.AutoLayout = true;
+            txtSearch.AutoLayoutSpace = 20;
 			((BasePanel)txtSearch).BackColor = Color.FromArgb(236, 240, 245);
-			((CommonPanel)txtSearch).BorderColor = Color.Empty;
-			((CommonPanel)txtSearch).BorderWidth = 0;
-			((CommonPanel)txtSearch).GTextPoint = new Point(275, 20);
-			((CommonPanel)txtSearch).IconDrawType = IconDrawTypeEnum.Left;
-			((CommonPanel)txtSearch).IconPoint = new Point(9, 9);
-			((Control)txtSearch).Location = new Point(8, 7);
-			((CommonPanel)txtSearch).MouseEnterBackColorChange = false;
-			((CommonPanel)txtSearch).MouseEnterCursorChnange = false;
-			((Control)txtSearch).Name = "txtSearch";
-			((BasePanel)txtSearch).Radius = 14;
-			((BasePanel)txtSearch).RoundPathStyle = RoundPathStyleEnum.All;
-			((Control)txtSearch).Size = new Size(384, 40);
-			((Control)txtSearch).TabIndex = 1;
+            txtSearch.BorderColor = Color.Empty;
+            txtSearch.BorderWidth = 0;
+            txtSearch.GTextPoint = new Point(275, 20);
+            txtSearch.IconDrawType = IconDrawTypeEnum.Left;
+            txtSearch.IconPoint = new Point(9, 9);
+            txtSearch.Location = new Point(8, 7);
+            txtSearch.MouseEnterBackColorChange = false;
+            txtSearch.MouseEnterCursorChnange = false;
+            txtSearch.Name = "txtSearch";
+            txtSearch.Radius = 14;
+            txtSearch.RoundPathStyle = RoundPathStyleEnum.All;
+            txtSearch.Size = new Size(384, 40);
+            txtSearch.TabIndex = 1;
 			txtSearch.TextBoxText = "";
-			((CommonPanel)txtSearch).TextContent = "";
-			((CommonPanel)panelPayInfo).ActiveBackColor = Color.Empty;
-			((CommonPanel)panelPayInfo).ActiveBorderColor = Color.Empty;
-			((CommonPanel)panelPayInfo).ActiveForeColor = Color.Empty;
-			((CommonPanel)panelPayInfo).AutoGTextPoint = true;
-			((BasePanel)panelPayInfo).AutoLayout = true;
-			((BasePanel)panelPayInfo).AutoLayoutSpace = 20;
+            txtSearch.TextContent = "";
+            panelPayInfo.ActiveBackColor = Color.Empty;
+            panelPayInfo.ActiveBorderColor = Color.Empty;
+            panelPayInfo.ActiveForeColor = Color.Empty;
+            panelPayInfo.AutoGTextPoint = true;
+            panelPayInfo.AutoLayout = true;
+            panelPayInfo.AutoLayoutSpace = 20;
 			((BasePanel)panelPayInfo).BackColor = Color.FromArgb(250, 249, 249);
-			((CommonPanel)panelPayInfo).BorderColor = Color.Empty;
-			((CommonPanel)panelPayInfo).BorderWidth = 0;
-			((CommonPanel)panelPayInfo).GTextPoint = new Point(37, 11);
-			((CommonPanel)panelPayInfo).Icon = null;
-			((CommonPanel)panelPayInfo).IconDrawType = IconDrawTypeEnum.Left;
-			((CommonPanel)panelPayInfo).IconPoint = new Point(0, 0);
-			((Control)panelPayInfo).Location = new Point(0, 0);
-			((CommonPanel)panelPayInfo).MouseEnterBackColorChange = false;
-			((CommonPanel)panelPayInfo).MouseEnterCursorChnange = false;
-			((Control)panelPayInfo).Name = "panelPayInfo";
-			((BasePanel)panelPayInfo).Radius = 14;
-			((BasePanel)panelPayInfo).RoundPathStyle = RoundPathStyleEnum.Left;
-			((Control)panelPayInfo).Size = new Size(400, 65);
-			((Control)panelPayInfo).TabIndex = 4;
-			((CommonPanel)panelPayInfo).TextContent = "";
-			((CommonPanel)panelCategory).ActiveBackColor = Color.Empty;
-			((CommonPanel)panelCategory).ActiveBorderColor = Color.Empty;
-			((CommonPanel)panelCategory).ActiveForeColor = Color.Empty;
+            panelPayInfo.BorderColor = Color.Empty;
+            panelPayInfo.BorderWidth = 0;
+            panelPayInfo.GTextPoint = new Point(37, 11);
+            panelPayInfo.Icon = null;
+            panelPayInfo.IconDrawType = IconDrawTypeEnum.Left;
+            panelPayInfo.IconPoint = new Point(0, 0);
+            panelPayInfo.Location = new Point(0, 0);
+            panelPayInfo.MouseEnterBackColorChange = false;
+            panelPayInfo.MouseEnterCursorChnange = false;
+            panelPayInfo.Name = "panelPayInfo";
+            panelPayInfo.Radius = 14;
+            panelPayInfo.RoundPathStyle = RoundPathStyleEnum.Left;
+            panelPayInfo.Size = new Size(400, 65);
+            panelPayInfo.TabIndex = 4;
+            panelPayInfo.TextContent = "";
+            panelCategory.ActiveBackColor = Color.Empty;
+            panelCategory.ActiveBorderColor = Color.Empty;
+            panelCategory.ActiveForeColor = Color.Empty;
 			((Control)panelCategory).Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Right;
-			((BaseContentPagingControl<ErpCategoryEntity>)panelCategory).AutoContentControlSize = true;
-			((CommonPanel)panelCategory).AutoGTextPoint = true;
-			((BasePanel)panelCategory).AutoLayout = true;
-			((BasePanel)panelCategory).AutoLayoutSpace = 20;
-			((BasePanel)panelCategory).BackColor = Color.Empty;
-			((CommonPanel)panelCategory).BorderColor = Color.Empty;
-			((CommonPanel)panelCategory).BorderWidth = 0;
-			((BaseContentPagingControl<ErpCategoryEntity>)panelCategory).ContentControlSize = new Size(96, 40);
-			((BaseContentPagingControl<ErpCategoryEntity>)panelCategory).ContentPagingPadding = new Padding(8, 16, 8, 8);
-			((BaseContentPagingControl<ErpCategoryEntity>)panelCategory).ContentPagingType = ContentPagingTypeEnum.Vertical;
-			((BaseContentPagingControl<ErpCategoryEntity>)panelCategory).CurrentPage = 1;
+            panelCategory.AutoContentControlSize = true;
+            panelCategory.AutoGTextPoint = true;
+            panelCategory.AutoLayout = true;
+            panelCategory.AutoLayoutSpace = 20;
+            panelCategory.BackColor = Color.Empty;
+            panelCategory.BorderColor = Color.Empty;
+            panelCategory.BorderWidth = 0;
+            panelCategory.ContentControlSize = new Size(96, 40);
+            panelCategory.ContentPagingPadding = new Padding(8, 16, 8, 8);
+            panelCategory.ContentPagingType = ContentPagingTypeEnum.Vertical;
+            panelCategory.CurrentPage = 1;
 			panelCategory.CurrentSelectControl = null;
 			panelCategory.CurrentSelectData = null;
-			((BaseContentPagingControl<ErpCategoryEntity>)panelCategory).DataCountTotal = 0;
-			((CommonPanel)panelCategory).GTextPoint = new Point(37, 11);
-			((CommonPanel)panelCategory).Icon = null;
-			((CommonPanel)panelCategory).IconDrawType = IconDrawTypeEnum.Left;
-			((CommonPanel)panelCategory).IconPoint = new Point(0, 0);
-			((Control)panelCategory).Location = new Point(824, 0);
-			((CommonPanel)panelCategory).MouseEnterBackColorChange = false;
-			((CommonPanel)panelCategory).MouseEnterCursorChnange = false;
-			((Control)panelCategory).Name = "panelCategory";
-			((BaseContentPagingControl<ErpCategoryEntity>)panelCategory).PageCount = 9;
-			((BaseContentPagingControl<ErpCategoryEntity>)panelCategory).PageTotal = 0;
-			((BasePanel)panelCategory).Radius = 14;
-			((BasePanel)panelCategory).RoundPathStyle = RoundPathStyleEnum.Left;
-			((Control)panelCategory).Size = new Size(112, 530);
-			((Control)panelCategory).TabIndex = 11;
-			((CommonPanel)panelCategory).TextContent = "";
-			((CommonPanel)panelStandard).ActiveBackColor = Color.Empty;
-			((CommonPanel)panelStandard).ActiveBorderColor = Color.Empty;
-			((CommonPanel)panelStandard).ActiveForeColor = Color.Empty;
+            panelCategory.DataCountTotal = 0;
+            panelCategory.GTextPoint = new Point(37, 11);
+            panelCategory.Icon = null;
+            panelCategory.IconDrawType = IconDrawTypeEnum.Left;
+            panelCategory.IconPoint = new Point(0, 0);
+            panelCategory.Location = new Point(824, 0);
+            panelCategory.MouseEnterBackColorChange = false;
+            panelCategory.MouseEnterCursorChnange = false;
+            panelCategory.Name = "panelCategory";
+            panelCategory.PageCount = 9;
+            panelCategory.PageTotal = 0;
+            panelCategory.Radius = 14;
+            panelCategory.RoundPathStyle = RoundPathStyleEnum.Left;
+            panelCategory.Size = new Size(112, 530);
+            panelCategory.TabIndex = 11;
+            panelCategory.TextContent = "";
+            panelStandard.ActiveBackColor = Color.Empty;
+            panelStandard.ActiveBorderColor = Color.Empty;
+            panelStandard.ActiveForeColor = Color.Empty;
 			((Control)panelStandard).Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 			panelStandard.AutoContentControlSize = true;
-			((CommonPanel)panelStandard).AutoGTextPoint = true;
-			((BasePanel)panelStandard).AutoLayout = true;
-			((BasePanel)panelStandard).AutoLayoutSpace = 20;
-			((BasePanel)panelStandard).BackColor = Color.Empty;
-			((CommonPanel)panelStandard).BorderColor = Color.Empty;
-			((CommonPanel)panelStandard).BorderWidth = 0;
+            panelStandard.AutoGTextPoint = true;
+            panelStandard.AutoLayout = true;
+            panelStandard.AutoLayoutSpace = 20;
+            panelStandard.BackColor = Color.Empty;
+            panelStandard.BorderColor = Color.Empty;
+            panelStandard.BorderWidth = 0;
 			panelStandard.ContentControlSize = new Size(100, 40);
 			panelStandard.ContentPagingPadding = new Padding(16);
 			panelStandard.ContentPagingType = ContentPagingTypeEnum.Horizontal;
 			panelStandard.CurrentPage = 1;
 			panelStandard.DataCountTotal = 0;
-			((CommonPanel)panelStandard).GTextPoint = new Point(37, 11);
-			((CommonPanel)panelStandard).Icon = null;
-			((CommonPanel)panelStandard).IconDrawType = IconDrawTypeEnum.Left;
-			((CommonPanel)panelStandard).IconPoint = new Point(0, 0);
-			((Control)panelStandard).Location = new Point(400, 0);
-			((CommonPanel)panelStandard).MouseEnterBackColorChange = false;
-			((CommonPanel)panelStandard).MouseEnterCursorChnange = false;
-			((Control)panelStandard).Name = "panelStandard";
+            panelStandard.GTextPoint = new Point(37, 11);
+            panelStandard.Icon = null;
+            panelStandard.IconDrawType = IconDrawTypeEnum.Left;
+            panelStandard.IconPoint = new Point(0, 0);
+            panelStandard.Location = new Point(400, 0);
+            panelStandard.MouseEnterBackColorChange = false;
+            panelStandard.MouseEnterCursorChnange = false;
+            panelStandard.Name = "panelStandard";
 			panelStandard.PageButton = null;
 			panelStandard.PageCount = 1;
 			panelStandard.PageTotal = 0;
-			((BasePanel)panelStandard).Radius = 14;
-			((BasePanel)panelStandard).RoundPathStyle = RoundPathStyleEnum.Left;
-			((Control)panelStandard).Size = new Size(424, 530);
-			((Control)panelStandard).TabIndex = 10;
-			((CommonPanel)panelStandard).TextContent = "";
-			((BasePanel)downColor3).AutoLayout = true;
-			((BasePanel)downColor3).AutoLayoutSpace = 20;
-			((BasePanel)downColor3).BackColor = Color.Empty;
-			((Control)downColor3).Dock = DockStyle.Right;
+            panelStandard.Radius = 14;
+            panelStandard.RoundPathStyle = RoundPathStyleEnum.Left;
+            panelStandard.Size = new Size(424, 530);
+            panelStandard.TabIndex = 10;
+            panelStandard.TextContent = "";
+            downColor3.AutoLayout = true;
+            downColor3.AutoLayoutSpace = 20;
+            downColor3.BackColor = Color.Empty;
+            downColor3.Dock = DockStyle.Right;
 			downColor3.EndColor = Color.FromArgb(230, 225, 225);
 			downColor3.LinearGradientMode = LinearGradientMode.Vertical;
-			((Control)downColor3).Location = new Point(824, 0);
-			((Control)downColor3).Name = "downColor3";
-			((BasePanel)downColor3).Radius = 0;
-			((BasePanel)downColor3).RoundPathStyle = RoundPathStyleEnum.All;
-			((Control)downColor3).Size = new Size(112, 8);
+            downColor3.Location = new Point(824, 0);
+            downColor3.Name = "downColor3";
+            downColor3.Radius = 0;
+            downColor3.RoundPathStyle = RoundPathStyleEnum.All;
+            downColor3.Size = new Size(112, 8);
 			downColor3.StartColor = Color.White;
-			((Control)downColor3).TabIndex = 2;
-			((BasePanel)downColor2).AutoLayout = true;
-			((BasePanel)downColor2).AutoLayoutSpace = 20;
-			((BasePanel)downColor2).BackColor = Color.Empty;
-			((Control)downColor2).Dock = DockStyle.Fill;
+            downColor3.TabIndex = 2;
+            downColor2.AutoLayout = true;
+            downColor2.AutoLayoutSpace = 20;
+            downColor2.BackColor = Color.Empty;
+            downColor2.Dock = DockStyle.Fill;
 			downColor2.EndColor = Color.FromArgb(230, 225, 225);
 			downColor2.LinearGradientMode = LinearGradientMode.Vertical;
-			((Control)downColor2).Location = new Point(400, 0);
-			((Control)downColor2).Name = "downColor2";
-			((BasePanel)downColor2).Radius = 0;
-			((BasePanel)downColor2).RoundPathStyle = RoundPathStyleEnum.All;
-			((Control)downColor2).Size = new Size(424, 8);
+            downColor2.Location = new Point(400, 0);
+            downColor2.Name = "downColor2";
+            downColor2.Radius = 0;
+            downColor2.RoundPathStyle = RoundPathStyleEnum.All;
+            downColor2.Size = new Size(424, 8);
 			downColor2.StartColor = Color.FromArgb(235, 244, 254);
-			((Control)downColor2).TabIndex = 3;
-			((CommonPanel)btnPost).ActiveBackColor = Color.Empty;
-			((CommonPanel)btnPost).ActiveBorderColor = Color.Empty;
-			((CommonPanel)btnPost).ActiveForeColor = Color.Empty;
-			((CommonPanel)btnPost).AutoGTextPoint = true;
-			((BasePanel)btnPost).AutoLayout = true;
-			((BasePanel)btnPost).AutoLayoutSpace = 20;
+            downColor2.TabIndex = 3;
+            btnPost.ActiveBackColor = Color.Empty;
+            btnPost.ActiveBorderColor = Color.Empty;
+            btnPost.ActiveForeColor = Color.Empty;
+            btnPost.AutoGTextPoint = true;
+            btnPost.AutoLayout = true;
+            btnPost.AutoLayoutSpace = 20;
 			((BasePanel)btnPost).BackColor = Color.FromArgb(69, 73, 94);
-			((CommonPanel)btnPost).BorderColor = Color.Empty;
-			((CommonPanel)btnPost).BorderWidth = 0;
-			((Control)btnPost).Font = new Font("微软雅黑", 12f);
-			((Control)btnPost).ForeColor = Color.White;
-			((CommonPanel)btnPost).GTextPoint = new Point(51, 11);
-			((CommonPanel)btnPost).Icon = null;
-			((CommonPanel)btnPost).IconDrawType = IconDrawTypeEnum.Left;
-			((CommonPanel)btnPost).IconPoint = new Point(0, 0);
-			((Control)btnPost).Location = new Point(606, 15);
-			((CommonPanel)btnPost).MouseEnterBackColorChange = true;
-			((CommonPanel)btnPost).MouseEnterCursorChnange = true;
-			((Control)btnPost).Name = "btnPost";
-			((BasePanel)btnPost).Radius = 14;
-			((BasePanel)btnPost).RoundPathStyle = RoundPathStyleEnum.All;
-			((ShortcutsButton)btnPost).Shortcuts = null;
-			((ShortcutsButton)btnPost).ShortcutsKeyId = "ZalneVio.ErpPlugin.ErpPageUI.KeyboardOrderPost";
-			((ShortcutsButton)btnPost).ShortcutsString = "";
-			((Control)btnPost).Size = new Size(160, 45);
-			((Control)btnPost).TabIndex = 18;
-			((CommonPanel)btnPost).TextContent = "记    账";
-			((CommonPanel)btnDraft).ActiveBackColor = Color.Empty;
-			((CommonPanel)btnDraft).ActiveBorderColor = Color.Empty;
-			((CommonPanel)btnDraft).ActiveForeColor = Color.Empty;
-			((CommonPanel)btnDraft).AutoGTextPoint = true;
-			((BasePanel)btnDraft).AutoLayout = true;
-			((BasePanel)btnDraft).AutoLayoutSpace = 20;
+            btnPost.BorderColor = Color.Empty;
+            btnPost.BorderWidth = 0;
+            btnPost.Font = new Font("微软雅黑", 12f);
+            btnPost.ForeColor = Color.White;
+            btnPost.GTextPoint = new Point(51, 11);
+            btnPost.Icon = null;
+            btnPost.IconDrawType = IconDrawTypeEnum.Left;
+            btnPost.IconPoint = new Point(0, 0);
+            btnPost.Location = new Point(606, 15);
+            btnPost.MouseEnterBackColorChange = true;
+            btnPost.MouseEnterCursorChnange = true;
+            btnPost.Name = "btnPost";
+            btnPost.Radius = 14;
+            btnPost.RoundPathStyle = RoundPathStyleEnum.All;
+            btnPost.Shortcuts = null;
+            btnPost.ShortcutsKeyId = "ZalneVio.ErpPlugin.ErpPageUI.KeyboardOrderPost";
+            btnPost.ShortcutsString = "";
+            btnPost.Size = new Size(160, 45);
+            btnPost.TabIndex = 18;
+            btnPost.TextContent = "记    账";
+            btnDraft.ActiveBackColor = Color.Empty;
+            btnDraft.ActiveBorderColor = Color.Empty;
+            btnDraft.ActiveForeColor = Color.Empty;
+            btnDraft.AutoGTextPoint = true;
+            btnDraft.AutoLayout = true;
+            btnDraft.AutoLayoutSpace = 20;
 			((BasePanel)btnDraft).BackColor = Color.FromArgb(93, 92, 131);
-			((CommonPanel)btnDraft).BorderColor = Color.Empty;
-			((CommonPanel)btnDraft).BorderWidth = 0;
-			((Control)btnDraft).Font = new Font("微软雅黑", 12f);
-			((Control)btnDraft).ForeColor = Color.White;
-			((CommonPanel)btnDraft).GTextPoint = new Point(51, 11);
-			((CommonPanel)btnDraft).Icon = null;
-			((CommonPanel)btnDraft).IconDrawType = IconDrawTypeEnum.Left;
-			((CommonPanel)btnDraft).IconPoint = new Point(0, 0);
-			((Control)btnDraft).Location = new Point(440, 15);
-			((CommonPanel)btnDraft).MouseEnterBackColorChange = true;
-			((CommonPanel)btnDraft).MouseEnterCursorChnange = true;
-			((Control)btnDraft).Name = "btnDraft";
-			((BasePanel)btnDraft).Radius = 14;
-			((BasePanel)btnDraft).RoundPathStyle = RoundPathStyleEnum.All;
-			((ShortcutsButton)btnDraft).Shortcuts = null;
-			((ShortcutsButton)btnDraft).ShortcutsKeyId = "ZalneVio.ErpPlugin.ErpPageUI.KeyboardOrderDraft";
-			((ShortcutsButton)btnDraft).ShortcutsString = "";
-			((Control)btnDraft).Size = new Size(160, 45);
-			((Control)btnDraft).TabIndex = 17;
-			((CommonPanel)btnDraft).TextContent = "草    稿";
-			((BasePanel)topColor2).AutoLayout = true;
-			((BasePanel)topColor2).AutoLayoutSpace = 20;
-			((BasePanel)topColor2).BackColor = Color.Empty;
-			((Control)topColor2).Dock = DockStyle.Right;
+            btnDraft.BorderColor = Color.Empty;
+            btnDraft.BorderWidth = 0;
+            btnDraft.Font = new Font("微软雅黑", 12f);
+            btnDraft.ForeColor = Color.White;
+            btnDraft.GTextPoint = new Point(51, 11);
+            btnDraft.Icon = null;
+            btnDraft.IconDrawType = IconDrawTypeEnum.Left;
+            btnDraft.IconPoint = new Point(0, 0);
+            btnDraft.Location = new Point(440, 15);
+            btnDraft.MouseEnterBackColorChange = true;
+            btnDraft.MouseEnterCursorChnange = true;
+            btnDraft.Name = "btnDraft";
+            btnDraft.Radius = 14;
+            btnDraft.RoundPathStyle = RoundPathStyleEnum.All;
+            btnDraft.Shortcuts = null;
+            btnDraft.ShortcutsKeyId = "ZalneVio.ErpPlugin.ErpPageUI.KeyboardOrderDraft";
+            btnDraft.ShortcutsString = "";
+            btnDraft.Size = new Size(160, 45);
+            btnDraft.TabIndex = 17;
+            btnDraft.TextContent = "草    稿";
+            topColor2.AutoLayout = true;
+            topColor2.AutoLayoutSpace = 20;
+            topColor2.BackColor = Color.Empty;
+            topColor2.Dock = DockStyle.Right;
 			topColor2.EndColor = Color.White;
 			topColor2.LinearGradientMode = LinearGradientMode.Vertical;
-			((Control)topColor2).Location = new Point(824, 0);
-			((Control)topColor2).Name = "topColor2";
-			((BasePanel)topColor2).Radius = 0;
-			((BasePanel)topColor2).RoundPathStyle = RoundPathStyleEnum.All;
-			((Control)topColor2).Size = new Size(112, 8);
+            topColor2.Location = new Point(824, 0);
+            topColor2.Name = "topColor2";
+            topColor2.Radius = 0;
+            topColor2.RoundPathStyle = RoundPathStyleEnum.All;
+            topColor2.Size = new Size(112, 8);
 			topColor2.StartColor = Color.FromArgb(230, 225, 225);
-			((Control)topColor2).TabIndex = 14;
+            topColor2.TabIndex = 14;
 			((Control)topColor1).Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-			((BasePanel)topColor1).AutoLayout = true;
-			((BasePanel)topColor1).AutoLayoutSpace = 20;
-			((BasePanel)topColor1).BackColor = Color.Empty;
+            topColor1.AutoLayout = true;
+            topColor1.AutoLayoutSpace = 20;
+            topColor1.BackColor = Color.Empty;
 			topColor1.EndColor = Color.FromArgb(235, 244, 254);
 			topColor1.LinearGradientMode = LinearGradientMode.Vertical;
-			((Control)topColor1).Location = new Point(400, 0);
-			((Control)topColor1).Name = "topColor1";
-			((BasePanel)topColor1).Radius = 0;
-			((BasePanel)topColor1).RoundPathStyle = RoundPathStyleEnum.All;
-			((Control)topColor1).Size = new Size(424, 8);
+            topColor1.Location = new Point(400, 0);
+            topColor1.Name = "topColor1";
+            topColor1.Radius = 0;
+            topColor1.RoundPathStyle = RoundPathStyleEnum.All;
+            topColor1.Size = new Size(424, 8);
 			topColor1.StartColor = Color.FromArgb(230, 225, 225);
-			((Control)topColor1).TabIndex = 15;
-			((BasePanel)downColor1).AutoLayout = true;
-			((BasePanel)downColor1).AutoLayoutSpace = 20;
-			((BasePanel)downColor1).BackColor = Color.Empty;
-			((Control)downColor1).Dock = DockStyle.Left;
+            topColor1.TabIndex = 15;
+            downColor1.AutoLayout = true;
+            downColor1.AutoLayoutSpace = 20;
+            downColor1.BackColor = Color.Empty;
+            downColor1.Dock = DockStyle.Left;
 			downColor1.EndColor = Color.FromArgb(230, 225, 225);
 			downColor1.LinearGradientMode = LinearGradientMode.Vertical;
-			((Control)downColor1).Location = new Point(0, 0);
-			((Control)downColor1).Name = "downColor1";
-			((BasePanel)downColor1).Radius = 0;
-			((BasePanel)downColor1).RoundPathStyle = RoundPathStyleEnum.All;
-			((Control)downColor1).Size = new Size(400, 8);
+            downColor1.Location = new Point(0, 0);
+            downColor1.Name = "downColor1";
+            downColor1.Radius = 0;
+            downColor1.RoundPathStyle = RoundPathStyleEnum.All;
+            downColor1.Size = new Size(400, 8);
 			downColor1.StartColor = Color.FromArgb(250, 249, 249);
-			((Control)downColor1).TabIndex = 1;
-			((CommonPanel)btnWeighAIProductList).ActiveBackColor = Color.Empty;
-			((CommonPanel)btnWeighAIProductList).ActiveBorderColor = Color.Empty;
-			((CommonPanel)btnWeighAIProductList).ActiveForeColor = Color.Empty;
+            downColor1.TabIndex = 1;
+            btnWeighAIProductList.ActiveBackColor = Color.Empty;
+            btnWeighAIProductList.ActiveBorderColor = Color.Empty;
+            btnWeighAIProductList.ActiveForeColor = Color.Empty;
 			((Control)btnWeighAIProductList).Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-			((CommonPanel)btnWeighAIProductList).AutoGTextPoint = true;
-			((BasePanel)btnWeighAIProductList).AutoLayout = true;
-			((BasePanel)btnWeighAIProductList).AutoLayoutSpace = 20;
+            btnWeighAIProductList.AutoGTextPoint = true;
+            btnWeighAIProductList.AutoLayout = true;
+            btnWeighAIProductList.AutoLayoutSpace = 20;
 			((BasePanel)btnWeighAIProductList).BackColor = Color.FromArgb(65, 65, 65);
-			((CommonPanel)btnWeighAIProductList).BorderColor = Color.Empty;
-			((CommonPanel)btnWeighAIProductList).BorderWidth = 0;
-			((Control)btnWeighAIProductList).Font = new Font("微软雅黑", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 134);
-			((CommonPanel)btnWeighAIProductList).Icon = null;
-			((CommonPanel)btnWeighAIProductList).IconDrawType = IconDrawTypeEnum.Left;
-			((CommonPanel)btnWeighAIProductList).IconPoint = new Point(0, 0);
-			((Control)btnWeighAIProductList).Location = new Point(816, 42);
-			((CommonPanel)btnWeighAIProductList).MouseEnterBackColorChange = true;
-			((CommonPanel)btnWeighAIProductList).MouseEnterCursorChnange = true;
-			((Control)btnWeighAIProductList).Name = "btnWeighAIProductList";
-			((BasePanel)btnWeighAIProductList).Radius = 14;
-			((BasePanel)btnWeighAIProductList).RoundPathStyle = RoundPathStyleEnum.All;
-			((Control)btnWeighAIProductList).Size = new Size(40, 40);
-			((Control)btnWeighAIProductList).TabIndex = 42;
-			((CommonPanel)btnWeighAIProductList).TextContent = "";
-			((CommonPanel)btnWeighAIProductList).UseDefaultStyle = false;
-			((Control)btnWeighAIProductList).Visible = true;
-			((CommonPanel)panelWeighAIProductList).ActiveBackColor = Color.Empty;
-			((CommonPanel)panelWeighAIProductList).ActiveBorderColor = Color.Empty;
-			((CommonPanel)panelWeighAIProductList).ActiveForeColor = Color.Empty;
-			((CommonPanel)panelWeighAIProductList).AutoGTextPoint = true;
-			((BasePanel)panelWeighAIProductList).AutoLayout = true;
-			((BasePanel)panelWeighAIProductList).AutoLayoutSpace = 20;
+            btnWeighAIProductList.BorderColor = Color.Empty;
+            btnWeighAIProductList.BorderWidth = 0;
+            btnWeighAIProductList.Font = new Font("微软雅黑", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 134);
+            btnWeighAIProductList.Icon = null;
+            btnWeighAIProductList.IconDrawType = IconDrawTypeEnum.Left;
+            btnWeighAIProductList.IconPoint = new Point(0, 0);
+            btnWeighAIProductList.Location = new Point(816, 42);
+            btnWeighAIProductList.MouseEnterBackColorChange = true;
+            btnWeighAIProductList.MouseEnterCursorChnange = true;
+            btnWeighAIProductList.Name = "btnWeighAIProductList";
+            btnWeighAIProductList.Radius = 14;
+            btnWeighAIProductList.RoundPathStyle = RoundPathStyleEnum.All;
+            btnWeighAIProductList.Size = new Size(40, 40);
+            btnWeighAIProductList.TabIndex = 42;
+            btnWeighAIProductList.TextContent = "";
+            btnWeighAIProductList.UseDefaultStyle = false;
+            btnWeighAIProductList.Visible = true;
+            panelWeighAIProductList.ActiveBackColor = Color.Empty;
+            panelWeighAIProductList.ActiveBorderColor = Color.Empty;
+            panelWeighAIProductList.ActiveForeColor = Color.Empty;
+            panelWeighAIProductList.AutoGTextPoint = true;
+            panelWeighAIProductList.AutoLayout = true;
+            panelWeighAIProductList.AutoLayoutSpace = 20;
 			((BasePanel)panelWeighAIProductList).BackColor = Color.FromArgb(191, 205, 219);
-			((CommonPanel)panelWeighAIProductList).BorderColor = Color.Empty;
-			((CommonPanel)panelWeighAIProductList).BorderWidth = 0;
-			((CommonPanel)panelWeighAIProductList).GTextPoint = new Point(264, 252);
-			((CommonPanel)panelWeighAIProductList).Icon = null;
-			((CommonPanel)panelWeighAIProductList).IconDrawType = IconDrawTypeEnum.Left;
-			((CommonPanel)panelWeighAIProductList).IconPoint = new Point(0, 0);
-			((Control)panelWeighAIProductList).Location = new Point(408, 0);
-			((CommonPanel)panelWeighAIProductList).MouseEnterBackColorChange = false;
-			((CommonPanel)panelWeighAIProductList).MouseEnterCursorChnange = false;
-			((Control)panelWeighAIProductList).Name = "panelWeighAIProductList";
-			((BasePanel)panelWeighAIProductList).Radius = 14;
-			((BasePanel)panelWeighAIProductList).RoundPathStyle = RoundPathStyleEnum.Left;
-			((Control)panelWeighAIProductList).Size = new Size(528, 504);
-			((Control)panelWeighAIProductList).TabIndex = 43;
-			((CommonPanel)panelWeighAIProductList).TextContent = "";
-			((CommonPanel)panelWeighAIProductList).UseDefaultStyle = false;
-			((Control)panelWeighAIProductList).Visible = false;
-			((Control)this).Controls.Add((Control)(object)panelWeighAIProductList);
-			((Control)this).Name = "LorveviaProductModelControl";
-			((Control)topSplitControl).ResumeLayout(false);
-			((Control)downSplitControl).ResumeLayout(false);
-			((Control)cirDown).ResumeLayout(false);
-			((Control)cirContent).ResumeLayout(false);
-			((Control)panelOperation).ResumeLayout(false);
-			((Control)panelSearch).ResumeLayout(false);
-			((Control)this).ResumeLayout(false);
+            panelWeighAIProductList.BorderColor = Color.Empty;
+            panelWeighAIProductList.BorderWidth = 0;
+            panelWeighAIProductList.GTextPoint = new Point(264, 252);
+            panelWeighAIProductList.Icon = null;
+            panelWeighAIProductList.IconDrawType = IconDrawTypeEnum.Left;
+            panelWeighAIProductList.IconPoint = new Point(0, 0);
+            panelWeighAIProductList.Location = new Point(408, 0);
+            panelWeighAIProductList.MouseEnterBackColorChange = false;
+            panelWeighAIProductList.MouseEnterCursorChnange = false;
+            panelWeighAIProductList.Name = "panelWeighAIProductList";
+            panelWeighAIProductList.Radius = 14;
+            panelWeighAIProductList.RoundPathStyle = RoundPathStyleEnum.Left;
+            panelWeighAIProductList.Size = new Size(528, 504);
+            panelWeighAIProductList.TabIndex = 43;
+            panelWeighAIProductList.TextContent = "";
+            panelWeighAIProductList.UseDefaultStyle = false;
+            panelWeighAIProductList.Visible = false;
+            this.Controls.Add((Control)(object)panelWeighAIProductList);
+            this.Name = "LorveviaProductModelControl";
+            topSplitControl.ResumeLayout(false);
+            downSplitControl.ResumeLayout(false);
+            cirDown.ResumeLayout(false);
+            cirContent.ResumeLayout(false);
+            panelOperation.ResumeLayout(false);
+            panelSearch.ResumeLayout(false);
+            this.ResumeLayout(false);
 		}
 	}
 }
