@@ -714,7 +714,7 @@ namespace ZalneVio.BusinessControls
                         case PluginAITypeEnum.Obnorio5:
                             if (CurrentAIData is Obnorio5MatchingDto yMatching)
                             {
-                                var setRequest = new Obnorio5MarkInput() { transaction_id = (long)yMatching.Transaction_Id, marked_plu = new MarkedPluInfo() { plu_code = $"{pDetail.ProductStandardId}", plu_name = pDetail.ProductName.FiltrationSpecialCharacter() }, user_op = "Matchout" };
+                                var setRequest = new Obnorio5MarkInput() { transaction_id = yMatching.Transaction_Id, marked_plu = new MarkedPluInfo() { plu_code = $"{pDetail.ProductStandardId}", plu_name = pDetail.ProductName.FiltrationSpecialCharacter() }, user_op = "Matchout" };
                                 // Search is used when the recogniser offered no candidates.
                                 if (yMatching.Output.Count <= 0)
                                 {

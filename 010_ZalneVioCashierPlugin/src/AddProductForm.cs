@@ -351,7 +351,7 @@ namespace ZalneVio.CashierPlugin
                 {
                     if (warningValid > 0)
                     {
-                        productDto.ShelfLifeWarning = (int)warningValid;
+                        productDto.ShelfLifeWarning = warningValid;
                     }
                 }
             }

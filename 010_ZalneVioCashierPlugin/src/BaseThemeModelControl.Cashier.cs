@@ -859,7 +859,7 @@ namespace ZalneVio.CashierPlugin
                 }
                 else
                 {
-                    sForm = settleType == SettleAccountTypeEnum.Pay ? (BaseSettleAccountsForm)new SettleAccountsForm() : new CashPayForm();
+                    sForm = settleType == SettleAccountTypeEnum.Pay ? new SettleAccountsForm() : new CashPayForm();
                 }
                 sForm.PayInfoChanged += SettleAccounts_PayInfoChanged;
                 sForm.InitControlField();

@@ -240,17 +240,17 @@ namespace ZalneVio.CashierPlugin
 
             #region 查询框事件
 
-            ((TextBoxEx)txtSearch.ContentTextBox).GotFocus += TxtSearch_GotFocus;
-            ((TextBoxEx)txtSearch.ContentTextBox).KeyDown += ContentTextBox_KeyDown;
-            ((TextBoxEx)txtSearch.ContentTextBox).KeyPress += ContentTextBox_KeyPress;
+            txtSearch.ContentTextBox.GotFocus += TxtSearch_GotFocus;
+            txtSearch.ContentTextBox.KeyDown += ContentTextBox_KeyDown;
+            txtSearch.ContentTextBox.KeyPress += ContentTextBox_KeyPress;
             txtSearch.EnterInputContent += TxtSearch_EnterInputContent;
-            ((TextBoxEx)txtSearch.ContentTextBox).TextChanged += ContentTextBox_TextChanged;
+            txtSearch.ContentTextBox.TextChanged += ContentTextBox_TextChanged;
 
-            ((TextBoxEx)txtSerialNumber.ContentTextBox).GotFocus += TxtSearch_GotFocus;
-            ((TextBoxEx)txtSerialNumber.ContentTextBox).KeyDown += ContentTextBox_KeyDown;
-            ((TextBoxEx)txtSerialNumber.ContentTextBox).KeyPress += ContentTextBox_KeyPress;
+            txtSerialNumber.ContentTextBox.GotFocus += TxtSearch_GotFocus;
+            txtSerialNumber.ContentTextBox.KeyDown += ContentTextBox_KeyDown;
+            txtSerialNumber.ContentTextBox.KeyPress += ContentTextBox_KeyPress;
             txtSerialNumber.EnterInputContent += TxtSearch_EnterInputContent;
-            ((TextBoxEx)txtSerialNumber.ContentTextBox).TextChanged += ContentTextBox_TextChanged;
+            txtSerialNumber.ContentTextBox.TextChanged += ContentTextBox_TextChanged;
 
             #endregion
 

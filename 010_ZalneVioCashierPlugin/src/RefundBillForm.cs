@@ -480,7 +480,7 @@ namespace ZalneVio.CashierPlugin
 
                 // The cell shows the share of recorded serial numbers picked, plus the dialog's
                 // InputQty. For example, 2 picked out of 4 recorded with InputQty 0 shows "0.5".
-                decimal processNumber = ((decimal) s.SerialNumberList.Count * 1.0M / allSerialNum);
+                decimal processNumber = (s.SerialNumberList.Count * 1.0M / allSerialNum);
                 // At most three decimals are kept, matching the 0.001 minimum checked on submit.
                 c.Value = (processNumber + s.InputQty).ToString("0.###");
                 return;

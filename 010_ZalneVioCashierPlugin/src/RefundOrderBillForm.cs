@@ -600,7 +600,7 @@ namespace ZalneVio.CashierPlugin
 
                 string outTradeNo = pay.VeltaTroLog.OutTradeNo;
                 //退款请求类，0表示全单退款，如果部分退款请求则携带退款金额
-                AggregatePayResponse aggregatePayResponse = IocService.NetworkRequestAsync<IAggregatePayAPI,AggregatePayResponse>(NetworkRequestEnum.AggregatePayRefund, pay, (decimal)0.00M).Result;
+                AggregatePayResponse aggregatePayResponse = IocService.NetworkRequestAsync<IAggregatePayAPI,AggregatePayResponse>(NetworkRequestEnum.AggregatePayRefund, pay, 0.00M).Result;
                 // A null response is a failure. Otherwise only Success false fails, using Info as
                 // the message.
                 if (aggregatePayResponse != null)

@@ -44,7 +44,7 @@ namespace ZalneVio.ErpPlugin
                 this.SetGridDatas();
                 // Only when the grid itself raised the page-up does the cursor land on the last
                 // row of the new page, and that row gets picked.
-                if ((object)this.DataGrid == sender)
+                if (DataGrid == sender)
                 {
                     DataGridViewEx grid = sender as DataGridViewEx;
                     grid.CurrentCell = grid.Rows[grid.RowCount - 1].Cells[0];

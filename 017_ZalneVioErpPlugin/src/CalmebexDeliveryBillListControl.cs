@@ -99,9 +99,9 @@ namespace ZalneVio.ErpPlugin
             dataGrid.Columns["rNo"].Width = 60;
             dataGrid.Columns["billDate"].Width = Convert.ToInt32(dataGrid.Width * 11 / 100);
             dataGrid.Columns["billNumber"].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
-            dataGrid.Columns["billState"].Width = Convert.ToInt32(((double)dataGrid.Width * 9.6 / 100));
-            dataGrid.Columns["outOrganizationName"].Width = Convert.ToInt32(((double)dataGrid.Width * 9.6 / 100));
-            dataGrid.Columns["outWarehouseName"].Width = Convert.ToInt32(((double)dataGrid.Width * 9.6 / 100));
+            dataGrid.Columns["billState"].Width = Convert.ToInt32((dataGrid.Width * 9.6 / 100));
+            dataGrid.Columns["outOrganizationName"].Width = Convert.ToInt32((dataGrid.Width * 9.6 / 100));
+            dataGrid.Columns["outWarehouseName"].Width = Convert.ToInt32((dataGrid.Width * 9.6 / 100));
             dataGrid.Columns["deliverySubUnitQty"].Width = 115;
             dataGrid.Columns["deliverySubUnitQty"].Visible = false;
             if (CommonBasicData.ServerConfig.EnableSubUnit)
@@ -112,12 +112,12 @@ namespace ZalneVio.ErpPlugin
             // checked above. Only the receiving columns follow configuration.
             dataGrid.Columns["outOrganizationName"].Visible = false;
             dataGrid.Columns["outWarehouseName"].Visible = false;
-            dataGrid.Columns["inOrganizationName"].Width = Convert.ToInt32(((double)dataGrid.Width * 9.6 / 100));
-            dataGrid.Columns["inWarehouseName"].Width = Convert.ToInt32(((double)dataGrid.Width * 9.6 / 100));
-            dataGrid.Columns["acceptanceStateName"].Width = Convert.ToInt32(((double)dataGrid.Width * 9.6 / 100));
+            dataGrid.Columns["inOrganizationName"].Width = Convert.ToInt32((dataGrid.Width * 9.6 / 100));
+            dataGrid.Columns["inWarehouseName"].Width = Convert.ToInt32((dataGrid.Width * 9.6 / 100));
+            dataGrid.Columns["acceptanceStateName"].Width = Convert.ToInt32((dataGrid.Width * 9.6 / 100));
             dataGrid.Columns["makerName"].Width = Convert.ToInt32(dataGrid.Width * 8 / 100);
             dataGrid.Columns["operation"].Width = 45;
-            dataGrid.Columns["operation1"].Width = Convert.ToInt32(((double)dataGrid.Width * 7.5 / 100));
+            dataGrid.Columns["operation1"].Width = Convert.ToInt32((dataGrid.Width * 7.5 / 100));
             AddPrintedCountColumn();
             // SetGridRowData fills cells by these column names, so the columns must exist before
             // any rows are added.

@@ -684,7 +684,7 @@ namespace ZalneVio.ErpPlugin
             var tProducts = new List<ProcurementOrderProductRequest>();
             for (var i = 0; i < productDatas.Count; i++)
             {
-                var item = productDatas[i] as ShoppingCartProduct4VELNOLIAWholeEntity;
+                var item = productDatas[i];
                 // Lines are matched to the edited bill by standard only. Two lines with the same
                 // standard take shop and warehouse from the first match.
                 var shoppingCartData = _procurementBill?.BillSerial.Find(p => p.StandardId == item.ProductStandardId);

@@ -347,7 +347,7 @@ namespace ZalneVio.ErpPlugin
                     {
                         // The quantity is derived from the number of serials picked. For example,
                         // 6 serials with a relation of 12 give a quantity of 0.5 packages.
-                        productDetail.Qty = (decimal)form.SerialNumberList.Count / productDetail.StandardRelation;
+                        productDetail.Qty = form.SerialNumberList.Count / productDetail.StandardRelation;
                     }
                 }
                 else if (isNo)
@@ -721,7 +721,7 @@ namespace ZalneVio.ErpPlugin
                     BusinessType = ErpBillBusinessType.Normal,
                     Total = total,
                     DiscountTotal = billDiscountTotal,
-                    Maker = ((BaseEntity)CommonBasicData.UserInfo).Id,
+                    Maker = CommonBasicData.UserInfo.Id,
                     MakeTime = CommonBasicData.AppDateTime,
                     Draft = isDraft,
                     BillSerial = _selectProducts,
@@ -743,7 +743,7 @@ namespace ZalneVio.ErpPlugin
                     order.BillDate = CommonBasicData.AppDateTime.Date;
                     order.ShopId = CommonBasicData.PosBindInfo.StoreId.ToString();
                     order.WhsId = CommonBasicData.XZGERPSetting.WhsId;
-                    order.Handler = ((BaseEntity)CommonBasicData.UserInfo).Id;
+                    order.Handler = CommonBasicData.UserInfo.Id;
                     order.Remark = "WinPos门店采购退货单";
 
                     result = IocService.NetworkRequestAsync<IErpAPI, Object>(

@@ -288,7 +288,7 @@ namespace ZalneVio.ErpPlugin
                     {
                         // For a secondary unit the quantity is the serial count divided by the
                         // unit ratio. For example, 6 serials with relation 12 gives Qty 0.5.
-                        productDetail.Qty = (decimal)newSerialNumberForm.SerialNumberList.Count / productDetail.StandardRelation;
+                        productDetail.Qty = newSerialNumberForm.SerialNumberList.Count / productDetail.StandardRelation;
                     }
                 }
                 else if (isStrictNS)
@@ -342,7 +342,7 @@ namespace ZalneVio.ErpPlugin
                 }
                 else
                 {
-                    pDetail.Qty = (decimal)newSerialNumberForm.SerialNumberList.Count / pDetail.StandardRelation;
+                    pDetail.Qty = newSerialNumberForm.SerialNumberList.Count / pDetail.StandardRelation;
                 }
             }
             else

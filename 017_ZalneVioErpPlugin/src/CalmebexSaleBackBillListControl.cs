@@ -142,7 +142,7 @@ namespace ZalneVio.ErpPlugin
                 //单据编号
                 this.dataGrid["billNumber", index].Value = item.BillCode;
                 //单据状态
-                this.dataGrid["billState", index].Value = ((ErpBillState)item.BillState).GetEnumAttribute<System.ComponentModel.DescriptionAttribute>().Description;
+                this.dataGrid["billState", index].Value = item.BillState.GetEnumAttribute<System.ComponentModel.DescriptionAttribute>().Description;
                 //客户
                 this.dataGrid["supplierName", index].Value = item.CompanyName;
                 //仓库
@@ -158,7 +158,7 @@ namespace ZalneVio.ErpPlugin
                 //制单人
                 this.dataGrid["MakerName", index].Value = item.MakerName;
                 //操作
-                if ((ErpBillState)item.BillState == ErpBillState.Draft)
+                if (item.BillState == ErpBillState.Draft)
                 {
                     this.dataGrid["operation", index].Value = "编辑";
                     this.dataGrid["operation1", index].Value = "删除";

@@ -1287,7 +1287,7 @@ namespace ZalneVio.ErpPlugin
                 taxRateForm.FormTitle = "商品税率";
                 taxRateForm.FinalPrice = pDetail.FinalPrice;
                 taxRateForm.Qty = pDetail.Qty;
-                taxRateForm.OriginalTaxRate = pDetail.Tax > 0 ? pDetail.Tax : (decimal?)null;
+                taxRateForm.OriginalTaxRate = pDetail.Tax > 0 ? pDetail.Tax : null;
                 if (taxRateForm.ShowDialog() != DialogResult.OK)
                     return;
                 if (taxRateForm.TaxRate < 0)

@@ -314,7 +314,7 @@ namespace ZalneVio.ErpPlugin
                     }
                     else
                     {
-                        productDetail.Qty = (decimal)(serialNumberForm.SerialNumberList.Count) / productDetail.StandardRelation;
+                        productDetail.Qty = serialNumberForm.SerialNumberList.Count / productDetail.StandardRelation;
                     }
 
                 }

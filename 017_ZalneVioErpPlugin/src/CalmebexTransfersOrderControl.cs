@@ -329,7 +329,7 @@ namespace ZalneVio.ErpPlugin
                 }));
             }
             // 成本权限
-            if (!(bool)CommonBasicData.UserInfo.IsVisibleCostPrice)
+            if (!CommonBasicData.UserInfo.IsVisibleCostPrice)
             {
                 MessageBoxEx.ShowWarning($"暂无成本价权限", $"找不到商品【{string.Join(",", products.Select(s => s.ProductName).ToList())}】的成本且您没有成本权限，不能过账！");
                 return false;

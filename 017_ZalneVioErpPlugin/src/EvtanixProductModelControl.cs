@@ -1148,7 +1148,7 @@ namespace ZalneVio.ErpPlugin
                 {
                     // The quantity is rebuilt from the serial count. With StandardRelation 12 and
                     // 6 serials picked, Qty becomes 0.5.
-                    pDetail.Qty = ((decimal)selectSerialNumberForm.SerialNumberList.Count / pDetail.StandardRelation);
+                    pDetail.Qty = (selectSerialNumberForm.SerialNumberList.Count / pDetail.StandardRelation);
                 }
                 return true;
             }
@@ -1480,7 +1480,7 @@ namespace ZalneVio.ErpPlugin
             taxRateForm.FinalPrice = pDetail.FinalPrice;
             taxRateForm.Qty = pDetail.Qty;
             // A tax of 0 opens the dialog empty rather than showing 0.
-            taxRateForm.OriginalTaxRate = pDetail.Tax > 0 ? pDetail.Tax : (decimal?)null;
+            taxRateForm.OriginalTaxRate = pDetail.Tax > 0 ? pDetail.Tax : null;
             if (taxRateForm.ShowDialog() != DialogResult.OK)
             {
                 return;

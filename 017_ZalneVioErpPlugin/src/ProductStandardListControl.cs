@@ -169,7 +169,7 @@ namespace ZalneVio.ErpPlugin
                 //计算控件位置
                 int x = (this.Width - p.Width) / 2;
                 int y = (this.Height - p.Height) / 2;
-                int j = (int)(i % colCount);
+                int j = i % colCount;
                 // Card i sits in column i mod colCount and row i / colCount; with 3 columns card 4
                 // is at column 1, row 1.
                 int k = (int)Math.Floor(i * 1.0 / colCount);

@@ -93,7 +93,7 @@ namespace ZalneVio.ErpPlugin
                 var billDetail = BillData.Detail[i];
                 decimal rQty = billDetail.MQty;//是否来货 来货数量
                 // Lines with no incoming quantity (zero or negative) are not shown.
-                if (rQty <= (decimal)0)
+                if (rQty <= 0)
                     continue;
                 var row = dataGrid.Rows.Add();
                 // The detail kept here supplies the quantity ceiling when the quantity is edited.

@@ -324,7 +324,7 @@ namespace ZalneVio.MemberPlugin
             _curMemberCardLevels = null;
             cmbLevel.ComboBox.Items.Clear();
 
-            MemberCardTypeEntity memberType = (MemberCardTypeEntity)MemberCardTypes[cmbType.ComboBox.SelectedIndex];
+            MemberCardTypeEntity memberType = MemberCardTypes[cmbType.ComboBox.SelectedIndex];
             _curMemberCardLevels = MemberCardLevels.Where(l => l.MemberCardTypeId == memberType.Id).ToList();
             // If a type has no levels, cmbLevel stays empty and the phone hint and effective date
             // are left as they were.

@@ -824,7 +824,7 @@ namespace ZalneVio.MemberPlugin
                 return;
             }
             //处理掉小数点后3位的数据
-            decimal deciMoney = (decimal)(int)((MemberInfo.MemberUser.LeftMoney + MemberInfo.MemberUser.LeftGivenMoney) * 100) / 100.00M;
+            decimal deciMoney = (int)((MemberInfo.MemberUser.LeftMoney + MemberInfo.MemberUser.LeftGivenMoney) * 100) / 100.00M;
             //判断会员卡余额是否足够支付
             if (deciMoney <= 0 && MemberInfo.MemberUser.LeftCredit <= 0)
             {

@@ -755,7 +755,7 @@ namespace ZalneVio.PrintLibrary
                 // null result, when no job is created or T is not derived from BasePrint, makes
                 // the next line throw.
                 T o = t.Assembly.CreateInstance(t.FullName, true, BindingFlags.Default, null, data, null, null) as T;
-                (o as BasePrint).ReportPrintPreview += (sender, e) =>
+                o.ReportPrintPreview += (sender, e) =>
                 {
                     ReportPrintPreview?.Invoke(sender, e);
                 };
@@ -830,7 +830,7 @@ namespace ZalneVio.PrintLibrary
                                             var billId = billIdField?.GetValue(printItem) as string;
                                             var ctrlTypeProp = tp.GetProperty("ControlPrintType");
                                             var ctrlType = ctrlTypeProp?.GetValue(printItem);
-                                            int? ct = ctrlType == null ? null : (int?)(int)ctrlType;
+                                            int? ct = ctrlType == null ? null : (int)ctrlType;
                                             if (ct != null && !string.IsNullOrEmpty(billId))
                                             {
                                                 isBeyond = PrintGuard.ShouldRetry(ct.Value, billId);

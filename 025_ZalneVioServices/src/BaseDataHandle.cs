@@ -72,7 +72,7 @@ namespace ZalneVio.Services
                 GotRidOfType = getSettingValue("EraseSetting"),
                 GotRidOfRange = getSettingValue("EraseMethod"),
                 GotRidOfRule = (GotRidOfTypeEnum)(getSettingValue("MoneyCount") - 1),
-                GotRidOfUpperBound = (decimal)getSettingValue("MaxErase") / 100.0m,
+                GotRidOfUpperBound = getSettingValue("MaxErase") / 100.0m,
                 PrintDiscountProduct = getSettingValue("IsPrintPromotionalLabel") == 1,
                 PrintNotDiscountProduct = getSettingValue("IsPrintNotPromotionalLabel") == 1,
                 AreShiftsAllowed = getSettingValue("AreShiftsAllowed") == 1,

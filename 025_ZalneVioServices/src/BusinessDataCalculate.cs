@@ -97,7 +97,7 @@ namespace ZalneVio.Services
                             var week = (int)CommonBasicData.AppDateTime.DayOfWeek;
                             // DayOfWeek numbers Sunday as 0, while PeriodDays uses 1 to 7 with
                             // Sunday as 7.
-                            if ((int)CommonBasicData.AppDateTime.DayOfWeek == 0)
+                            if (CommonBasicData.AppDateTime.DayOfWeek == 0)
                             {
                                 week = 7;
                             }

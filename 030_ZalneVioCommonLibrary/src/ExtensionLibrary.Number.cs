@@ -203,7 +203,7 @@ namespace ZalneVio.CommonLibrary
                     case Newtonsoft.Json.Linq.JTokenType.Integer:
                     case Newtonsoft.Json.Linq.JTokenType.Float:
                     case Newtonsoft.Json.Linq.JTokenType.String:
-                        return GetIdFromResult(token.Type == Newtonsoft.Json.Linq.JTokenType.String ? (object)token.ToString() : token.ToObject<decimal>(), depth + 1);
+                        return GetIdFromResult(token.Type == Newtonsoft.Json.Linq.JTokenType.String ? token.ToString() : token.ToObject<decimal>(), depth + 1);
                     case Newtonsoft.Json.Linq.JTokenType.Object:
                         foreach (var name in _idPropertyNames)
                         {

@@ -350,11 +350,11 @@ namespace ZalneVio.CommonLibrary
             }
             if (keyCode >= Keys.D0 && keyCode <= Keys.D9)
             {
-                return ((int)(keyCode - Keys.D0)).ToString();
+                return (keyCode - Keys.D0).ToString();
             }
             if (keyCode >= Keys.NumPad0 && keyCode <= Keys.NumPad9)
             {
-                return ((int)(keyCode - Keys.NumPad0)).ToString();
+                return (keyCode - Keys.NumPad0).ToString();
             }
             return keyCode.ToString();
         }

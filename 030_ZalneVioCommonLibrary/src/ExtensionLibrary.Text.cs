@@ -129,7 +129,7 @@ namespace ZalneVio.CommonLibrary
             }
             if (keyCode >= Keys.NumPad0 && keyCode <= Keys.NumPad9)
             {
-                return ((int)(keyCode - Keys.NumPad0)).ToString();
+                return (keyCode - Keys.NumPad0).ToString();
             }
             switch (keyCode)
             {

@@ -161,7 +161,7 @@ namespace ZalneVio.Entitys.ClientEntity
                     if (!string.IsNullOrWhiteSpace(value))
                     {
                         //'0'的强制成string.Empty
-                        if ((int)value.ToCharArray()[0] == 0 || value.StartsWith("\0") || value.StartsWith("\\"))
+                        if (value.ToCharArray()[0] == 0 || value.StartsWith("\0") || value.StartsWith("\\"))
                         {
                             value = string.Empty;
                         }
