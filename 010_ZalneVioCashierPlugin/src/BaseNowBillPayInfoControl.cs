@@ -150,9 +150,8 @@ namespace ZalneVio.CashierPlugin
             if (this._showReferenceTotal)
             {
                 this._referenceMoireControl.Size = new System.Drawing.Size(this.Width / this._rowCount, 45);
-                // Uses the same x as the discount, so both controls share the second column's
-                // position.
-                this._referenceMoireControl.Location = new System.Drawing.Point(this.Width / this._rowCount, this.Height - this._referenceMoireControl.Height);
+                // The reference total takes the third column, between the discount and the total.
+                this._referenceMoireControl.Location = new System.Drawing.Point(this.Width / this._rowCount * 2, this.Height - this._referenceMoireControl.Height);
             }
             this._totalMoireControl.Size = new System.Drawing.Size(this.Width / this._rowCount, 45);
             // The total is right-aligned, so it always fills the last column whatever the column

@@ -569,7 +569,51 @@ namespace ZalneVio.Tests
             Assert.All(products, p => Assert.Equal(p.OriginalTotal - p.FinalTotal, p.DiscountTotal));
         }
 
+        [Fact]
+        public void BillTotals_TakeAColumnEach_AndTheReferenceCostTotalTheThirdOfFourWhileShown()
+        {
+            _app.Ui.Run(() => PayInfoPanel(true, panel =>
+            {
+                var columns = new[] { "_countMoireControl", "_dicountMoireControl", "_referenceMoireControl", "_totalMoireControl" };
+                Assert.Equal(new[] { 0, 71, 142, 213 }, columns.Select(c => Field<Control>(panel, c).Left));
+            }), 30);
+        }
+
         #region helpers
+
+        /// <summary>
+        /// The old layout's bill totals (284 x 98), the reference cost total's font config and the
+        /// user's 可见成本价 both on or both off, styled as the page styles it.
+        /// </summary>
+        private static void PayInfoPanel(bool reference, Action<Control> check)
+        {
+            var config = CommonLocationConfigs.GetConfigData<LocationFontConfig>("NowPayInfoReferenceTotal");
+            var cost = CommonBasicData.UserInfo.IsVisibleCostPrice;
+            try
+            {
+                var changed = CommonLocationConfigs.GetConfigData<LocationFontConfig>("NowPayInfoReferenceTotal");
+                changed.IsActive = reference;
+                CommonLocationConfigs.SetConfigData("NowPayInfoReferenceTotal", changed);
+                CommonBasicData.UserInfo.IsVisibleCostPrice = reference;
+                using (var host = new Form { Size = new System.Drawing.Size(400, 200), ShowInTaskbar = false })
+                {
+                    var panel = (Control)Activator.CreateInstance(Type.GetType("ZalneVio.CashierPlugin.NoneNowBillPayInfoControl, ZalneVio.CashierPlugin", true));
+                    panel.BackColor = System.Drawing.Color.White;
+                    panel.Size = new System.Drawing.Size(284, 98);
+                    host.Controls.Add(panel);
+                    host.Show();
+                    Invoke(panel, "SetControlStyle");
+                    Invoke(panel, "SetNowBillInfo", 3m, 1.5m, 7.25m, 12m);
+                    Application.DoEvents();
+                    check(panel);
+                }
+            }
+            finally
+            {
+                CommonLocationConfigs.SetConfigData("NowPayInfoReferenceTotal", config);
+                CommonBasicData.UserInfo.IsVisibleCostPrice = cost;
+            }
+        }
 
         /// <summary>
         /// The cashier page as MainWindow joins it: created in a window and switched to.
