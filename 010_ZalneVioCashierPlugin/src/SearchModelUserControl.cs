@@ -345,6 +345,7 @@ namespace ZalneVio.CashierPlugin
         private void GetPageStandardDatas()
         {
             LocationSelectConfig sConfig = CommonLocationConfigs.GetConfigData<LocationSelectConfig>("EnabledModelSpecSelect");
+            LocationTypeConfig sortType = CommonLocationConfigs.GetConfigData<LocationTypeConfig>("SelectProductSortType");
             var input = new SelectProductKeywordInput();
             input.Keywords = this.txtSearch.TextBoxText;
             input.SelectModelSpec = sConfig.IsSelected;
@@ -361,9 +362,11 @@ namespace ZalneVio.CashierPlugin
             {
                 dataCount = this.panelStandard.DataCountTotal - startIndex;
             }
+            // Sorted as the live search sorts its first page, so the pages follow on from it.
+            input.SortType = sortType.TypeValue;
             input.SkipCount = startIndex;
             input.MaxResultCount = dataCount;
-            var datas= IocService.DBOperaion<InterfaceCore.DatabaseService.IBaseDataBLL, List<ProductBriefInfoEntity>>(InterfaceCore.DatabaseService.DatabaseOperationEnum.GetProductBriefInfoByKeywords, input);
+            var datas= IocService.DBOperaion<InterfaceCore.DatabaseService.IBaseDataBLL, List<ProductBriefInfoEntity>>(InterfaceCore.DatabaseService.DatabaseOperationEnum.GetHotProductBriefInfoByKeywords, input);
             this.panelStandard.SetPageDatas(datas);
         }
 

@@ -579,6 +579,49 @@ namespace ZalneVio.Tests
             }), 30);
         }
 
+        [Fact]
+        public void SearchModel_PagesDownFromTheLiveSearch_InTheSameSortOrder()
+        {
+            _app.Ui.Run(() =>
+            {
+                // 按商品名称排序; the search list takes 4 products a page at this size.
+                var sort = CommonLocationConfigs.GetConfigData<LocationTypeConfig>("SelectProductSortType");
+                CommonLocationConfigs.SetConfigData("SelectProductSortType", new LocationTypeConfig { TypeValue = 3 });
+                try
+                {
+                    using (var host = new Form { Size = new System.Drawing.Size(900, 700), ShowInTaskbar = false })
+                    {
+                        var search = (Control)Activator.CreateInstance(Type.GetType("ZalneVio.CashierPlugin.SearchModelUserControl, ZalneVio.CashierPlugin", true));
+                        search.Size = new System.Drawing.Size(700, 400);
+                        host.Controls.Add(search);
+                        host.Show();
+                        Invoke(search, "InitSearchModel");
+                        var list = Field<Control>(search, "panelStandard");
+                        Func<IEnumerable<long>> shown = () => list.Controls.Cast<Control>().Where(c => c.Visible && c.GetType().GetProperty("Product") != null)
+                            .Select(c => ((ProductBriefInfoEntity)c.GetType().GetProperty("Product").GetValue(c)).StandardId).ToList();
+                        SetBoxText(search, "txtSearch", "0");
+                        var until = DateTime.Now.AddSeconds(10);
+                        while (!shown().Any() && DateTime.Now < until) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+                        var pages = shown().ToList();
+                        for (var page = 1; page < (int)list.GetType().GetProperty("PageTotal").GetValue(list); page++)
+                        {
+                            Invoke(search, "StandardPageDown");
+                            pages.AddRange(shown());
+                        }
+                        var sorted = IocService.DBOperaion<IBaseDataBLL, List<ProductBriefInfoEntity>>(DatabaseOperationEnum.GetHotProductBriefInfoByKeywords,
+                            new ZalneVio.Entitys.Inputs.SelectProductKeywordInput { Keywords = "0", SortType = 3, MaxResultCount = 100 });
+                        Assert.True(sorted.Count > 4);
+                        Assert.Equal(sorted.Select(p => p.StandardId), pages);
+                        search.Dispose();
+                    }
+                }
+                finally
+                {
+                    CommonLocationConfigs.SetConfigData("SelectProductSortType", sort);
+                }
+            }, 40);
+        }
+
         #region helpers
 
         /// <summary>
