@@ -124,6 +124,15 @@ namespace ZalneVio.CashierPlugin
             tmpPoint.X += tmpWidth;
             tmpGraphics.DrawString(tmpShowString, tmpFont, curSolidBrush, tmpPoint);
 
+            // With the reference total shown, its caption takes the third column and the amount's
+            // the fourth. Twice as wide as "数量", it starts half that width further left.
+            if (this._showReferenceTotal)
+            {
+                tmpShowString = "参考成本";
+                tmpPoint.X += tmpWidth;
+                tmpGraphics.DrawString(tmpShowString, tmpFont, curSolidBrush, tmpPoint.X - tmpSize.Width / 2, tmpPoint.Y);
+            }
+
             tmpShowString = "金额";
             tmpPoint.X += tmpWidth;
             tmpGraphics.DrawString(tmpShowString, tmpFont, curSolidBrush, tmpPoint);

@@ -622,6 +622,22 @@ namespace ZalneVio.Tests
             }, 40);
         }
 
+        [Fact]
+        public void BillTotals_HaveACaptionAboveEachOfTheFourColumns_WhileTheReferenceCostTotalIsShown()
+        {
+            _app.Ui.Run(() => PayInfoPanel(true, panel =>
+            {
+                // The captions' strip, above the values: gray ink in each of the four 71 px columns.
+                using (var bitmap = new System.Drawing.Bitmap(panel.Width, panel.Height))
+                {
+                    panel.DrawToBitmap(bitmap, new System.Drawing.Rectangle(0, 0, panel.Width, panel.Height));
+                    var ink = Enumerable.Range(0, 4).Select(column => Enumerable.Range(column * 71, 71)
+                        .Sum(x => Enumerable.Range(0, 45).Count(y => bitmap.GetPixel(x, y).GetBrightness() < 0.9f))).ToList();
+                    Assert.All(ink, count => Assert.True(count > 0, string.Join(",", ink)));
+                }
+            }), 30);
+        }
+
         #region helpers
 
         /// <summary>
