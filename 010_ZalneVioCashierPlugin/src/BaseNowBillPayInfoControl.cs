@@ -156,6 +156,8 @@ namespace ZalneVio.CashierPlugin
             // The discount sits in the second column.
             this._dicountMoireControl.Location = new System.Drawing.Point(this.Width / this._rowCount, this.Height - this._dicountMoireControl.Height);
 
+            // Hidden in three columns, so the reference cost total shows only where it is allowed.
+            this._referenceMoireControl.Visible = this._showReferenceTotal;
             if (this._showReferenceTotal)
             {
                 this._referenceMoireControl.Size = new System.Drawing.Size(this.Width / this._rowCount, 45);

@@ -638,6 +638,12 @@ namespace ZalneVio.Tests
             }), 30);
         }
 
+        [Fact]
+        public void BillTotals_ShowNoReferenceCostTotal_InThreeColumns()
+        {
+            _app.Ui.Run(() => PayInfoPanel(false, panel => Assert.False(Field<Control>(panel, "_referenceMoireControl").Visible)), 30);
+        }
+
         #region helpers
 
         /// <summary>
