@@ -129,11 +129,8 @@ namespace ZalneVio.CashierPlugin
             Member = member;
             // The header bar is shown only while a member is attached.
             _barControl.Visible = member != null;
-            // A repaint is requested only when a member is set.
-            if (Member != null)
-            {
-                Invalidate();
-            }
+            // A repaint is requested either way, so a cleared member's details are wiped too.
+            Invalidate();
         }
     }
 }

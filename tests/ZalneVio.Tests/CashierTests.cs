@@ -644,6 +644,32 @@ namespace ZalneVio.Tests
             _app.Ui.Run(() => PayInfoPanel(false, panel => Assert.False(Field<Control>(panel, "_referenceMoireControl").Visible)), 30);
         }
 
+        [Fact]
+        public void PayMoneyMemberInfo_RepaintsItsDetails_WhenTheMemberIsCleared()
+        {
+            _app.Ui.Run(() =>
+            {
+                using (var host = new Form { Size = new System.Drawing.Size(400, 300), ShowInTaskbar = false })
+                {
+                    var info = (Control)Activator.CreateInstance(Type.GetType("ZalneVio.CashierPlugin.PayMoneyMemberInfo, ZalneVio.CashierPlugin", true));
+                    info.Size = new System.Drawing.Size(300, 200);
+                    host.Controls.Add(info);
+                    host.Show();
+                    Invoke(info, "SetMemberInfo", new MemberPersonEntity
+                    {
+                        PersonName = "张三",
+                        MemberUser = new MemberUserInfoEntity { CardNumber = "80000001", MemberCardType = new MemberCardTypeEntity { Name = "普通卡" }, MemberCardTypeLevel = new MemberCardTypeLevelEntity { LevelName = "一级" } }
+                    });
+                    Application.DoEvents();
+                    var invalidated = new List<System.Drawing.Rectangle>();
+                    info.Invalidated += (sender, e) => invalidated.Add(e.InvalidRect);
+                    Invoke(info, "SetMemberInfo", new object[] { null });
+                    // The member's name, below the header bar, is drawn over.
+                    Assert.Contains(invalidated, r => r.Contains(80, 50));
+                }
+            }, 30);
+        }
+
         #region helpers
 
         /// <summary>
