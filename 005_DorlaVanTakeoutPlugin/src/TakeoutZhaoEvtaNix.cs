@@ -26,21 +26,25 @@ namespace DorlaVan.TakeoutPlugin
             switch (tData.TradStatusCode)
             {
                 case PlatformOrderMsgTypeEnum.ZhaoEvtaNixOrderCreated:
-                    BaseParameterRequest para = new BaseParameterRequest() { platformType = tData.Platform, orderID = tData.OrderID };
-                    // Every order on this platform is accepted regardless of the AutoReceiving
-                    // setting.
-                    var response = IocService.NetworkRequestAsync<ITakeoutAPI, TakeoutDataResponse>(NetworkRequestEnum.DistributionConfirm, para).Result;
-                    // The accept status becomes the message type before printing, so receipts show
-                    // the accepted state.
-                    tData.TradStatusCode = response.TradeStatus;
+                    //根据基础设置，进行自动接单；未开启时订单留待手动接单
+                    if (CommonBasicData.ServerConfig.AutoReceiving)
+                    {
+                        BaseParameterRequest para = new BaseParameterRequest() { platformType = tData.Platform, orderID = tData.OrderID };
+                        var response = IocService.NetworkRequestAsync<ITakeoutAPI, TakeoutDataResponse>(NetworkRequestEnum.DistributionConfirm, para).Result;
+                        // The accept status becomes the message type before printing, so receipts
+                        // show the accepted state.
+                        tData.TradStatusCode = response.TradeStatus;
+                    }
                     for (int i = 0; i < CommonBasicData.ServerConfig.TakeOutPointCount; i++)
                     {
                         OnPrintTakeoutData(tData);
                     }
                     OnPrintTakeoutKitchenData(tData);
-                    // The auto-accept alert count is used even though acceptance here is
-                    // unconditional.
-                    ExtensionLibrary.PlayAudio(PlayAudioTypeEnum.外卖招财猫新订单接单语音播报, CommonBasicData.ServerConfig.AutoReceivingTipCount);
+                    // The accepted alert plays only when the order was accepted above.
+                    if (CommonBasicData.ServerConfig.AutoReceiving)
+                    {
+                        ExtensionLibrary.PlayAudio(PlayAudioTypeEnum.外卖招财猫新订单接单语音播报, CommonBasicData.ServerConfig.AutoReceivingTipCount);
+                    }
                     break;
                 case PlatformOrderMsgTypeEnum.ZhaoEvtaNixOrderCanceled:
                     OnPrintRefundTakeoutData(tData);

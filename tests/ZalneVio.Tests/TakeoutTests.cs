@@ -603,6 +603,27 @@ namespace ZalneVio.Tests
         }
 
         [Fact]
+        public void ANewZhaoEvtaNixOrderIsNotAcceptedWhileAutomaticAcceptanceIsOff()
+        {
+            Assert.False(CommonBasicData.ServerConfig.AutoReceiving);
+            var requests = new List<NetworkRequestEnum>();
+            EventHandler<BeforeNetworkEventArgs> record = (sender, e) => requests.Add(e.NetworkRequest);
+            IocService.BeforeNetworkRequest += record;
+            try
+            {
+                var order = new TakeoutDataEntity { Platform = InsidePlatformTypeEnum.ZhaoEvtaNix, OrderID = "9000001", TradStatusCode = PlatformOrderMsgTypeEnum.ZhaoEvtaNixOrderCreated };
+                var handle = typeof(DorlaVan.TakeoutPlugin.TakeoutZhaoEvtaNix).GetMethod("HandleTakeoutData", BindingFlags.Instance | BindingFlags.NonPublic);
+                var handled = (TakeoutDataEntity)handle.Invoke(new DorlaVan.TakeoutPlugin.TakeoutZhaoEvtaNix(), new object[] { "{}", order });
+                Assert.Equal(PlatformOrderMsgTypeEnum.ZhaoEvtaNixOrderCreated, handled.TradStatusCode);
+                Assert.DoesNotContain(NetworkRequestEnum.DistributionConfirm, requests);
+            }
+            finally
+            {
+                IocService.BeforeNetworkRequest -= record;
+            }
+        }
+
+        [Fact]
         public void AnOrderWhoseRiderHasFinished_LoadsItsCardWithNoDeliverySettingLoaded()
         {
             var page = Page();
