@@ -29,12 +29,12 @@ namespace ZalneVio.Services
 
             //*计算组合营销活动
             //组合活动类型合并
-            CommonBasicData.CombinationSalesPromotion.AddRange(CommonBasicData.CombinationBrandSalesSalesPromotion);
-            // Both lists are appended to the shared CombinationSalesPromotion list itself, not to
-            // a copy, so the brand and category promotions stay in it after this call and each
-            // later call appends them again.
-            CommonBasicData.CombinationSalesPromotion.AddRange(CommonBasicData.CombinationCategorySalesPromotion);
-            HandleCombinationActivity(billMaster, CommonBasicData.CombinationSalesPromotion, ref discountTotal);
+            // The brand and category promotions are joined in a copy, so the shared
+            // CombinationSalesPromotion list keeps only its own promotions between calls.
+            var combinationSalesPromotion = new List<ProjectMasterEntity>(CommonBasicData.CombinationSalesPromotion);
+            combinationSalesPromotion.AddRange(CommonBasicData.CombinationBrandSalesSalesPromotion);
+            combinationSalesPromotion.AddRange(CommonBasicData.CombinationCategorySalesPromotion);
+            HandleCombinationActivity(billMaster, combinationSalesPromotion, ref discountTotal);
 
             //*购满送赠品 / 购满减方式
             if (CommonLocationConfigs

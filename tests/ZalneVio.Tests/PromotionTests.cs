@@ -177,6 +177,49 @@ namespace ZalneVio.Tests
         }
 
         [Fact]
+        public void Promotion_CategoryCombination_GivesTheSameDiscountOnEachBill_AndIsNotAddedToTheStandardCombinations()
+        {
+            _app.Ui.Run(() =>
+            {
+                var standards = CommonBasicData.CombinationSalesPromotion;
+                var categories = CommonBasicData.CombinationCategorySalesPromotion;
+                // 饮品任选2件3元: a category combination over 矿泉水550ml's category.
+                var project = ZalneVio.CommonLibrary.ExtensionLibrary.DeepCopy(standards.Single());
+                project.Id = 99;
+                project.Name = "饮品任选2件3元";
+                project.Combination.Id = 99;
+                project.Combination.DetailType = "Categorys";
+                project.Combination.PromotionStyle = 1;
+                project.Combination.ChooseNumber = 2;
+                project.Combination.SpecialPriceOrDiscount = 3;
+                project.Combination.CategoreySalesPromotionDetail = new List<ProjectProductCategoryEntity> { new ProjectProductCategoryEntity { ProjectId = 99, ProjectProductCategoryId = 1 } };
+                CommonBasicData.CombinationSalesPromotion = standards.ToList();
+                CommonBasicData.CombinationCategorySalesPromotion = new List<ProjectMasterEntity> { project };
+                try
+                {
+                    using (var page = new CashierPage())
+                    using (var dialogs = new CashierDialogs())
+                    {
+                        for (int i = 0; i < 2; i++)
+                        {
+                            page.Scan(Water);
+                            page.Scan(Water);
+                            dialogs.On("SettleAccountsForm", f => PayBy(f, "00001", "10"));
+                            Assert.True(page.Shortcut("KeyboardPayMoney"), string.Join(";", dialogs.Messages));
+                            Assert.Equal(3m, page.LastBill().FinalTotal);
+                        }
+                    }
+                    Assert.Equal(standards.Count, CommonBasicData.CombinationSalesPromotion.Count);
+                }
+                finally
+                {
+                    CommonBasicData.CombinationSalesPromotion = standards;
+                    CommonBasicData.CombinationCategorySalesPromotion = categories;
+                }
+            }, 40);
+        }
+
+        [Fact]
         public void Promotion_MemberLevelProject_AppliesOnlyWithAMemberOfThatLevel()
         {
             _app.Ui.Run(() =>
