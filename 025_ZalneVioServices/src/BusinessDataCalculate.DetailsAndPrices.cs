@@ -35,11 +35,11 @@ namespace ZalneVio.Services
             {
                 categoryTemp = CommonBasicData.ProductCategorys.Find(c => c.Id == product.ProductCategoryId);
             }
-            // A non-positive id is taken from the product. This writes into the shared category
-            // object itself, not just the line.
+            // A non-positive id is taken from the product, on a copy, so the caller's category
+            // object keeps its own id for the next product.
             if (categoryTemp.Id <= 0)
             {
-                categoryTemp.Id = product.ProductCategoryId;
+                categoryTemp = new ProductCategoryEntity { Id = product.ProductCategoryId, Name = categoryTemp.Name, Code = categoryTemp.Code };
             }
             orderDetail.ProductCategoryName = categoryTemp.Name;
             orderDetail.ProductCategoryCode = categoryTemp.Code;

@@ -171,6 +171,21 @@ namespace ZalneVio.Tests
             }
         }
 
+        [Fact]
+        public void CreateProductDetail_TwoProductsWithOneCategoryOfNoId_EachLineTakesItsProductsCategory()
+        {
+            var category = new ProductCategoryEntity { Name = "未分类" };
+            var standard = new ProductStandardEntity { RetailPrice = 3m, MemberPrice = 3m, MemberPrice2 = 3m, MemberPrice3 = 3m, MemberPrice4 = 3m, MemberPrice5 = 3m };
+
+            var first = BusinessDataCalculate.CreateProductDetail(category, new ProductEntity { Id = 1, ProductCategoryId = 5 }, standard, null);
+            var second = BusinessDataCalculate.CreateProductDetail(category, new ProductEntity { Id = 2, ProductCategoryId = 6 }, standard, null);
+
+            Assert.Equal(5L, first.ProductCategoryId);
+            Assert.Equal(6L, second.ProductCategoryId);
+            Assert.Equal("未分类", second.ProductCategoryName);
+            Assert.Equal(0L, category.Id);
+        }
+
         private static BillMasterEntity NewBill(PosInfoEntity pos, DateTime creationTime)
         {
             var line = new BillOrderDetailEntity { RowIndex = 1, ProductId = 1, ProductCode = "100001", ProductName = "可口可乐330ml", Qty = 2, RetailPrice = 3m, OriginalTotal = 6m, FinalTotal = 6m };
