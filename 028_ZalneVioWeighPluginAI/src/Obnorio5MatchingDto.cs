@@ -14,7 +14,7 @@ namespace ZalneVio.WeighPluginAI
         /// <summary>
         /// Transaction_Id
         /// </summary>
-        public int  Transaction_Id { get; set; }
+        public long Transaction_Id { get; set; }
     }
 
     /// <summary>

@@ -360,6 +360,15 @@ namespace ZalneVio.Tests
         }
 
         [Fact]
+        public void Obnorio5MatchingReply_WithATransactionIdPastThe32BitRange_IsReadWithItsId()
+        {
+            // The reply as Obnorio5AIDirve.Send reads it; the confirmation echoes the id as a long.
+            var json = "{\"Code\":0,\"Msg\":\"成功\",\"Data\":{\"Output\":[],\"Transaction_Id\":5000000001}}";
+            var reply = ZalneVio.CommonLibrary.ExtensionLibrary.JsonToEntity<BaseObnorio5Dto<Obnorio5MatchingDto>>(json);
+            Assert.Equal(5000000001L, new Obnorio5MarkInput { transaction_id = reply.Data.Transaction_Id }.transaction_id);
+        }
+
+        [Fact]
         public void AIDrive_ActivationIsRefusedAndTheDriveStaysInactive()
         {
             WithAIDrive(ai =>
