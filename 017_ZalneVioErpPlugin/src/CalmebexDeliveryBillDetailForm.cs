@@ -192,38 +192,49 @@ namespace ZalneVio.ErpPlugin
         protected override void BtnOk_Click(object sender, EventArgs e)
         {
             //权限判断
-            if (!UserPermission.PosRight_Erp_PosTJMoveBill_DoPosting)
+            if (!UserPermission.PosRight_Erp_PosDeliveryBill_DoPosting)
             {
-                MessageBoxEx.ShowWarning(Theme.GetResToString("permission_tip_string"), "同价调拨记账(PostingBillOrder)");
+                MessageBoxEx.ShowWarning(Theme.GetResToString("permission_tip_string"), "配送单记账(PostingBillOrder)");
                 return;
             }
             //是否扣除库存校验
-            var detail = BillDetail as TransfersOrderResponse;
+            var detail = BillDetail as DeliveryBillDto;
             var serialItemList = new List<VerifySerialItemDTO>(); //扣除库存校验-单据行列表
-            List<TransfersOrderProductRequest> tProducts = new List<TransfersOrderProductRequest>();
+            List<DeliveryBillSerialCreateInput> tProducts = new List<DeliveryBillSerialCreateInput>();
             for (var i = 0; i < detail.BillSerial.Count; i++)
             {
                 var item = detail.BillSerial[i];
                 var standard = item.ProductInfo.Standards.Find(s => s.StandardId == item.StandardId);
-                TransfersOrderProductRequest tProduct = new TransfersOrderProductRequest()
+                DeliveryBillSerialCreateInput tProduct = new DeliveryBillSerialCreateInput()
                 {
-                    ProductId = item.ProductId,        //商品主键
+                    ProductId = item.ProductId.ToString(),        //商品主键
                     ProductName = item.ProductInfo.Name,     //商品名称
-                    StandardId = item.StandardId,       //商品单位主键
-                    ShopId = detail.OutShopId,          //调出机构主键
-                    WhsId = detail.OutWhsId,          //调出仓库主键
+                    StandardId = item.StandardId.ToString(),       //商品单位主键
+                    StandardName = standard.StandardName,   //商品单位名称
+                    FromBillId = item.FromBillId,           //来源单据
+                    FromBillSerialId = item.FromBillSerialId, //来源单据行
                     IsBasicStandardId = standard.IsBasicStandard, //此商品计量单位是否是基本计量单位
-                    BasicStandardQty = item.Qty,          //如果是基本计量单位此值=Qty,否则此值= Qty *== 基本单位换算关系
-                    Qty = item.Qty,                    //转换数量
+                    BasicStandardQty = item.DeliveryQty,          //如果是基本计量单位此值=Qty,否则此值= Qty *== 基本单位换算关系
+                    BasicStandardDeliveryQty = item.DeliveryQty,  //基本单位配送数量
+                    DeliveryQty = item.DeliveryQty,         //配送数量
+                    Qty = item.DeliveryQty,                    //转换数量
                     Price = item.Price,                  //转换单价=零售价
                     Total = item.Total,                  //金额
+                    IsGiveaway = item.IsGiveaway,        //是否赠品
                     Remark = item.Remark,                 //备注
+                    SubUnitName = item.SubUnitName,       //副单位
+                    SubUnitQty = item.SubUnitQty,         //副单位数量
+                    BatchNoProductionDutDateMainId = item.BatchNoProductionDutDateMainId,
+                    BatchNo = item.BatchNo,
+                    ProductionDate = item.ProductionDate,
+                    DueDate = item.DueDate,
                 };
                 if (!tProduct.IsBasicStandardId)
                 {
                     // This converts to the basic unit. For example, Qty 2 of a unit with
                     // StandardRelation 12 sends BasicStandardQty 24.
-                    tProduct.BasicStandardQty = item.Qty * standard.StandardRelation;
+                    tProduct.BasicStandardQty = item.DeliveryQty * standard.StandardRelation;
+                    tProduct.BasicStandardDeliveryQty = tProduct.BasicStandardQty;
                 }
                 // Serial numbers are sent only for products that have them enabled. For other
                 // products the array is left unset.
@@ -239,9 +250,9 @@ namespace ZalneVio.ErpPlugin
                 {
                     RowKey = $"{i + 1}",
                     ProductId = item.ProductId,
-                    WhsId = detail.OutWhsId,
+                    WhsId = detail.FromWhsId,
                     ProductStandardId = item.StandardId,
-                    Qty = item.Qty,
+                    Qty = item.DeliveryQty,
                     Price = item.Price,
                 };
                 serialItemList.Add(verifySerialItem);
@@ -269,19 +280,18 @@ namespace ZalneVio.ErpPlugin
             //开始提交
             if (!LoadingWaitForm.ShowLoadingForm<bool>(() =>
             {
-                TransfersOrderRequest request = new TransfersOrderRequest
+                DeliveryBillCreateInput request = new DeliveryBillCreateInput
                 {
-                    Id = detail.Id,
+                    Id = detail.BillId,
                     BillCode = detail.BillCode,
                     BillDate = detail.BillDate,
-                    InShopId = detail.InShopId,
-                    InShopName = detail.InShopName,
-                    InWhsId = detail.InWhsId,
-                    OutShopId = detail.OutShopId,
-                    OutShopName = detail.OutShopName,
-                    OutWhsId = detail.OutWhsId,
+                    ToShopId = detail.ToShopId,
+                    ToShopName = detail.ToShopName,
+                    ToWhsId = detail.ToWhsId,
+                    FromShopId = detail.FromShopId,
+                    FromShopName = detail.FromShopName,
+                    FromWhsId = detail.FromWhsId,
                     Total = detail.Total,
-                    BillType = ErpBillTypeEnum.TJDB,
                     Maker = CommonBasicData.UserInfo.Id,
                     MakeTime = CommonBasicData.AppDateTime,
                     Draft = false,
@@ -291,8 +301,8 @@ namespace ZalneVio.ErpPlugin
                     Comment = detail.Comment,
                 };
                 //发送请求
-                var token = IocService.NetworkRequestAsync<IErpAPI, object>(NetworkRequestEnum.TransfersBillOrder, request).Result;
-                LogLibrary.DebugLoggerWrite("用户 " + CommonBasicData.UserInfo.Name + " 直接记账同价调拨单单 " + request.BillCode);
+                var token = IocService.NetworkRequestAsync<IErpAPI, object>(NetworkRequestEnum.DeliveryBillOrderUpdate, request).Result;
+                LogLibrary.DebugLoggerWrite("用户 " + CommonBasicData.UserInfo.Name + " 直接记账配送单 " + request.BillCode);
 
                 // A null response counts as a failure, so nothing is printed and the form stays
                 // open.
@@ -300,7 +310,7 @@ namespace ZalneVio.ErpPlugin
                 {
                     return new Tuple<Func<bool>, bool>(null, false);
                 }
-                LogLibrary.DebugLoggerWrite("同价调拨单结果", token.TryToJson());
+                LogLibrary.DebugLoggerWrite("配送单结果", token.TryToJson());
 
                 // 单据 Id 为空时，尝试从返回结果中解析
                 if (request.Id <= 0)
@@ -314,13 +324,13 @@ namespace ZalneVio.ErpPlugin
                     }
                     else
                     {
-                        LogLibrary.ErrorLoggerWrite($"同价调拨直接记账采购返回值无法解析 Id,actualType={token?.GetType().FullName}");
+                        LogLibrary.ErrorLoggerWrite($"配送单直接记账返回值无法解析 Id,actualType={token?.GetType().FullName}");
                     }
                 }
 
                 // Printing happens inside the wait form, after the response and the Id are
                 // resolved, so a posting that fails never prints.
-                PrintManager.PrintBillService<ErpTransfersOrder>(request);
+                PrintManager.PrintBillService<ErpDeliveryBill>(request);
                 return new Tuple<Func<bool>, bool>(null, true);
             }))
             {

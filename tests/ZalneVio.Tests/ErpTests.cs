@@ -685,6 +685,56 @@ namespace ZalneVio.Tests
             }
         }
 
+        /// <summary>
+        /// A delivery bill saved as a draft (delivery bills are offered to a delivery centre: the
+        /// binding is taken as one) is posted by the OK of its detail form, opened on it as the
+        /// list opens a bill.
+        /// </summary>
+        [Fact]
+        public void DeliveryBill_SavedAsDraft_IsPostedByItsDetailForm()
+        {
+            var agency = CommonBasicData.PosBindInfo.AgencyAttribute;
+            CommonBasicData.PosBindInfo.AgencyAttribute = (int)AgencyAttributeEnum.DistributionCenter;
+            var page = OpenPage();
+            try
+            {
+                _erp.DialogHandler = PickFirst;
+                try
+                {
+                    Click(Find(page, "DeliveryBill"));
+                    var delivery = Screen<CalmebexDeliveryBillControl>(page);
+                    Scan(delivery, "6900000000014");
+                    Click(ErpStandIn.Field<Control>(delivery, "btnDraft"));
+                    _erp.Pump(1000);
+                    Assert.Empty(Cart(delivery));
+                    _erp.Ui(() => delivery.ExitBusiness());
+                }
+                finally
+                {
+                    _erp.DialogHandler = null;
+                }
+                Click(Find(page, "DeliveryBillList"));
+                var draft = Rows<DeliveryBillDto>(Screen<CalmebexDeliveryBillListControl>(page)).Single(r => r.BillState == ErpBillState.Draft);
+                var bill = IocService.NetworkRequestAsync<IErpAPI, DeliveryBillDto>(NetworkRequestEnum.DeliveryBillOrderListQuery, draft.BillId).Result;
+
+                _erp.Ui(() =>
+                {
+                    var form = new CalmebexDeliveryBillDetailForm { BillDetail = bill, ShowInTaskbar = false };
+                    form.Show();
+                    try { ErpStandIn.Call(form, "BtnOk_Click", null, EventArgs.Empty); }
+                    finally { if (!form.IsDisposed) form.Close(); }
+                });
+                var posted = IocService.NetworkRequestAsync<IErpAPI, DeliveryBillDto>(NetworkRequestEnum.DeliveryBillOrderListQuery, draft.BillId).Result;
+                Assert.Equal(ErpBillState.Bookkeeping, posted.BillState);
+                Assert.Equal(bill.BillSerial.Single().DeliveryQty, posted.BillSerial.Single().DeliveryQty);
+            }
+            finally
+            {
+                ClosePage(page);
+                CommonBasicData.PosBindInfo.AgencyAttribute = agency;
+            }
+        }
+
         [Fact]
         public void SaleBill_WithCustomerWarehouseAndPayment_IsPostedAndListed()
         {
