@@ -295,18 +295,25 @@ namespace ZalneVio.ErpPlugin
                     BillNumberId = billdata.BillNumberId,
                     OperatorCode = postdata.CheckerCode
                 };
+                string postInfo = string.Empty;
                 bool success = false;
                 //显示等待窗口并创建线程执行记账方法
                 LoadingWaitForm.ShowLoadingForm(() =>
                 {
                     var result = IocService.NetworkRequestAsync<IErpAPI,
                     VELLEZOResultResponse>(NetworkRequestEnum.BranchBillPost, parameter).Result;
-                    // This is reached only when the request returns without throwing. Otherwise
-                    // success stays false, and printing and the refresh are skipped.
-                    success = true;
+                    // Only a returned response with Result true counts. A thrown request, a null
+                    // or a failed response leaves success false, and printing and the refresh are
+                    // skipped.
+                    postInfo = result?.Info;
+                    if (result != null && result.Result)
+                    {
+                        success = true;
+                    }
                 });
                 if (!success)
                 {
+                    MessageBoxEx.ShowMessage("执行失败，服务器返回消息", postInfo ?? string.Empty);
                     return;
                 }
                 //打印订单
