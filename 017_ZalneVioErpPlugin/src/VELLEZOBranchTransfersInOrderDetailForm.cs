@@ -52,16 +52,22 @@ namespace ZalneVio.ErpPlugin
                 BillNumberId = BillData.BillNumberId,
                 OperatorCode = basicInfo.CheckerCode
             };
-            // This becomes true only once the post request has returned; only then does the bill
-            // print and the form close.
+            // This becomes true only once the post request has returned a response with Result
+            // true; only then does the bill print and the form close.
+            string postInfo = string.Empty;
             bool pIsSuccess = false;
             LoadingWaitForm.ShowLoadingForm(() =>
             {
                 var res = IocService.NetworkRequestAsync<IErpAPI, VELLEZOResultResponse>(NetworkRequestEnum.BranchBillPost, pushParameter).Result;
-                pIsSuccess = true;
+                postInfo = res?.Info;
+                if (res != null && res.Result)
+                    pIsSuccess = true;
             });
             if (!pIsSuccess)
+            {
+                MessageBoxEx.ShowMessage("执行失败，服务器返回消息", postInfo ?? string.Empty);
                 return;
+            }
             PrintManager.PrintBillService<ErpBranchTransfersInOrder4DemandGoodsOrder>(BillData);
             this.DialogResultOKClose();
         }
