@@ -91,16 +91,22 @@ namespace ZalneVio.ErpPlugin
                 OperatorCode = cashierInfo.CheckerCode,
             };
 
+            string postInfo = string.Empty;
             bool isSuc = false;
-            // isSuc stays false unless the request call returns. Only then are the slip printed
-            // and the form closed.
+            // isSuc stays false unless the request call returns a response with Result true.
+            // Only then are the slip printed and the form closed.
             LoadingWaitForm.ShowLoadingForm(() =>
             {
                 VELLEZOResultResponse eRes = PluginObject.NetworkRequestAsync<IErpAPI, VELLEZOResultResponse>(NetworkRequestEnum.BranchBillPost, request).Result;
-                isSuc = true;
+                postInfo = eRes?.Info;
+                if (eRes != null && eRes.Result)
+                {
+                    isSuc = true;
+                }
             });
             if (!isSuc)
             {
+                MessageBoxEx.ShowMessage("执行失败，服务器返回消息", postInfo ?? string.Empty);
                 return;
             }
 
