@@ -638,8 +638,11 @@ namespace ZalneVio.ErpPlugin
                 ZalneVio.Controls.MessageBoxEx.ShowComonTipDisposedHideTip(this, "标红商品序列号重复，请处理");
                 return;
             }
-            // Prompts for whichever of the customer or warehouse has not been chosen yet.
+            // Prompts for whichever of the customer or warehouse has not been chosen yet, and
+            // stops when either picker was cancelled.
             SelectCondition();
+            if (_customer == null || _warehouses == null)
+                return;
 
             //修改请求条件
             var serials = new List<Entitys.NetworkEntity.VerifySerialItemDTO>();

@@ -781,6 +781,9 @@ namespace ZalneVio.ErpPlugin
             }
 
             SelectCondition();
+            // SelectCondition returns nothing: a cancelled customer or warehouse picker stops here.
+            if (this._customer == null || this._warehouses == null)
+                return;
 
             panelShoppingCart.Refresh();
 

@@ -791,6 +791,36 @@ namespace ZalneVio.Tests
             }
         }
 
+        /// <summary>
+        /// A sale or sale return whose warehouse picker is cancelled, when its line is added and
+        /// again when it is posted, is refused with the warehouse tip and keeps its line.
+        /// </summary>
+        [Theory]
+        [InlineData("CalmebexSaleBackBill")]
+        [InlineData("CalmebexSaleBill")]
+        public void SaleDocument_WithTheWarehousePickerCancelled_IsRefusedAndKeepsItsLine(string screenButton)
+        {
+            var page = OpenPage();
+            _erp.DialogHandler = form => form is SelectVELNOLIAWarehousesForm ? (form.DialogResult = DialogResult.Cancel) == DialogResult.Cancel : PickFirst(form);
+            try
+            {
+                Click(Find(page, screenButton));
+                var screen = Screen<Control>(page);
+                Scan(screen, "6900000000014");
+                Assert.Single(Cart(screen));
+                _erp.Messages.Clear();
+                Click(ErpStandIn.Field<Control>(screen, "btnPost"));
+                Assert.Contains("请选择仓库", _erp.Ui(ShownTips));
+                Assert.DoesNotContain(_erp.Messages, m => m.StartsWith("EXCEPTION|"));
+                Assert.Single(Cart(screen));
+            }
+            finally
+            {
+                _erp.DialogHandler = null;
+                ClosePage(page);
+            }
+        }
+
         [Fact]
         public void TransfersOrder_ToAnOrganisationsOtherWarehouse_IsPostedAndListed()
         {
