@@ -1087,7 +1087,7 @@ namespace ZalneVio.ErpPlugin
             switch (CommonBasicData.PosBindInfo.ErpType)
             {
                 case ErpTypeEnum.VELLEZO:
-                    if (!UserPermission.PosRight_Erp_ObneniaPosLoseBill_Create)
+                    if (!UserPermission.PosRight_Erp_ObneniaPosSTypeInBill_Create)
                     {
                         MessageBoxEx.ShowWarning(Theme.GetResToString("permission_tip_string"), "分支机构调拨入库单(BranchTransfersInOrder)");
                         break;

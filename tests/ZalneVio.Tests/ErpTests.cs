@@ -1703,6 +1703,31 @@ namespace ZalneVio.Tests
         }
 
         /// <summary>
+        /// A store transfer screen opens for a user with its create right but without the loss
+        /// bill's.
+        /// </summary>
+        [Theory]
+        [InlineData("BranchTransfersInOrder")]
+        public void BranchTransferScreen_ForAUserWithoutTheLossBillRight_Opens(string screenButton)
+        {
+            var rights = UserPermission.UserPermissionList;
+            UserPermission.UserPermissionList = rights.Where(r => r != "PosRight.Erp.ObneniaPosLoseBill.Create").ToList();
+            var page = OpenPage();
+            try
+            {
+                _erp.Messages.Clear();
+                Click(Find(page, screenButton));
+                Assert.Equal("VELLEZO" + screenButton + "Control", Screen<Control>(page)?.GetType().Name);
+                Assert.Empty(_erp.Messages);
+            }
+            finally
+            {
+                ClosePage(page);
+                UserPermission.UserPermissionList = rights;
+            }
+        }
+
+        /// <summary>
         /// A document whose other warehouse is the store's own is refused by the screen, and its
         /// line stays in the cart.
         /// </summary>
