@@ -1108,7 +1108,7 @@ namespace ZalneVio.ErpPlugin
             switch (CommonBasicData.PosBindInfo.ErpType)
             {
                 case ErpTypeEnum.VELLEZO:
-                    if (!UserPermission.PosRight_Erp_ObneniaPosLoseBill_Create)
+                    if (!UserPermission.PosRight_Erp_ObneniaPosSTypeOutBill_Create)
                     {
                         MessageBoxEx.ShowWarning(Theme.GetResToString("permission_tip_string"), "分支机构调拨出库单(BranchTransfersOutOrder)");
                         break;

@@ -1708,6 +1708,7 @@ namespace ZalneVio.Tests
         /// </summary>
         [Theory]
         [InlineData("BranchTransfersInOrder")]
+        [InlineData("BranchTransfersOutOrder")]
         public void BranchTransferScreen_ForAUserWithoutTheLossBillRight_Opens(string screenButton)
         {
             var rights = UserPermission.UserPermissionList;
