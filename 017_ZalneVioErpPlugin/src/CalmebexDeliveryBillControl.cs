@@ -224,11 +224,11 @@ namespace ZalneVio.ErpPlugin
                         // DefaultPrice is used unless the organization's BusinessType is zyfx, in
                         // which case LatelyDeliveryPrice replaces it; if the chosen value is null
                         // the price stays 0.
-                        var value = price.PriceRule.DefaultPrice;
+                        var value = price.PriceRule?.DefaultPrice;
                         //门店为直营门店的情况下取配送价         
                         if (this._organization.BusinessType == (int)VELNOLIABusinessTypeEnums.zyfx)
                         {
-                            value = price.PriceRule.LatelyDeliveryPrice;
+                            value = price.PriceRule?.LatelyDeliveryPrice;
                         }
                         // DefaultDiscount is overwritten on every lookup, so the last product
                         // looked up decides its value.
@@ -673,11 +673,11 @@ namespace ZalneVio.ErpPlugin
                             var standardPrice = price.StandardPriceItems.Find(s => s.StandardId == product.ProductStandardId);
                             if (standardPrice != null)
                             {
-                                var value = standardPrice.PriceRule.DefaultPrice;
+                                var value = standardPrice.PriceRule?.DefaultPrice;
                                 //门店为直营门店的情况下取配送价         
                                 if (this._organization.BusinessType == (int)VELNOLIABusinessTypeEnums.zyfx)
                                 {
-                                    value = standardPrice.PriceRule.LatelyDeliveryPrice;
+                                    value = standardPrice.PriceRule?.LatelyDeliveryPrice;
                                 }
                                 DefaultDiscount = standardPrice.PriceRule?.DefaultDiscount ?? 1;
                                 if (value != null)

@@ -193,14 +193,14 @@ namespace ZalneVio.ErpPlugin
                     var standardPrice = priceInfos[0].StandardPriceItems.Find(s => s.StandardId == productDetail.ProductStandardId);
                     if (standardPrice != null)
                     {
-                        var price = standardPrice.PriceRule.DefaultPrice;
+                        var price = standardPrice.PriceRule?.DefaultPrice;
                         // A missing default discount counts as 1.
                         DefaultDiscount = standardPrice.PriceRule?.DefaultDiscount ?? 1;
                         if (price != null)
                         {
                             productDetail.BuyingPrice = price.Value;
                         }
-                        productDetail.Remark = standardPrice.PriceRule.DefaultRemark;
+                        productDetail.Remark = standardPrice.PriceRule?.DefaultRemark;
                     }
                 }
             });

@@ -196,11 +196,11 @@ namespace ZalneVio.ErpPlugin
                     var standardPrice = priceResult[0].StandardPriceItems.Find(s => s.StandardId == productDetail.ProductStandardId);
                     if (standardPrice != null)
                     {
-                        var defaultPrice = standardPrice.PriceRule.DefaultPrice;
+                        var defaultPrice = standardPrice.PriceRule?.DefaultPrice;
                         // Falls back to 1 when the rule gives no discount.
                         DefaultDiscount = standardPrice.PriceRule?.DefaultDiscount ?? 1;
                         if (defaultPrice != null) productDetail.BuyingPrice = defaultPrice.Value;
-                        productDetail.Remark = standardPrice.PriceRule.DefaultRemark;
+                        productDetail.Remark = standardPrice.PriceRule?.DefaultRemark;
                     }
                 }
             }, null);

@@ -164,7 +164,7 @@ namespace ZalneVio.ErpPlugin
                         var standardPriceItemsInfo = list[0].StandardPriceItems.Find(s => s.StandardId == productDetail.ProductStandardId);
                         if (standardPriceItemsInfo != null)
                         {
-                            var price = standardPriceItemsInfo.PriceRule.DefaultPrice;
+                            var price = standardPriceItemsInfo.PriceRule?.DefaultPrice;
                             // With no price rule the default discount is 1. The value is stored on
                             // the control, so each add overwrites it.
                             this.DefaultDiscount = standardPriceItemsInfo.PriceRule?.DefaultDiscount ?? 1;
@@ -172,7 +172,7 @@ namespace ZalneVio.ErpPlugin
                             {
                                 productDetail.BuyingPrice = price.Value;
                             }
-                            productDetail.Remark = standardPriceItemsInfo.PriceRule.DefaultRemark;
+                            productDetail.Remark = standardPriceItemsInfo.PriceRule?.DefaultRemark;
                         }
                     }
                 }));

@@ -196,7 +196,7 @@ namespace ZalneVio.ErpPlugin
                         var standardPrice = OutPut[0].StandardPriceItems.Find(s => s.StandardId == productDetail.ProductStandardId);
                         if (standardPrice != null)
                         {
-                            var reqPrice = standardPrice.PriceRule.DefaultPrice;
+                            var reqPrice = standardPrice.PriceRule?.DefaultPrice;
                             // DefaultDiscount falls back to 1 when the rule gives none.
                             this.DefaultDiscount = standardPrice.PriceRule?.DefaultDiscount ?? 1;
                             if (reqPrice != null)
@@ -204,7 +204,7 @@ namespace ZalneVio.ErpPlugin
                                 productDetail.BuyingPrice = reqPrice.Value;
                             }
                             // The rule's remark replaces the line remark, even when it is null.
-                            productDetail.Remark = standardPrice.PriceRule.DefaultRemark;
+                            productDetail.Remark = standardPrice.PriceRule?.DefaultRemark;
                         }
                     }
                 });
