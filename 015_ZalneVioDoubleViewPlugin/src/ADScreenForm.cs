@@ -230,14 +230,16 @@ namespace ZalneVio.DoubleViewPlugin
             }
             else
             {
-                imgFace.Image = image;
-                if (!imgFace.Visible)
+                // The form's Invoke, as the picture has no window of its own before it is first
+                // shown, and the picture's Invoke would then run on the calling thread.
+                this.Invoke(new Action(() =>
                 {
-                    imgFace.Invoke(new Action(() =>
+                    imgFace.Image = image;
+                    if (!imgFace.Visible)
                     {
                         imgFace.Visible = true;
-                    }));
-                }
+                    }
+                }));
             }
         }
 

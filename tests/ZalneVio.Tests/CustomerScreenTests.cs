@@ -95,6 +95,40 @@ namespace ZalneVio.Tests
             });
         }
 
+        /// <summary>
+        /// With 扫脸小屏 on, a face picture sent as the camera loop sends it (from a worker thread)
+        /// is shown on the screen, the picture set on the screen's own thread (Windows Forms' check
+        /// of a control used off its thread, on under a debugger, is turned on).
+        /// </summary>
+        private void FaceFromTheCameraThreadIsShown(int screenType)
+        {
+            var screen = ShowCustomerScreen(screenType);
+            var face = Field<PictureBox>(screen, "imgFace");
+            var setting = _start.Ui(() => CommonLocationConfigs.GetConfigData<LocationSelectConfig>("FaceRecogSecondaryShow"));
+            var check = Control.CheckForIllegalCrossThreadCalls;
+            try
+            {
+                _start.Ui(() =>
+                {
+                    CommonLocationConfigs.SetConfigData("FaceRecogSecondaryShow", new LocationSelectConfig { IsSelected = true });
+                    CommonMethodExecution.ExecutionMethod(ZalneVioCommonMethodTypeEnum.FaceSecondaryShow);
+                });
+                Control.CheckForIllegalCrossThreadCalls = true;
+                var image = new System.Drawing.Bitmap(32, 24);
+                System.Threading.Tasks.Task.Run(() => CommonMethodExecution.ExecutionMethod(ZalneVioCommonMethodTypeEnum.SetSecondaryFaceImage, image)).Wait();
+                Assert.True(_start.Ui(() => face.Visible && face.Image == image), "the face is shown");
+            }
+            finally
+            {
+                Control.CheckForIllegalCrossThreadCalls = check;
+                _start.Ui(() =>
+                {
+                    CommonLocationConfigs.SetConfigData("FaceRecogSecondaryShow", setting);
+                    screen.Close();
+                });
+            }
+        }
+
         [Fact]
         public void CustomerScreenShowsTheAdWhenIdleAndTheCartOfASaleWithTotals()
         {
@@ -161,6 +195,12 @@ namespace ZalneVio.Tests
                 Assert.Equal("14.00", Field<ZalneVio.Controls.ShowMoireTextLabel>(screen, "lblPayment").TextContent);
                 screen.Close();
             });
+        }
+
+        [Fact]
+        public void AdScreenShowsTheFaceTheCameraThreadSends()
+        {
+            FaceFromTheCameraThreadIsShown((int)ScreenTypeEnum.Advertisement);
         }
     }
 }
