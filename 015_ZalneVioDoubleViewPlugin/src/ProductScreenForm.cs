@@ -318,16 +318,16 @@ namespace ZalneVio.DoubleViewPlugin
             }
             else
             {
-                this.imgFace.Image = image;
-                // Invoke is skipped once the picture is visible, so later frames only swap the
-                // image.
-                if (!this.imgFace.Visible)
+                // The form's Invoke, as the picture has no window of its own before it is first
+                // shown, and the picture's Invoke would then run on the calling thread.
+                this.Invoke(new Action(() =>
                 {
-                    this.imgFace.Invoke(new Action(() =>
+                    this.imgFace.Image = image;
+                    if (!this.imgFace.Visible)
                     {
                         this.imgFace.Visible = true;
-                    }));
-                }
+                    }
+                }));
             }
         }
     }

@@ -202,5 +202,11 @@ namespace ZalneVio.Tests
         {
             FaceFromTheCameraThreadIsShown((int)ScreenTypeEnum.Advertisement);
         }
+
+        [Fact]
+        public void ProductScreenShowsTheFaceTheCameraThreadSends()
+        {
+            FaceFromTheCameraThreadIsShown((int)ScreenTypeEnum.Commodity);
+        }
     }
 }
