@@ -210,7 +210,8 @@ namespace ZalneVio.MorePlugin
 				this.txtDeviceIP.Content = DeviceConfig.DeviceIP;
 				this.txtDevicePort.Content = DeviceConfig.DevicePort;
 				this.txtLabelCode.Content = DeviceConfig.LabelCode;
-				this.txtPluLength.Content = DeviceConfig.PLULenth.ToString();
+				// A PLU length of 0 is the blank one OK stores, so it is shown blank again.
+				this.txtPluLength.Content = DeviceConfig.PLULenth == 0 ? string.Empty : DeviceConfig.PLULenth.ToString();
 
 				//修改传秤设备类型是双通道传贴小电子秤时，需要初始化设备型号控件
 				if ( DeviceConfig.DeviceType == Entitys.ClientEntity.TransmitTypeEnum.DIGI_SM110 )

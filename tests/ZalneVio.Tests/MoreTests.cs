@@ -131,6 +131,31 @@ namespace ZalneVio.Tests
         }
 
         [Fact]
+        public void TransmitDevice_OfATypeWithoutPluLength_IsSavedWhenEdited()
+        {
+            Run(() =>
+            {
+                // A 大华 scale as the dialog saved it: its PLU length field hidden and blank, kept as 0.
+                using (var dialogs = new Dialogs())
+                using (var form = new TransmitDeviceForm
+                {
+                    DeviceConfig = new TransmitConfigEntity { DeviceType = TransmitTypeEnum.DH_TMA_07_Ex, DeviceName = "大华TM-H/F系列", DeviceIP = "127.0.0.1", PLULenth = 0 },
+                    ChenckTransmitDevice = device => true
+                })
+                {
+                    dialogs.On<TransmitDeviceForm>(f =>
+                    {
+                        Dialogs.Ok(f);
+                        if (f.DialogResult == DialogResult.None) f.DialogResult = DialogResult.Cancel;
+                    });
+                    Assert.Equal(DialogResult.OK, form.ShowDialog());
+                    Assert.Empty(dialogs.Errors);
+                    Assert.Equal(0, form.DeviceConfig.PLULenth);
+                }
+            });
+        }
+
+        [Fact]
         public void SystemSettings_ChangedOnTheCashierTab_AreSavedAndSeenByTheCashierPage()
         {
             Run(() =>
