@@ -250,9 +250,10 @@ namespace ZalneVio.MorePlugin
         private void ComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
             int index = cbbDeviceName.ComboBox.SelectedIndex;
-            // Also fires when Load selects a device, so the block box is hidden before the form
-            // shows. Its selection is still saved on OK.
-            cbbBlock.Visible = false;
+            // Also fires when Load selects a device. The items follow the enum, so the index is the
+            // reader type; only the readers that read and write a block show the block box. Its
+            // selection is saved on OK either way.
+            cbbBlock.Visible = index == (int)CardReaderTypeEnum.MW_RF_EYE_U010_GZ || index == (int)CardReaderTypeEnum.MW_URF_R330;
         }
         /// <summary>
         /// 设置ComboBox选项选中

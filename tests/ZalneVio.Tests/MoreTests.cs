@@ -476,6 +476,34 @@ namespace ZalneVio.Tests
         }
 
         [Fact]
+        public void CardReaderSet_ReaderThatWritesABlock_ShowsTheBlockBox()
+        {
+            Run(() =>
+            {
+                using (var host = new Form { Size = new Size(1024, 768) })
+                using (var dialogs = new Dialogs())
+                {
+                    var page = (MorePageUI)OpenMorePage(host);
+                    bool forBlockReader = false, forNone = true;
+                    dialogs.On<CardReaderSetForm>(f =>
+                    {
+                        var device = (InputTitleComboBox)f.Controls.Find("cbbDeviceName", true).Single();
+                        var block = f.Controls.Find("cbbBlock", true).Single();
+                        device.ComboBox.SelectedItem = "明华澳汉RF_U010_GZ";
+                        forBlockReader = block.Visible;
+                        device.ComboBox.SelectedItem = "无";
+                        forNone = block.Visible;
+                        f.DialogResult = DialogResult.Cancel;
+                    });
+                    page.ExecuteOrdinaryMethod(nameof(ModelTypeEnum.CardReaderSet));
+                    Assert.Empty(dialogs.Errors);
+                    Assert.True(forBlockReader, "the block box shows for a reader that writes a block");
+                    Assert.False(forNone, "no block box without a reader");
+                }
+            });
+        }
+
+        [Fact]
         public void UpdatePassword_ChangedOnTheForm_IsTheServersSignInPasswordAfterwards()
         {
             Run(() =>
