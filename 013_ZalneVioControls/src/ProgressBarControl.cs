@@ -59,37 +59,37 @@ namespace ZalneVio.Controls
                 case ContentAlignment.TopLeft:
                     progressTextPoint = new Point(0, 0);
                     rectangleBg = new Rectangle(0, progressTextSize.Height + 5, this.Width, 6);
-                    // Bar width assumes a 0..100 scale and ignores MaxProgressValue; for example
-                    // Width 300 and progress 40 give 300*40/100 = 120 pixels.
-                    rectangleProgress = new Rectangle(0, progressTextSize.Height + 5, this.Width * progressValue / 100, 6);
+                    // The fill is the progress's share of MaxProgressValue; for example Width 300,
+                    // progress 40 and the maximum 100 give 300*40/100 = 120 pixels.
+                    rectangleProgress = new Rectangle(0, progressTextSize.Height + 5, this.Width * progressValue / MaxProgressValue, 6);
                     break;
                 case ContentAlignment.TopCenter:
                     progressTextPoint = new Point((this.Width - progressTextSize.Width) / 2, 0);
                     rectangleBg = new Rectangle(0, progressTextSize.Height + 5, this.Width, 6);
-                    rectangleProgress = new Rectangle(0, progressTextSize.Height + 5, this.Width * progressValue / 100, 6);
+                    rectangleProgress = new Rectangle(0, progressTextSize.Height + 5, this.Width * progressValue / MaxProgressValue, 6);
                     break;
                 case ContentAlignment.TopRight:
                     // The right-aligned caption keeps a 10-pixel margin from the right edge.
                     progressTextPoint = new Point(this.Width - progressTextSize.Width - 10, 0);
                     rectangleBg = new Rectangle(0, progressTextSize.Height + 5, this.Width, 6);
-                    rectangleProgress = new Rectangle(0, progressTextSize.Height + 5, this.Width * progressValue / 100, 6);
+                    rectangleProgress = new Rectangle(0, progressTextSize.Height + 5, this.Width * progressValue / MaxProgressValue, 6);
                     break;
                 case ContentAlignment.MiddleLeft:
                 case ContentAlignment.BottomLeft:
                     rectangleBg = new Rectangle(0, 0, this.Width, 6);
-                    rectangleProgress = new Rectangle(0, 0, this.Width * progressValue / 100, 6);
+                    rectangleProgress = new Rectangle(0, 0, this.Width * progressValue / MaxProgressValue, 6);
                     progressTextPoint = new Point(0, 9);
                     break;
                 case ContentAlignment.MiddleCenter:
                 case ContentAlignment.BottomCenter:
                     rectangleBg = new Rectangle(0, 0, this.Width, 6);
-                    rectangleProgress = new Rectangle(0, 0, this.Width * progressValue / 100, 6);
+                    rectangleProgress = new Rectangle(0, 0, this.Width * progressValue / MaxProgressValue, 6);
                     progressTextPoint = new Point((this.Width - progressTextSize.Width) / 2, 9);
                     break;
                 case ContentAlignment.MiddleRight:
                 case ContentAlignment.BottomRight:
                     rectangleBg = new Rectangle(0, 0, this.Width, 6);
-                    rectangleProgress = new Rectangle(0, 0, this.Width * progressValue / 100, 6);
+                    rectangleProgress = new Rectangle(0, 0, this.Width * progressValue / MaxProgressValue, 6);
                     progressTextPoint = new Point(this.Width - progressTextSize.Width - 10, 9);
                     break;
                 default:

@@ -20,15 +20,15 @@ namespace ZalneVio.Controls
                 return progressBarControl.ProgressValue;
             }
 
-            // The slider's X coordinate is the value itself, in pixels. For example, 100 puts its
-            // left edge at x = 100, whatever MaxProgressValue is.
+            // The slider's X is the value's share of MaxProgressValue across the width it can move
+            // in, so at the maximum its right edge is the control's.
             set
             {
                 //设置进度条
                 progressBarControl.SetProgress(value, string.Empty);
 
                 //设置滑块坐标
-                slider.Location = new Point(value, slider.Location.Y);
+                slider.Location = new Point((this.Width - slider.Width) * value / progressBarControl.MaxProgressValue, slider.Location.Y);
             }
         }
 
@@ -67,15 +67,15 @@ namespace ZalneVio.Controls
         }
 
         /// <summary>
-        /// The bar keeps a 5-px margin on each side and is centred vertically. The slider is only
-        /// re-centred vertically, and its X stays where Value put it.
+        /// The bar keeps a 5-px margin on each side and is centred vertically. The slider is
+        /// re-centred vertically, and its X placed again for Value on the new width.
         /// </summary>
         private void TrackBarEx_SizeChanged(object sender, EventArgs e)
         {
             progressBarControl.Size = new Size(this.Width - 10, progressBarControl.Height);
             progressBarControl.Location = new Point(5, (this.Height - progressBarControl.Height) / 2);
 
-            slider.Location = new Point(slider.Location.X, ((this.Height - slider.Height) / 2));
+            slider.Location = new Point((this.Width - slider.Width) * Value / progressBarControl.MaxProgressValue, ((this.Height - slider.Height) / 2));
         }
 
         private void TrackBarEx_MouseClick(object sender, MouseEventArgs e)

@@ -173,6 +173,32 @@ namespace ZalneVio.Tests
         }
 
         [Fact]
+        public void TrackBar_Value_PutsTheSliderAndTheFillAtThatPartOfTheBar()
+        {
+            _till.Ui.Run(() =>
+            {
+                using (var track = new TrackBarEx { Size = new Size(200, 30) })
+                {
+                    var slider = StartupTests.Field<CommonPanel>(track, "slider");
+                    var bar = StartupTests.Field<ProgressBarControl>(track, "progressBarControl");
+                    bar.ProgressColor = Color.Blue;
+                    bar.ProgressBackColor = Color.White;
+                    // 102 of 255 is 40% of the bar; the slider's middle is over the end of the fill.
+                    track.Value = 102;
+                    var end = bar.Left + bar.Width * 102 / 255;
+                    Assert.InRange(slider.Left + slider.Width / 2, end - 2, end + 2);
+                    using (var drawn = new Bitmap(bar.Width, bar.Height))
+                    {
+                        bar.DrawToBitmap(drawn, new Rectangle(0, 0, bar.Width, bar.Height));
+                        Assert.NotEqual(drawn.GetPixel(end - bar.Left - 10, 3), drawn.GetPixel(end - bar.Left + 10, 3));
+                    }
+                    track.Value = 255;
+                    Assert.InRange(slider.Right, track.Width - 7, track.Width);
+                }
+            });
+        }
+
+        [Fact]
         public void SettleAccountBill_PrintedThroughPrintManager_ReachesThePrinterWithItsLinesPaymentAndTotals()
         {
             var bill = Bill(BillStateEnum.Completed);
