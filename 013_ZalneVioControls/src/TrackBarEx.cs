@@ -24,7 +24,8 @@ namespace ZalneVio.Controls
             // in, so at the maximum its right edge is the control's.
             set
             {
-                //设置进度条
+                //设置进度条(先归零:SetProgress不接受比当前小的值,滑块可向回拖)
+                progressBarControl.ProgressValue = 0;
                 progressBarControl.SetProgress(value, string.Empty);
 
                 //设置滑块坐标

@@ -199,6 +199,20 @@ namespace ZalneVio.Tests
         }
 
         [Fact]
+        public void TrackBar_ValueLowered_IsTheLowerValue()
+        {
+            _till.Ui.Run(() =>
+            {
+                using (var track = new TrackBarEx { Size = new Size(200, 30) })
+                {
+                    track.Value = 200;
+                    track.Value = 50;
+                    Assert.Equal(50, track.Value);
+                }
+            });
+        }
+
+        [Fact]
         public void SettleAccountBill_PrintedThroughPrintManager_ReachesThePrinterWithItsLinesPaymentAndTotals()
         {
             var bill = Bill(BillStateEnum.Completed);
