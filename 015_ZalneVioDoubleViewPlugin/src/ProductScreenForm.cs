@@ -291,7 +291,7 @@ namespace ZalneVio.DoubleViewPlugin
                         break;
                     case 2:
                         //居中
-                        this.imgFace.Location = new Point((this.cirAdImage.Width - this.imgFace.Width) / 2, (this.cirAdImage.Height - this.imgFace.Width) / 2 + this.cirTopBar.Height);
+                        this.imgFace.Location = new Point((this.cirAdImage.Width - this.imgFace.Width) / 2, (this.cirAdImage.Height - this.imgFace.Height) / 2 + this.cirTopBar.Height);
                         break;
                     case 3:
                         //左下角

@@ -204,6 +204,33 @@ namespace ZalneVio.Tests
         }
 
         [Fact]
+        public void ProductScreenPutsTheCentredFacePictureInTheMiddleOfTheAd()
+        {
+            var screen = ShowCustomerScreen((int)ScreenTypeEnum.Commodity);
+            var alignment = _start.Ui(() => CommonLocationConfigs.GetConfigData<LocationTypeConfig>("SecondaryShowAlignment"));
+            try
+            {
+                _start.Ui(() =>
+                {
+                    // 居中, the face picture of the default 320x240.
+                    CommonLocationConfigs.SetConfigData("SecondaryShowAlignment", new LocationTypeConfig { TypeValue = 2 });
+                    CommonMethodExecution.ExecutionMethod(ZalneVioCommonMethodTypeEnum.FaceSecondaryShow);
+                    var face = Field<PictureBox>(screen, "imgFace");
+                    var ad = Field<Control>(screen, "cirAdImage");
+                    Assert.Equal((ad.Height - face.Height) / 2 + Field<Control>(screen, "cirTopBar").Height, face.Top);
+                });
+            }
+            finally
+            {
+                _start.Ui(() =>
+                {
+                    CommonLocationConfigs.SetConfigData("SecondaryShowAlignment", alignment);
+                    screen.Close();
+                });
+            }
+        }
+
+        [Fact]
         public void ProductScreenShowsTheFaceTheCameraThreadSends()
         {
             FaceFromTheCameraThreadIsShown((int)ScreenTypeEnum.Commodity);
