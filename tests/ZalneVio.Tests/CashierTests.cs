@@ -570,16 +570,6 @@ namespace ZalneVio.Tests
         }
 
         [Fact]
-        public void BillTotals_TakeAColumnEach_AndTheReferenceCostTotalTheThirdOfFourWhileShown()
-        {
-            _app.Ui.Run(() => PayInfoPanel(true, panel =>
-            {
-                var columns = new[] { "_countMoireControl", "_dicountMoireControl", "_referenceMoireControl", "_totalMoireControl" };
-                Assert.Equal(new[] { 0, 71, 142, 213 }, columns.Select(c => Field<Control>(panel, c).Left));
-            }), 30);
-        }
-
-        [Fact]
         public void SearchModel_PagesDownFromTheLiveSearch_InTheSameSortOrder()
         {
             _app.Ui.Run(() =>
@@ -623,10 +613,12 @@ namespace ZalneVio.Tests
         }
 
         [Fact]
-        public void BillTotals_HaveACaptionAboveEachOfTheFourColumns_WhileTheReferenceCostTotalIsShown()
+        public void BillTotals_TakeAColumnEach_WithACaptionAbove_AndTheReferenceCostTotalTheThirdOfFourWhileShown()
         {
             _app.Ui.Run(() => PayInfoPanel(true, panel =>
             {
+                var columns = new[] { "_countMoireControl", "_dicountMoireControl", "_referenceMoireControl", "_totalMoireControl" };
+                Assert.Equal(new[] { 0, 71, 142, 213 }, columns.Select(c => Field<Control>(panel, c).Left));
                 // The captions' strip, above the values: gray ink in each of the four 71 px columns.
                 using (var bitmap = new System.Drawing.Bitmap(panel.Width, panel.Height))
                 {

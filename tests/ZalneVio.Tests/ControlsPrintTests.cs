@@ -173,7 +173,7 @@ namespace ZalneVio.Tests
         }
 
         [Fact]
-        public void TrackBar_Value_PutsTheSliderAndTheFillAtThatPartOfTheBar()
+        public void TrackBar_Value_RaisedOrLowered_PutsTheSliderAndTheFillAtThatPartOfTheBar()
         {
             _till.Ui.Run(() =>
             {
@@ -194,18 +194,7 @@ namespace ZalneVio.Tests
                     }
                     track.Value = 255;
                     Assert.InRange(slider.Right, track.Width - 7, track.Width);
-                }
-            });
-        }
-
-        [Fact]
-        public void TrackBar_ValueLowered_IsTheLowerValue()
-        {
-            _till.Ui.Run(() =>
-            {
-                using (var track = new TrackBarEx { Size = new Size(200, 30) })
-                {
-                    track.Value = 200;
+                    // Lowered, it is the lower value.
                     track.Value = 50;
                     Assert.Equal(50, track.Value);
                 }

@@ -100,7 +100,10 @@ namespace ZalneVio.Tests
         /// is shown on the screen, the picture set on the screen's own thread (Windows Forms' check
         /// of a control used off its thread, on under a debugger, is turned on).
         /// </summary>
-        private void FaceFromTheCameraThreadIsShown(int screenType)
+        [Theory]
+        [InlineData((int)ScreenTypeEnum.Advertisement)]
+        [InlineData((int)ScreenTypeEnum.Commodity)]
+        public void CustomerScreenShowsTheFaceTheCameraThreadSends(int screenType)
         {
             var screen = ShowCustomerScreen(screenType);
             var face = Field<PictureBox>(screen, "imgFace");
@@ -198,12 +201,6 @@ namespace ZalneVio.Tests
         }
 
         [Fact]
-        public void AdScreenShowsTheFaceTheCameraThreadSends()
-        {
-            FaceFromTheCameraThreadIsShown((int)ScreenTypeEnum.Advertisement);
-        }
-
-        [Fact]
         public void ProductScreenPutsTheCentredFacePictureInTheMiddleOfTheAd()
         {
             var screen = ShowCustomerScreen((int)ScreenTypeEnum.Commodity);
@@ -228,12 +225,6 @@ namespace ZalneVio.Tests
                     screen.Close();
                 });
             }
-        }
-
-        [Fact]
-        public void ProductScreenShowsTheFaceTheCameraThreadSends()
-        {
-            FaceFromTheCameraThreadIsShown((int)ScreenTypeEnum.Commodity);
         }
     }
 }
