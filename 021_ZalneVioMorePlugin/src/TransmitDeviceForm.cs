@@ -82,8 +82,10 @@ namespace ZalneVio.MorePlugin
 			}
 			string ipDigits = sb.ToString();
 			long ipValue = 0;
+			string[] ipParts = this.txtDeviceIP.Content.Split('.');
 			if ( string.IsNullOrWhiteSpace(ipDigits) || long.TryParse(ipDigits, out ipValue) == false
-				|| ipValue > 255255255255L || ipValue < 1L )
+				|| ipValue < 1L || ipParts.Length != 4 || !System.Array.TrueForAll(ipParts,
+					p => byte.TryParse(p, System.Globalization.NumberStyles.None, null, out _)) )
 			{
 				this.txtDeviceIP.SetFocus("输入IP地址错误，请重新输入");
 				return;

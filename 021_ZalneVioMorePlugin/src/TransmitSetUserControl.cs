@@ -1174,8 +1174,9 @@ namespace ZalneVio.MorePlugin
                 }
             }
             string ips = sb.ToString();
-            if (string.IsNullOrWhiteSpace(ips) || !long.TryParse(ips, out long ipLong)
-                || ipLong > 255_255_255_255 || ipLong < 1)
+            string[] ipParts = txtDeviceIP.Content.Split('.');
+            if (string.IsNullOrWhiteSpace(ips) || !long.TryParse(ips, out long ipLong) || ipLong < 1
+                || ipParts.Length != 4 || !Array.TrueForAll(ipParts, p => byte.TryParse(p, System.Globalization.NumberStyles.None, null, out _)))
             {
                 txtDeviceIP.SetFocus("输入IP地址错误");
                 return;

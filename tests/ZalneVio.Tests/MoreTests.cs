@@ -95,6 +95,11 @@ namespace ZalneVio.Tests
                 var product = IocService.DBOperaion<ITransmitBLL, System.Collections.Generic.List<TransmitShowEntity>>(DatabaseOperationEnum.GetTransmitShowDatas, string.Empty, 0L, true, 0, int.MaxValue)
                     .Single(p => p.ProductName == "红富士苹果");
                 Assert.Equal(product.Price.ToString("0.##"), fields[9]);
+                // A scale address with a part above 255 is refused: no device is added.
+                var devices = IocService.DBOperaion<ITransmitBLL, System.Collections.Generic.List<TransmitConfigEntity>>(DatabaseOperationEnum.GetDevicesConfig).Count;
+                ((InputTitleErrorTextBox)transmit.Controls.Find("txtDeviceIP", true).Single()).Content = "127.0.0.256";
+                Dialogs.Call(transmit, "BtnSaveDrive_Click", null, EventArgs.Empty);
+                Assert.Equal(devices, IocService.DBOperaion<ITransmitBLL, System.Collections.Generic.List<TransmitConfigEntity>>(DatabaseOperationEnum.GetDevicesConfig).Count);
                 page._currentBusinessControl?.ExitBusiness();
             }
             });
@@ -130,8 +135,12 @@ namespace ZalneVio.Tests
             });
         }
 
-        [Fact]
-        public void TransmitDevice_OfATypeWithoutPluLength_IsSavedWhenEdited()
+        [Theory]
+        [InlineData("127.0.0.1", DialogResult.OK)]
+        // An address of three parts, or with a part above 255, keeps the dialog open.
+        [InlineData("1.2.3", DialogResult.Cancel)]
+        [InlineData("256.1.1.1", DialogResult.Cancel)]
+        public void TransmitDevice_OfATypeWithoutPluLength_IsSavedWhenEditedWithAValidIp(string ip, DialogResult result)
         {
             Run(() =>
             {
@@ -139,7 +148,7 @@ namespace ZalneVio.Tests
                 using (var dialogs = new Dialogs())
                 using (var form = new TransmitDeviceForm
                 {
-                    DeviceConfig = new TransmitConfigEntity { DeviceType = TransmitTypeEnum.DH_TMA_07_Ex, DeviceName = "大华TM-H/F系列", DeviceIP = "127.0.0.1", PLULenth = 0 },
+                    DeviceConfig = new TransmitConfigEntity { DeviceType = TransmitTypeEnum.DH_TMA_07_Ex, DeviceName = "大华TM-H/F系列", DeviceIP = ip, PLULenth = 0 },
                     ChenckTransmitDevice = device => true
                 })
                 {
@@ -148,7 +157,7 @@ namespace ZalneVio.Tests
                         Dialogs.Ok(f);
                         if (f.DialogResult == DialogResult.None) f.DialogResult = DialogResult.Cancel;
                     });
-                    Assert.Equal(DialogResult.OK, form.ShowDialog());
+                    Assert.Equal(result, form.ShowDialog());
                     Assert.Empty(dialogs.Errors);
                     Assert.Equal(0, form.DeviceConfig.PLULenth);
                 }
