@@ -25,9 +25,9 @@ namespace ZalneVio.PrintLibrary
             if (CommonLocationConfigs.GetConfigData<LocationSelectConfig>("MultipleProductLabel").IsSelected)
             {
                 // With MultipleProductLabel selected, one label is printed per unit, with
-                // fractional quantities rounded up. Example: Qty 2.3 gives 3 labels. A Qty of 0
-                // yields a count of 0, so no label is printed and the totals below divide by zero.
-                _printCount = Convert.ToInt32(Math.Ceiling(billProduct.Qty));
+                // fractional quantities rounded up. Example: Qty 2.3 gives 3 labels. A line of no
+                // (or a negative) quantity still gets one label.
+                _printCount = Math.Max(1, Convert.ToInt32(Math.Ceiling(billProduct.Qty)));
             }
             #region 公用头部信息
             ProductTitleBillPrintEntity printEntity = GetPublicHeaderDatas(new ProductTitleBillPrintEntity());
@@ -71,8 +71,8 @@ namespace ZalneVio.PrintLibrary
             printEntity.ProductPrice = billProduct.RetailPrice.ToString("0.00");
             // The per-label final total is scaled back by _printCount before dividing by the full
             // quantity, so the unit price matches the bill line. Example: Qty 3 with FinalTotal
-            // 9.00 gives 3.00 per label and 3.00 here. A Qty of 0 throws.
-            printEntity.FinalPrice = (finalTotal * _printCount / billProduct.Qty).ToString("0.00");
+            // 9.00 gives 3.00 per label and 3.00 here. A Qty of 0 prints the label's final total.
+            printEntity.FinalPrice = (billProduct.Qty == 0 ? finalTotal : finalTotal * _printCount / billProduct.Qty).ToString("0.00");
             printEntity.ProductQty = billProduct.Qty.ToString("0.###");
             // ProductAttribute 4 marks a set-meal product, for which tastes are not printed on the
             // label.
@@ -98,7 +98,7 @@ namespace ZalneVio.PrintLibrary
             // MealCardNumber; changes to the label logic must be made in both.
             if (CommonLocationConfigs.GetConfigData<LocationSelectConfig>("MultipleProductLabel").IsSelected)
             {
-                _printCount = Convert.ToInt32(Math.Ceiling(billProduct.Qty));
+                _printCount = Math.Max(1, Convert.ToInt32(Math.Ceiling(billProduct.Qty)));
             }
             #region 公用头部信息
             ProductTitleBillPrintEntity printEntity = GetPublicHeaderDatas(new ProductTitleBillPrintEntity());
@@ -134,7 +134,7 @@ namespace ZalneVio.PrintLibrary
             printEntity.ProductRemark = billProduct.Remark;
             printEntity.ShelfLife = billProduct.ShelfLife.ToString();
             printEntity.ProductPrice = billProduct.RetailPrice.ToString("0.00");
-            printEntity.FinalPrice = (finalTotal * _printCount / billProduct.Qty).ToString("0.00");
+            printEntity.FinalPrice = (billProduct.Qty == 0 ? finalTotal : finalTotal * _printCount / billProduct.Qty).ToString("0.00");
             printEntity.ProductQty = billProduct.Qty.ToString("0.###");
             if (billProduct.ProductAttribute != 4)
             {//套餐商品无口味和折扣

@@ -267,6 +267,14 @@ namespace ZalneVio.Tests
                 var printed = _till.Printed(name);
                 Assert.Contains("标签页码: 1/3", printed);
                 Assert.Contains("折后单价: 3.00", printed);
+
+                // A line of no quantity, and a returned one, still get one label each.
+                var none = new BillOrderDetailEntity { ProductCode = "100001", ProductName = name + "零", Qty = 0, RetailPrice = 3m, IsJoinProject = true };
+                Assert.True(new ProductTitleBill(none, null).Print());
+                Assert.Contains("标签页码: 1/1", _till.Printed(name + "零"));
+                var back = new BillOrderDetailEntity { ProductCode = "100001", ProductName = name + "退", Qty = -2, RetailPrice = 3m, OriginalTotal = -6m, FinalTotal = -6m, IsJoinProject = true };
+                Assert.True(new ProductTitleBill(back, null).Print());
+                Assert.Contains("标签页码: 1/1", _till.Printed(name + "退"));
             }
             finally
             {
