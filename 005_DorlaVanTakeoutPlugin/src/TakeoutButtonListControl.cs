@@ -224,12 +224,10 @@ namespace DorlaVan.TakeoutPlugin
                         TakeoutData.MeituanDistributionState = orderState.MeituanDistributionState;
                         RefreshButtonsState?.Invoke(TakeoutData, e);
                     }
-                    // The agree-refund response is not read, so the displayed state comes only
-                    // from the next line.
-                    NetworkRequest(NetworkRequestEnum.AgreeRefund, consentRequest);
-                    // For JD Daojia the status is set locally to the refund-applied state so the
-                    // buttons refresh without a server round trip.
-                    if (request.platformType == InsidePlatformTypeEnum.京东到家)
+                    var consentResult = NetworkRequest(NetworkRequestEnum.AgreeRefund, consentRequest);
+                    // For JD Daojia, once the request succeeds, the status is set locally to the
+                    // refund-applied state so the buttons refresh without a server round trip.
+                    if (consentResult != null && request.platformType == InsidePlatformTypeEnum.京东到家)
                     {
                         TakeoutData.TradStatusCode = PlatformOrderMsgTypeEnum.申请退单;
                         RefreshButtonsState?.Invoke(TakeoutData, e);
@@ -260,10 +258,10 @@ namespace DorlaVan.TakeoutPlugin
                             break;
                         default: break;
                     }
-                    NetworkRequest(NetworkRequestEnum.CancelOrder, refundRequest);
-                    // For JD Daojia the order is marked refunded locally after the request is
-                    // sent. The response is not checked.
-                    if (request.platformType == InsidePlatformTypeEnum.京东到家) 
+                    var refundResult = NetworkRequest(NetworkRequestEnum.CancelOrder, refundRequest);
+                    // For JD Daojia the order is marked refunded locally once the request
+                    // succeeds. A null response leaves the order unchanged.
+                    if (refundResult != null && request.platformType == InsidePlatformTypeEnum.京东到家)
                     {
                         TakeoutData.TradStatusCode = PlatformOrderMsgTypeEnum.已退单;
                         RefreshButtonsState?.Invoke(TakeoutData, e);

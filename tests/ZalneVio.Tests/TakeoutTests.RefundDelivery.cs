@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
 using Xunit;
+using ZalneVio.Controls;
 using ZalneVio.Entitys.ClientEntity;
 using ZalneVio.Services;
 
@@ -130,6 +131,35 @@ namespace ZalneVio.Tests
             PressAnswering(page, orderId, "同意退款");
             Assert.True(TakeoutStart.Eventually(() => (string)_start.ServerOrder(orderId)["TradStatusCodeExtend"] == "23"), "the refund is agreed");
             Assert.True(TakeoutStart.Eventually(() => (int)_start.ServerOrder(orderId)["MeituanDistributionState"] == 99), "the stand-in's delivery state is 99");
+        }
+
+        /// <summary>
+        /// A JD Daojia order's cancel (拒单) and refund agreement the server refuses (the stand-in
+        /// knows no such order) leave the order's state as it was.
+        /// </summary>
+        [Fact]
+        public void AJdDaojiaRefundTheServerRefusesLeavesTheOrderAsItWas()
+        {
+            _start.Ui(() =>
+            {
+                var order = new TakeoutDataEntity { Platform = InsidePlatformTypeEnum.京东到家, OrderID = "9000002", TradStatusCode = PlatformOrderMsgTypeEnum.TakeoutMsg4ConfirmedOrder, MeituanDistributionState = MeituanDistributionStateEnum.配送单已取消 };
+                using (var list = new DorlaVan.TakeoutPlugin.TakeoutButtonListControl { TakeoutData = order })
+                using (var dialogs = new Dialogs())
+                {
+                    dialogs.On<DorlaVan.TakeoutPlugin.RefundRemarkForm>(f =>
+                    {
+                        Dialogs.Call(f.Controls.Find("btnReason1", true).Single(), "OnClick", EventArgs.Empty);
+                        Dialogs.Ok(f);
+                    });
+                    foreach (var button in new[] { DorlaVan.TakeoutPlugin.TakeoutButtonEnum.Refund, DorlaVan.TakeoutPlugin.TakeoutButtonEnum.ConsentRefundOrder })
+                    {
+                        var panel = new CommonPanel { Tag = new DorlaVan.TakeoutPlugin.TakeoutButtonContentAttribute { ButtonType = button } };
+                        Dialogs.Call(list, "P_Click", panel, EventArgs.Empty);
+                        Assert.Equal(PlatformOrderMsgTypeEnum.TakeoutMsg4ConfirmedOrder, order.TradStatusCode);
+                    }
+                    Assert.Empty(dialogs.Errors);
+                }
+            });
         }
     }
 }
