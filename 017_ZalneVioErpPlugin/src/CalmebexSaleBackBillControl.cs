@@ -731,7 +731,7 @@ namespace ZalneVio.ErpPlugin
                     RowKey = String.Format("{0}", i + 1),
                     ProductId = pdE.ProductId,
                     ShopId = CommonData.CommonBasicData.PosBindInfo.StoreId,
-                    WhsId = _procurementBill?.WhsId ?? _warehouses.Id,
+                    WhsId = _warehouses.Id,
                     ProductStandardId = pdE.ProductStandardId,
                     FromBillId = prS.FromBillId,
                     FromBillSerialId = prS.FromBillSerialId,

@@ -877,10 +877,9 @@ namespace ZalneVio.ErpPlugin
 
                 this._selectProducts.Add(entity);
 
-                // The verify row uses the loaded bill's warehouse when editing, otherwise the
-                // selected one. Order-sourced rows use the order line's warehouse for both the
-                // request and the verify row.
-                var whsId = _saleBill?.WhsId ?? _warehouses.Id;
+                // The verify row uses the selected warehouse, as the bill does. Order-sourced rows
+                // use the order line's warehouse for both the request and the verify row.
+                var whsId = _warehouses.Id;
                 if (shoppingCartInfo.OtherData is SaleOrderBillSerialDto)
                 {
                     var saleOrderBillSerial = shoppingCartInfo.OtherData as SaleOrderBillSerialDto;

@@ -821,6 +821,66 @@ namespace ZalneVio.Tests
             }
         }
 
+        /// <summary>
+        /// A sale or sale return saved as a draft, opened again from its list and moved to the
+        /// store's other warehouse (门店后仓): its posting check asks about that warehouse.
+        /// </summary>
+        [Theory]
+        [InlineData("CalmebexSaleBackBill", "CalmebexSaleBackBillList")]
+        [InlineData("CalmebexSaleBill", "CalmebexSaleBillList")]
+        public void SaleDocument_OpenedAndMovedToAnotherWarehouse_IsCheckedInThatWarehouse(string screenButton, string listButton)
+        {
+            var page = OpenPage();
+            var checkedIn = new List<long>();
+            EventHandler<BeforeNetworkEventArgs> watch = (s, e) =>
+            {
+                if (e.NetworkRequest == NetworkRequestEnum.VerifyBeforeSavePost)
+                    checkedIn.AddRange(((VerifyBeforeSavePostInput)e.RequestParameters[0]).Serials.Select(l => l.WhsId));
+            };
+            _erp.DialogHandler = PickFirst;
+            try
+            {
+                Click(Find(page, listButton));
+                var before = Rows<BaseBillResponse>(Screen<Control>(page)).Select(r => r.BillCode).ToList();
+                Click(Find(page, screenButton));
+                var screen = Screen<CalmebexProductModelControl>(page);
+                Scan(screen, "6900000000014");
+                Click(ErpStandIn.Field<Control>(screen, "btnDraft"));
+                _erp.Pump(1000);
+                Assert.Empty(Cart(screen));
+                _erp.Ui(() => screen.ExitBusiness());
+                Click(Find(page, listButton));
+                var draft = Rows<BaseBillResponse>(Screen<Control>(page)).Single(r => !before.Contains(r.BillCode));
+
+                Click(Find(page, screenButton));
+                screen = Screen<CalmebexProductModelControl>(page);
+                _erp.Ui(() => screen.SetData(draft));
+                _erp.DialogHandler = form =>
+                {
+                    if (!(form is SelectVELNOLIAWarehousesForm warehouses)) return PickFirst(form);
+                    var grid = ErpStandIn.Field<DataGridViewEx>(warehouses, "dataGrid");
+                    var back = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Tag as VELNOLIAWarehouseListResponse).FirstOrDefault(w => w != null && w.Code == "02");
+                    if (back == null) return false;
+                    warehouses.Result = back;
+                    warehouses.DialogResult = DialogResult.OK;
+                    return true;
+                };
+                _erp.Ui(() => ErpStandIn.Call(screen, "OperationButton_Click1", null, EventArgs.Empty));
+                _erp.Pump(300);
+                IocService.BeforeNetworkRequest += watch;
+                Click(ErpStandIn.Field<Control>(screen, "btnPost"));
+                _erp.Pump(1500);
+                _erp.Ui(() => screen.ExitBusiness());
+            }
+            finally
+            {
+                IocService.BeforeNetworkRequest -= watch;
+                _erp.DialogHandler = null;
+                ClosePage(page);
+            }
+            Assert.Equal(new[] { 2L }, checkedIn.Distinct().ToArray());
+        }
+
         [Fact]
         public void TransfersOrder_ToAnOrganisationsOtherWarehouse_IsPostedAndListed()
         {
