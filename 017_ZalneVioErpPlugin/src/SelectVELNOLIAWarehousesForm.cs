@@ -166,9 +166,9 @@ namespace ZalneVio.ErpPlugin
                 return;
             }
 
-            // A single warehouse is taken at once and the dialog closes with OK. BtnOk_Click does
-            // not run, so the same-warehouse check is not applied here.
-            if (_allOriginalWarehouseList.Count == 1)
+            // A single warehouse is taken at once and the dialog closes with OK, unless the
+            // same-warehouse check refuses it: then it is listed, and OK shows why.
+            if (_allOriginalWarehouseList.Count == 1 && !(CheckWarehouse && _allOriginalWarehouseList[0].Id == CommonBasicData.XZGERPSetting.WhsId))
             {
                 Result = _allOriginalWarehouseList[0];
                 DialogResultOKClose();

@@ -881,6 +881,37 @@ namespace ZalneVio.Tests
             Assert.Equal(new[] { 2L }, checkedIn.Distinct().ToArray());
         }
 
+        /// <summary>
+        /// The warehouse picker of an organization whose only warehouse (store 0007's 直营店门店仓)
+        /// is the default one of the ERP setting does not take it: its OK is refused with the tip.
+        /// </summary>
+        [Fact]
+        public void WarehousePicker_WithTheDefaultWarehouseAsTheOnlyOne_RefusesIt()
+        {
+            var whsId = CommonBasicData.XZGERPSetting.WhsId;
+            CommonBasicData.XZGERPSetting.WhsId = 7;
+            var tips = new List<string>();
+            _erp.DialogHandler = form =>
+            {
+                if (!(form is SelectVELNOLIAWarehousesForm picker) || picker.Result == null) return false;
+                ErpStandIn.Call(picker, "BtnOk_Click", null, EventArgs.Empty);
+                tips.AddRange(ShownTips());
+                picker.Close();
+                return true;
+            };
+            try
+            {
+                var result = _erp.Ui(() => new SelectVELNOLIAWarehousesForm { Organization = new VELNOLIAOrganizationResponse { Id = 7 } }.ShowDialog());
+                Assert.Equal(DialogResult.Cancel, result);
+                Assert.Contains("入库和出库仓库不能相同", tips);
+            }
+            finally
+            {
+                CommonBasicData.XZGERPSetting.WhsId = whsId;
+                _erp.DialogHandler = null;
+            }
+        }
+
         [Fact]
         public void TransfersOrder_ToAnOrganisationsOtherWarehouse_IsPostedAndListed()
         {
