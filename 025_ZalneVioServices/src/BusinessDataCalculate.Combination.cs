@@ -457,7 +457,7 @@ namespace ZalneVio.Services
 
                                 #endregion
                             }
-                            else
+                            else if (discountTextTotal > 0)
                             {
                                 // A round with a saving keeps its lines, merged by GUID across
                                 // rounds, and adds its saving to the promotion's total.

@@ -157,6 +157,7 @@ namespace ZalneVio.Tests
         [Theory]
         [InlineData("N件特价", new[] { LatteLarge, LatteLarge, LatteLarge }, 35.0, "拿铁大杯第3杯5元", 10.0)]
         [InlineData("组合", new[] { LatteMedium, Water }, 12.0, "拿铁中杯配矿泉水组合价12元", 2.0)]
+        [InlineData("组合多一瓶水", new[] { LatteMedium, Water, Water }, 14.0, "拿铁中杯配矿泉水组合价12元", 2.0)]
         [InlineData("买免", new[] { Water, Water, Water, Water, Water }, 8.0, "矿泉水买5免1", 2.0)]
         public void Promotion_SettleScreen_ChangesTheBillAsTheProjectSays(string kind, string[] codes, double due, string project, double discount)
         {
