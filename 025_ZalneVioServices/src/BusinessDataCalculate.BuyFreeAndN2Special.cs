@@ -355,11 +355,11 @@ namespace ZalneVio.Services
                                 findBillOrderDetails =
                                     findBillOrderDetails.OrderByDescending(p => p.Qty).ToList();
                                 // When the largest line alone covers all the sets, the whole
-                                // reduction falls on pDetail. Otherwise the sets are spread across
+                                // reduction falls on that line. Otherwise the sets are spread across
                                 // the equal lines, largest first.
                                 if (findBillOrderDetails.Count == 1 || findBillOrderDetails[0].Qty >= intProjectNumber)
                                 {
-                                    ReduceSpecialPriceNumber(billMaster, pDetail, intProjectNumber, sSpecial, ref discountPrice, removeStandardDatas, n2StandardDatas);
+                                    ReduceSpecialPriceNumber(billMaster, findBillOrderDetails[0], intProjectNumber, sSpecial, ref discountPrice, removeStandardDatas, n2StandardDatas);
                                 }
                                 else
                                 {
@@ -397,7 +397,7 @@ namespace ZalneVio.Services
 
                         // Lines marked for removal are taken out before the new special-price
                         // lines are added, so the additions are not removed.
-                        billMaster.ClientBillOrderDetailList.RemoveAll(p => removeStandardDatas.Find(r => r.Equals(p)) != null);
+                        billMaster.ClientBillOrderDetailList.RemoveAll(p => removeStandardDatas.Find(r => r.GUID == p.GUID) != null);
 
                         billMaster.ClientBillOrderDetailList.AddRange(n2StandardDatas);
                     }

@@ -178,6 +178,42 @@ namespace ZalneVio.Tests
         }
 
         [Fact]
+        public void Promotion_NthItemSpecial_OverTwoEqualLinesWithTastes_TakesItsSetsFromTheLargerLineAndKeepsBoth()
+        {
+            _app.Ui.Run(() => AsCateringStore(() =>
+            {
+                // 合并商品 off: each scan is a line of its own.
+                var merge = CommonBasicData.AppConfig.ProductMergeIndex;
+                CommonBasicData.AppConfig.ProductMergeIndex = 2;
+                try
+                {
+                    using (var page = new CashierPage())
+                    using (var dialogs = new CashierDialogs())
+                    {
+                        // Five 拿铁大杯 加浓缩, then a line of one more: 6 cups are 2 sets of 拿铁大杯第3杯5元.
+                        dialogs.On("SelectProductTastesForm", f => ChooseTastes(f, "加浓缩"));
+                        page.Scan(LatteLarge);
+                        dialogs.On<InputQtyForm>(f => { SetText(f, "txtInput", "5"); Invoke(f, "BtnOk_Click", null, EventArgs.Empty); });
+                        Assert.True(page.Shortcut("KeyboardUpdateCount"), string.Join(";", dialogs.Messages));
+                        dialogs.On("SelectProductTastesForm", f => ChooseTastes(f, "加浓缩"));
+                        page.Scan(LatteLarge);
+                        Assert.Equal(new[] { 1m, 5m }, page.Cart().Select(p => p.Qty).OrderBy(q => q));
+                        dialogs.On("SettleAccountsForm", f => PayBy(f, "00001", "100"));
+                        Assert.True(page.Shortcut("KeyboardPayMoney"), string.Join(";", dialogs.Messages));
+                        var bill = page.LastBill();
+                        Assert.Equal(6m, bill.ClientBillOrderDetailList.Sum(p => p.Qty));
+                        Assert.Equal(20m, bill.ClientBillPayDetailList.Where(p => p.ProjectPayLog?.ProjectMasterName == "拿铁大杯第3杯5元").Sum(p => p.Amount));
+                        Assert.Equal(6 * 18m - 20m, bill.FinalTotal);
+                    }
+                }
+                finally
+                {
+                    CommonBasicData.AppConfig.ProductMergeIndex = merge;
+                }
+            }), 40);
+        }
+
+        [Fact]
         public void Promotion_CategoryCombination_GivesTheSameDiscountOnEachBill_AndIsNotAddedToTheStandardCombinations()
         {
             _app.Ui.Run(() =>
