@@ -216,13 +216,14 @@ namespace ZalneVio.Services
 
                                 // If these units plus one unit of the cheapest line already cost
                                 // no more than the special price, the special price would not
-                                // lower the bill. The cheapest line is then left out of this round
-                                // and queued to be returned afterwards.
+                                // lower the bill. The cheapest line is then taken out of the pool
+                                // and queued to be returned after the loop.
                                 if (sDiscount.Combination.Type == (int)CombineStyle.SpeicalPrice && (orginalTotal + minStandard.ServerPrice) <= sDiscount.Combination.SpecialPriceOrDiscount)
                                 {
                                     BillOrderDetailEntity restoreStandard = cStandards.Find(ts => ts.GUID == minStandard.GUID);
 
                                     cStandards.RemoveAll(r => r.GUID == restoreStandard.GUID);
+                                    originalStandards.RemoveAll(r => r.GUID == restoreStandard.GUID);
 
                                     if(!restoreStandards.Any(r => r.GUID == restoreStandard.GUID))
                                     {

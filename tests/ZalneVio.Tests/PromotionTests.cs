@@ -231,7 +231,11 @@ namespace ZalneVio.Tests
                 project.Combination.SpecialPriceOrDiscount = 3;
                 project.Combination.CategoreySalesPromotionDetail = new List<ProjectProductCategoryEntity> { new ProjectProductCategoryEntity { ProjectId = 99, ProjectProductCategoryId = 1 } };
                 CommonBasicData.CombinationSalesPromotion = standards.ToList();
-                CommonBasicData.CombinationCategorySalesPromotion = new List<ProjectMasterEntity> { project };
+                // A second such project after it sees only what the first one left.
+                var second = ZalneVio.CommonLibrary.ExtensionLibrary.DeepCopy(project);
+                second.Id = second.Combination.Id = 98;
+                second.Name = "饮品任选2件3元(二)";
+                CommonBasicData.CombinationCategorySalesPromotion = new List<ProjectMasterEntity> { project, second };
                 try
                 {
                     using (var page = new CashierPage())
@@ -245,6 +249,12 @@ namespace ZalneVio.Tests
                             Assert.True(page.Shortcut("KeyboardPayMoney"), string.Join(";", dialogs.Messages));
                             Assert.Equal(3m, page.LastBill().FinalTotal);
                         }
+
+                        // Three bottles: two for 3.00 and the third at its 2.00.
+                        for (int i = 0; i < 3; i++) page.Scan(Water);
+                        dialogs.On("SettleAccountsForm", f => PayBy(f, "00001", "10"));
+                        Assert.True(page.Shortcut("KeyboardPayMoney"), string.Join(";", dialogs.Messages));
+                        Assert.Equal(5m, page.LastBill().FinalTotal);
                     }
                     Assert.Equal(standards.Count, CommonBasicData.CombinationSalesPromotion.Count);
                 }
