@@ -386,9 +386,11 @@ namespace ZalneVio.Services
                             }
 
                             // Rebuilds the candidates from what is left in the pool. These are
-                            // lines that are not gifts, are not hand-priced and are not in the
-                            // buy-full share.
-                            tempStandards = originalStandards.Where(s => !(s.IsGift) && (s.IsJoinProject) && !(s.HandUpdatePrice) && !BuyFullShare.Any(bf => bf.GUID == s.GUID)).ToList();
+                            // lines that are not gifts, are not hand-priced, are not in the
+                            // buy-full share and, unless the promotion covers all products, are in
+                            // the combination list.
+                            tempStandards = originalStandards.Where(s => !(s.IsGift) && (s.IsJoinProject) && !(s.HandUpdatePrice) && !BuyFullShare.Any(bf => bf.GUID == s.GUID)
+                            && (sDiscount.Combination.IsAllProduct || combinationStandards.Any(c => c.ProductStandardId == s.ProductStandardId))).ToList();
                             
 
                             // A round with no saving returns its units to the pool, but only while
@@ -439,7 +441,8 @@ namespace ZalneVio.Services
                                         }
                                         originalStandards.InsertRange(0, updateStandards);
                                         tempStandards = originalStandards.FindAll(p => !(p.IsGift) && (p.IsJoinProject) && !(p.HandUpdatePrice) && !BuyFullShare.Any(bf => bf.GUID == p.GUID));
-                                        tempStandards = tempStandards.Where(s => !(s.IsGift) && (s.IsJoinProject) && !(s.HandUpdatePrice) && !BuyFullShare.Any(b => b.GUID == s.GUID)).ToList();
+                                        tempStandards = tempStandards.Where(s => !(s.IsGift) && (s.IsJoinProject) && !(s.HandUpdatePrice) && !BuyFullShare.Any(b => b.GUID == s.GUID)
+                                        && (sDiscount.Combination.IsAllProduct || combinationStandards.Any(c => c.ProductStandardId == s.ProductStandardId))).ToList();
                                     }
 
                                 }

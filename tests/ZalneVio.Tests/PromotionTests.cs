@@ -158,6 +158,7 @@ namespace ZalneVio.Tests
         [InlineData("N件特价", new[] { LatteLarge, LatteLarge, LatteLarge }, 35.0, "拿铁大杯第3杯5元", 10.0)]
         [InlineData("组合", new[] { LatteMedium, Water }, 12.0, "拿铁中杯配矿泉水组合价12元", 2.0)]
         [InlineData("组合多一瓶水", new[] { LatteMedium, Water, Water }, 14.0, "拿铁中杯配矿泉水组合价12元", 2.0)]
+        [InlineData("组合加可乐", new[] { LatteMedium, Water, Cola }, 15.0, "拿铁中杯配矿泉水组合价12元", 2.0)]
         [InlineData("买免", new[] { Water, Water, Water, Water, Water }, 8.0, "矿泉水买5免1", 2.0)]
         public void Promotion_SettleScreen_ChangesTheBillAsTheProjectSays(string kind, string[] codes, double due, string project, double discount)
         {
@@ -255,6 +256,12 @@ namespace ZalneVio.Tests
                         dialogs.On("SettleAccountsForm", f => PayBy(f, "00001", "10"));
                         Assert.True(page.Shortcut("KeyboardPayMoney"), string.Join(";", dialogs.Messages));
                         Assert.Equal(5m, page.LastBill().FinalTotal);
+
+                        // Two bottles for 3.00 and two loaves of bread, not of the category, at their 8.50.
+                        foreach (var code in new[] { Water, Water, Bread, Bread }) page.Scan(code);
+                        dialogs.On("SettleAccountsForm", f => PayBy(f, "00001", "50"));
+                        Assert.True(page.Shortcut("KeyboardPayMoney"), string.Join(";", dialogs.Messages));
+                        Assert.Equal(20m, page.LastBill().FinalTotal);
                     }
                     Assert.Equal(standards.Count, CommonBasicData.CombinationSalesPromotion.Count);
                 }
