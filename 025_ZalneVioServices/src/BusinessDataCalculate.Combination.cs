@@ -133,9 +133,11 @@ namespace ZalneVio.Services
                 if (tempStandards.Count > 0 && combinationStandards.Count > 0 && isExecution)
                 {
 
-                    // For SingleOrMore, the retail value must reach SpecialPriceOrDiscount before
-                    // the promotion is tried.
-                    if (sDiscount.Combination.PromotionStyle == (int)PromotionStyle.Total || tempStandards.Sum(s => s.Qty * s.RetailPrice) >= sDiscount.Combination.SpecialPriceOrDiscount)
+                    // For a SingleOrMore special price, the retail value must reach
+                    // SpecialPriceOrDiscount before the promotion is tried. A discount rate is not
+                    // an amount and is not compared.
+                    if (sDiscount.Combination.PromotionStyle == (int)PromotionStyle.Total || sDiscount.Combination.Type == (int)CombineStyle.DiscountPrice
+                        || tempStandards.Sum(s => s.Qty * s.RetailPrice) >= sDiscount.Combination.SpecialPriceOrDiscount)
                     {
                         decimal discount = 0;
 

@@ -274,6 +274,36 @@ namespace ZalneVio.Tests
         }
 
         [Fact]
+        public void Promotion_DiscountCombination_TakesItsRateOffASetWorthLessThanTheRate()
+        {
+            _app.Ui.Run(() =>
+            {
+                var standards = CommonBasicData.CombinationSalesPromotion;
+                // 拿铁中杯配矿泉水 8折: the set of 14.00 is paid 11.20.
+                var project = ZalneVio.CommonLibrary.ExtensionLibrary.DeepCopy(standards.Single());
+                project.Combination.Type = 2;
+                project.Combination.SpecialPriceOrDiscount = 80;
+                CommonBasicData.CombinationSalesPromotion = new List<ProjectMasterEntity> { project };
+                try
+                {
+                    using (var page = new CashierPage())
+                    using (var dialogs = new CashierDialogs())
+                    {
+                        page.Scan(LatteMedium);
+                        page.Scan(Water);
+                        dialogs.On("SettleAccountsForm", f => PayBy(f, "00001", "20"));
+                        Assert.True(page.Shortcut("KeyboardPayMoney"), string.Join(";", dialogs.Messages));
+                        Assert.Equal(11.2m, page.LastBill().FinalTotal);
+                    }
+                }
+                finally
+                {
+                    CommonBasicData.CombinationSalesPromotion = standards;
+                }
+            }, 40);
+        }
+
+        [Fact]
         public void Promotion_MemberLevelProject_AppliesOnlyWithAMemberOfThatLevel()
         {
             _app.Ui.Run(() =>
