@@ -398,7 +398,7 @@ namespace ZalneVio.ErpPlugin
             else if (e.ColumnIndex == 8)
             {
                 VELLEZOProduct4StockCheckResponse deleted = dataGrid.CurrentRow.Tag as VELLEZOProduct4StockCheckResponse;
-                _stockCheckProducts.RemoveAt(_stockCheckProducts.FindIndex(p => p == deleted));
+                _stockCheckProducts.Remove(deleted);
                 if (!_stockCheckProducts.Contains(deleted))
                 {
                     _stockCheckGoodsNumber.Remove(deleted);
